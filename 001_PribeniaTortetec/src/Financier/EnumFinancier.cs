@@ -1,0 +1,193 @@
+namespace Pribenia.Tortetec.Financier
+{
+    using System;
+
+    /// <summary>
+    /// Numeric values are reversed from declaration order: end of period is 0, beginning is 1.
+    /// </summary>
+    public enum DueDate
+    {
+        BegOfPeriod = 1,
+
+        EndOfPeriod = 0,
+    }
+    /// <summary>
+    /// Type de la structure du financer.
+    /// </summary>
+    public enum EStructureFinancier
+    {
+        CLASSIQUE = 0,
+        UNPLUSUN = 1,
+        LOYERSIDENTIQUES = 2,
+    }
+    /// <summary>
+    /// Type d'assiette indiquant si l'assiette est historique ou non
+    /// </summary>
+    public enum ETypeAssiette
+    {
+        /// <summary>
+        /// Valeur passé en paramètre du moteur de calcul non prise en compte : requête passéE
+        /// </summary>
+        VP = 0,
+        /// <summary>
+        /// Valeur passé en paramètre du moteur de calcul prise en compte : requête à actualiser
+        /// </summary>
+        PRIX = 1,
+    }
+    /// <summary>
+    /// Type de produit financier
+    /// </summary>
+    public enum EProduitFinancier
+    {
+        CREDIT = 0,
+        LOA = 1,
+        LLD = 2,
+    }
+
+    public enum EEvenement
+    {
+        ECHEANCE = 1,
+        CAPITALDUREE = 2,
+        CAPITALMENSUALITE = 3,
+    }
+
+    public enum EDonneeApport
+    {
+        MTPRESTA = 0,
+        MT1ERLOYER = 1,
+        MTDEPOT = 2,
+        MTAPPORT = 3,
+        AUCUNE = 4,
+    }
+
+    public enum ETypePalier
+    {
+        Financier = 0,
+        Assurance = 1,
+        FraisDossier = 2,
+        Apparent = 3
+
+    }
+
+    public enum ETypeTaux
+    {
+        TICA = 0,
+        TEG = 1,
+        TAEG = 2
+    }
+
+    /// <summary>
+    /// Type de paiement.
+    /// </summary>
+    public enum ETypePaiement
+    {
+        /// <summary>
+        /// Same numbers as DueDate, inverted: beginning is 1, end is 0.
+        /// </summary>
+        FINPERIODE = 0,
+        DEBUTPERIODE = 1,
+    }
+    /// <summary>
+    /// Donnée d'un palier.
+    /// </summary>
+    public enum EDonneePalier
+    {
+        /// <summary>
+        /// Names the tier value CalculerDonneePalier derives from the others.
+        /// </summary>
+        NBPERIODE = 0,
+        MONTANT = 1,
+        CRDFINAL = 2,
+        CRDINITIAL = 3,
+        TAUXPERIODE = 4,
+        VRDD = 5,
+        AUCUNE = 6,
+    }
+
+    /// <summary>
+    /// Type d'échéancier.
+    /// </summary>
+    public enum ETypeEcheancier
+    {
+        EcheancierFinancier = 1,
+        EcheancierFinancierCorrige = 2,
+        EcheancierApparentNu = 3,
+        EcheancierApparentComplet = 4,
+        EcheancierApparentNuCorrigeTAEA = 5
+    }
+
+    /// <summary>
+    /// Type de approche.
+    /// </summary>
+    public enum ETypeApproche
+    {
+        BUDGET = 0,
+        DUREE = 1,
+        APPORT = 2
+    }
+
+    /// <summary>
+    /// Type de besoin.
+    /// </summary>
+    [Serializable]
+    public enum ETypeBesoin
+    {
+        Immobilier = 0,
+        Consommation = 1
+    }
+
+    /// <summary>
+    /// Type d'usage.
+    /// </summary>
+    public enum ETypeUsage
+    {
+        PARTICULIER = 0,
+        PROFESSIONNEL = 1
+    }
+
+    /// <summary>
+    /// Which side of a threshold a value broke: minimum, maximum or absolute maximum.
+    /// </summary>
+    public enum ELimite
+    {
+        MINI = 1,
+        MAXI = 2,
+        MAXIABS = 3
+    }
+
+    /// <summary>
+    /// Type d'écrétement des frais.
+    /// </summary>
+    public enum ETypeEcretementFrais
+    {
+        PASDECRETEMENT = 0,
+        ABANDON = 1,
+        REPORT = 2
+    }
+
+    /// <summary>
+    /// ENUM Nature Limite Montant, Mois pou %.
+    /// </summary>
+    public enum ENatureLimite
+    {
+        MONTANT = 1,
+        MOIS = 2,
+        POURCENTAGE = 3
+    }
+
+    /// <summary>
+    /// ENUM Niveau de gravite pour l exception du financier.
+    /// </summary>    
+    public enum ENiveauGravite
+    {
+        AVERTISSEMENT = 1,
+        BLOQUANT = 2,
+        BLOQUANTPARTIEL = 3
+    }
+
+    public enum enTypeReport
+    {
+        CLASSIQUE = 0,
+        AVECFRAIS = 1
+    }
+}

@@ -1,0 +1,7 @@
+namespace Pribenia.Tortetec.Technique.Log
+{
+    /// <summary>
+    /// Importance d'une exception
+    /// </summary>
+    public enum Criticity { HIGH, MEDIUM, LOW }
+}

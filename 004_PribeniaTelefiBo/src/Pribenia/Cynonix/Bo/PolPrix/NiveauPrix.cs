@@ -1,0 +1,12 @@
+using System.Runtime.Serialization;
+
+namespace Pribenia.Cynonix.Bo.PolPrix
+{
+    /// <summary>
+    /// Représente un niveau de prix
+    /// </summary>
+    [DataContract(Namespace = "")]
+    public class NiveauPrix : CodeLibelle
+    {
+    }
+}

@@ -1,0 +1,14 @@
+using System.Runtime.Serialization;
+
+namespace Pribenia.Telefi.Bo.Tarification
+{
+    /// <summary>
+    /// Starts at 1, so an unset field serialises as 0, which is not a named member.
+    /// </summary>
+    [DataContract(Namespace = "")]
+    public enum NoteType
+    {
+        [EnumMember] NoteLibre = 1,
+        [EnumMember] FilDiscussion = 2,
+    }
+}

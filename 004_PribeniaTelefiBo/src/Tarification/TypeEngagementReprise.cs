@@ -1,0 +1,13 @@
+using System.Runtime.Serialization;
+
+namespace Pribenia.Telefi.Bo.Tarification
+{
+    /// <summary>
+    /// Adds no members; it exists to give CodeLibelle a distinct contract type name.
+    /// </summary>
+    [DataContract(Namespace = "")]
+    public class TypeEngagementReprise:CodeLibelle
+    {
+        public TypeEngagementReprise() : base() { }
+    }
+}

@@ -1,0 +1,26 @@
+using System.ComponentModel;
+using System.Runtime.Serialization;
+
+namespace Pribenia.Telefi.Bo.Tiers.BeneficiaireEffectif
+{
+    [DataContract]
+    public enum BeneficiaireEffectifTypeEnum
+    {
+        /// <summary>
+        /// Here EnumMember has no Value, so WCF sends the member name while Description holds the
+        /// short code. Renaming a member therefore changes the wire contract.
+        /// </summary>
+        [Description("PP")]
+        [EnumMember]
+        PersonnePhysiques,
+        [Description("ABS")]
+        [EnumMember]
+        AucunBeneficiaireSuperieur25Pourcent,
+        [Description("SC")]
+        [EnumMember]
+        SocieteCotee,
+        [Description("PM")]
+        [EnumMember]
+        PersonneMorale
+    }
+}

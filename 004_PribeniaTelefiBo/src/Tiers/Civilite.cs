@@ -1,0 +1,8 @@
+namespace Pribenia.Telefi.Bo.Tiers
+{
+	/// <summary>
+	///  Représente une classe Civilite.
+	/// </summary>
+	public class Civilite : CodeLibelle {
+	}
+}

@@ -1,0 +1,22 @@
+using Pribenia.Telefi.Bo.Tiers.Common;
+using System.Collections.Generic;
+using System.Runtime.Serialization;
+using Pribenia.Telefi.Bo.ReferentielCommun;
+
+namespace Pribenia.Telefi.Bo.Tiers
+{
+    /// <summary>
+    /// Profession from the reference list, restricted to some tiers sub-types.
+    /// </summary>
+    public class Profession : CodeLibelle 
+    {
+
+        /// <summary>
+        /// Applicable sub-types; serialized through the List property below.
+        /// </summary>
+        public virtual IList<string> ListCodeSousTypeTiers { get; set; }
+
+        [DataMember(Name = "ListCodeSousTypeTiers")]
+        public virtual List<string> _NotUse_CodeSousTypeTiers { get { return this.ListCodeSousTypeTiers.ConvertToList<string>(); } set { this.ListCodeSousTypeTiers = value; } }
+    }
+}

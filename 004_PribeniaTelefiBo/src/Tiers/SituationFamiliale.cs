@@ -1,0 +1,11 @@
+using Pribenia.Telefi.Bo.Tiers.Common;
+namespace Pribenia.Telefi.Bo.Tiers
+{
+    /// <summary>
+    /// Family situation reference value, adding nothing to CodeLibelle.
+    /// </summary>
+    public class SituationFamiliale : CodeLibelle 
+    {
+  
+    }
+}

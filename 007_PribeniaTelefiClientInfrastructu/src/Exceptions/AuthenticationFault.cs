@@ -1,0 +1,17 @@
+namespace Pribenia.Telefi.Client.Infrastructure.Exceptions
+{
+    public class AuthenticationFault : FaultBase
+    {
+        private readonly string _message;
+        private readonly string _innerMessage;
+
+        public AuthenticationFault(string message, string innerMessage)
+            : base(message)
+        {
+            _message = message;
+            // A null inner name is stored as an empty string. The message is kept through
+            // FaultBase.Message.
+            _innerMessage = innerMessage ?? string.Empty;
+        }
+    }
+}

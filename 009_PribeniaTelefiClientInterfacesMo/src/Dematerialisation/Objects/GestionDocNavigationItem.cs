@@ -1,0 +1,17 @@
+namespace Pribenia.Telefi.Client.Interfaces.Modules.Dematerialisation.Objects
+{
+    /// <summary>
+    /// Explicit values so a stored or passed number maps to the same screen; Aucun (0) is the
+    /// default of an unset field.
+    /// </summary>
+    public enum GestionDocNavigationItem
+    {
+        Aucun = 0,
+        ControlePiece = 1,
+        GestionDoc = 2,
+        Accord = 3,
+        LectureDoc = 4, 
+        NotificationApporteur = 5,
+        NotificationClient = 6
+    }
+}

@@ -1,0 +1,71 @@
+using Caliburn.ModelFramework;
+using Pribenia.Telefi.Client.Infrastructure.UI.MVVM;
+
+namespace Pribenia.Telefi.Client.Module.MontageDossier.UI.Models.Commun
+{
+	/// <summary>
+	/// Holds the contracting party's name, first name and company name, along with a validity
+	/// duration, for saving.
+	/// </summary>
+	public class SauvegardeModel : ModelAbstractBase
+	{
+		/// <summary>
+		/// Definitions are public static, so other code can refer to them through the type.
+		/// </summary>
+		public static readonly IPropertyDefinition<string> NomContractantProperty = Property((SauvegardeModel x) => x.NomContractant);
+
+		public static readonly IPropertyDefinition<string> PrenomContractantProperty = Property((SauvegardeModel x) => x.PrenomContractant);
+
+		public static readonly IPropertyDefinition<string> RaisonSocialeProperty = Property((SauvegardeModel x) => x.RaisonSociale);
+
+		public static readonly IPropertyDefinition<int> DureeValiditeProperty = Property((SauvegardeModel x) => x.DureeValidite);
+
+		public string NomContractant
+		{
+			get
+			{
+				return GetValue(NomContractantProperty);
+			}
+			set
+			{
+				SetValue(NomContractantProperty, value);
+			}
+		}
+
+		public string PrenomContractant
+		{
+			get
+			{
+				return GetValue(PrenomContractantProperty);
+			}
+			set
+			{
+				SetValue(PrenomContractantProperty, value);
+			}
+		}
+
+		public string RaisonSociale
+		{
+			get
+			{
+				return GetValue(RaisonSocialeProperty);
+			}
+			set
+			{
+				SetValue(RaisonSocialeProperty, value);
+			}
+		}
+
+		public int DureeValidite
+		{
+			get
+			{
+				return GetValue(DureeValiditeProperty);
+			}
+			set
+			{
+				SetValue(DureeValiditeProperty, value);
+			}
+		}
+	}
+}

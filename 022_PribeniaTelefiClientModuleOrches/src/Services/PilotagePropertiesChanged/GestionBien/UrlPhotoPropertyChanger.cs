@@ -1,0 +1,32 @@
+using System;
+using System.Linq.Expressions;
+using Pribenia.Telefi.Client.Infrastructure.Converter;
+using Pribenia.Telefi.Client.Infrastructure.InversionOfControl;
+using Pribenia.Telefi.Client.Infrastructure.ServiceLocation;
+using Pribenia.Telefi.Client.Interfaces.Modules.OrchestrationTarification.Objects;
+using Pribenia.Telefi.Client.Interfaces.Modules.ServicesMetier.Services;
+using Pribenia.Telefi.Client.Module.OrchestrationTarification.Services.Calculs;
+
+namespace Pribenia.Telefi.Client.Module.OrchestrationTarification.Services.PilotagePropertiesChanged.GestionBien
+{
+    /// <summary>
+    /// Stores the photo URL of the financed vehicle without any conversion or follow-up
+    /// recalculation.
+    /// </summary>
+    [InversionOfControlComponent(ComponentLifeCycle.SingleInstance, ComponentServiceType.Interface, typeof(IPropertyChanger))]
+    public class UrlPhotoPropertyChanger : PropertyChangerUniquePropertyBase<string>
+    {
+        public UrlPhotoPropertyChanger(IServiceLocator serviceLocator, IReferentielRepository referentielRepository, ConverterServices converterServices, PropertyChangerCommonCheckAndChange commonCheckAndChange)
+            : base(serviceLocator, referentielRepository, converterServices, commonCheckAndChange)
+        {
+        }
+
+        protected override Expression<Func<IDemande, object>> PropertyExpression => d => d.Bien.UrlPhoto;
+
+        protected override string GetDefaultValue(IDemande demande)
+        {
+            // Empty rather than null, so bound consumers can read the value without a null check.
+            return string.Empty;
+        }
+    }
+}

@@ -1,0 +1,46 @@
+using Pribenia.Telefi.Client.Infrastructure.InversionOfControl;
+using Pribenia.Telefi.Client.Module.OutilsAideVente.Resources;
+using Pribenia.Telefi.Client.Module.OutilsAideVente.ViewModels;
+
+namespace Pribenia.Telefi.Client.Module.OutilsAideVente.UI.ViewModels.PertePecuniere;
+
+/// <summary>
+/// Permet d'instancier un objet Element liste outil aide vente.
+/// </summary>
+[InversionOfControlComponent(componentServiceType: ComponentServiceType.ManagedService, serviceInterface: typeof(IOutilAideVenteListingItem))]
+public class PertePecuniereListingItem : IOutilAideVenteListingItem
+{
+    #region IOutilAideVenteListingItem Members
+
+    /// <summary>
+    /// Permet de savoir si l'élément liste outil aide vente doit être affiché.
+    /// </summary>
+    public bool IsVisible => true;
+
+    /// <summary>
+    /// Permet d'obtenir le nom de l'élément liste outil aide vente.
+    /// </summary>
+    /// <value>Le nom de l'élément liste outil aide vente.</value>
+    public string Name => "PertePecuniere";
+
+    /// <summary>
+    /// Permet d'obtenir la commande d'initialisation pour l'écran outil aide vente lié à l'élément liste outil aide vente.
+    /// </summary>
+    /// <value>La commande d'initialisation pour l'écran de l'élément liste outil aide vente.</value>
+    public string OpenScreenCommand =>
+        "[Event Click] = [Action OpenScreen('OutilsAideVente', 'PertePecuniere', 'PertePecuniere')]";
+
+    /// <summary>
+    /// Permet d'obtenir l'ordre d'affichage de l'élément liste outil aide vente.
+    /// </summary>
+    /// <value>L'ordre d'affichage de l'élément liste outil aide vente.</value>
+    public int Order => 3;
+
+    /// <summary>
+    /// Permet d'obtenir le libellé de l'élément liste outil aide vente.
+    /// </summary>
+    /// <value>Le libellé de l'élément liste outil aide vente.</value>
+    public string Text => GlobalResources.ListingItemTitlePertePecuniere;
+
+    #endregion IOutilAideVenteListingItem Members
+}

@@ -1,0 +1,39 @@
+namespace Pribenia.Telefi.Client.Module.ServicesMetier.Objects.Referentiel.GestionTarification
+{
+	using Pribenia.Telefi.Client.Infrastructure.Globalization;
+	using Pribenia.Telefi.Client.Infrastructure.RefObjects;
+	using Pribenia.Telefi.Client.Interfaces.Modules.ServicesMetier.Objects.Referentiel.GestionTarification;
+
+	/// <summary>
+	/// Objet métier de Statut du mandat
+	/// </summary>
+	public class StatutMandatLocal : RefObjectBase<string, string, IStatutMandat>, IStatutMandat
+	{
+		/// <summary>
+		/// Initializes a new instance of the <see cref="StatutMandatLocal" /> class.
+		/// </summary>
+		/// <param name="code">Code de la valeur de référence</param>
+		/// <param name="value">Valeur de référence réelle</param>
+		/// <param name="stringCode">Code de la valeur de référence sous forme de string</param>
+		/// <param name="order">Ordre de présentation</param>
+		/// <param name="active">SI vrai, valeur de référence active, sinon SI faux, valeur de référence inactive</param>
+		public StatutMandatLocal(string code, string value, string stringCode, long order, bool active)
+			: base(code, value, stringCode, order, active)
+		{
+		}
+
+		/// <summary>
+		/// Gets the valeur « Libelle ».
+		/// </summary>
+		public string Libelle
+		{
+			get
+			{
+				// Unlike the other local objects, Libelle is read from the localized properties
+				// container rather than from Text, so it needs a localized value registered for
+				// Libelle.
+				return this.LocalizedPropertiesContainer.GetLocalizedString(c => c.Libelle);
+			}
+		}
+	}
+}

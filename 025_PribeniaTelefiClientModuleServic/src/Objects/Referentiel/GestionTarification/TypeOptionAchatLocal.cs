@@ -1,0 +1,21 @@
+using System;
+using Pribenia.Telefi.Client.Infrastructure.RefObjects;
+using Pribenia.Telefi.Client.Interfaces.Modules.ServicesMetier.Objects.Referentiel.GestionTarification;
+
+namespace Pribenia.Telefi.Client.Module.ServicesMetier.Objects.Referentiel.GestionTarification
+{
+    /// <summary>
+    /// Client-side purchase-option kind; Libelle is just another name for the localized Text.
+    /// </summary>
+    public class TypeOptionAchatLocal : RefObjectBase<String, String, ITypeOptionAchat>, ITypeOptionAchat
+    {
+        #region Constructeur
+        public TypeOptionAchatLocal(String code, String value, String stringCode, Int64 order, Boolean active)
+            : base(code, value, stringCode, order, active) { }
+        #endregion
+
+        #region Propriétés
+        public String Libelle { get { return Text; } }
+        #endregion
+    }
+}

@@ -1,0 +1,11 @@
+namespace Pribenia.Cynonix.Client.Module.SignatureElectronique.UI.ViewModels.SEEnLigne
+{
+    /// <summary>
+    /// Who receives the signing access mail.
+    /// </summary>
+    public enum DestinataireMailSeEnum
+    {
+        Client, AgentSg, Defaut
+
+    }
+}
