@@ -58,7 +58,7 @@ namespace Pribenia.Tortetec.Technique.Exceptions
             string libelle = libelleDefault;
 
             // On va chercher l'erreur dans la table OSC_APP_ERREUR
-            DbHelper helper = new DbHelper(ConnectionManager.PRIBENIA_FWFC_ConnectionStringName);
+            DbHelper helper = new DbHelper(ConnectionManager.PRIBENIA_TORTETEC_ConnectionStringName);
             using (System.Data.Common.DbConnection connection = helper.GetConnection())
             {
                 System.Data.Common.DbParameter[] commandparameters = new System.Data.Common.DbParameter[] {                        

@@ -1,7 +1,5 @@
 using Pribenia.Tortetec.Technique;
 using Pribenia.Tortetec.Technique.Logging.Log4net;
-using Pribenia.Tortetec.Technique.Logging.Log4net.Configuration;
-using Pribenia.Tortetec.Technique.Logging.Log4net.Configuration.Variables;
 using System;
 using System.Reflection;
 using System.ServiceModel;

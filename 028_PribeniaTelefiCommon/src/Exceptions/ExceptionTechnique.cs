@@ -2,7 +2,7 @@ namespace Pribenia.Telefi.Common.Exceptions
 {
     using System;
     using System.ServiceModel.Channels;
-    using Fwfc.Technique.Exceptions;
+    using Pribenia.Tortetec.Technique.Exceptions;
 
     /// <summary>
     /// Cette exception doit être appelée que lors d'une erreur technique.

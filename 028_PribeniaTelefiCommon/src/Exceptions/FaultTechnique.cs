@@ -2,7 +2,7 @@ namespace Pribenia.Telefi.Common.Exceptions
 {
     using System.Runtime.Serialization;
     using System.ServiceModel;
-    using Fwfc.Technique.Exceptions;
+    using Pribenia.Tortetec.Technique.Exceptions;
 
     /// <summary>
     ///     Faute technique retournée par Pepper

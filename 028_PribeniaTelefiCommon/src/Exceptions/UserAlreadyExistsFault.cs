@@ -1,7 +1,7 @@
 namespace Pribenia.Telefi.Common.Exceptions
 {
     using System.Runtime.Serialization;
-    using Fwfc.Technique.Exceptions;
+    using Pribenia.Tortetec.Technique.Exceptions;
 
     /// <summary>
     /// Exception lorsqu'un utilisateur existe déjà
