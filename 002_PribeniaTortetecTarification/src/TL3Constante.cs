@@ -22,6 +22,12 @@ namespace Pribenia.Tortetec.Tarification
         #endregion DonneesStandardPourTest
 
 
+        /// <summary>
+        /// Penalty multipliers for credit and LOA, e.g. 1.06 raises a value by 6%.
+        /// </summary>
+        public const double PENALITE_CREDIT = 1.06;
+        public const double PENALITE_LOA = 1.07;
+
         #region LagardeIRA
 
         /// <summary>

@@ -10,6 +10,8 @@ namespace Pribenia.Tortetec.Financier
         BegOfPeriod = 1,
 
         EndOfPeriod = 0,
+
+        ARREARS = EndOfPeriod,
     }
     /// <summary>
     /// Type de la structure du financer.
@@ -19,6 +21,14 @@ namespace Pribenia.Tortetec.Financier
         CLASSIQUE = 0,
         UNPLUSUN = 1,
         LOYERSIDENTIQUES = 2,
+        Normal = CLASSIQUE,
+        Degressif = LOYERSIDENTIQUES,
+        TAUX_CONSTANT = 3,
+        Compense = 4,
+        Ballon = 5,
+        Attente = 6,
+        UN_PLUS_UN = UNPLUSUN,
+        TOUS_LES_LOYERS_IDENTIQUES = LOYERSIDENTIQUES,
     }
     /// <summary>
     /// Type d'assiette indiquant si l'assiette est historique ou non
@@ -42,6 +52,18 @@ namespace Pribenia.Tortetec.Financier
         CREDIT = 0,
         LOA = 1,
         LLD = 2,
+        Credit = CREDIT,
+        CRE = CREDIT,
+        OAE = LOA,
+        Leasing = LLD,
+        CreditBail = LLD,
+        /// <summary>
+        /// Aucun loyer payé d'avance : le crédit. Les autres produits comptent une période de plus,
+        /// celle du premier loyer.
+        /// </summary>
+        AUCUN = CREDIT,
+        CreditHeterogene = 3,
+        PretAmortissable = 4,
     }
 
     public enum EEvenement
@@ -49,6 +71,9 @@ namespace Pribenia.Tortetec.Financier
         ECHEANCE = 1,
         CAPITALDUREE = 2,
         CAPITALMENSUALITE = 3,
+        Echeance = ECHEANCE,
+        Duree = CAPITALDUREE,
+        Mensualite = CAPITALMENSUALITE,
     }
 
     public enum EDonneeApport
@@ -74,6 +99,13 @@ namespace Pribenia.Tortetec.Financier
         TICA = 0,
         TEG = 1,
         TAEG = 2
+        ,
+        Nominal = TICA,
+        Teg = TEG,
+        Taeg = TAEG,
+        TEGA = TAEG,
+        Fixe = 3,
+        Variable = 4
     }
 
     /// <summary>
@@ -86,6 +118,9 @@ namespace Pribenia.Tortetec.Financier
         /// </summary>
         FINPERIODE = 0,
         DEBUTPERIODE = 1,
+        Echu = FINPERIODE,
+        Terme = FINPERIODE,
+        Avance = DEBUTPERIODE,
     }
     /// <summary>
     /// Donnée d'un palier.
@@ -102,6 +137,16 @@ namespace Pribenia.Tortetec.Financier
         TAUXPERIODE = 4,
         VRDD = 5,
         AUCUNE = 6,
+        NbPeriode = NBPERIODE,
+        Montant = MONTANT,
+        CRDFinal = CRDFINAL,
+        CRDInitial = CRDINITIAL,
+        TauxPeriode = TAUXPERIODE,
+        VR_Calcule = VRDD,
+        SANS_CONTROLE = AUCUNE,
+        AbattementInteret = AUCUNE,
+        Duree = NBPERIODE,
+        Taux = TAUXPERIODE,
     }
 
     /// <summary>
@@ -114,6 +159,11 @@ namespace Pribenia.Tortetec.Financier
         EcheancierApparentNu = 3,
         EcheancierApparentComplet = 4,
         EcheancierApparentNuCorrigeTAEA = 5
+        ,
+        TICA = EcheancierFinancier,
+        TICA_Majore = EcheancierFinancierCorrige,
+        TEG = EcheancierApparentNu,
+        TAEA = EcheancierApparentNuCorrigeTAEA
     }
 
     /// <summary>
@@ -124,6 +174,11 @@ namespace Pribenia.Tortetec.Financier
         BUDGET = 0,
         DUREE = 1,
         APPORT = 2
+        ,
+        Anuite = DUREE,
+        VALEUR_PERIODE = DUREE,
+        MntPremLoyer = BUDGET,
+        MntPrixAchat = APPORT
     }
 
     /// <summary>
@@ -153,6 +208,10 @@ namespace Pribenia.Tortetec.Financier
         MINI = 1,
         MAXI = 2,
         MAXIABS = 3
+        ,
+        Mini = MINI,
+        Maxi = MAXI,
+        MaxiLegal = MAXIABS
     }
 
     /// <summary>
@@ -173,6 +232,8 @@ namespace Pribenia.Tortetec.Financier
         MONTANT = 1,
         MOIS = 2,
         POURCENTAGE = 3
+        ,
+        ApresModification = 4
     }
 
     /// <summary>
@@ -183,6 +244,12 @@ namespace Pribenia.Tortetec.Financier
         AVERTISSEMENT = 1,
         BLOQUANT = 2,
         BLOQUANTPARTIEL = 3
+        ,
+        Information = AVERTISSEMENT,
+        ErreurBloquante = BLOQUANT,
+        Erreur = BLOQUANTPARTIEL,
+        Error = Erreur,
+        ANOMALIE = Erreur
     }
 
     public enum enTypeReport

@@ -11,7 +11,7 @@ namespace Pribenia.Tortetec.Financier
         /// The payment and present value are negated going in and the result is negated coming out,
         /// so callers keep the usual sign rule: money paid out is negative.
         /// </summary>
-        public static double FV(double rate, double numberPeriods, double payment, double presentValue, DueDate due)
+        public static double FV(double rate, double numberPeriods, double payment, double presentValue, DueDate due = DueDate.EndOfPeriod)
         {
             return -Financial.FutureValueInternal(rate, numberPeriods, -payment, -presentValue, due);
         }

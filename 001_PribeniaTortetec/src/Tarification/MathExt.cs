@@ -13,9 +13,25 @@ namespace Pribenia.Tortetec.Tarification
         /// <param name="d"></param>
         /// <param name="mode"></param>
         /// <returns></returns>
-        public static double Round(double d, MidpointRounding mode)
+        public static double Round(this double d, MidpointRounding mode)
         {
             return Round(d, 0, mode);
+        }
+
+        /// <summary>
+        /// Arrondi à l'entier, les milieux s'éloignant de zéro (2,5 donne 3).
+        /// </summary>
+        public static double Round(this double d)
+        {
+            return Round(d, 0, MidpointRounding.AwayFromZero);
+        }
+
+        /// <summary>
+        /// Arrondi financier à decimals décimales, les milieux s'éloignant de zéro (2,345 donne 2,35).
+        /// </summary>
+        public static double Round(this double d, int decimals)
+        {
+            return Round(d, decimals, MidpointRounding.AwayFromZero);
         }
 
         /// <summary>
@@ -25,7 +41,7 @@ namespace Pribenia.Tortetec.Tarification
         /// <param name="decimals"></param>
         /// <param name="mode"></param>
         /// <returns></returns>
-        public static double Round(double d, int decimals, MidpointRounding mode)
+        public static double Round(this double d, int decimals, MidpointRounding mode)
         {
             // ToEven goes through Math.Round, whose default midpoint rule is already banker's
             // rounding; every other mode is handled below as half away from zero.

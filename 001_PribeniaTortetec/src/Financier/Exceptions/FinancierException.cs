@@ -7,6 +7,11 @@ namespace Pribenia.Tortetec.Financier.Exceptions
     /// </summary>
     public class FinancierException : Exception
     {
+        public FinancierException(string regleGestionCode, ENiveauGravite niveau)
+            : this(regleGestionCode, niveau, null, null)
+        {
+        }
+
         public FinancierException(string regleGestionCode, ENiveauGravite niveau, double? valeurLimite, ELimite? typeLimite)
         {
             RegleGestionCode = regleGestionCode;

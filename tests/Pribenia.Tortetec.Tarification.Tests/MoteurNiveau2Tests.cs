@@ -1,0 +1,44 @@
+using System;
+using System.Collections.Generic;
+using Pribenia.Tortetec.Financier;
+using Xunit;
+using MidpointRounding = Pribenia.Tortetec.Tarification.MidpointRounding;
+using MathExt = Pribenia.Tortetec.Tarification.MathExt;
+
+namespace Pribenia.Tortetec.Tarification.Tests
+{
+    public class MoteurNiveau2Tests
+    {
+        [Fact]
+        public void TL2Echeancier_RetrouveParDichotomieLeTauxDUnEcheancierAPaliers()
+        {
+            // Two tiers at 7.5 %: 12 payments of 200, then 24 payments clearing the balance, after a
+            // 2-period deferral; the capital is their value discounted at that rate.
+            double i = 7.5 / 1200;
+            double crd12 = 5000 * Math.Pow(1 + i, 12) - 200 * (Math.Pow(1 + i, 12) - 1) / i;
+            double echeance2 = crd12 * i / (1 - Math.Pow(1 + i, -24));
+            double kpa = 5000 * Math.Pow(1 + i, -2);
+            var paliers = new List<TL2Palier>
+            {
+                new TL2Palier { Montant = 200, NbPeriode = 12 },
+                new TL2Palier { Montant = echeance2, NbPeriode = 24 }
+            };
+
+            double taux = new TL2Echeancier(paliers, 12, EProduitFinancier.CREDIT).CalculerTaux(3, kpa, 2);
+
+            Assert.Equal(7.5, taux, 4);
+        }
+
+        [Fact]
+        public void MathExt_ArronditLesMilieuxSelonLeMode()
+        {
+            Assert.Equal(3, MathExt.Round(2.5, MidpointRounding.AwayFromZero));
+            Assert.Equal(-3, MathExt.Round(-2.5, MidpointRounding.AwayFromZero));
+            Assert.Equal(2, MathExt.Round(2.5, MidpointRounding.ToEven));
+            // 1.005 and 2.675 are stored just below the midpoint; the financial rounding still rounds them up.
+            Assert.Equal(1.01, MathExt.Round(1.005, 2, MidpointRounding.AwayFromZero));
+            Assert.Equal(2.68, 2.675.Round(2));
+            Assert.Equal(-0.13, (-0.125).Round(2));
+        }
+    }
+}
