@@ -4,7 +4,6 @@ using System.Runtime.Serialization;
 using Pribenia.Tortetec.Technique.Logging.Log4net;
 using Pribenia.Telefi.Bo.Tarification;
 using System.Xml;
-using Pribenia.Telefi.Common.Enumerations;
 
 namespace Pribenia.Telefi.Bo.Application
 {

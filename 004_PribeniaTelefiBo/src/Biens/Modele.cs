@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Runtime.Serialization;
-using Pribenia.Telefi.Bo.Ecotaxe;
 
 namespace Pribenia.Telefi.Bo.Biens
 {

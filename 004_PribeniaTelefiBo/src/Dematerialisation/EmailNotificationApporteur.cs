@@ -1,5 +1,4 @@
 using System;
-using Pribenia.Telefi.Common.Bo;
 using System.Runtime.Serialization;
 
 namespace Pribenia.Telefi.Bo.Dematerialisation

@@ -21,6 +21,13 @@ namespace Pribenia.Telefi.Bo.Dematerialisation
 
             [EnumMember]
             VALIDATION = 2,
+
+            // Noms employés par les modules clients : un contrôle complet est OK, un dossier
+            // incomplet que l'agent peut valider attend la VALIDATION, sinon il est KO.
+            CONTROLE_OK = OK,
+            Complet = OK,
+            IncompletOuInvalideAgent = VALIDATION,
+            IncompletOuInvalideBO = KO,
         }
 
         [DataMember]

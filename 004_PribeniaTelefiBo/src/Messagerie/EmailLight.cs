@@ -1,7 +1,5 @@
 using System.Runtime.Serialization;
 using Pribenia.Tortetec.AnnuaireSG;
-using Pribenia.Telefi.Common.HelperMethod;
-using Telefi.Resources.Globalization;
 
 namespace Pribenia.Telefi.Bo.Messagerie
 {

@@ -1,4 +1,3 @@
-using Pribenia.Telefi.Common.General;
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;

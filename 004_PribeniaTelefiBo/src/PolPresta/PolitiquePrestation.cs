@@ -1,7 +1,6 @@
 using Pribenia.Telefi.Bo.Biens;
 using Pribenia.Telefi.Bo.PolPrix;
 using Pribenia.Telefi.Bo.ReseauCommercial;
-using Pribenia.Telefi.Common.General;
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
@@ -12,7 +11,7 @@ namespace Pribenia.Telefi.Bo.PolPresta
 {
 	[DebuggerDisplay("PolitiquePrestation[IdPolitiquePrestation='{IdPolitiquePrestation}' / Libelle='{Libelle}'")]
 	[DataContract(Namespace = "")]
-	public class PolitiquePrestation : IPolitique
+	public class PolitiquePrestation
 	{
         [DataMember]
         public virtual string IdPolitiquePrestation { get; set; }

@@ -3,7 +3,6 @@ using System;
 using System.Runtime.Serialization;
 using Pribenia.Telefi.Bo.Biens;
 using Pribenia.Telefi.Bo.ReseauCommercial;
-using Pribenia.Telefi.Common.Dto.PolPresta;
 
 namespace Pribenia.Telefi.Bo.PolPresta
 {

@@ -1,5 +1,4 @@
 using Pribenia.Telefi.Bo.PolPresta;
-using Pribenia.Telefi.Common.Dto.PolPresta;
 using System.Runtime.Serialization;
 
 namespace Pribenia.Telefi.Bo.PolPresta

@@ -1,5 +1,4 @@
 using Pribenia.Telefi.Bo.ReseauCommercial;
-using Pribenia.Telefi.Common.Dto.PolPresta;
 using System;
 using System.Runtime.Serialization;
 

@@ -6,7 +6,6 @@ namespace Pribenia.Telefi.Bo.PolPrix
     using System.Linq;
     using System.Runtime.Serialization;
 
-    using Pribenia.Tortetec.Technique.EnumerableUtil;
 
     /// <summary>
     /// Sent with object references preserved (IsReference), so a rule list shared between contracts

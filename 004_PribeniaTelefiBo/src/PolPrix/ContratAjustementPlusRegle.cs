@@ -7,7 +7,6 @@ namespace Pribenia.Telefi.Bo.PolPrix
     using System.Runtime.Serialization;
     using System.Text;
 
-    using Pribenia.Tortetec.Technique.EnumerableUtil;
 
     [DataContract(Namespace = "", IsReference = true)]
     [DebuggerDisplay("ContratAjustementPlusRegle[Condition={Condition} / Montant={MontantDelta}")]

@@ -1,6 +1,5 @@
 namespace Pribenia.Telefi.Bo.ReseauCommercial
 {
-    using Pribenia.Telefi.Bo.Biens.Dictionnaires;
     using Pribenia.Telefi.Bo.Tarification;
     using System.Runtime.Serialization;
 

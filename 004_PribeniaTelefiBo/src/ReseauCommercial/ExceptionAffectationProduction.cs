@@ -2,7 +2,6 @@ namespace Pribenia.Telefi.Bo.ReseauCommercial
 {
     using System;
     using System.Runtime.Serialization;
-    using Pribenia.Telefi.Bo.Biens.Dictionnaires;
 
     /// <summary>
     /// Derogation that sets the standard assignment aside for one contributor, brand and asset

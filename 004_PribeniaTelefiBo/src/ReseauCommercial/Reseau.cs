@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
 using System.Runtime.Serialization;
-using Pribenia.Telefi.Extentions;
 namespace Pribenia.Telefi.Bo.ReseauCommercial
 {
     /// <summary>

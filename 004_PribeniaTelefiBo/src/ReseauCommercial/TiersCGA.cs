@@ -1,17 +1,5 @@
 using System;
 using Pribenia.Telefi.Bo.Tiers;
-using Pribenia.Telefi.Common.Utils;
-using Pribenia.Telefi.Common.Utils.Xml;
-using Pribenia.Telefi.Domaine.Referentiels.Communs;
-using Pribenia.Telefi.Extentions;
-using Pribenia.Telefi.Technique;
-using Pribenia.Telefi.Technique.Exception;
-using Pribenia.Telefi.Technique.Extensions;
-using Pribenia.Telefi.Technique.Objet;
-using Pribenia.Telefi.Technique.Translation;
-using Pribenia.Telefi.Technique.Utils;
-using Pribenia.Telefi.Technique.Xml;
-using Pribenia.Telefi.Fwfc.AnnuaireSG;
 using System.Runtime.Serialization;
 
 namespace Pribenia.Telefi.Bo.ReseauCommercial

@@ -1,11 +1,4 @@
 using Pribenia.Telefi.Bo.Tiers;
-using Pribenia.Telefi.Common.Utils;
-using Pribenia.Telefi.Common.Utils.Xml;
-using Pribenia.Telefi.Domaine.Referentiels.Communs;
-using Pribenia.Telefi.Technique;
-using Pribenia.Telefi.Technique.Extensions;
-using Pribenia.Telefi.Technique.Objet;
-using Pribenia.Telefi.Extentions;
 using System.Runtime.Serialization;
 
 namespace Pribenia.Telefi.Bo.ReseauCommercial

@@ -20,5 +20,8 @@ namespace Pribenia.Telefi.Bo.Tarification
 
         [EnumMember(Value = "Inutile")]
         Inutile = 3,
+
+        // Nom employé par les modules clients : le gage facultatif laisse le choix libre.
+        Facultatif = Libre,
     }
 }

@@ -23,5 +23,13 @@ namespace Pribenia.Telefi.Bo.Tarification
 
         [EnumMember(Value = "ARCHIVE_OSCAR")]
         ArchiveOscar = 4,
+
+        // Noms employés par les modules clients ; un archivage rejeté est KO.
+        AUCUN = Aucun,
+        ENCOURS = EnCours,
+        OK = Ok,
+        KO = Ko,
+        REJETE = Ko,
+        ARCHIVEOSCAR = ArchiveOscar,
     }
 }

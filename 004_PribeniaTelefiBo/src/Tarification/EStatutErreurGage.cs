@@ -22,5 +22,10 @@ namespace Pribenia.Telefi.Bo.Tarification
         /// </summary>
         [EnumMember(Value = "HORS CREDIT")]
         HorsCredit = 3,
+
+        // Noms employés par les modules clients : un gage incompatible ne peut pas être résolu
+        // en local (erreur bloquante), un gage hors crédit est bon après étude (avertissement).
+        NonResolvableEnLocal = Incompatible,
+        BonApresetude = HorsCredit,
     }
 }

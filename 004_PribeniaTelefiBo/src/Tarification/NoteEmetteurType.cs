@@ -9,6 +9,15 @@ namespace Pribenia.Telefi.Bo.Tarification
     public enum NoteEmetteurType
     {
         [EnumMember] Apporteur = 1,
-        [EnumMember] Agence = 2
+        [EnumMember] Agence = 2,
+
+        // Noms employés par les modules clients : côté agence (assureur, interne) ou côté
+        // apporteur (concession, propositionnaire, client).
+        ASSUREUR = Agence,
+        Interne = Agence,
+        Concession = Apporteur,
+        PROPOSITIONNAIRE = Apporteur,
+        Client = Apporteur,
+        Assureur = Apporteur
     }
 }

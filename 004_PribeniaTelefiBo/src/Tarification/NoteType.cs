@@ -10,5 +10,11 @@ namespace Pribenia.Telefi.Bo.Tarification
     {
         [EnumMember] NoteLibre = 1,
         [EnumMember] FilDiscussion = 2,
+
+        // Noms employés par les modules clients.
+        NOTE = NoteLibre,
+        Note = NoteLibre,
+        Libre = NoteLibre,
+        Fil = FilDiscussion,
     }
 }

@@ -2,7 +2,6 @@ using System;
 using System.Diagnostics;
 using System.Runtime.Serialization;
 using Pribenia.Telefi.Bo.Habilitation;
-using Pribenia.Telefi.Bo.Projets;
 
 namespace Pribenia.Telefi.Bo.Tarification
 {

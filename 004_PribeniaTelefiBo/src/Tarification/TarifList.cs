@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using System.Runtime.Serialization;
 using System.Text;
-using Pribenia.Telefi.Bo.Contractants;
 using Pribenia.Telefi.Bo.Habilitation;
 using Pribenia.Telefi.Common.Utils;
 

@@ -1,6 +1,5 @@
 using System.Diagnostics;
 using System.Runtime.Serialization;
-using Pribenia.Telefi.Common.Business.EtatProphonie;
 
 namespace Pribenia.Telefi.Bo.Tarification
 {

@@ -1,7 +1,5 @@
 using System.Collections.Generic;
-using Pribenia.Telefi.Bo.Tiers.Common;
 using System.Runtime.Serialization;
-using Pribenia.Telefi.Bo.ReferentielCommun;
 
 namespace Pribenia.Telefi.Bo.Tiers
 {

@@ -1,6 +1,4 @@
-using Pribenia.Telefi.Bo.Tiers.Common;
 using System.Runtime.Serialization;
-using Pribenia.Telefi.Bo.ReferentielCommun;
 
 namespace Pribenia.Telefi.Bo.Tiers
 {

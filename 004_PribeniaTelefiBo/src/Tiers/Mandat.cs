@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Runtime.Serialization;
 using log4net;
-using Pribenia.Telefi.Bo.ReferentielCommun;
 
 namespace Pribenia.Telefi.Bo.Tiers
 {

@@ -1,7 +1,6 @@
 using System;
 using System.Runtime.Serialization;
 using log4net;
-using Pribenia.Telefi.Bo.ReferentielCommun;
 
 namespace Pribenia.Telefi.Bo.Tiers
 {

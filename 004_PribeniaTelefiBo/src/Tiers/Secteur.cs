@@ -1,7 +1,5 @@
-using Pribenia.Telefi.Bo.Tiers.Common;
 using System.Collections.Generic;
 using System.Runtime.Serialization;
-using Pribenia.Telefi.Bo.ReferentielCommun;
 
 namespace Pribenia.Telefi.Bo.Tiers
 {

@@ -1,4 +1,3 @@
-using Pribenia.Telefi.Bo.Tiers.Common;
 namespace Pribenia.Telefi.Bo.Tiers
 {
     /// <summary>

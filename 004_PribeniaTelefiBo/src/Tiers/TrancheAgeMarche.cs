@@ -7,7 +7,7 @@ namespace Pribenia.Telefi.Bo.Tiers
     /// Age bracket tied to one market code, inheriting code and label from CodeLibelle.
     /// </summary>
     [DataContract(Namespace = "")]
-    public class TrancheAgeMarche : Pribenia.Telefi.Bo.Tiers.CodeLibelle
+    public class TrancheAgeMarche : CodeLibelle
     {
         [DataMember]
         public int AgeMin { get; set; }

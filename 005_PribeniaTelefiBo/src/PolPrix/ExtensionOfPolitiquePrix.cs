@@ -1,6 +1,5 @@
 using System;
 
-using Pribenia.Telefi.Bo.Ref;
 using Pribenia.Telefi.Bo;
 
 namespace Pribenia.Telefi.Bo.PolPrix

@@ -2,7 +2,6 @@ using System;
 using Pribenia.Telefi.Bo.Biens;
 using Pribenia.Telefi.Bo.Tarification;
 using Pribenia.Telefi.Bo.Tiers;
-using Helper = Pribenia.Telefi.Common.Tools.Helper;
 namespace Pribenia.Telefi.Bo.PolPresta.Conditions
 {
     /// <summary>

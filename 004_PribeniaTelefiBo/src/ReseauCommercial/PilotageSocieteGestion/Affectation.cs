@@ -2,10 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.Linq;
-using Pribenia.Telefi.Bo.Configuration;
 using Pribenia.Telefi.Common.Utils;
-using Pribenia.Telefi.Common.Utils.Extensions;
-using Pribenia.Telefi.Extentions;
 
 namespace Pribenia.Telefi.Bo.ReseauCommercial.PilotageSocieteGestion
 {

@@ -24,6 +24,9 @@ namespace Pribenia.Telefi.Bo.Tiers.BeneficiaireEffectif
         Avalider,
         [Description("EVAL")]
         [EnumMember(Value = "EVAL")]
-        ErreurSaisie
+        ErreurSaisie,
+
+        // Orthographe employée par les modules clients.
+        ConfirmeEllipshere = ConfirmeEllisphere
     }
 }

@@ -21,6 +21,20 @@ namespace Pribenia.Telefi.Bo.Tiers.BeneficiaireEffectif
         SocieteCotee,
         [Description("PM")]
         [EnumMember]
-        PersonneMorale
+        PersonneMorale,
+        [EnumMember]
+        NAppartiensPas,
+        [EnumMember]
+        PersonneHerite,
+        [EnumMember]
+        PersonnesAssocie,
+
+        // Noms employés par les modules clients pour les bénéficiaires connus (personnes
+        // physiques) et pour l'absence de bénéficiaire au-delà de 25 %.
+        PersonnePhysique = PersonnePhysiques,
+        PersonnesPhysiques = PersonnePhysiques,
+        BeneficiaireEffectifConnus = PersonnePhysiques,
+        Aucun = AucunBeneficiaireSuperieur25Pourcent,
+        PasDeBeneficiaireEffectif = AucunBeneficiaireSuperieur25Pourcent
     }
 }

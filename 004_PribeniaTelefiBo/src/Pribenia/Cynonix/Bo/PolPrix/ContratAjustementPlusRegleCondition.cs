@@ -5,7 +5,7 @@ using System.Linq;
 using System.Runtime.Serialization;
 using System.Text;
 
-namespace Pribenia.Cynonix.Bo.PolPrix
+namespace Pribenia.Telefi.Bo.PolPrix
 {
     /// <summary>
     /// Représente un condition sur l'application d'une règle d'ajustement
@@ -307,7 +307,7 @@ namespace Pribenia.Cynonix.Bo.PolPrix
 
             /// <summary>
             /// Initializes a new instance of the
-            /// <see cref="T:Pribenia.Cynonix.Bo.PolPrix.ContratAjustementPlusRegleCondition.ContratAjustementPlusRegleConditionEvaluator"/> class.
+            /// <see cref="T:Pribenia.Telefi.Bo.PolPrix.ContratAjustementPlusRegleCondition.ContratAjustementPlusRegleConditionEvaluator"/> class.
             /// </summary>
             /// <param name="evaluatorType">Evaluator type.</param>
             /// <param name="getContextValeur">Get context valeur.</param>

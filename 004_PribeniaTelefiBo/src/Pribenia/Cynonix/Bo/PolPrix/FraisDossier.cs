@@ -1,9 +1,9 @@
 using System;
 using System.Collections.Generic;
 using System.Runtime.Serialization;
-using Pribenia.Cynonix.Bo.ReseauCommercial;
+using Pribenia.Telefi.Bo.ReseauCommercial;
 
-namespace Pribenia.Cynonix.Bo.PolPrix
+namespace Pribenia.Telefi.Bo.PolPrix
 {
     /// <summary>
     /// Représente les paramètres d'un frais de dossier applicable

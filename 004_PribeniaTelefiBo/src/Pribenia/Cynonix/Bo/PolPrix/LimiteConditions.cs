@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using System.Runtime.Serialization;
 
-namespace Pribenia.Cynonix.Bo.PolPrix
+namespace Pribenia.Telefi.Bo.PolPrix
 {
     /// <summary>
     /// Représente les conditions d'une limite

@@ -1,6 +1,6 @@
 using System.Runtime.Serialization;
 
-namespace Pribenia.Cynonix.Bo.PolPrix
+namespace Pribenia.Telefi.Bo.PolPrix
 {
     /// <summary>
     /// Représente un niveau de prix

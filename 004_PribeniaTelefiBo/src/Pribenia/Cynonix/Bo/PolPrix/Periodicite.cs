@@ -1,6 +1,6 @@
 using System.Runtime.Serialization;
 
-namespace Pribenia.Cynonix.Bo.PolPrix
+namespace Pribenia.Telefi.Bo.PolPrix
 {
     /// <summary>
     /// Représente une périodicité de tarification
