@@ -1,0 +1,11 @@
+// Stand-in for Caliburn 1.x (Caliburn.Core), written from the project's callers.
+namespace Caliburn.Core.Localization
+{
+    /// <summary>
+    /// Callers import this namespace but use nothing from it;
+    /// this type only makes the namespace exist.
+    /// </summary>
+    internal static class NamespaceMarker
+    {
+    }
+}
