@@ -1,5 +1,6 @@
 using System;
 using System.Text;
+using Pribenia.Tortetec.Technique.PersistanceLocale;
 
 namespace Pribenia.Telefi.Client.Infrastructure.Common
 {

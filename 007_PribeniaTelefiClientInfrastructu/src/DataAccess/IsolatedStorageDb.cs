@@ -4,6 +4,7 @@ using Common.Logging;
 using System;
 using System.Configuration;
 using System.Deployment.Application;
+using Pribenia.Telefi.Client.Infrastructure.ClickOnce;
 using System.IO;
 
 namespace Pribenia.Telefi.Client.Infrastructure.DataAccess
@@ -42,7 +43,7 @@ namespace Pribenia.Telefi.Client.Infrastructure.DataAccess
         {
             // ClickOnce installs keep data in the deployment's data directory; setting the ignore
             // flag forces the local application data folder even when network deployed.
-            if (!IgnoreIfIsNetworkDeployed && ApplicationDeployment.IsNetworkDeployed)
+            if (!IgnoreIfIsNetworkDeployed && NetworkDeployment.IsNetworkDeployed)
             {
                 return GetFullFilePathForClickOnce();
             }

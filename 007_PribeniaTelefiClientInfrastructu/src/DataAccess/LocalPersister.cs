@@ -3,6 +3,8 @@ using Pribenia.Telefi.Client.Infrastructure.DateTimeTools;
 using Pribenia.Telefi.Client.Infrastructure.InversionOfControl;
 using Pribenia.Telefi.Client.Infrastructure.Pooling;
 using Common.Logging;
+using WithCustomXml = Pribenia.Telefi.Client.Infrastructure.DataAccess.LocalPersisters.WithCustomXml;
+using WithFileDb = Pribenia.Telefi.Client.Infrastructure.DataAccess.LocalPersisters.WithFileDb;
 using System;
 using System.IO;
 using System.Reflection;

@@ -1,5 +1,6 @@
 using System;
 using System.Runtime.Serialization;
+using System.ServiceModel;
 using System.ServiceModel.Channels;
 using Pribenia.Telefi.Client.Infrastructure.InversionOfControl;
 using Pribenia.Telefi.Client.Infrastructure.Exceptions;

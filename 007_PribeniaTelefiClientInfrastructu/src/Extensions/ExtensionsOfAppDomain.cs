@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Deployment.Application;
+using Pribenia.Telefi.Client.Infrastructure.ClickOnce;
 using System.IO;
 using System.Reflection;
 using Common.Logging;
@@ -85,16 +86,12 @@ namespace Pribenia.Telefi.Client.Infrastructure.Extensions
             
             // A network-deployed install reports its deployed version first, ahead of the assembly
             // version.
-            if (ApplicationDeployment.IsNetworkDeployed)
+            if (NetworkDeployment.IsNetworkDeployed)
             {
-                var applicationDeployment = ApplicationDeployment.CurrentDeployment;
-                if (applicationDeployment != null)
+                var deployedVersion = NetworkDeployment.UpdatedVersion;
+                if (deployedVersion != null)
                 {
-                    var deployedVersion = applicationDeployment.UpdatedVersion;
-                    if (deployedVersion != null)
-                    {
-                        return deployedVersion;
-                    }
+                    return deployedVersion;
                 }
             }
 
@@ -236,6 +233,7 @@ namespace Pribenia.Telefi.Client.Infrastructure.Extensions
             yield return f => f.Name.StartsWith("Edge", StringComparison.InvariantCultureIgnoreCase);
             yield return f => f.Name.StartsWith("Telerik", StringComparison.InvariantCultureIgnoreCase);
             yield return f => f.Name.StartsWith("CommandLine", StringComparison.InvariantCultureIgnoreCase);
+            yield return f => f.Name.StartsWith("PdfSharp", StringComparison.InvariantCultureIgnoreCase);
             yield return f => f.Name.StartsWith("sqlite3.dll", StringComparison.InvariantCultureIgnoreCase);
             yield return f => f.Name.StartsWith("vshost32-clr2", StringComparison.InvariantCultureIgnoreCase);
         }

@@ -1,4 +1,3 @@
-using Pribenia.Telefi.Client.Infrastructure.Globalization.Exceptions;
 
 using System;
 using System.Collections.Generic;

@@ -43,6 +43,55 @@ namespace Pribenia.Telefi.Client.Infrastructure.InversionOfControl
         /// <summary>
         /// La durée de vie du composant est associé à session de communication avec le fournisseur de service WCF courrant.
         /// </summary>
-        PerWcfSession
+        PerWcfSession,
+
+        // Autres noms employés par les composants de l'application. Le conteneur de l'application (TelefiContainerAdapter)
+        // ne connaît que deux durées de vie : une instance partagée (Singleton) ou une instance par résolution (Transient).
+        // Chaque nom prend celle qu'il désigne ; l'application n'ayant qu'une portée, les portées et sessions sont partagées,
+        // et un nom qui ne précise rien prend le Singleton, défaut de l'attribut.
+
+        SingleInstance = Singleton,
+        Instance = Singleton,
+        Permanent = Singleton,
+        Global = Singleton,
+        ModuleSingleton = Singleton,
+        UniqueInstance = Singleton,
+        SINGLETON = Singleton,
+        Shared = Singleton,
+        Ever = Singleton,
+        Allways = Singleton,
+        Session = Singleton,
+        Hierarchy = Singleton,
+        LifeTimeScope = Singleton,
+        LifeTimeScoped = Singleton,
+        Scope = Singleton,
+        Default = Singleton,
+        DefaultLifeCycle = Singleton,
+        NotSpecified = Singleton,
+        Normal = Singleton,
+        NotContextual = Singleton,
+        BestForInteraction = Singleton,
+
+        PerRequest = Transient,
+        PerDependency = Transient,
+        InstancePerDependency = Transient,
+        Dependent = Transient,
+        TRANSIENT = Transient,
+        OneInstancePerUsage = Transient,
+        PerResolve = Transient,
+        PerInterface = Transient,
+        PerOperation = Transient,
+        RequestScoped = Transient,
+        RequestOrCall = Transient,
+        Request = Transient,
+        Prototype = Transient,
+        PerInstance = Transient,
+        Multiple = Transient,
+        InstancePerRequest = Transient,
+        InstancePerDescendantRequest = Transient,
+        EachTime = Transient,
+        DependencyScoped = Transient,
+        Creation = Transient,
+        ContextDependent = Transient
     }
 }

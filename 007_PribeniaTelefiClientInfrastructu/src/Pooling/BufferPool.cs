@@ -17,6 +17,7 @@ namespace Pribenia.Telefi.Client.Infrastructure.Pooling
         /// </summary>
         private static readonly BufferPool DefaultInternal = new BufferPool(20971520, 4);
         private readonly BufferManager BufferManager;
+        private readonly Int32 MaxBufferSize;
 
         #endregion Constants and Variables
 
@@ -28,6 +29,7 @@ namespace Pribenia.Telefi.Client.Infrastructure.Pooling
         public BufferPool(Int64 maxBufferPoolSize, Int32 maxBufferSize = 4)
         {
             BufferManager = BufferManager.CreateBufferManager(maxBufferPoolSize, maxBufferSize);
+            MaxBufferSize = maxBufferSize;
         }
 
         #endregion Constructors
@@ -61,7 +63,8 @@ namespace Pribenia.Telefi.Client.Infrastructure.Pooling
             }
 
             Byte[] buffer = bufferPoolItem.Buffer;
-            if (buffer != null)
+            // A buffer larger than MaxBufferSize was never pooled (see Take): it is left to the GC.
+            if (buffer != null && buffer.Length <= MaxBufferSize)
             {
                 BufferManager.ReturnBuffer(buffer);
             }
@@ -72,7 +75,9 @@ namespace Pribenia.Telefi.Client.Infrastructure.Pooling
         /// </summary>
         public BufferPoolItem Take(Int32 bufferSize)
         {
-            Byte[] buffer = BufferManager.TakeBuffer(bufferSize);
+            // As the .NET Framework buffer manager does, a buffer larger than the pooled size is
+            // allocated outside the pool; some runtimes (Mono) refuse such a size instead.
+            Byte[] buffer = bufferSize > MaxBufferSize ? new Byte[bufferSize] : BufferManager.TakeBuffer(bufferSize);
             return new BufferPoolItem(this, buffer);
         }
 

@@ -8,6 +8,13 @@ using Pribenia.Telefi.Client.Infrastructure.ComponentsManagement;
 
 namespace Pribenia.Telefi.Client.Infrastructure.RefObjects
 {
+	/// <summary>
+	/// Common base of the typed data loaders, so a loader can be handled without its type arguments.
+	/// </summary>
+	public interface IRefObjectDataLoader
+	{
+	}
+
 	public interface IRefObjectDataLoader<TKey, TValue, T> :
 		IRefObjectDataLoader
 		where TKey : IComparable

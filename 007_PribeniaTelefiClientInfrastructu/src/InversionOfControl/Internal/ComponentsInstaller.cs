@@ -71,6 +71,16 @@ namespace Pribenia.Telefi.Client.Infrastructure.InversionOfControl.Internal
                                 new[] { attribute.CustomServiceTypes[0], type } :
                                 new List<Type>(attribute.CustomServiceTypes) { type }.ToArray() :
                                 new[] { type };
+                case ComponentServiceType.Default:
+                    // The rule of the application container (TelefiContainerAdapter): the named types and the type
+                    // itself; with none named, the type and, when concrete, its last interface if it lies in a
+                    // Pribenia.Telefi namespace.
+                    if (!attribute.CustomServiceTypes.IsNullOrEmpty())
+                        return new List<Type>(attribute.CustomServiceTypes) { type }.ToArray();
+                    Type lastInterface = type.IsAbstract ? null : implementedInterfaces.LastOrDefault();
+                    return lastInterface != null && lastInterface.Namespace != null && lastInterface.Namespace.StartsWith("Pribenia.Telefi") ?
+                        new[] { lastInterface, type } :
+                        new[] { type };
 
                 default:
                     return null;
@@ -99,7 +109,8 @@ namespace Pribenia.Telefi.Client.Infrastructure.InversionOfControl.Internal
                     model.LifestyleType = LifestyleType.Singleton;
                     break;
                 case ComponentLifeCycle.PerWebRequest:
-                    model.LifestyleType = LifestyleType.PerWebRequest;
+                    // Windsor 6 has no PerWebRequest lifestyle: a web request is one of its scopes.
+                    model.LifestyleType = LifestyleType.Scoped;
                     break;
                 case ComponentLifeCycle.Pooled:
                     model.LifestyleType = LifestyleType.Pooled;

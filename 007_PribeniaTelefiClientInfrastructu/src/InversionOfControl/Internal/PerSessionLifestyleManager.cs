@@ -1,3 +1,4 @@
+using Castle.MicroKernel;
 using Castle.MicroKernel.Context;
 using Castle.MicroKernel.Lifestyle;
 
@@ -31,7 +32,7 @@ namespace Pribenia.Telefi.Client.Infrastructure.InversionOfControl.Internal
         {
         }
 
-        public override Object Resolve(CreationContext context)
+        public override Object Resolve(CreationContext context, IReleasePolicy releasePolicy)
         {
             throw new NotImplementedException("Need to reference System.Web for this LifestyleManager");
         }

@@ -13,7 +13,7 @@ namespace Pribenia.Telefi.Client.Infrastructure.DataAccess.LocalPersisters.WithC
     public class LocalPersisterXml : LocalPersisterImpl
     {
         #region Private
-        private static readonly Common.Logging.ILog Logger = Common.Logging.LogManager.GetLogger(MethodBase.GetCurrentMethod().DeclaringType);
+        private static readonly global::Common.Logging.ILog Logger = global::Common.Logging.LogManager.GetLogger(MethodBase.GetCurrentMethod().DeclaringType);
 
         /// <summary>
         /// Moteur de sérialisation

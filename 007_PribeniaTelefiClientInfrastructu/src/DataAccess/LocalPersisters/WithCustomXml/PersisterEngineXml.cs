@@ -16,7 +16,7 @@ namespace Pribenia.Telefi.Client.Infrastructure.DataAccess.LocalPersisters.WithC
     {
         #region Private
         private const string DATE_TIME_FORMAT = "yyyyMMddHHmmss";
-        private static readonly Common.Logging.ILog Logger = Common.Logging.LogManager.GetLogger(MethodBase.GetCurrentMethod().DeclaringType);
+        private static readonly global::Common.Logging.ILog Logger = global::Common.Logging.LogManager.GetLogger(MethodBase.GetCurrentMethod().DeclaringType);
 
         /// <summary>
         /// Service pour récupérer la date courante

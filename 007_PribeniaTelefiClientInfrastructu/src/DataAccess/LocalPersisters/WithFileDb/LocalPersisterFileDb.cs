@@ -47,6 +47,8 @@ namespace Pribenia.Telefi.Client.Infrastructure.DataAccess.LocalPersisters.WithF
 			if (FullFilePath.Exists)
 				FullFilePath.Delete();
 
+			// The FileInfo was read before the file existed; Mono's MoveTo relies on that cached state.
+			temporaryFilePath.Refresh();
 			temporaryFilePath.MoveTo(FullFilePath.FullName);
 			FullFilePath.Refresh();
 

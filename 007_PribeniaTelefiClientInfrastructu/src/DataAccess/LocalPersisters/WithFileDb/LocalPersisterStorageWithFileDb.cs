@@ -18,7 +18,7 @@ namespace Pribenia.Telefi.Client.Infrastructure.DataAccess.LocalPersisters.WithF
 
 		#region Fields
 
-		private static readonly Common.Logging.ILog Logger = Common.Logging.LogManager.GetLogger(MethodBase.GetCurrentMethod().DeclaringType);
+		private static readonly global::Common.Logging.ILog Logger = global::Common.Logging.LogManager.GetLogger(MethodBase.GetCurrentMethod().DeclaringType);
 
 		private readonly Dictionary<string, EntryInfoCustom> NameInStorageByStoreKey = new Dictionary<string, EntryInfoCustom>();
 
