@@ -30,6 +30,18 @@ namespace Pribenia.Telefi.Client.Infrastructure.UI.Extensions
 			return -1;
 		}
 
+		/// <summary>
+		/// Builds a BindableCollection from the projection of each item, in order. A null source
+		/// gives an empty collection.
+		/// </summary>
+		public static BindableCollection<TResult> ToBindableCollection<TSource, TResult>(this IEnumerable<TSource> source, Func<TSource, TResult> selector)
+		{
+			if (source == null)
+				return new BindableCollection<TResult>();
+
+			return new BindableCollection<TResult>(source.Select(selector));
+		}
+
 		public static void Sort<T>(this BindableCollection<T> collection) where T : IComparable<T>
 		{
 			if (collection == null)

@@ -1,7 +1,7 @@
 namespace Pribenia.Telefi.Client.Infrastructure.UI.Icons
 {
 	#region Références
-	using Common.Logging;
+	using global::Common.Logging;
 	using System;
 	using System.Collections.Generic;
 	using System.Drawing;

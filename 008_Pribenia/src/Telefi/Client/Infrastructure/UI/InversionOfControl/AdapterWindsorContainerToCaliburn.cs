@@ -14,7 +14,7 @@ namespace Pribenia.Telefi.Client.Infrastructure.UI.InversionOfControl
     /// Lets Caliburn and the Common Service Locator register and resolve components through a
     /// Windsor container.
     /// </summary>
-    public class AdapterWindsorContainerToCaliburn : Microsoft.Practices.ServiceLocation.ServiceLocatorImplBase, IContainer
+    public class AdapterWindsorContainerToCaliburn : CommonServiceLocator.ServiceLocatorImplBase, IContainer
     {
         private readonly IWindsorContainer Container;
 
@@ -134,7 +134,7 @@ namespace Pribenia.Telefi.Client.Infrastructure.UI.InversionOfControl
             // arguments.
             if (key != null)
             {
-                if (serviceType == null) return Container.Resolve(key, new Hashtable());
+                if (serviceType == null) return Container.Resolve(key, typeof(object), new Castle.MicroKernel.Arguments());
                 return Container.Resolve(key, serviceType);
             }
             

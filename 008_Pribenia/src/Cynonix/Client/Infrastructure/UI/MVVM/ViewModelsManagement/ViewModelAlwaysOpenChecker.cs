@@ -1,17 +1,17 @@
 using System;
 using System.Diagnostics;
 using System.Reflection;
-using Pribenia.Cynonix.Client.Infrastructure.InversionOfControl;
-using Pribenia.Cynonix.Client.Infrastructure.ServiceLocation;
+using Pribenia.Telefi.Client.Infrastructure.InversionOfControl;
+using Pribenia.Telefi.Client.Infrastructure.ServiceLocation;
 using Common.Logging;
 using Action = System.Action;
 
-namespace Pribenia.Cynonix.Client.Infrastructure.UI.MVVM.ViewModelsManagement
+namespace Pribenia.Telefi.Client.Infrastructure.UI.MVVM.ViewModelsManagement
 {
     /// <summary>
     /// Fournit des checkers qui autorisent toujours l'ouverture d'un ViewModel.
     /// </summary>
-    [Pribenia.Cynonix.Client.Infrastructure.InversionOfControl.InversionOfControlComponentAttribute(Pribenia.Cynonix.Client.Infrastructure.InversionOfControl.ComponentLifeCycle.Singleton, Pribenia.Cynonix.Client.Infrastructure.InversionOfControl.ComponentServiceType.Self)]
+    [Pribenia.Telefi.Client.Infrastructure.InversionOfControl.InversionOfControlComponentAttribute(Pribenia.Telefi.Client.Infrastructure.InversionOfControl.ComponentLifeCycle.Singleton, Pribenia.Telefi.Client.Infrastructure.InversionOfControl.ComponentServiceType.Self)]
     public class ViewModelAlwaysOpenChecker
     {
         /// <summary>

@@ -1,9 +1,9 @@
 using System;
 using System.Collections.Generic;
-using Pribenia.Cynonix.Client.Infrastructure.ServiceLocation;
+using Pribenia.Telefi.Client.Infrastructure.ServiceLocation;
 using Common.Logging;
 
-namespace Pribenia.Cynonix.Client.Infrastructure.UI.MVVM.ViewModelsManagement
+namespace Pribenia.Telefi.Client.Infrastructure.UI.MVVM.ViewModelsManagement
 {
     /// <summary>
     /// Contributeur de gestion du module.

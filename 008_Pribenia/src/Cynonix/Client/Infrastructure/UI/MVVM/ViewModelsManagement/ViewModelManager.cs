@@ -2,16 +2,16 @@ using System;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.Reflection;
-using Pribenia.Cynonix.Client.Infrastructure.InversionOfControl;
-using Pribenia.Cynonix.Client.Infrastructure.ServiceLocation;
+using Pribenia.Telefi.Client.Infrastructure.InversionOfControl;
+using Pribenia.Telefi.Client.Infrastructure.ServiceLocation;
 using Common.Logging;
 
-namespace Pribenia.Cynonix.Client.Infrastructure.UI.MVVM.ViewModelsManagement
+namespace Pribenia.Telefi.Client.Infrastructure.UI.MVVM.ViewModelsManagement
 {
     /// <summary>
     /// Permet de gérer les interactions élémentaires sur les ViewModel (Récupérer chemin, renvoyer le suivant, le précédent).
     /// </summary>
-    [Pribenia.Cynonix.Client.Infrastructure.InversionOfControl.InversionOfControlComponentAttribute(Pribenia.Cynonix.Client.Infrastructure.InversionOfControl.ComponentLifeCycle.Singleton, Pribenia.Cynonix.Client.Infrastructure.InversionOfControl.ComponentServiceType.Self)]
+    [Pribenia.Telefi.Client.Infrastructure.InversionOfControl.InversionOfControlComponentAttribute(Pribenia.Telefi.Client.Infrastructure.InversionOfControl.ComponentLifeCycle.Singleton, Pribenia.Telefi.Client.Infrastructure.InversionOfControl.ComponentServiceType.Self)]
     public class ViewModelManager
     {
         /// <summary>

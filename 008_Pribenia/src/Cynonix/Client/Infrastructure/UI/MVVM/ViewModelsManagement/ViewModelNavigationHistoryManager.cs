@@ -5,12 +5,12 @@ using System.Linq;
 using System.Reflection;
 using Common.Logging;
 
-namespace Pribenia.Cynonix.Client.Infrastructure.UI.MVVM.ViewModelsManagement
+namespace Pribenia.Telefi.Client.Infrastructure.UI.MVVM.ViewModelsManagement
 {
     /// <summary>
     /// Gestionnaire de l'historique de navigation
     /// </summary>
-    [Pribenia.Cynonix.Client.Infrastructure.InversionOfControl.InversionOfControlComponentAttribute(Pribenia.Cynonix.Client.Infrastructure.InversionOfControl.ComponentLifeCycle.Singleton, Pribenia.Cynonix.Client.Infrastructure.InversionOfControl.ComponentServiceType.Self)]
+    [Pribenia.Telefi.Client.Infrastructure.InversionOfControl.InversionOfControlComponentAttribute(Pribenia.Telefi.Client.Infrastructure.InversionOfControl.ComponentLifeCycle.Singleton, Pribenia.Telefi.Client.Infrastructure.InversionOfControl.ComponentServiceType.Self)]
     public class ViewModelNavigationHistoryManager
     {
         private static readonly ILog Logger = LogManager.GetLogger(MethodInfo.GetCurrentMethod().DeclaringType);

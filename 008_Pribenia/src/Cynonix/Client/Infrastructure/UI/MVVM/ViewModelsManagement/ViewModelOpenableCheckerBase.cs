@@ -1,10 +1,10 @@
 using System;
 using System.Diagnostics;
-using Pribenia.Cynonix.Client.Infrastructure.ServiceLocation;
+using Pribenia.Telefi.Client.Infrastructure.ServiceLocation;
 using Common.Logging;
 using Action = System.Action;
 
-namespace Pribenia.Cynonix.Client.Infrastructure.UI.MVVM.ViewModelsManagement
+namespace Pribenia.Telefi.Client.Infrastructure.UI.MVVM.ViewModelsManagement
 {
     /// <summary>
     /// Classe de base pour afficher un ViewModel.

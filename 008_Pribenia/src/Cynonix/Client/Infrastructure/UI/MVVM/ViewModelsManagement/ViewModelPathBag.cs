@@ -1,9 +1,9 @@
 using System;
 using System.Collections.Generic;
-using Pribenia.Cynonix.Client.Infrastructure.Extensions;
-using Pribenia.Cynonix.Client.Infrastructure.Reflection;
+using Pribenia.Telefi.Client.Infrastructure.Extensions;
+using Pribenia.Telefi.Client.Infrastructure.Reflection;
 
-namespace Pribenia.Cynonix.Client.Infrastructure.UI.MVVM.ViewModelsManagement
+namespace Pribenia.Telefi.Client.Infrastructure.UI.MVVM.ViewModelsManagement
 {
     /// <summary>
     /// Un sac plein de chemins <see cref="ViewModelPath" />.
@@ -62,7 +62,7 @@ namespace Pribenia.Cynonix.Client.Infrastructure.UI.MVVM.ViewModelsManagement
             get
             {
                 // An out-of-range index yields null instead of throwing.
-                if (!Items.IsIndexInRange(index))
+                if (!Items.IsIndexInRange<T>(index))
                 {
                     return null;
                 }

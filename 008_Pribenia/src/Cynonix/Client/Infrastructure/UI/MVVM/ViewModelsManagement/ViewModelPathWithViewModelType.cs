@@ -1,6 +1,6 @@
 using System;
 
-namespace Pribenia.Cynonix.Client.Infrastructure.UI.MVVM.ViewModelsManagement
+namespace Pribenia.Telefi.Client.Infrastructure.UI.MVVM.ViewModelsManagement
 {
     /// <summary>
     /// Un type de <see cref="IViewModel">ViewModel</see> avec un <see cref="ViewModelPath" />associé.

@@ -1,6 +1,6 @@
-using Pribenia.Cynonix.Client.Infrastructure.ServiceLocation;
+using Pribenia.Telefi.Client.Infrastructure.ServiceLocation;
 
-namespace Pribenia.Cynonix.Client.Infrastructure.UI.MVVM.ViewModelsManagement
+namespace Pribenia.Telefi.Client.Infrastructure.UI.MVVM.ViewModelsManagement
 {
     /// <summary>
     /// Base for providers with a fixed set of screens: forward and back navigation never leave the
