@@ -1303,6 +1303,8 @@ namespace Pribenia.Telefi.Client.Interfaces.Modules.ServicesMetier.Services
         /// <returns>Liste des utilisateurs qui correspondent au filtre</returns>
         UtilisateurRechercheResultat PorteFeuilleRechercherUtilisateur(Utilisateur utilisateur, UtilisateurRechercheCritere criteresRecherche);
 
+        Note PorteFeuilleSaveNote(Utilisateur utilisateur, Note note);
+
         /// <summary>
         /// Déverrouillage d'une tarification
         /// </summary>
@@ -1337,7 +1339,7 @@ namespace Pribenia.Telefi.Client.Interfaces.Modules.ServicesMetier.Services
         /// <param name="codeBanque">Code banqaue</param>
         /// <param name="codeGuichet">Code guichet</param>
         /// <returns>retourne la banque courante</returns>
-        Banque ReferentielFindBanque(string codeBanque, string codeGuichet);
+        Pribenia.Telefi.Bo.Tiers.Banque ReferentielFindBanque(string codeBanque, string codeGuichet);
 
         /// <summary>
         /// Méthode de récupération des valeurs référentielles pour le BIC depuis son code

@@ -3,7 +3,7 @@ namespace Pribenia.Telefi.Client.Interfaces.Modules.ServicesMetier.Objects.Refer
     /// <summary>
     /// Currency lookup with shortcuts for the euro.
     /// </summary>
-    public interface IDeviseContainer : Infrastructure.RefObjects.IRefObjectContainer<string, string, IDevise>
+    public interface IDeviseContainer : Pribenia.Telefi.Client.Infrastructure.RefObjects.IRefObjectContainer<string, string, IDevise>
     {
         IDevise Euro { get; }
 

@@ -1,0 +1,6 @@
+namespace Pribenia.Telefi.Client.Interfaces.Modules.OrchestrationTarification.Objects
+{
+    public interface INiveauPrixMetadata : ICodeLibelle<INiveauPrixMetadata>
+    {
+    }
+}

@@ -1,0 +1,11 @@
+using Pribenia.Telefi.Client.Infrastructure.RefObjects;
+
+namespace Pribenia.Telefi.Client.Interfaces.Modules.ServicesMetier.Objects.Referentiel.GestionBien
+{
+    /// <summary>
+    /// Loads the IMarque entries of the reference data for their container.
+    /// </summary>
+    public interface IMarqueDataLoader : IRefObjectDataLoader<string, string, IMarque>
+    {
+    }
+}

@@ -1,0 +1,11 @@
+using Pribenia.Telefi.Client.Infrastructure.RefObjects;
+
+namespace Pribenia.Telefi.Client.Interfaces.Modules.ServicesMetier.Objects.Referentiel.GestionPolitique
+{
+    /// <summary>
+    /// Loads the IDepreciationMarche entries of the reference data for their container.
+    /// </summary>
+    public interface IDepreciationMarcheDataLoader : IRefObjectDataLoader<string, double?, IDepreciationMarche>
+    {
+    }
+}

@@ -1,0 +1,11 @@
+using Pribenia.Telefi.Client.Infrastructure.RefObjects;
+
+namespace Pribenia.Telefi.Client.Interfaces.Modules.ServicesMetier.Objects.Referentiel.GestionTarification
+{
+    /// <summary>
+    /// Loads the IStatut entries of the reference data for their container.
+    /// </summary>
+    public interface IStatutDataLoader : IRefObjectDataLoader<string, string, IStatut>
+    {
+    }
+}

@@ -1,0 +1,11 @@
+using Pribenia.Telefi.Client.Infrastructure.RefObjects;
+
+namespace Pribenia.Telefi.Client.Interfaces.Modules.ServicesMetier.Objects.Referentiel.GestionTarification
+{
+    /// <summary>
+    /// Loads the ITypeEngagementReprise entries of the reference data for their container.
+    /// </summary>
+    public interface ITypeEngagementRepriseDataLoader : IRefObjectDataLoader<string, string, ITypeEngagementReprise>
+    {
+    }
+}

@@ -1,0 +1,11 @@
+using Pribenia.Telefi.Client.Infrastructure.RefObjects;
+
+namespace Pribenia.Telefi.Client.Interfaces.Modules.ServicesMetier.Objects.Referentiel.GestionTiers
+{
+    /// <summary>
+    /// Loads the ITypeCharge entries of the reference data for their container.
+    /// </summary>
+    public interface ITypeChargeDataLoader : IRefObjectDataLoader<string, string, ITypeCharge>
+    {
+    }
+}
