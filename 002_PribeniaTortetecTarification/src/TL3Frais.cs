@@ -28,6 +28,10 @@ namespace Pribenia.Tortetec.Tarification
 		public int					DebutPeriode		{ get; set; }
 		public bool					Lisse				{ get; set; }
 		public string				Designation			{ get; set; }
+		/// <summary>
+		/// Vrai lorsque le dernier GetMontantTotal a ramené les frais à MtMini ou MtMaxi.
+		/// </summary>
+		public bool					FraisSontEcretes	{ get; private set; }
 		public int					DureeMini			{ get; set; }
 		public int					DureeMaxi			{ get; set; }
 
@@ -118,12 +122,14 @@ namespace Pribenia.Tortetec.Tarification
 		{
 			if (Etalement == 0)
 			{
+				FraisSontEcretes = false;
 				return 0;
 			}
 
 			double mtFrais = Math.Round(/* Fixe */ MtForfaitaire * Etalement + /* Variable */ mtAssiette * Taux/100, 2);
 
 			/// Implique qu'il faille analyser ensuite pour filtrer l'info avec les MtMini, MtMaxi
+			FraisSontEcretes = mtFrais < MtMini || mtFrais > MtMaxi;
 			if (mtFrais < MtMini)
 			{
 				mtFrais = MtMini;

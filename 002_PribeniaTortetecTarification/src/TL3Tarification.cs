@@ -1292,6 +1292,10 @@ namespace Pribenia.Tortetec.Tarification
                 case EDonneePalier.TauxPeriode :
                     Paliers[numPalierModifie].setTauxPeriode((Double)valeur);
                     break;
+                case EDonneePalier.PremierLoyer :
+                    // Le capital initial est recalculé avec ce premier loyer dans la boucle ci-dessous.
+                    Demande.MtPremierLoyer = Convert.ToDouble(valeur);
+                    break;
                 case EDonneePalier.SANS_CONTROLE :
                     if (Demande.StructureFinancier == EStructureFinancier.Degressif)
                     {

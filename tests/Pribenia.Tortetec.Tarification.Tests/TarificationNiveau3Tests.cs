@@ -110,6 +110,31 @@ namespace Pribenia.Tortetec.Tarification.Tests
         }
 
         [Fact]
+        public void LocationPremierLoyerModifie_RetarifeLePalierCommeUneDemandeChargeeAvecCeLoyer()
+        {
+            // Lease of 20000 over 36 months; the file fees (3 % of 20000 = 600) are capped at 400.
+            Func<double, TL3Tarification> location = premierLoyer =>
+            {
+                TL3Demande demande = Credit(20000, 0, 6.0, 84);
+                demande.ProduitFinancier = EProduitFinancier.LOA;
+                demande.MtPremierLoyer = premierLoyer;
+                TL3FraisDossier frais = Frais(20000, 3, 12);
+                frais.MtMaxi = 400;
+                return new TL3Loader().LoadTarification(demande, frais, new List<TL3Palier> { Palier(36, 0) });
+            };
+            TL3Tarification tarification = location(0);
+            double sansPremierLoyer = tarification.GetDonneePalier(0, EDonneePalier.Montant);
+
+            tarification.SetDonneePalier(0, EDonneePalier.PremierLoyer, 3000, 0, EDonneePalier.Montant);
+
+            Assert.Equal(3000, tarification.Demande.MtPremierLoyer);
+            Assert.Equal(location(3000).GetDonneePalier(0, EDonneePalier.Montant), tarification.GetDonneePalier(0, EDonneePalier.Montant));
+            Assert.True(tarification.GetDonneePalier(0, EDonneePalier.Montant) < sansPremierLoyer);
+            Assert.Equal(400, tarification.FraisDossier.GetMontantTotal());
+            Assert.True(tarification.FraisDossier.FraisSontEcretes);
+        }
+
+        [Fact]
         public void ControleProgressif_RefuseUnPremierPalierQuiLaisseLeCrdAuDessusDeLaCote()
         {
             var cotes = new List<DepreciationMarche>

@@ -29,6 +29,7 @@ namespace Pribenia.Tortetec.Financier
         Attente = 6,
         UN_PLUS_UN = UNPLUSUN,
         TOUS_LES_LOYERS_IDENTIQUES = LOYERSIDENTIQUES,
+        tel_sf_finement_participatif = 7,
     }
     /// <summary>
     /// Type d'assiette indiquant si l'assiette est historique ou non
@@ -43,6 +44,14 @@ namespace Pribenia.Tortetec.Financier
         /// Valeur passé en paramètre du moteur de calcul prise en compte : requête à actualiser
         /// </summary>
         PRIX = 1,
+        /// <summary>
+        /// Frais calculés sur le montant décaissé
+        /// </summary>
+        DECAISSEMENT = 2,
+        /// <summary>
+        /// Frais calculés sur le montant de l'investissement
+        /// </summary>
+        INVESTISSEMENT = 3,
     }
     /// <summary>
     /// Type de produit financier
@@ -147,6 +156,11 @@ namespace Pribenia.Tortetec.Financier
         AbattementInteret = AUCUNE,
         Duree = NBPERIODE,
         Taux = TAUXPERIODE,
+        // VR en fin de palier, lue ou imposée au palier.
+        MT_VR_INTERMEDIAIRE = VRDD,
+        Applicable = VRDD,
+        // Premier loyer de la demande, qui change le capital à financer du palier 0.
+        PremierLoyer = 7,
     }
 
     /// <summary>
@@ -221,7 +235,8 @@ namespace Pribenia.Tortetec.Financier
     {
         PASDECRETEMENT = 0,
         ABANDON = 1,
-        REPORT = 2
+        REPORT = 2,
+        ETALE = 3
     }
 
     /// <summary>

@@ -43,6 +43,11 @@ namespace Pribenia.Telefi.Client.Infrastructure.Extensions
             return (index == (lst.Count - 1));
         }
 
+        // A List<T> is both an ICollection and an IList<T>: these bind its calls to the IList<T> versions.
+        public static bool IsFirstIndex<T>(this List<T> lst, int index) { return ((IList<T>)lst).IsFirstIndex(index); }
+        public static bool IsIndexInRange<T>(this List<T> lst, int index) { return ((IList<T>)lst).IsIndexInRange(index); }
+        public static bool IsLastIndex<T>(this List<T> lst, int index) { return ((IList<T>)lst).IsLastIndex(index); }
+
         /// <summary>
         /// Order-insensitive: sorted copies are compared pairwise, so [2,1] equals [1,2] but
         /// [1,1,2] differs from [1,2,2]. The inputs are not reordered.

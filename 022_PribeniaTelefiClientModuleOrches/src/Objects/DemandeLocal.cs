@@ -1,5 +1,4 @@
 using Pribenia.Telefi.Bo.Biens;
-using Pribenia.Telefi.Bo.Extensions;
 using Pribenia.Telefi.Bo.Habilitation;
 using Pribenia.Telefi.Bo.ReseauCommercial;
 using Pribenia.Telefi.Bo.Tiers;
@@ -11,7 +10,6 @@ using Pribenia.Telefi.Client.Interfaces.Modules.ServicesMetier.Objects.Referenti
 using Pribenia.Telefi.Client.Interfaces.Modules.ServicesMetier.Objects.Referentiel.GestionPolitique;
 using Pribenia.Telefi.Client.Interfaces.Modules.ServicesMetier.Objects.Referentiel.GestionTarification;
 using Pribenia.Telefi.Client.Interfaces.Modules.ServicesMetier.Objects.Referentiel.GestionTiers;
-using Pribenia.Telefi.Client.Interfaces.Modules.ServicesMetier.Objects.Referentiel.GestionVente;
 using Pribenia.Telefi.Client.Interfaces.Modules.ServicesMetier.Services;
 using System;
 using System.Collections.Generic;
@@ -109,7 +107,8 @@ namespace Pribenia.Telefi.Client.Module.OrchestrationTarification.Objects
                     Bien.MontantOptionsHT,
                     Bien.MontantAccessoireHT,
                     codeCysatix,
-                    dateRemboursement))
+                    dateRemboursement,
+                    Bien.MontantPrixAchatHT))
                 {
                     return false;
                 }
@@ -243,22 +242,22 @@ namespace Pribenia.Telefi.Client.Module.OrchestrationTarification.Objects
             // The holder object is about to become the co-holder, so it takes the co-holder's
             // active and couple flags. These flags stay with the co-holder slot and do not travel
             // with the person.
-            myContractant.EstActive = myCoContractant.EstActive;
-            myContractant.EstEnCoupleAvecContractant = myCoContractant.EstEnCoupleAvecContractant;
+            ((ICoContractant)myContractant).EstActive = ((ICoContractant)myCoContractant).EstActive;
+            ((ICoContractant)myContractant).EstEnCoupleAvecContractant = ((ICoContractant)myCoContractant).EstEnCoupleAvecContractant;
             // The relationship is stored from the co-holder's point of view. After the swap, an
             // ascendant seen from the other side becomes a descendant and the reverse, so the link
             // is mirrored. Any other relationship type is kept as is.
-            ITypeRelationTiers tmpLienContractant = myCoContractant.TypeRelationTiers;
+            ITypeRelationTiers tmpLienContractant = ((ICoContractant)myCoContractant).TypeRelationTiers;
 
             if (ReferentielRepository.TypesRelationTiers.EstAscendant(tmpLienContractant))
                 tmpLienContractant = ReferentielRepository.TypesRelationTiers.DESCENDANT;
             else if (ReferentielRepository.TypesRelationTiers.EstDescendant(tmpLienContractant))
                 tmpLienContractant = ReferentielRepository.TypesRelationTiers.ASCENDANT;
 
-            myContractant.TypeRelationTiers = tmpLienContractant;
+            ((ICoContractant)myContractant).TypeRelationTiers = tmpLienContractant;
             // The guarantor's couple flag referred to the previous holder, so it is cleared when
             // the holder changes.
-            Caution.EstEnCoupleAvecContractant = false;
+            ((ICaution)Caution).EstEnCoupleAvecContractant = false;
 
             // Roles are reassigned before the references are exchanged, so each object carries the
             // role of the slot it is moving into.

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.Diagnostics;
 
-using Pribenia.Telefi.Bo.Extensions;
 using Pribenia.Telefi.Bo.PolPresta;
 using Pribenia.Telefi.Client.Interfaces.Modules.OrchestrationTarification.Objects;
 using Pribenia.Telefi.Client.Interfaces.Modules.ServicesMetier.Objects.Referentiel.GestionTarification;

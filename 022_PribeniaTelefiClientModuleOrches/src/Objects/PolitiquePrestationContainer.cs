@@ -5,10 +5,10 @@ using System.Diagnostics;
 using System.Linq;
 using System.Text;
 using ServicesMetierReferentiel = Pribenia.Telefi.Client.Interfaces.Modules.ServicesMetier.Objects.Referentiel;
-using Interfaces = Pribenia.Telefi.Client.Interfaces.Modules;
 
 namespace Pribenia.Telefi.Client.Module.OrchestrationTarification.Objects
 {
+    using Interfaces = Pribenia.Telefi.Client.Interfaces.Modules;
     /// <summary>
     /// Représente un container de politiques de prestation.
     /// </summary>

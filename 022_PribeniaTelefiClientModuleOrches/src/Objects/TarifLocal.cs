@@ -5,7 +5,6 @@ using Pribenia.Telefi.Client.Interfaces.Modules.OrchestrationTarification.Object
 using Pribenia.Telefi.Client.Interfaces.Modules.ServicesMetier.Objects.Referentiel.GestionPolitique;
 using Pribenia.Telefi.Client.Interfaces.Modules.ServicesMetier.Objects.Referentiel.GestionTarification;
 using Pribenia.Telefi.Client.Interfaces.Modules.ServicesMetier.Objects.Referentiel.GestionTiers;
-using Pribenia.Telefi.Bo.Extensions;
 
 namespace Pribenia.Telefi.Client.Module.OrchestrationTarification.Objects
 {
@@ -29,7 +28,7 @@ namespace Pribenia.Telefi.Client.Module.OrchestrationTarification.Objects
             EngagementDeReprise = new EngagementRepriseLocal();
             // Starts from the empty identifier so readers never have to test Identifiants for
             // null.
-            Identifiants = Pribenia.Telefi.Bo.Tarification.TarifIdentifiant.ObtenirTarifIdentifiantVide();
+            Identifiants = Pribenia.Telefi.Bo.Tarification.TarifIdentifiant.ObtenirTarifIdentifiantVide(null);
         }
 
         #region ITarif Members
@@ -75,7 +74,7 @@ namespace Pribenia.Telefi.Client.Module.OrchestrationTarification.Objects
             {
                 // A null assignment is replaced by the empty identifier, which keeps the
                 // never-null rule the constructor sets up.
-                _identifiants = value ?? Pribenia.Telefi.Bo.Tarification.TarifIdentifiant.ObtenirTarifIdentifiantVide();
+                _identifiants = value ?? Pribenia.Telefi.Bo.Tarification.TarifIdentifiant.ObtenirTarifIdentifiantVide(null);
             }
         }
         public bool IsAffaireDematerialisee { get; set; }

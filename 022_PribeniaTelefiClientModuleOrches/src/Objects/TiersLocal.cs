@@ -5,7 +5,6 @@ using Pribenia.Telefi.Client.Infrastructure.RefObjects;
 using Pribenia.Telefi.Client.Interfaces.Modules.OrchestrationTarification.Objects;
 using Pribenia.Telefi.Client.Interfaces.Modules.ServicesMetier.Objects.Referentiel;
 using Pribenia.Telefi.Client.Interfaces.Modules.ServicesMetier.Objects.Referentiel.GestionTiers;
-using Pribenia.Telefi.Bo.Extensions;
 
 namespace Pribenia.Telefi.Client.Module.OrchestrationTarification.Objects
 {

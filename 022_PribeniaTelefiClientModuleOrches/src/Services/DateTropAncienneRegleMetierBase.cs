@@ -79,7 +79,7 @@ namespace Pribenia.Telefi.Client.Module.OrchestrationTarification.Services
             // The day count between the tested date and the reference is narrowed to int; the
             // boolean result of TryCast is discarded and nbJours is what is compared.
             _ = (GetDate(demande).GetValueOrDefault()
-                .DifferenceFrom(GetDateDeReference(demande), DateInterval.Days))
+                .DifferenceFrom(GetDateDeReference(demande), DateInterval.Day))
                     .TryCast(out nbJours);
             // The limit is exclusive: 99 days passes, 100 days fails, matching "100 days or more"
             // in the class summary.

@@ -78,7 +78,7 @@ namespace Pribenia.Telefi.Client.Module.OrchestrationTarification.Services
             // TryCast result is ignored and only nbJours is tested. GetDate is evaluated again
             // here, so it must give the same answer for the same arguments as in EstApplicable.
             _ = (GetDate(demande, roleTiers, tiers).GetValueOrDefault()
-                .DifferenceFrom(GetDateDeReference(demande, roleTiers, tiers), DateInterval.Days))
+                .DifferenceFrom(GetDateDeReference(demande, roleTiers, tiers), DateInterval.Day))
                     .TryCast(out nbJours);
             // Exclusive bound shared with the non-party base: 99 days is valid, 100 days or more
             // is not.

@@ -24,7 +24,6 @@ using Pribenia.Telefi.Client.Module.OrchestrationTarification.Services.PilotageE
 using Pribenia.Telefi.Client.Module.OrchestrationTarification.Services.PilotageGage;
 using Pribenia.Telefi.Client.Module.OrchestrationTarification.Services.PilotageMandat;
 using Pribenia.Telefi.Client.Module.OrchestrationTarification.Services.PilotageMarqueCommerciale;
-using Pribenia.Telefi.Client.Module.OrchestrationTarification.Services.PilotageModificationsCheminantes;
 using Pribenia.Telefi.Client.Module.OrchestrationTarification.Services.PilotageMoteurFinancier;
 using Pribenia.Telefi.Client.Module.OrchestrationTarification.Services.PilotageMontantOptionAchat;
 using Pribenia.Telefi.Client.Module.OrchestrationTarification.Services.PilotageNote;
@@ -39,7 +38,6 @@ using Pribenia.Telefi.Client.Module.OrchestrationTarification.Services.PilotageS
 using Pribenia.Telefi.Client.Module.OrchestrationTarification.Services.PilotageSocieteGestion;
 using Pribenia.Telefi.Client.Module.OrchestrationTarification.Services.PilotageTiersPayeur;
 using Pribenia.Telefi.Client.Module.OrchestrationTarification.Services.PilotageVentilationApport;
-using Pribenia.Telefi.Client.Module.OrchestrationTarification.Services.Validations;
 using Common.Logging;
 
 namespace Pribenia.Telefi.Client.Module.OrchestrationTarification.Services

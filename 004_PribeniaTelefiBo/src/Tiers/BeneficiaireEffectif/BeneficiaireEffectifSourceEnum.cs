@@ -18,6 +18,10 @@ namespace Pribenia.Telefi.Bo.Tiers.BeneficiaireEffectif
         Client,
         [Description("GEST")]
         [EnumMember(Value = "GEST")]
-        Gestionnaire
+        Gestionnaire,
+
+        // Nom employé par l'orchestration pour les bénéficiaires saisis côté client : relus comme
+        // Client (EstSourceClient), ils en ont le code.
+        DdExtranet = Client
     }
 }

@@ -1,7 +1,7 @@
 namespace Pribenia.Telefi.Client.Interfaces.Modules.OrchestrationTarification.Objects
 {
     /// <summary>
-    /// Says how beneficial owners are declared for a company. Only the first value goes with a list
+    /// Says how beneficial owners are declared for a company. Only the first value and Autres go with a list
     /// of individuals.
     /// </summary>
     public enum TypeBeneficiairesEffectifs
@@ -12,6 +12,21 @@ namespace Pribenia.Telefi.Client.Interfaces.Modules.OrchestrationTarification.Ob
 
         SocieteeCotee,
 
-        PersonneMorale
+        PersonneMorale,
+
+        NAppartiensPas,
+
+        PersonneHerite,
+
+        PersonnesAssocie,
+
+        Autres,
+
+        EntiteFermeeConnueSansActionnariat,
+
+        // Noms employés par l'orchestration pour les mêmes déclarations.
+        PersonnePhysique = PersonnesPhysiques,
+
+        Aucun = AucunBeneficiaireSuperieur25Poucents
     }
 }

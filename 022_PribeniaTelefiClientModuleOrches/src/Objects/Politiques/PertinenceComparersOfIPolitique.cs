@@ -6,7 +6,7 @@ namespace Pribenia.Telefi.Client.Module.OrchestrationTarification.Objects.Politi
     using Pribenia.Telefi.Bo.Biens;
     using Pribenia.Telefi.Bo.ReseauCommercial;
     using Filtrage;
-    using Common.Logging;
+    using global::Common.Logging;
 
     /// <summary>
     /// Comparateurs de pertinence pour les politiques

@@ -2,7 +2,6 @@ using System;
 using Pribenia.Telefi.Client.Infrastructure.DateTimeTools;
 using Pribenia.Telefi.Client.Infrastructure.InversionOfControl;
 using Pribenia.Telefi.Client.Infrastructure.RefObjects;
-using Pribenia.Telefi.Client.Interfaces.Modules.OrchestrationTarification.Attributes.MustRemains;
 using Pribenia.Telefi.Client.Interfaces.Modules.OrchestrationTarification.Objects;
 using Pribenia.Telefi.Client.Interfaces.Modules.ServicesMetier.Objects.Referentiel.GestionTarification;
 using Pribenia.Telefi.Client.Interfaces.Modules.ServicesMetier.Objects.Referentiel.GestionTiers;

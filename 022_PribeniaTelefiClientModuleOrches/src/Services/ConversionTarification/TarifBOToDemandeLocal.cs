@@ -8,13 +8,10 @@ using Pribenia.Telefi.Bo.Habilitation;
 using Pribenia.Telefi.Client.Infrastructure.Converter;
 using Pribenia.Telefi.Client.Infrastructure.DateTimeTools;
 using Pribenia.Telefi.Client.Infrastructure.RefObjects;
-using Pribenia.Telefi.Client.Infrastructure.Repositories;
 using Pribenia.Telefi.Client.Interfaces.Modules.OrchestrationTarification.Objects;
 using Pribenia.Telefi.Client.Infrastructure.Extensions;
 using Pribenia.Telefi.Client.Module.OrchestrationTarification.Objects;
 using Pribenia.Telefi.Client.Module.OrchestrationTarification.Services.Calculs;
-using Pribenia.Telefi.Client.Module.OrchestrationTarification.Services.PolitiquePrixPrestation;
-using Pribenia.Telefi.Common.Tools;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -23,12 +20,9 @@ using Pribenia.Telefi.Client.Interfaces.Modules.ServicesMetier.Services;
 using Pribenia.Telefi.Client.Interfaces.Modules.ServicesMetier.Objects.Referentiel;
 using Pribenia.Telefi.Client.Interfaces.Modules.ServicesMetier.Objects.Referentiel.GestionTiers;
 using Pribenia.Telefi.Client.Interfaces.Modules.ServicesMetier.Objects.Referentiel.GestionPolitique;
-using Pribenia.Telefi.Client.Interfaces.Modules.ServicesMetier.Objects.Parametrage;
 using Pribenia.Telefi.Client.Interfaces.Modules.ServicesMetier.Objects.Referentiel.GestionTarification;
 using Pribenia.Telefi.Client.Interfaces.Modules.ServicesMetier.Objects.Referentiel.GestionBien;
 using Pribenia.Telefi.Client.Interfaces;
-using Pribenia.Telefi.Client.Module.OrchestrationTarification.Services.Calculs.Creditleasing;
-using Pribenia.Telefi.Client.Module.OrchestrationTarification.Services.Calculs.Creditleasing.Objet;
 using System.Text.RegularExpressions;
 using Pribenia.Telefi.Bo.Tiers.BeneficiaireEffectif;
 
@@ -50,7 +44,7 @@ namespace Pribenia.Telefi.Client.Module.OrchestrationTarification.Services.Conve
         /// <summary>
         /// Log
         /// </summary>
-        protected readonly static Common.Logging.ILog Logger = Common.Logging.LogManager.GetLogger(MethodBase.GetCurrentMethod().DeclaringType);
+        protected readonly static global::Common.Logging.ILog Logger = global::Common.Logging.LogManager.GetLogger(MethodBase.GetCurrentMethod().DeclaringType);
         /// <summary>
         /// The plate is matched without regard to case and split into its letter, number and letter
         /// groups. It is used only after the exact-format checks below.
@@ -492,7 +486,7 @@ namespace Pribenia.Telefi.Client.Module.OrchestrationTarification.Services.Conve
                     critereInfoModeleBien.DateEcoTaxe = ApplicationDateTime.Today;
                     critereInfoModeleBien.IsVehiculeNeuf = ReferentielRepository.EtatsVehicule.EstNeuf(Demande.Bien.EtatVehicule);
 
-                    ReferentielRepository.Modeles.TryGetDetail(criteres: critereInfoModeleBien, modele: out modeleDetail);
+                    ReferentielRepository.Modeles.TryGetDetail(critereRecherche: critereInfoModeleBien, modele: out modeleDetail);
                     Demande.Bien.ModeleComplet = modeleDetail;
                     Demande.FiltreRechercheModele.BaseModele = this.ReferentielRepository.BaseModeleContainer.BaseModeleArgus;
                 }
@@ -1356,7 +1350,7 @@ namespace Pribenia.Telefi.Client.Module.OrchestrationTarification.Services.Conve
 
             if (beneficiairesEffectifs.Type == TypeBeneficiairesEffectifs.PersonnesPhysiques && beneficiaireEffectifBO.BeneficiaireEffectifPersonnePhysiques != null)
             {
-                var beneficairesEffectifsPersonnesPhysiques = beneficiairesEffectifs.BeneficiairesEffectifsPersonnesPhysiques;
+                IList<IBeneficiaireEffectifPersonnePhysique> beneficairesEffectifsPersonnesPhysiques = beneficiairesEffectifs.BeneficiairesEffectifsPersonnesPhysiques;
                 this.PopulateBeneficiairesEffectifsPersonnesPhysiquesLocal(beneficiaireEffectifBO.BeneficiaireEffectifPersonnePhysiques, ref beneficairesEffectifsPersonnesPhysiques);
             }
             else if (beneficiairesEffectifs.Type == TypeBeneficiairesEffectifs.PersonneMorale && beneficiaireEffectifBO.BeneficiaireEffectifPersonneMorale != null)
@@ -1403,7 +1397,7 @@ namespace Pribenia.Telefi.Client.Module.OrchestrationTarification.Services.Conve
                 NomJeuneFille = beneficiaireEffectifBO.Identification.NomJeuneFille,
                 Prenom = beneficiaireEffectifBO.Identification.Prenom,
                 DateNaissance = beneficiaireEffectifBO.Identification.DateNaissance,
-                PourcentageDetention = beneficiaireEffectifBO.PourcentageDetention,
+                PourcentageDetention = (double)beneficiaireEffectifBO.PourcentageDetention,
                 EstSourceClient = beneficiaireEffectifBO.Source == BeneficiaireEffectifSourceEnum.Client                
             };
 
@@ -1411,7 +1405,8 @@ namespace Pribenia.Telefi.Client.Module.OrchestrationTarification.Services.Conve
             beneficiaireEffectifLocal.LieuNaissance.Ville = ReferentielRepository.Villes.GetVilleByCodePostalAndCodeInsee(
                 beneficiaireEffectifBO.Identification.CodePostalNaissance, 
                 beneficiaireEffectifBO.Identification.CodeVilleNaissance, 
-                beneficiaireEffectifBO.Identification.VilleNaissance);
+                beneficiaireEffectifBO.Identification.VilleNaissance,
+                true);
             beneficiaireEffectifLocal.LieuNaissance.VilleSaisie = beneficiaireEffectifBO.Identification.VilleNaissance;
 
             return beneficiaireEffectifLocal;
@@ -1481,7 +1476,7 @@ namespace Pribenia.Telefi.Client.Module.OrchestrationTarification.Services.Conve
             particulier.DateSituationImmobiliere = tiersBO.AdresseTiers != null ? tiersBO.AdresseTiers.DateEntreeLogement : null;
 
             particulier.LieuNaissance.Pays = ReferentielRepository.Pays.GetAllActive().Where(p => p.CodeIso == tiersBO.CodePaysNaissance).FirstOrDefault();
-            particulier.LieuNaissance.Ville = ReferentielRepository.Villes.GetVilleByCodePostalAndCodeInsee(tiersBO.CodePostalNaissance, tiersBO.CodePostalInseeNaissance, tiersBO.CommuneNaissance);
+            particulier.LieuNaissance.Ville = ReferentielRepository.Villes.GetVilleByCodePostalAndCodeInsee(tiersBO.CodePostalNaissance, tiersBO.CodePostalInseeNaissance, tiersBO.CommuneNaissance, true);
             if (particulier.LieuNaissance.Ville == null)
             {
                 particulier.LieuNaissance.VilleSaisie = tiersBO.CommuneNaissance;
@@ -1597,7 +1592,7 @@ namespace Pribenia.Telefi.Client.Module.OrchestrationTarification.Services.Conve
             ppnsLocal.DateNaissance = tiersBO.DateNaissance;
 
             ppnsLocal.LieuNaissance.Pays = ReferentielRepository.Pays.GetAllActive().Where(p => p.CodeIso == tiersBO.CodePaysNaissance).FirstOrDefault();
-            ppnsLocal.LieuNaissance.Ville = ReferentielRepository.Villes.GetVilleByCodePostalAndCodeInsee(tiersBO.CodePostalNaissance, tiersBO.CodePostalInseeNaissance, tiersBO.CommuneNaissance);
+            ppnsLocal.LieuNaissance.Ville = ReferentielRepository.Villes.GetVilleByCodePostalAndCodeInsee(tiersBO.CodePostalNaissance, tiersBO.CodePostalInseeNaissance, tiersBO.CommuneNaissance, true);
             if (ppnsLocal.LieuNaissance.Ville == null)
             {
                 ppnsLocal.LieuNaissance.VilleSaisie = tiersBO.CommuneNaissance;

@@ -4,7 +4,6 @@ using System.Linq;
 
 using Pribenia.Telefi.Bo;
 using Pribenia.Telefi.Bo.Biens;
-using Pribenia.Telefi.Bo.Extensions;
 using Pribenia.Telefi.Bo.PolPresta;
 using Pribenia.Telefi.Bo.PolPrix;
 using Pribenia.Telefi.Bo.ReseauCommercial;
@@ -19,11 +18,8 @@ using Pribenia.Telefi.Client.Interfaces.Modules.ServicesMetier.Objects.Referenti
 using Pribenia.Telefi.Client.Interfaces.Modules.ServicesMetier.Objects.Referentiel.GestionPolitique;
 using Pribenia.Telefi.Client.Interfaces.Modules.ServicesMetier.Objects.Referentiel.GestionTarification;
 using Pribenia.Telefi.Client.Interfaces.Modules.ServicesMetier.Objects.Referentiel.GestionTiers;
-using Pribenia.Telefi.Client.Interfaces.Modules.ServicesMetier.Objects.Referentiel.GestionUtilisateur;
-using Pribenia.Telefi.Client.Interfaces.Modules.ServicesMetier.Objects.Referentiel.Technique;
 using Pribenia.Telefi.Client.Interfaces.Modules.ServicesMetier.Services;
 using Pribenia.Telefi.Client.Module.OrchestrationTarification.Services.PilotagePolitiquePrix;
-using Pribenia.Telefi.Common.Helpers;
 
 namespace Pribenia.Telefi.Client.Module.OrchestrationTarification.Services.ConversionTarification
 {

@@ -7,20 +7,16 @@ using Pribenia.Telefi.Bo;
 using Pribenia.Telefi.Bo.Application;
 using Pribenia.Telefi.Bo.Biens;
 using Pribenia.Telefi.Client.Infrastructure.Common;
-using Pribenia.Telefi.Client.Infrastructure.DataContainers;
 using Pribenia.Telefi.Client.Infrastructure.DateTimeTools;
 using Pribenia.Telefi.Client.Infrastructure.Extensions;
 using Pribenia.Telefi.Client.Infrastructure.InversionOfControl;
 using Pribenia.Telefi.Client.Interfaces.Modules.OrchestrationTarification.Objects;
-using Pribenia.Telefi.Client.Interfaces.Modules.OrchestrationTarification.Services.Calculs;
-using Pribenia.Telefi.Client.Interfaces.Modules.OrchestrationTarification.Services.PilotageBien;
 using Pribenia.Telefi.Client.Interfaces.Modules.ServicesMetier.Objects;
 using Pribenia.Telefi.Client.Interfaces.Modules.ServicesMetier.Objects.Referentiel.GestionBien;
 using Pribenia.Telefi.Client.Interfaces.Modules.ServicesMetier.Objects.Referentiel.MontageDossier;
 using Pribenia.Telefi.Client.Interfaces.Modules.ServicesMetier.Services;
 using Pribenia.Telefi.Client.Module.OrchestrationTarification.Services.Calculs;
 using Pribenia.Telefi.Client.Module.OrchestrationTarification.Services.PilotagePropertiesChanged;
-using Pribenia.Telefi.Client.Module.OrchestrationTarification.Services.StockageDemande;
 using Pribenia.Telefi.Common;
 
 namespace Pribenia.Telefi.Client.Module.OrchestrationTarification.Services.PilotageBien

@@ -3,7 +3,6 @@
 using Pribenia.Telefi.Client.Infrastructure.DateTimeTools;
 using Pribenia.Telefi.Client.Infrastructure.Extensions;
 using Pribenia.Telefi.Client.Infrastructure.InversionOfControl;
-using Pribenia.Telefi.Client.Interfaces.Modules.OrchestrationTarification.Application;
 using Pribenia.Telefi.Client.Interfaces.Modules.OrchestrationTarification.Objects;
 using Pribenia.Telefi.Client.Interfaces.Modules.ServicesMetier.Services;
 using Pribenia.Telefi.Client.Module.OrchestrationTarification.Services.Calculs;

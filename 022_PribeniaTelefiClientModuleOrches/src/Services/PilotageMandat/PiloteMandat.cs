@@ -2,7 +2,6 @@
 
 using System;
 using Pribenia.Telefi.Client.Infrastructure.InversionOfControl;
-using Pribenia.Telefi.Client.Interfaces.Modules.OrchestrationTarification.Application;
 using Pribenia.Telefi.Client.Interfaces.Modules.OrchestrationTarification.Objects;
 using Pribenia.Telefi.Client.Interfaces.Modules.ServicesMetier.Services;
 using Pribenia.Telefi.Client.Module.OrchestrationTarification.Services.PilotagePropertiesChanged;

@@ -15,7 +15,7 @@ namespace Pribenia.Telefi.Client.Module.OrchestrationTarification.Services.Pilot
     using Pribenia.Telefi.Client.Interfaces.Modules.ServicesMetier.Objects.Referentiel.GestionTiers;
     using Pribenia.Telefi.Client.Interfaces.Modules.ServicesMetier.Services;
 
-    using Common.Logging;
+    using global::Common.Logging;
 
     /// <summary>
     /// Classe défintissant un DAO pour les repositories des marques commerciales

@@ -5,11 +5,9 @@ using Pribenia.Tortetec.Tarification;
 using Pribenia.Telefi.Client.Infrastructure.ServiceLocation;
 using Pribenia.Telefi.Client.Interfaces.Modules.OrchestrationTarification.Objects;
 using Pribenia.Telefi.Client.Interfaces.Modules.ServicesMetier.Services;
-using Pribenia.Telefi.Client.Interfaces.Referentiel.Enums;
 using Pribenia.Telefi.Client.Infrastructure.Extensions;
 using Pribenia.Telefi.Client.Module.OrchestrationTarification.Objects;
 using Pribenia.Telefi.Client.Module.OrchestrationTarification.Services.Calculs;
-using Pribenia.Telefi.Client.Module.OrchestrationTarification.Services.PilotageMoteurFinancier.Resultats;
 using Pribenia.Telefi.Common;
 
 namespace Pribenia.Telefi.Client.Module.OrchestrationTarification.Services.PilotageMoteurFinancier

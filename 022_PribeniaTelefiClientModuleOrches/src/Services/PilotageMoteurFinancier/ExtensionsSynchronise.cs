@@ -6,7 +6,6 @@ using Pribenia.Tortetec.Financier;
 using Pribenia.Tortetec.Tarification;
 using Pribenia.Telefi.Bo.Habilitation;
 using Pribenia.Telefi.Bo.PolPrix;
-using Pribenia.Telefi.Bo.Referentiel.ProduitCommercial;
 using Pribenia.Telefi.Client.Infrastructure.Extensions;
 using Pribenia.Telefi.Client.Infrastructure.RefObjects;
 using Pribenia.Telefi.Client.Infrastructure.ServiceLocation;
@@ -15,7 +14,6 @@ using Pribenia.Telefi.Client.Interfaces.Modules.ServicesMetier.Objects.Referenti
 using Pribenia.Telefi.Client.Interfaces.Modules.ServicesMetier.Services;
 using Pribenia.Telefi.Client.Module.OrchestrationTarification.Objects;
 using Pribenia.Telefi.Client.Module.OrchestrationTarification.Services.Calculs;
-using Pribenia.Telefi.Common.Utilitaires.ExtensionsGenerales;
 
 namespace Pribenia.Telefi.Client.Module.OrchestrationTarification.Services.PilotageMoteurFinancier;
 

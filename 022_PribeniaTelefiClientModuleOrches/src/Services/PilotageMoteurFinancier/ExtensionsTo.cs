@@ -7,7 +7,6 @@ namespace Pribenia.Telefi.Client.Module.OrchestrationTarification.Services.Pilot
     using Pribenia.Tortetec.Tarification;
     using Pribenia.Tortetec.Tarification.Bo;
     using Pribenia.Telefi.Bo;
-    using Pribenia.Telefi.Bo.Extensions;
     using Pribenia.Telefi.Bo.Habilitation;
     using Pribenia.Telefi.Bo.PolPrix;
     using Pribenia.Telefi.Client;

@@ -1,11 +1,7 @@
-using Pribenia.Telefi.Client.Infrastructure.Caching;
 using Pribenia.Telefi.Client.Infrastructure.InversionOfControl;
 using Pribenia.Telefi.Client.Interfaces.Modules.ServicesMetier.Services;
 using Pribenia.Telefi.Client.Interfaces.Modules.OrchestrationTarification.Objects;
-using Pribenia.Telefi.Client.Infrastructure.Excel;
-using Pribenia.Telefi.Client.Module.OrchestrationTarification.Services.Condition;
 using Pribenia.Telefi.Common;
-using Pribenia.Telefi.Client.Module.OrchestrationTarification.Services.MoteurTarification;
 using Pribenia.Telefi.Client.Interfaces.Modules.OrchestrationTarification.Services;
 using Pribenia.Telefi.Client.Module.OrchestrationTarification.Objects;
 

@@ -55,12 +55,12 @@ namespace Pribenia.Telefi.Client.Module.OrchestrationTarification.Services.Pilot
                 // request.
                 switch (ex.Niveau)
                 {
-                    case Fwfc.Financier.ENiveauGravite.Information:
+                    case Pribenia.Tortetec.Financier.ENiveauGravite.Information:
                         // The limit values are wrapped in lambdas, so they are read when the
                         // message is built, not now.
                         demande.MetaDonneesValidation.AddAvertissementMoteurFinancier(erreur, () => ex.ValeurLimite, () => ex.TypeLimite);
                         break;
-                    case Fwfc.Financier.ENiveauGravite.Erreur:
+                    case Pribenia.Tortetec.Financier.ENiveauGravite.Erreur:
                     {
                         Func<object> func = () => ex.ValeurLimite;
                         // For these four rules the limit is shown as an amount that includes
@@ -72,7 +72,7 @@ namespace Pribenia.Telefi.Client.Module.OrchestrationTarification.Services.Pilot
                         demande.MetaDonneesValidation.AddErreurMoteurFinancier(erreur, func, () => ex.TypeLimite);
                         break;
                     }
-                    case Fwfc.Financier.ENiveauGravite.ErreurBloquante:
+                    case Pribenia.Tortetec.Financier.ENiveauGravite.ErreurBloquante:
                     {
                         Func<object> func = () => ex.ValeurLimite;
                         if (ex.RegleGestionCode == "TAR_72" || ex.RegleGestionCode == "TAR_73" || ex.RegleGestionCode == "TAR_118" || ex.RegleGestionCode == "TAR_119")

@@ -3,7 +3,6 @@ using Pribenia.Tortetec.Financier;
 using Pribenia.Tortetec.Tarification;
 using Pribenia.Tortetec.Tarification.Tarification;
 using Pribenia.Telefi.Bo;
-using Pribenia.Telefi.Bo.Extensions;
 using Pribenia.Telefi.Client.Infrastructure;
 using Pribenia.Telefi.Client.Infrastructure.Common;
 using Pribenia.Telefi.Client.Infrastructure.Extensions;
@@ -12,7 +11,6 @@ using Pribenia.Telefi.Client.Interfaces.Modules.OrchestrationTarification.Object
 using Pribenia.Telefi.Client.Interfaces.Modules.ServicesMetier.Services;
 using Pribenia.Telefi.Client.Module.OrchestrationTarification.Objects;
 using Pribenia.Telefi.Client.Module.OrchestrationTarification.Services.Calculs;
-using Pribenia.Telefi.Client.Module.OrchestrationTarification.Services.Interfaces;
 using Common.Logging;
 
 namespace Pribenia.Telefi.Client.Module.OrchestrationTarification.Services.PilotageMoteurFinancier

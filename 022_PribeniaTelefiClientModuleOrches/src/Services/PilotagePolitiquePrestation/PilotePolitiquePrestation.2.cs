@@ -1,5 +1,4 @@
 using Pribenia.Telefi.Bo;
-using Pribenia.Telefi.Bo.Extensions;
 using Pribenia.Telefi.Bo.PolPresta;
 using Pribenia.Telefi.Client.Infrastructure.InversionOfControl;
 using Pribenia.Telefi.Client.Infrastructure.RefObjects;
@@ -341,6 +340,11 @@ namespace Pribenia.Telefi.Client.Module.OrchestrationTarification.Services.Pilot
             // declare incompatibilities.
             return prestationEtat.Metadata.APrestationIncompatible
                 && prestationEtatsATester.Any(p => prestationEtat.Metadata.EstIncompatibleAvecPrestation(p.Metadata));
+        }
+
+        private bool APrestationsIncompatibles(IPrestationEtat prestationEtat, IPrestationEtat prestationEtatATester)
+        {
+            return APrestationsIncompatibles(prestationEtat, new[] { prestationEtatATester });
         }
 
         private List<IPackagePrestation> ObtenirPackageElligibleAvecPrestasComElligibles(IDemande demande)

@@ -5,7 +5,6 @@ using Pribenia.Telefi.Client.Interfaces.Modules.OrchestrationTarification.Object
 using Pribenia.Telefi.Client.Interfaces.Modules.ServicesMetier.Services;
 using Pribenia.Telefi.Client.Module.OrchestrationTarification.Objects;
 using Pribenia.Telefi.Client.Module.OrchestrationTarification.Objects.Politiques;
-using Pribenia.Telefi.Client.Module.OrchestrationTarification.Objects.Politiques.Prestations;
 using Pribenia.Telefi.Bo.PolPresta;
 
 namespace Pribenia.Telefi.Client.Module.OrchestrationTarification.Services.PilotagePolitiquePrestation

@@ -1,14 +1,11 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Pribenia.Telefi.Bo.Extensions;
 using Pribenia.Telefi.Bo.PolPresta.Conditions;
 using Pribenia.Telefi.Client.Infrastructure.Common;
-using Pribenia.Telefi.Client.Infrastructure.Common.Extensions;
 using Pribenia.Telefi.Client.Interfaces.Modules.OrchestrationTarification.Objects;
 using Pribenia.Telefi.Client.Module.OrchestrationTarification.Objects;
 using Common.Logging;
-using Pribenia.Telefi.Client.Module.OrchestrationTarification.Services.PolitiquePrestation;
 
 namespace Pribenia.Telefi.Client.Module.OrchestrationTarification.Services.PilotagePolitiquePrestation
 {
@@ -83,13 +80,7 @@ namespace Pribenia.Telefi.Client.Module.OrchestrationTarification.Services.Pilot
                 // Evaluation covers mandatory, non-package services across every search category:
                 // contractor, maintenance, non-maintenance, registration document and replacement
                 // value.
-                var prestationEvaluationContext = new PrestationEvaluationContext(optionnelle: false
-                    , packagePrestation: false
-                    , recherchePrestationContractant: true
-                    , rechercheEntretien: true
-                    , rechercheHorsEntretien: true
-                    , rechercheCarteGrise: true
-                    , rechercheValeurARemplaceur: true);
+                var prestationEvaluationContext = new PrestationEvaluationContext();
                 // Every candidate in a priority group is evaluated, so several defaults of the
                 // same priority can be selected. Lower-priority groups are reached only if no
                 // candidate in the current group applied.

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
 using System.Linq.Expressions;
-using Pribenia.Telefi.Bo.Extensions;
 using Pribenia.Telefi.Bo.PolPrix;
 using Pribenia.Telefi.Client.Infrastructure.InversionOfControl;
 using Pribenia.Telefi.Client.Interfaces.Modules.OrchestrationTarification.Objects;

@@ -1,11 +1,8 @@
 using System.Collections.Generic;
 using System.Linq;
-using Pribenia.Telefi.Bo.Extensions;
 using Pribenia.Telefi.Bo.PolPresta;
 using Pribenia.Telefi.Client.Infrastructure.InversionOfControl;
-using Pribenia.Telefi.Client.Interfaces.Infrastructure.RefObject;
 using Pribenia.Telefi.Client.Interfaces.Modules.OrchestrationTarification.Objects;
-using Pribenia.Telefi.Client.Interfaces.Modules.ServicesMetier.Objects.Referentiel.GestionFlotte;
 using Pribenia.Telefi.Client.Interfaces.Modules.ServicesMetier.Services;
 using Pribenia.Telefi.Client.Module.OrchestrationTarification.Objects;
 using Common.Logging;

@@ -1,15 +1,8 @@
 using Pribenia.Telefi.Bo;
-using Pribenia.Telefi.Bo.Extensions;
 using Pribenia.Telefi.Bo.PolPresta;
-using Pribenia.Telefi.Client.Infrastructure.Bo.Pourtours;
-using Pribenia.Telefi.Client.Infrastructure.CustomException;
 using Pribenia.Telefi.Client.Infrastructure.Extensions;
 using Pribenia.Telefi.Client.Infrastructure.InversionOfControl;
-using Pribenia.Telefi.Client.Infrastructure.Security;
-using Pribenia.Telefi.Client.Infrastructure.Services;
-using Pribenia.Telefi.Client.Infrastructure.ViewModels;
 using Pribenia.Telefi.Client.Interfaces;
-using Pribenia.Telefi.Client.Interfaces.Framework;
 using Pribenia.Telefi.Client.Interfaces.Modules.OrchestrationTarification;
 using Pribenia.Telefi.Client.Interfaces.Modules.OrchestrationTarification.Objects;
 using Pribenia.Telefi.Client.Interfaces.Modules.OrchestrationTarification.Services;

@@ -4,17 +4,14 @@ namespace Pribenia.Telefi.Client.Module.OrchestrationTarification.Services.Pilot
     using System.Collections.Generic;
     using System.Reflection;
 
-    using Common.Logging;
+    using global::Common.Logging;
 
     using Pribenia.Telefi.Client.Infrastructure;
     using Pribenia.Telefi.Client.Infrastructure.Extensions;
     using Pribenia.Telefi.Client.Infrastructure.InversionOfControl;
     using Pribenia.Telefi.Client.Interfaces;
     using Pribenia.Telefi.Client.Interfaces.Modules.OrchestrationTarification.Objects;
-    using Pribenia.Telefi.Client.Interfaces.Modules.OrchestrationTarification.Services.PilotagePolitiquePrestation;
-    using Pribenia.Telefi.Client.Interfaces.Modules.OrchestrationTarification.Services.PilotagePolitiquePrestation.PrestationEvaluations;
     using Pribenia.Telefi.Client.Interfaces.Modules.ServicesMetier.Objects.Referentiel;
-    using Pribenia.Telefi.Client.Interfaces.Modules.ServicesMetier.Objects.Referentiel.GestionCredit;
     using Pribenia.Telefi.Client.Interfaces.Modules.ServicesMetier.Objects.Referentiel.GestionPolitique;
     using Pribenia.Telefi.Client.Interfaces.Modules.ServicesMetier.Objects.Referentiel.GestionTarification;
     using Pribenia.Telefi.Client.Interfaces.Modules.ServicesMetier.Services;

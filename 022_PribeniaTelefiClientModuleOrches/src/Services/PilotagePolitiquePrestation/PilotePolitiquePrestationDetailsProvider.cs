@@ -1,13 +1,8 @@
-using Pribenia.Telefi.Bo.Extensions;
 using Pribenia.Telefi.Bo.PolPrix;
-using Pribenia.Telefi.Bo.Utilitaire;
 using Pribenia.Telefi.Client.Infrastructure.Extensions;
 using Pribenia.Telefi.Client.Infrastructure.InversionOfControl;
 using Pribenia.Telefi.Client.Interfaces.Modules.OrchestrationTarification.Objects;
 using Pribenia.Telefi.Client.Interfaces.Modules.ServicesMetier.Services;
-using Pribenia.Telefi.Client.Interfaces.Modules.ServicesMetier.Services.Referentiel;
-using Pribenia.Telefi.Common.Modules.OrchestrationTarification.Messages;
-using Pribenia.Telefi.Common.Utilities;
 using System;
 
 using System.Collections.Generic;

@@ -4,9 +4,6 @@ using System.Linq;
 using System.Text;
 
 using Pribenia.Telefi.Bo.PolPresta;
-using Pribenia.Telefi.Bo.PolPresta.ArborescencePrix;
-using Pribenia.Telefi.Bo.PolPresta.ArborescencePresta;
-using Pribenia.Telefi.Bo.PolPresta.Prestation;
 using Pribenia.Telefi.Client.Infrastructure.Extensions;
 using Pribenia.Telefi.Client.Infrastructure.InversionOfControl;
 using Pribenia.Telefi.Client.Interfaces.Modules.OrchestrationTarification.Objects;

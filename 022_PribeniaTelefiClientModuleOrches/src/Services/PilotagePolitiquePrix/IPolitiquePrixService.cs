@@ -1,9 +1,6 @@
 using Pribenia.Telefi.Bo.PolPrix;
 using Pribenia.Telefi.Client.Interfaces.Modules.OrchestrationTarification.Objects;
-using Pribenia.Telefi.Client.Interfaces.Services.PilotagePolitiquePrix;
 using Pribenia.Telefi.Client.Module.OrchestrationTarification.Objects;
-using Pribenia.Telefi.Client.Module.OrchestrationTarification.Objects.Business.BoAdapters;
-using Pribenia.Telefi.Client.Module.OrchestrationTarification.Objects.Orm;
 using Pribenia.Telefi.Client.Module.OrchestrationTarification.Services.PilotageMoteurFinancier;
 
 namespace Pribenia.Telefi.Client.Module.OrchestrationTarification.Services.PilotagePolitiquePrix

@@ -3,7 +3,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Pribenia.Tortetec.Tarification;
-using Pribenia.Telefi.Bo.Extensions;
 using Pribenia.Telefi.Client.Infrastructure.Collections;
 using Pribenia.Telefi.Client.Infrastructure.Common;
 using Pribenia.Telefi.Client.Infrastructure.Converter;
@@ -17,10 +16,10 @@ using Pribenia.Telefi.Client.Module.OrchestrationTarification.Objects.Politiques
 using Pribenia.Telefi.Client.Module.OrchestrationTarification.Services.PilotagePolitiquePrix.GestionContratAjustement;
 using Pribenia.Telefi.Client.Module.OrchestrationTarification.Services.PilotagePolitiquePrix.GestionLimites;
 using Common.Logging;
-using ProduitCommercialOrchestration = Pribenia.Tortetec.Tarification.ProduitCommercial;
-using TypeEngagementRepriseOrchestration = Pribenia.Tortetec.Tarification.TypeEngagementReprise;
-using TypeFinancementOrchestration = Pribenia.Tortetec.Tarification.TypeFinancement;
-using ProduitFinancierOrchestration = Pribenia.Tortetec.Tarification.ProduitFinancier;
+using ProduitCommercialOrchestration = Pribenia.Telefi.Bo.Tarification.ProduitCommercial;
+using TypeEngagementRepriseOrchestration = Pribenia.Telefi.Bo.Tarification.TypeEngagementReprise;
+using TypeFinancementOrchestration = Pribenia.Telefi.Bo.Tarification.TypeFinancement;
+using ProduitFinancierOrchestration = Pribenia.Telefi.Bo.Tarification.ProduitFinancier;
 
 namespace Pribenia.Telefi.Client.Module.OrchestrationTarification.Services.PilotagePolitiquePrix
 {

@@ -2,7 +2,6 @@ using Pribenia.Telefi.Client.Infrastructure.InversionOfControl;
 using Pribenia.Telefi.Client.Interfaces.Modules.OrchestrationTarification.Objects;
 using Pribenia.Telefi.Client.Interfaces.Modules.ServicesMetier.Objects.Referentiel;
 using Pribenia.Telefi.Client.Interfaces.Modules.ServicesMetier.Services;
-using Pribenia.Telefi.Client.Interfaces.OrchestrationTarification.Services;
 using Pribenia.Telefi.Client.Module.OrchestrationTarification.Services.Calculs;
 using Pribenia.Telefi.Bo.PolPrix;
 

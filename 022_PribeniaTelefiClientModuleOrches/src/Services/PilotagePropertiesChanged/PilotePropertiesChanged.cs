@@ -7,13 +7,11 @@ using Pribenia.Telefi.Bo.Biens;
 using Pribenia.Telefi.Client.Infrastructure.Expressions;
 using Pribenia.Telefi.Client.Infrastructure.InversionOfControl;
 using Pribenia.Telefi.Client.Interfaces.Modules.OrchestrationTarification.Objects;
-using Pribenia.Telefi.Client.Interfaces.Modules.OrchestrationTarification.Services.Pilotage;
 using Pribenia.Telefi.Client.Interfaces.Modules.ServicesMetier.Objects;
 using Pribenia.Telefi.Client.Interfaces.Modules.ServicesMetier.Objects.Referentiel;
 using Pribenia.Telefi.Client.Interfaces.Modules.ServicesMetier.Objects.Referentiel.GestionTiers;
 using Pribenia.Telefi.Client.Interfaces.Modules.ServicesMetier.Services;
 using Pribenia.Telefi.Client.Module.OrchestrationTarification.Services.PilotageBien;
-using Pribenia.Telefi.Common.Exceptions.Client;
 
 using Common.Logging;
 

@@ -5,13 +5,10 @@ using System.Reflection;
 
 using Pribenia.Telefi.Bo.Biens;
 using Pribenia.Telefi.Client.Infrastructure.Converter;
-using Pribenia.Telefi.Client.Infrastructure.Exception;
 using Pribenia.Telefi.Client.Infrastructure.ServiceLocation;
 using Pribenia.Telefi.Client.Interfaces.Modules.OrchestrationTarification.Objects;
 using Pribenia.Telefi.Client.Interfaces.Modules.ServicesMetier.Objects.Referentiel.GestionTiers;
 using Pribenia.Telefi.Client.Interfaces.Modules.ServicesMetier.Services;
-using Pribenia.Telefi.Common.Exceptions.Client.BusinessExceptions;
-using Pribenia.Telefi.Common.Exceptions.Client.TechnicalExceptions;
 
 using Common.Logging;
 

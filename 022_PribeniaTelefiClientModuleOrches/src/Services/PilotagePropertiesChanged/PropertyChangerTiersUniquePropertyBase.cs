@@ -6,14 +6,10 @@ using System.Linq.Expressions;
 using Pribenia.Telefi.Client.Infrastructure.ServiceLocation;
 using Pribenia.Telefi.Client.Infrastructure.Converter;
 using Pribenia.Telefi.Client.Infrastructure.Extensions;
-using Pribenia.Telefi.Client.Infrastructure.Log;
-using Pribenia.Telefi.Client.Infrastructure.Object;
 using Pribenia.Telefi.Client.Infrastructure.Reflection;
 using Pribenia.Telefi.Client.Infrastructure.RefObjects;
 using Pribenia.Telefi.Client.Interfaces.Modules.OrchestrationTarification.Objects;
 using Pribenia.Telefi.Client.Interfaces.Modules.ServicesMetier.Objects.Referentiel.GestionTiers;
-using Pribenia.Telefi.Client.Interfaces.Modules.ServicesMetier.Objects.Referentiel.GestionTiers.Droit;
-using Pribenia.Telefi.Client.Interfaces.Modules.ServicesMetier.Objects.Referentiel.ReferentielMadelin;
 using Pribenia.Telefi.Client.Interfaces.Modules.ServicesMetier.Services;
 
 #endregion

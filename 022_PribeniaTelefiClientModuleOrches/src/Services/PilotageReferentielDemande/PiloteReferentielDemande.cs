@@ -1,11 +1,9 @@
 namespace Pribenia.Telefi.Client.Module.OrchestrationTarification.Services.PilotageReferentielDemande
 {
-    using Pribenia.Telefi.Bo.Extensions.Referentielle.Commun;
     using Pribenia.Telefi.Client.Infrastructure.DateTimeTools;
     using Pribenia.Telefi.Client.Infrastructure.InversionOfControl;
     using Pribenia.Telefi.Client.Interfaces.Modules.OrchestrationTarification.Objects;
     using Pribenia.Telefi.Client.Interfaces.Modules.ServicesMetier.Services;
-    using Pribenia.Telefi.Common.Habilitation.Constants;
     using System;
     using System.Collections.Generic;
     using System.Linq;
@@ -397,7 +395,7 @@ namespace Pribenia.Telefi.Client.Module.OrchestrationTarification.Services.Pilot
         {
             // Countries are sorted by label with String.CompareTo, which compares with the current
             // culture.
-            demande.ReferentielDemande.Pays = this.ReferentielRepository.Pays.GetAllActive(comparison: (l, r) => l.Libelle.CompareTo(r.Libelle));
+            demande.ReferentielDemande.Pays = this.ReferentielRepository.Pays.GetAllActive(predicate: null, comparison: (l, r) => l.Libelle.CompareTo(r.Libelle));
         }
 
         #region Comments
@@ -863,7 +861,7 @@ namespace Pribenia.Telefi.Client.Module.OrchestrationTarification.Services.Pilot
         private void InitialisationVilleRCS(IDemande demande)
         {
             // Registry cities use the same culture-sensitive label sort as countries.
-            demande.ReferentielDemande.VillesRCS = this.ReferentielRepository.VillesRCS.GetAllActive(comparison: (l, r) => l.Libelle.CompareTo(r.Libelle));
+            demande.ReferentielDemande.VillesRCS = this.ReferentielRepository.VillesRCS.GetAllActive(predicate: null, comparison: (l, r) => l.Libelle.CompareTo(r.Libelle));
         }
 
         #region Comments

@@ -14,7 +14,7 @@ namespace Pribenia.Telefi.Client.Module.OrchestrationTarification.Services.Pilot
     /// One shared error, TEL_143, is used for every party role, but EstApplicable limits the check
     /// to contractants.
     /// </summary>
-    [InversionOfControlComponent(LifeCycle = Infrastructure.InversionOfControl.ComponentLifeCycle.Singleton, Type = typeof(Interfaces.Modules.OrchestrationTarification.Services.IRegleMetier))]
+    [InversionOfControlComponent(LifeCycle = Infrastructure.InversionOfControl.ComponentLifeCycle.Singleton, Type = typeof(IRegleMetier))]
     public class BeneficiairesEffectifsDentionSuperieur100PoucentsRegleMetier : RegleMetierTiersBase
     {
         #region PUBLIC METHODS && CONSTRUCTOR

@@ -71,9 +71,9 @@ namespace Pribenia.Telefi.Client.Module.OrchestrationTarification.Services.Pilot
             //Tester l'utilisateur
             if (siren == "111111111")
             {
-                IUtilisateur utilisateur = demande.Utilisateur;
+                Utilisateur utilisateur = demande.Utilisateur;
 
-                if (utilisateur.PeutSaisirSirenTemporaire() || demande.ACanalRalsalor())
+                if (utilisateur.PeutSaisirSirenTemporaire() || demande.ACanalReezocar())
                 {
                     return true;
                 }

@@ -12,7 +12,7 @@ namespace Pribenia.Telefi.Client.Module.OrchestrationTarification.Services.Pilot
     public class BienEmissionCO2NonConformeEcoTaxeRegleMetier : RegleMetierBase
     {
         public BienEmissionCO2NonConformeEcoTaxeRegleMetier(IReferentielRepository referentielRepository)
-           : base(referentielRepository, r => r.Erreurs.TEL_049, strict: true)
+           : base(referentielRepository, r => r.Erreurs.TEL_049, estAvertissement: false)
         {
         }
 

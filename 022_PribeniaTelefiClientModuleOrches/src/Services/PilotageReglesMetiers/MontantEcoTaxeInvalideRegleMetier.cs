@@ -20,7 +20,7 @@ namespace Pribenia.Telefi.Client.Module.OrchestrationTarification.Services.Pilot
         private readonly IApplicationDateTime ApplicationDateTime;      
        
         public MontantEcoTaxeInvalideRegleMetier(IReferentielRepository referentielRepository, IApplicationDateTime applicationDateTime)
-           : base(referentielRepository, r => r.Erreurs.TEL_138, strict: true)
+           : base(referentielRepository, r => r.Erreurs.TEL_138, estAvertissement: false)
         {
             this.ApplicationDateTime = applicationDateTime ?? throw new ArgumentNullException("applicationDateTime");
         }

@@ -1,5 +1,4 @@
 using Pribenia.Telefi.Bo.Habilitation;
-using Pribenia.Telefi.Client.Infrastructure.ApplicationContext;
 using Pribenia.Telefi.Client.Infrastructure.DateTimeTools;
 using Pribenia.Telefi.Client.Infrastructure.InversionOfControl;
 using Pribenia.Telefi.Client.Interfaces.Modules.OrchestrationTarification.Objects;

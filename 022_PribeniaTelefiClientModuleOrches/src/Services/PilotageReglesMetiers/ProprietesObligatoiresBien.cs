@@ -1,7 +1,6 @@
 using Pribenia.Telefi.Client.Infrastructure.InversionOfControl;
 using Pribenia.Telefi.Client.Interfaces.Modules.OrchestrationTarification.Objects;
 using Pribenia.Telefi.Client.Interfaces.Modules.ServicesMetier.Services;
-using Pribenia.Telefi.Common.Extensions;
 using System.Collections.Generic;
 using Pribenia.Telefi.Bo.Habilitation;
 using System.Linq;

@@ -15,7 +15,7 @@ namespace Pribenia.Telefi.Client.Module.OrchestrationTarification.Services.Pilot
     {
         /// <inheritdoc />
         public RevenusConjointDoiventEtreJustifieRegleMetier(IReferentielRepository referentielRepository)
-            : base(referentielRepository, siResultatToutEstValide: true)
+            : base(referentielRepository)
         {
         }
 

@@ -1,8 +1,6 @@
 using Pribenia.Telefi.Client.Infrastructure.InversionOfControl;
 using Pribenia.Telefi.Client.Interfaces.Modules.OrchestrationTarification.Objects;
-using Pribenia.Telefi.Client.Interfaces.Modules.OrchestrationTarification.Objects.ParametresRegles;
 using Pribenia.Telefi.Client.Interfaces.Modules.OrchestrationTarification.Services;
-using Pribenia.Telefi.Client.Interfaces.Modules.ServicesMetier.Objects.Referentiel.GestionSession;
 using Pribenia.Telefi.Client.Interfaces.Modules.ServicesMetier.Services;
 using Pribenia.Telefi.Bo.ReseauCommercial;
 

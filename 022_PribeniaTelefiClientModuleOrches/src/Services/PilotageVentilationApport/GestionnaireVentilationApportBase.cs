@@ -5,7 +5,6 @@ namespace Pribenia.Telefi.Client.Module.OrchestrationTarification.Services.Pilot
     using Pribenia.Telefi.Client.Interfaces.Modules.OrchestrationTarification.Objects;
     using Pribenia.Telefi.Client.Interfaces.Modules.ServicesMetier.Services;
     using Pribenia.Telefi.Client.Module.OrchestrationTarification.Services.Calculs;
-    using Pribenia.Telefi.Explorateurs.Client.Modules.Demande;
 
     /// <summary>
     /// Shared pipeline for splitting a down payment. Subclasses decide which requests they handle

@@ -1,11 +1,8 @@
 using System;
 using Pribenia.Tortetec.Financier;
-using Pribenia.Telefi.Bo.Extensions;
 using Pribenia.Telefi.Client.Infrastructure.InversionOfControl;
-using Pribenia.Telefi.Client.Infrastructure.Tools;
 using Pribenia.Telefi.Client.Interfaces.Modules.OrchestrationTarification.Objects;
 using Pribenia.Telefi.Client.Interfaces.Modules.ServicesMetier.Services;
-using Pribenia.Telefi.Client.Interfaces.Modules.ServicesMetier.Services.Reponses;
 using Pribenia.Telefi.Client.Module.OrchestrationTarification.Services.Calculs;
 using Common.Logging;
 

@@ -164,7 +164,7 @@ namespace Pribenia.Telefi.Client.Interfaces.Modules.ServicesMetier.Objects.Refer
         /// <summary>
         /// Returns defaultValue when the parameter has no value that reads as a boolean.
         /// </summary>
-        bool GetParametreValueAsBoolean(IParametre parametre, bool defaultValue);
+        bool GetParametreValueAsBoolean(IParametre parametre, bool defaultValue = false);
         /// <summary>
         /// Null means the parameter holds no date that can be read.
         /// </summary>

@@ -1,7 +1,6 @@
 using System.Linq;
 
 using Pribenia.Telefi.Client.Interfaces.Modules.OrchestrationTarification.Objects;
-using Pribenia.Telefi.Client.Module.OrchestrationTarification.Objects.Business.BoAdapters;
 
 namespace Pribenia.Telefi.Client.Module.OrchestrationTarification.Services.PilotagePolitiquePrix.GestionLimites
 {

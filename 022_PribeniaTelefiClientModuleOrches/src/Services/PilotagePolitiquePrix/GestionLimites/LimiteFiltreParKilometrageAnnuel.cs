@@ -1,3 +1,4 @@
+using System.Linq;
 using Pribenia.Telefi.Client.Interfaces.Modules.OrchestrationTarification.Objects;
 
 namespace Pribenia.Telefi.Client.Module.OrchestrationTarification.Services.PilotagePolitiquePrix.GestionLimites
@@ -8,6 +9,14 @@ namespace Pribenia.Telefi.Client.Module.OrchestrationTarification.Services.Pilot
     /// </summary>
     public class LimiteFiltreParKilometrageAnnuel : ILimiteFiltre
     {
+        /// <summary>
+        /// Keeps limits without a mileage band or whose band holds the forecast mileage.
+        /// </summary>
+        public IQueryable<LimiteAdapter> Filtre(IQueryable<LimiteAdapter> limites, IDemande demande)
+        {
+            return limites.Where(l => (l.TrancheKilometrageAnnuel.IsMinInfinite() && l.TrancheKilometrageAnnuel.IsMaxInfinite()) || l.TrancheKilometrageAnnuel.IsInRange(demande.Tarif.EngagementDeReprise.KilometragePrevisionnel));
+        }
+
         /// <summary>
         /// False for a null request or a forecast mileage without a value, so the runner skips this
         /// filter.

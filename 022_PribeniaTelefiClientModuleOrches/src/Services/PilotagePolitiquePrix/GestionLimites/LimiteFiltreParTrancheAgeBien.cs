@@ -1,3 +1,4 @@
+using System.Linq;
 using Pribenia.Telefi.Bo.PolPrix;
 using Pribenia.Telefi.Client.Interfaces.Modules.OrchestrationTarification.Objects;
 
@@ -8,6 +9,14 @@ namespace Pribenia.Telefi.Client.Module.OrchestrationTarification.Services.Pilot
     /// </summary>
     public class LimiteFiltreParTrancheAgeBien : ILimiteFiltre
     {
+        /// <summary>
+        /// Keeps limits without an age band or whose band holds the asset age.
+        /// </summary>
+        public IQueryable<LimiteAdapter> Filtre(IQueryable<LimiteAdapter> limites, IDemande demande)
+        {
+            return limites.Where(l => (l.TrancheAgeBien.IsMinInfinite() && l.TrancheAgeBien.IsMaxInfinite()) || l.TrancheAgeBien.IsInRange(demande.Bien.AgeBien));
+        }
+
         public bool PeutExecuterFiltre(IDemande demande)
         {
             return demande != null;

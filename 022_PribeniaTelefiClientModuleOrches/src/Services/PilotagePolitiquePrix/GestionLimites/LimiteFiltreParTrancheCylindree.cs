@@ -1,3 +1,4 @@
+using System.Linq;
 using Pribenia.Telefi.Bo.PolPrix;
 using Pribenia.Telefi.Client.Interfaces.Modules.OrchestrationTarification.Objects;
 
@@ -8,6 +9,14 @@ namespace Pribenia.Telefi.Client.Module.OrchestrationTarification.Services.Pilot
     /// </summary>
     public class LimiteFiltreParTrancheCylindree : ILimiteFiltre
     {
+        /// <summary>
+        /// Keeps limits without an engine-size band or whose band holds the asset engine size.
+        /// </summary>
+        public IQueryable<LimiteAdapter> Filtre(IQueryable<LimiteAdapter> limites, IDemande demande)
+        {
+            return limites.Where(l => (l.TrancheCylindree.IsMinInfinite() && l.TrancheCylindree.IsMaxInfinite()) || l.TrancheCylindree.IsInRange(demande.Bien.Cylindree));
+        }
+
         public bool PeutExecuterFiltre(IDemande demande)
         {
             return demande != null;

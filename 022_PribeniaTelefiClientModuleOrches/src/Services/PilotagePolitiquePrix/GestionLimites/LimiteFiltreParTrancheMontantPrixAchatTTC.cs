@@ -1,3 +1,4 @@
+using System.Linq;
 using Pribenia.Telefi.Bo.PolPrix;
 using Pribenia.Telefi.Client.Interfaces.Modules.OrchestrationTarification.Objects;
 
@@ -9,6 +10,14 @@ namespace Pribenia.Telefi.Client.Module.OrchestrationTarification.Services.Pilot
     /// </summary>
     public class LimiteFiltreParTrancheMontantPrixAchatTTC : ILimiteFiltre
     {
+        /// <summary>
+        /// Keeps limits without a price band or whose band holds the TTC purchase price.
+        /// </summary>
+        public IQueryable<LimiteAdapter> Filtre(IQueryable<LimiteAdapter> limites, IDemande demande)
+        {
+            return limites.Where(l => (l.TrancheMontantPrixAchat.IsMinInfinite() && l.TrancheMontantPrixAchat.IsMaxInfinite()) || l.TrancheMontantPrixAchat.IsInRange(demande.Bien.MontantPrixAchatTTC));
+        }
+
         public bool PeutExecuterFiltre(IDemande demande)
         {
             return demande != null && demande.Bien.MontantPrixAchatTTC > 0;

@@ -7,7 +7,7 @@ namespace Pribenia.Telefi.Client.Module.OrchestrationTarification.Services.Pilot
     /// <summary>
     /// Changement de la propriété "Etat véhicule"
     /// </summary>
-    [Pribenia.Telefi.Client.Infrastructure.InversionOfControl.InversionOfControlComponent(Pribenia.Telefi.Client.Infrastructure.InversionOfControl.ComponentLifeCycle.PerResolve, Pribenia.Telefi.Client.Infrastructure.InversionOfControl.ComponentServiceType.Assign, typeof(Pribenia.Telefi.Client.Module.OrchestrationTarification.Services.IPropertyChanger))]
+    [Pribenia.Telefi.Client.Infrastructure.InversionOfControl.InversionOfControlComponent(Pribenia.Telefi.Client.Infrastructure.InversionOfControl.ComponentLifeCycle.PerResolve, Pribenia.Telefi.Client.Infrastructure.InversionOfControl.ComponentServiceType.Assign, typeof(Pribenia.Telefi.Client.Module.OrchestrationTarification.Services.PilotagePropertiesChanged.IPropertyChanger))]
     public class EtatVehiculePropertyChanger : Pribenia.Telefi.Client.Module.OrchestrationTarification.Services.PilotagePropertiesChanged.PropertyChangerUniqueReferentielPropertyBase<System.String, System.String, Pribenia.Telefi.Client.Interfaces.Modules.ServicesMetier.Objects.Referentiel.GestionBien.IEtatVehicule>
     {
         private readonly Pribenia.Telefi.Client.Module.OrchestrationTarification.Services.Calculs.TaxeCalculateur TaxeCalculateur;

@@ -8,7 +8,6 @@ using Pribenia.Telefi.Client.Interfaces.Modules.OrchestrationTarification.Object
 using Pribenia.Telefi.Client.Interfaces.Modules.ServicesMetier.Services;
 using Pribenia.Telefi.Client.Module.OrchestrationTarification.Services.Calculs;
 using Pribenia.Telefi.Client.Infrastructure.Extensions;
-using Pribenia.Telefi.Client.Infrastructure.Extensions.StringExtensions;
 
 namespace Pribenia.Telefi.Client.Module.OrchestrationTarification.Services.PilotagePropertiesChanged.GestionBien
 {

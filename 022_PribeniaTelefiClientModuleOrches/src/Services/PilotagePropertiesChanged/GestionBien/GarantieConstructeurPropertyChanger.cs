@@ -9,7 +9,7 @@ namespace Pribenia.Telefi.Client.Module.OrchestrationTarification.Services.Pilot
     /// <summary>
     /// Changement de la propriété "Garantie constructeur"
     /// </summary>
-    [Pribenia.Telefi.Client.Infrastructure.InversionOfControl.InversionOfControlComponent(Pribenia.Telefi.Client.Infrastructure.InversionOfControl.ComponentLifeCycle.PerResolve, Pribenia.Telefi.Client.Infrastructure.InversionOfControl.ComponentServiceType.Assign, typeof(Pribenia.Telefi.Client.Module.OrchestrationTarification.Services.IPropertyChanger))]
+    [Pribenia.Telefi.Client.Infrastructure.InversionOfControl.InversionOfControlComponent(Pribenia.Telefi.Client.Infrastructure.InversionOfControl.ComponentLifeCycle.PerResolve, Pribenia.Telefi.Client.Infrastructure.InversionOfControl.ComponentServiceType.Assign, typeof(Pribenia.Telefi.Client.Module.OrchestrationTarification.Services.PilotagePropertiesChanged.IPropertyChanger))]
     public class GarantieConstructeurPropertyChanger : Pribenia.Telefi.Client.Module.OrchestrationTarification.Services.PilotagePropertiesChanged.PropertyChangerUniquePropertyBase<System.Nullable<System.Int32>>
     {
         /// <summary>

@@ -7,7 +7,6 @@ namespace Pribenia.Telefi.Client.Module.OrchestrationTarification.Services.Pilot
     using Pribenia.Telefi.Client.Infrastructure.InversionOfControl;
     using Pribenia.Telefi.Client.Infrastructure.ServiceLocation;
     using Pribenia.Telefi.Client.Interfaces.Modules.OrchestrationTarification.Objects;
-    using Pribenia.Telefi.Client.Interfaces.Modules.OrchestrationTarification.PilotagePropertiesChanged;
     using Pribenia.Telefi.Client.Interfaces.Modules.ServicesMetier.Services;
     using Pribenia.Telefi.Client.Module.OrchestrationTarification.Services.Calculs;
 

@@ -7,7 +7,6 @@ using Pribenia.Telefi.Client.Interfaces.Modules.OrchestrationTarification.Object
 using Pribenia.Telefi.Client.Interfaces.Modules.OrchestrationTarification.Services;
 using Pribenia.Telefi.Client.Interfaces.Modules.ServicesMetier.Objects.Referentiel.GestionTiers;
 using Pribenia.Telefi.Client.Interfaces.Modules.ServicesMetier.Services;
-using Pribenia.Telefi.Infrastructure;
 
 namespace Pribenia.Telefi.Client.Module.OrchestrationTarification.Services.PilotagePropertiesChanged.GestionTiers.Adresse
 {

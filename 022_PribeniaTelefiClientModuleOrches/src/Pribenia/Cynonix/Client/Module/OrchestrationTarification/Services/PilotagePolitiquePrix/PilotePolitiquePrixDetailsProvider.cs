@@ -1,15 +1,14 @@
 using System;
 using System.Linq;
 using System.Text;
-using Pribenia.Cynonix.Bo;
-using Pribenia.Cynonix.Bo.Extensions;
-using Pribenia.Cynonix.Client.Infrastructure.Common;
-using Pribenia.Cynonix.Client.Infrastructure.Extensions;
-using Pribenia.Cynonix.Client.Infrastructure.InversionOfControl;
-using Pribenia.Cynonix.Client.Interfaces.Modules.OrchestrationTarification.Objects;
-using Pribenia.Cynonix.Client.Interfaces.Modules.ServicesMetier.Services;
+using Pribenia.Telefi.Bo;
+using Pribenia.Telefi.Client.Infrastructure.Common;
+using Pribenia.Telefi.Client.Infrastructure.Extensions;
+using Pribenia.Telefi.Client.Infrastructure.InversionOfControl;
+using Pribenia.Telefi.Client.Interfaces.Modules.OrchestrationTarification.Objects;
+using Pribenia.Telefi.Client.Interfaces.Modules.ServicesMetier.Services;
 
-namespace Pribenia.Cynonix.Client.Module.OrchestrationTarification.Services.PilotagePolitiquePrix
+namespace Pribenia.Telefi.Client.Module.OrchestrationTarification.Services.PilotagePolitiquePrix
 {
     /// <summary>
     /// Registered as a service in the inversion-of-control container, so callers get it injected

@@ -1,14 +1,14 @@
 using System;
 using System.Collections.Generic;
 using System.Text;
-using Pribenia.Cynonix.Bo.PolPrix;
-using Pribenia.Cynonix.Client.Infrastructure.Collections;
-using Pribenia.Cynonix.Client.Infrastructure.InversionOfControl;
-using Pribenia.Cynonix.Client.Interfaces.Modules.OrchestrationTarification.Objects;
-using Pribenia.Cynonix.Client.Interfaces.Modules.ServicesMetier.Services;
-using Pribenia.Cynonix.Client.Module.OrchestrationTarification.Objects;
+using Pribenia.Telefi.Bo.PolPrix;
+using Pribenia.Telefi.Client.Infrastructure.Collections;
+using Pribenia.Telefi.Client.Infrastructure.InversionOfControl;
+using Pribenia.Telefi.Client.Interfaces.Modules.OrchestrationTarification.Objects;
+using Pribenia.Telefi.Client.Interfaces.Modules.ServicesMetier.Services;
+using Pribenia.Telefi.Client.Module.OrchestrationTarification.Objects;
 
-namespace Pribenia.Cynonix.Client.Module.OrchestrationTarification.Services.PilotagePolitiquePrix
+namespace Pribenia.Telefi.Client.Module.OrchestrationTarification.Services.PilotagePolitiquePrix
 {
     /// <summary>
     /// Registered as a service in the inversion-of-control container; the repository supplies the

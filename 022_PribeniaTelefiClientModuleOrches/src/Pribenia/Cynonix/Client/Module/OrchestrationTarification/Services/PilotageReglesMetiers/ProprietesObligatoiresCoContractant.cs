@@ -2,11 +2,11 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Linq.Expressions;
-using Pribenia.Cynonix.Client.Infrastructure.InversionOfControl;
-using Pribenia.Cynonix.Client.Interfaces.Modules.OrchestrationTarification.Objects;
-using Pribenia.Cynonix.Client.Interfaces.Modules.ServicesMetier.Services;
+using Pribenia.Telefi.Client.Infrastructure.InversionOfControl;
+using Pribenia.Telefi.Client.Interfaces.Modules.OrchestrationTarification.Objects;
+using Pribenia.Telefi.Client.Interfaces.Modules.ServicesMetier.Services;
 
-namespace Pribenia.Cynonix.Client.Module.OrchestrationTarification.Services.PilotageReglesMetiers
+namespace Pribenia.Telefi.Client.Module.OrchestrationTarification.Services.PilotageReglesMetiers
 {
     /// <summary>
     /// One instance per request, resolved through the IProprieteObligatoireRegleMetier interface.

@@ -3,12 +3,12 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using Common.Logging;
-using Pribenia.Cynonix.Client.Infrastructure.Collections;
-using Pribenia.Cynonix.Client.Infrastructure.InversionOfControl;
-using Pribenia.Cynonix.Client.Interfaces.Modules.OrchestrationTarification.Objects;
-using Pribenia.Cynonix.Client.Interfaces.Modules.ServicesMetier.Services;
+using Pribenia.Telefi.Client.Infrastructure.Collections;
+using Pribenia.Telefi.Client.Infrastructure.InversionOfControl;
+using Pribenia.Telefi.Client.Interfaces.Modules.OrchestrationTarification.Objects;
+using Pribenia.Telefi.Client.Interfaces.Modules.ServicesMetier.Services;
 
-namespace Pribenia.Cynonix.Client.Module.OrchestrationTarification.Services.PilotageVentilationApport
+namespace Pribenia.Telefi.Client.Module.OrchestrationTarification.Services.PilotageVentilationApport
 {
     /// <summary>
     /// Orchestrates the down payment split: it recomputes the editable flags and the bounds, then

@@ -1,12 +1,12 @@
-namespace Pribenia.Cynonix.Client.Module.OrchestrationTarification.Services.PilotageVentilationApport
+namespace Pribenia.Telefi.Client.Module.OrchestrationTarification.Services.PilotageVentilationApport
 {
     using System;
 
-    using Pribenia.Cynonix.Client.Interfaces.Modules.OrchestrationTarification.Objects;
-    using Pribenia.Cynonix.Client.Interfaces.Modules.ServicesMetier.Services;
-    using Pribenia.Cynonix.Client.Infrastructure.InversionOfControl;
-    using Pribenia.Cynonix.Client.Module.OrchestrationTarification.Services.Calculs;
-    using Pribenia.Cynonix.Client.Interfaces.Modules.ServicesMetier.Objects.Referentiel;
+    using Pribenia.Telefi.Client.Interfaces.Modules.OrchestrationTarification.Objects;
+    using Pribenia.Telefi.Client.Interfaces.Modules.ServicesMetier.Services;
+    using Pribenia.Telefi.Client.Infrastructure.InversionOfControl;
+    using Pribenia.Telefi.Client.Module.OrchestrationTarification.Services.Calculs;
+    using Pribenia.Telefi.Client.Interfaces.Modules.ServicesMetier.Objects.Referentiel;
 
     /// <summary>
     /// Provider des bornes de ventilation d'apport.

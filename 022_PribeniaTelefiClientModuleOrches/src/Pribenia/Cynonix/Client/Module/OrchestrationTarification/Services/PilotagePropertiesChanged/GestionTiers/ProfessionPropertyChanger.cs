@@ -1,14 +1,14 @@
 using System;
 using System.Linq.Expressions;
-using Pribenia.Cynonix.Client.Infrastructure.Converter;
-using Pribenia.Cynonix.Client.Infrastructure.InversionOfControl;
-using Pribenia.Cynonix.Client.Infrastructure.RefObjects;
-using Pribenia.Cynonix.Client.Infrastructure.ServiceLocation;
-using Pribenia.Cynonix.Client.Interfaces.Modules.OrchestrationTarification.Objects;
-using Pribenia.Cynonix.Client.Interfaces.Modules.ServicesMetier.Objects.Referentiel.GestionTiers;
-using Pribenia.Cynonix.Client.Interfaces.Modules.ServicesMetier.Services;
+using Pribenia.Telefi.Client.Infrastructure.Converter;
+using Pribenia.Telefi.Client.Infrastructure.InversionOfControl;
+using Pribenia.Telefi.Client.Infrastructure.RefObjects;
+using Pribenia.Telefi.Client.Infrastructure.ServiceLocation;
+using Pribenia.Telefi.Client.Interfaces.Modules.OrchestrationTarification.Objects;
+using Pribenia.Telefi.Client.Interfaces.Modules.ServicesMetier.Objects.Referentiel.GestionTiers;
+using Pribenia.Telefi.Client.Interfaces.Modules.ServicesMetier.Services;
 
-namespace Pribenia.Cynonix.Client.Module.OrchestrationTarification.Services.PilotagePropertiesChanged.GestionTiers
+namespace Pribenia.Telefi.Client.Module.OrchestrationTarification.Services.PilotagePropertiesChanged.GestionTiers
 {
     [InversionOfControlComponent(service1: typeof(IPropertyChanger))]
     public class ProfessionPropertyChanger : PropertyChangerTiersUniqueReferentielPropertyBase<string, string, IProfession>
