@@ -986,6 +986,13 @@ namespace Pribenia.Telefi.Bo.Tarification {
             }
         }
         /// <summary>
+        /// La concession de l'apporteur de l'affaire.
+        /// </summary>
+        public virtual ReseauCommercial.Concession ConcessionValide
+        {
+            get { return Apporteur?.Concession; }
+        }
+        /// <summary>
         /// Le conseiller désigné pour l'affaire.
         /// </summary>
         [DataMember]

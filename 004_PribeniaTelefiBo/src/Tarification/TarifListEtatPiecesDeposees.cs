@@ -11,6 +11,7 @@ namespace Pribenia.Telefi.Bo.Tarification
         [EnumMember] AucunePieceDeposee = 1,
         [EnumMember] AuMoinsUnePieceDeposee = 2,
         [EnumMember] AuMoinsUnePieceDeposeeAEtudier = 3,
-        [EnumMember] DossierComplet = 4
+        [EnumMember] DossierComplet = 4,
+        [EnumMember] Attendues = 5
     }
 }

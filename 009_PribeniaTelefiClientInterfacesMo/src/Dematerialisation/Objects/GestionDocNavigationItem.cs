@@ -12,6 +12,13 @@ namespace Pribenia.Telefi.Client.Interfaces.Modules.Dematerialisation.Objects
         Accord = 3,
         LectureDoc = 4, 
         NotificationApporteur = 5,
-        NotificationClient = 6
+        NotificationClient = 6,
+        None = Aucun,
+        ControleContrat = 7,
+        PiecesASaisir = 8,
+        ListePapiers = 9,
+        ImprimerAccordFinancementSurGestionDocumentaire = 10,
+        Archivage = 11,
+        AccordFinancement = 12
     }
 }

@@ -1,4 +1,3 @@
-using Pribenia.Telefi.Bo.Extensions.Pagination;
 using Pribenia.Telefi.Client.Infrastructure.UI.MVVM;
 using Caliburn.ModelFramework;
 using Caliburn.PresentationFramework;

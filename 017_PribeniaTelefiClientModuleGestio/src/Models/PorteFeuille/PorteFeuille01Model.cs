@@ -1,9 +1,7 @@
 using Caliburn.ModelFramework;
 using Caliburn.PresentationFramework;
 using Caliburn.PresentationFramework.Models;
-using Pribenia.Telefi.Bo.Portefeuille;
 using Pribenia.Telefi.Client.Infrastructure.UI.MVVM;
-using Pribenia.Telefi.Client.Interfaces.GestionClient;
 
 namespace Pribenia.Telefi.Client.Module.GestionPorteFeuille.UI.Models.PorteFeuille
 {

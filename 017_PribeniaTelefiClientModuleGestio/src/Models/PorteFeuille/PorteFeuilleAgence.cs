@@ -6,7 +6,6 @@ namespace Pribenia.Telefi.Client.Module.GestionPorteFeuille.UI.Models.PorteFeuil
     using Caliburn.PresentationFramework;
 
     using Pribenia.Telefi.Client.Interfaces.Modules.ServicesMetier.Objects.Referentiel.GestionPortefeuille;
-    using Pribenia.Telefi.Client.Module.GestionPorteFeuille.Models;
 
     /// <summary>
     /// Modèle de la vue <see cref="PorteFeuilleAgence"/>

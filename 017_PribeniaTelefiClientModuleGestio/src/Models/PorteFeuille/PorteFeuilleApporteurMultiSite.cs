@@ -2,7 +2,6 @@ using Caliburn.ModelFramework;
 
 using System;
 
-using Pribenia.Telefi.Bo.Extensions.Pagination;
 
 using Caliburn.PresentationFramework;
 using Pribenia.Telefi.Client.Interfaces.Modules.ServicesMetier.Objects.Referentiel.GestionPortefeuille;

@@ -11,7 +11,6 @@ using Pribenia.Telefi.Bo.Tiers;
 using Pribenia.Telefi.Client.Infrastructure.DateTimeTools;
 using Pribenia.Telefi.Client.Infrastructure.InversionOfControl;
 using Pribenia.Telefi.Client.Interfaces.Modules.Core.ViewModels;
-using Pribenia.Telefi.Client.Infrastructure.UI.Screens;
 using Pribenia.Telefi.Client.Module.GestionPorteFeuille.Resources.LocalResource.Commande;
 using Pribenia.Telefi.Client.Module.GestionPorteFeuille.Services;
 using Pribenia.Telefi.Client.Module.GestionPorteFeuille.UI.Models.Commande;
@@ -71,6 +70,11 @@ namespace Pribenia.Telefi.Client.Module.GestionPorteFeuille.UI.ViewModels.Comman
         /// Interface permettant de récupérer la date du jour sur le SI reseau
         /// </summary>
         private readonly IApplicationDateTime ApplicationDateTime;
+
+        /// <summary>
+        /// L'utilisateur en cours, lu dans le contexte global applicatif.
+        /// </summary>
+        private Pribenia.Telefi.Bo.Habilitation.Utilisateur UtilisateurEnCours => this.TelefiGlobalContext.UtilisateurEnCours;
 
         #endregion
 

@@ -7,7 +7,6 @@ namespace Pribenia.Telefi.Client.Module.GestionPorteFeuille.UI.ViewModels.PorteF
     using System.Text;
     using System.Windows.Media;
 
-    using Pribenia.Telefi.Bo.Affaires;
     using Pribenia.Telefi.Bo.Biens;
     using Pribenia.Telefi.Bo.Habilitation;
     using Pribenia.Telefi.Bo.ReseauCommercial;
@@ -30,7 +29,6 @@ namespace Pribenia.Telefi.Client.Module.GestionPorteFeuille.UI.ViewModels.PorteF
     using Pribenia.Telefi.Client.Module.GestionPorteFeuille.Resources;
     using Pribenia.Telefi.Client.Module.GestionPorteFeuille.Services;
     using Pribenia.Telefi.Client.Module.GestionPorteFeuille.UI.Models.PorteFeuille;
-    using Pribenia.Telefi.Common.Utilitaires;
 
     using Caliburn.PresentationFramework;
 

@@ -8,7 +8,6 @@ using Pribenia.Telefi.Bo.Tarification;
 using Pribenia.Telefi.Client.Infrastructure.DateTimeTools;
 using Pribenia.Telefi.Client.Infrastructure.InversionOfControl;
 using Pribenia.Telefi.Client.Infrastructure.UI.Extensions;
-using Pribenia.Telefi.Client.Infrastructure.UI.ViewModels;
 using Pribenia.Telefi.Client.Interfaces.Infrastructure;
 using Pribenia.Telefi.Client.Interfaces.Modules.Core.Services;
 using Pribenia.Telefi.Client.Interfaces.Modules.Core.ViewModels;
@@ -35,6 +34,11 @@ namespace Pribenia.Telefi.Client.Module.GestionPorteFeuille.UI.ViewModels.PorteF
 		private readonly IApplicationDateTime ApplicationDateTime;
 
 		private readonly IGestionDocContext GestionDocContext;
+
+		/// <summary>
+		/// Le contexte global applicatif (utilisateur et mode en cours).
+		/// </summary>
+		private ITelefiGlobalContext dq => this.TelefiGlobalContext;
 
 		private const string REGEXP_EMAIL = @"^([\w-\.]+)@((\[[0-9]{1,3}\.[0-9]{1,3}\.[0-9]{1,3}\.)|(([\w-]+\.)+))([a-zA-Z]{2,6}|[0-9]{1,3})(\]?)$";
 

@@ -23,7 +23,7 @@ namespace Pribenia.Telefi.Client.Module.GestionPorteFeuille.UI.ViewModels.PorteF
 	using Pribenia.Telefi.Client.Module.GestionPorteFeuille.Services;
 	using Pribenia.Telefi.Client.Module.GestionPorteFeuille.UI.Models.PorteFeuille;
 
-	using Common.Logging;
+	using global::Common.Logging;
 
 	/// <summary>
     /// ViewModel de l'écran Gestion des Evenements
@@ -35,6 +35,11 @@ namespace Pribenia.Telefi.Client.Module.GestionPorteFeuille.UI.ViewModels.PorteF
 		/// La gestion de la date et heure depuis l'application
 		/// </summary>
 		private readonly IApplicationDateTime ApplicationDateTime;
+
+		/// <summary>
+		/// Le profil de l'utilisateur en cours : le contexte global applicatif.
+		/// </summary>
+		private ITelefiGlobalContext ProfilService => this.TelefiGlobalContext;
 
 		/// <summary>
 		/// Expression reguliere controlant la bonne ecriture d'un email 

@@ -2,9 +2,6 @@ using System;
 using System.ComponentModel;
 using System.Linq;
 using Caliburn.Core.Logging;
-using Pribenia.Telefi.Bo.Extensions;
-using Pribenia.Telefi.Bo.Infrastructure;
-using Pribenia.Telefi.Bo.Referentiel;
 using Pribenia.Telefi.Bo.Tarification;
 using Pribenia.Telefi.Client.Infrastructure;
 using Pribenia.Telefi.Client.Infrastructure.DateTimeTools;
@@ -13,24 +10,14 @@ using Pribenia.Telefi.Client.Infrastructure.InversionOfControl;
 using Pribenia.Telefi.Client.Infrastructure.ServiceLocation;
 using Pribenia.Telefi.Client.Infrastructure.UI.MVVM;
 using Pribenia.Telefi.Client.Interfaces.Infrastructure;
-using Pribenia.Telefi.Client.Interfaces.Infrastructure.ExceptionManagement;
-using Pribenia.Telefi.Client.Interfaces.Modules.Core.Navigations;
 using Pribenia.Telefi.Client.Interfaces.Modules.Core.Services;
 using Pribenia.Telefi.Client.Interfaces.Modules.Core.ViewModels;
 using Pribenia.Telefi.Client.Interfaces.Modules.ServicesMetier.Services;
-using Pribenia.Telefi.Client.Interfaces.Server.Services.Interfaces;
 using Pribenia.Telefi.Client.Module.GestionPorteFeuille.Services;
 using Pribenia.Telefi.Client.Module.GestionPorteFeuille.UI.Models.PorteFeuille;
-using Pribenia.Telefi.Client.Module.GestionPorteFeuille.UI.Navigation;
-using Pribenia.Telefi.Client.Module.GestionPorteFeuille.UI.Navigation.ConditionsDeGarantieParProduit;
-using Pribenia.Telefi.Client.Module.GestionPorteFeuille.UI.Navigation.Garanties;
-using Pribenia.Telefi.Client.Module.GestionPorteFeuille.UI.Navigation.PorteFeuille;
-using Pribenia.Telefi.Client.Module.GestionPorteFeuille.UI.ViewModels.ConditionsDeGarantieParProduit.Common;
-using Pribenia.Telefi.Client.Module.GestionPorteFeuille.UI.ViewModels.Garanties;
 using Caliburn.PresentationFramework;
 using Caliburn.PresentationFramework.ApplicationModel;
 using Common.Logging;
-using ComposantNavigation;
 
 namespace Pribenia.Telefi.Client.Module.GestionPorteFeuille.UI.ViewModels.PorteFeuille
 {

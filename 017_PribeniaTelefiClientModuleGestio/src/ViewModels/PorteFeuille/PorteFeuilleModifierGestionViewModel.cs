@@ -63,7 +63,7 @@ namespace Pribenia.Telefi.Client.Module.GestionPorteFeuille.UI.ViewModels.PorteF
                 // Services are sorted by Libelle and exposed as (Code, Libelle) pairs for the
                 // picker.
                 ListService = new List<Pair<string, string>>
-                    (ReferentielRepository.Services.GetAll(orderBy: (l, r) => l.Libelle.CompareTo(r.Libelle)).Select<Interfaces.Modules.ServicesMetier.Objects.Referentiel.GestionPortefeuille.IService, Pair<string, string>>
+                    (ReferentielRepository.Services.GetAll(null, (l, r) => l.Libelle.CompareTo(r.Libelle)).Select<Interfaces.Modules.ServicesMetier.Objects.Referentiel.GestionPortefeuille.IService, Pair<string, string>>
                     (x => new Pair<string, string>(x.Code, x.Libelle)));
             }
             else

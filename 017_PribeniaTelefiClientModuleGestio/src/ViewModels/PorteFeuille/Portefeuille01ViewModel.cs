@@ -13,12 +13,9 @@ using Pribenia.Telefi.Client.Infrastructure.Extensions;
 using Pribenia.Telefi.Client.Infrastructure.InversionOfControl;
 using Pribenia.Telefi.Client.Infrastructure.UI.MVVM;
 using Pribenia.Telefi.Client.Interfaces.Infrastructure;
-using Pribenia.Telefi.Client.Interfaces.Infrastructure.UI.MVVM;
 using Pribenia.Telefi.Client.Interfaces.Modules.Core.Services;
 using Pribenia.Telefi.Client.Interfaces.Modules.Core.ViewModels;
 using Pribenia.Telefi.Client.Interfaces.Modules.Dematerialisation.Services;
-using Pribenia.Telefi.Client.Interfaces.Modules.Dematerialisation.ViewModels;
-using Pribenia.Telefi.Client.Interfaces.Modules.GestionParc.ViewModels;
 using Pribenia.Telefi.Client.Interfaces.Modules.ServicesMetier.Objects.Referentiel;
 using Pribenia.Telefi.Client.Interfaces.Modules.ServicesMetier.Services;
 using Pribenia.Telefi.Bo.Application;
@@ -30,8 +27,6 @@ using Pribenia.Telefi.Client.Interfaces.Modules.SignatureElectronique.Services;
 using Pribenia.Telefi.Client.Module.GestionPorteFeuille.Resources.LocalResource.Portefeuille;
 using Pribenia.Telefi.Client.Module.GestionPorteFeuille.Services;
 using Pribenia.Telefi.Client.Module.GestionPorteFeuille.UI.Models.PorteFeuille;
-using Pribenia.Telefi.Client.Module.GestionPorteFeuille.UI.Models.PorteFeuille.Configuration;
-using Pribenia.Telefi.Common.Constants;
 using Pribenia.Telefi.Common.Exceptions;
 using Caliburn.Core.Invocation;
 using Caliburn.PresentationFramework;
@@ -79,6 +74,11 @@ namespace Pribenia.Telefi.Client.Module.GestionPorteFeuille.UI.ViewModels.PorteF
         protected readonly ISignatureElectroniqueContext SignatureElectroniqueContext;
         private readonly IApplicationDateTime ApplicationDateTime;
         private readonly IReferentielRepositoriesRefresher ReferentielRepositoriesRefresher;
+
+        /// <summary>
+        /// Le contexte global applicatif (utilisateur, personnalisation et mode en cours).
+        /// </summary>
+        private ITelefiGlobalContext dq => this.TelefiGlobalContext;
         /// <summary>
         /// Shared by every instance of this screen because the field is static. It maps a search
         /// criterion to the moment its results were fetched and the results themselves. Entries are
@@ -766,7 +766,7 @@ namespace Pribenia.Telefi.Client.Module.GestionPorteFeuille.UI.ViewModels.PorteF
             ActionPossibleModelConvertContext convertContext = ConstruitActionPossibleModelConvertContext();
             List<TarifList> listTarifList;
             bool isNeedRefresh;
-            listTarifList = this.PortefeuilleContext.PortefeuilleRecentGetCacheWithExpiration(dateLimite, this.ApplicationDateTime.Today.AddDays(-1), forceRefresh: false, out isNeedRefresh);
+            listTarifList = this.PortefeuilleContext.PortefeuilleRecentGetCacheWithExpiration(dateLimite, this.ApplicationDateTime.Today.AddDays(-1), doitForcerRefresh: false, out isNeedRefresh);
             // A null list without a refresh request means the cache is still valid. Only the deals
             // whose phase changed recently are then loaded.
             if (!isNeedRefresh && listTarifList == null)

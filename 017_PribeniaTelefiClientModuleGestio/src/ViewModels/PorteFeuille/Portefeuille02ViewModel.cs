@@ -23,8 +23,6 @@ namespace Pribenia.Telefi.Client.Module.GestionPorteFeuille.UI.ViewModels.PorteF
     using Pribenia.Telefi.Client.Module.GestionPorteFeuille.Services;
     using Pribenia.Telefi.Client.Module.GestionPorteFeuille.UI.Models.PorteFeuille;
     using Pribenia.Telefi.Client.Module.GestionPorteFeuille.UI.ViewModels.PorteFeuille;
-    using Pribenia.Telefi.Bo.Exceptions;
-    using Pribenia.Telefi.Bo.Extensions;
     using Pribenia.Telefi.Bo.Tarification;
     using Pribenia.Telefi.Client.Interfaces.Modules.Core.Objects;
     using Pribenia.Telefi.Client.Interfaces.Modules.Core.Services;

@@ -13,7 +13,7 @@ using Pribenia.Telefi.Client.Interfaces.Modules.Portefeuille;
 using Pribenia.Telefi.Client.Interfaces.Modules.ServicesMetier.Services;
 using Pribenia.Telefi.Client.Infrastructure;
 using Pribenia.Telefi.Client.Infrastructure.Common;
-using Pribenia.Telefi.Client.Infrastructure.DataAccess.LocalPersister;
+using static Pribenia.Telefi.Client.Infrastructure.DataAccess.LocalPersister;
 using Pribenia.Telefi.Client.Infrastructure.DateTimeTools;
 using Pribenia.Telefi.Client.Infrastructure.InversionOfControl;
 using Pribenia.Telefi.Client.Interfaces.Modules.Core.Objects;

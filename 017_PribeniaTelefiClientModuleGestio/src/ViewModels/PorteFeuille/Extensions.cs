@@ -1,0 +1,21 @@
+using Pribenia.Telefi.Client.Infrastructure.ServiceLocation;
+using Pribenia.Telefi.Client.Interfaces.Modules.Core.Services;
+
+namespace Pribenia.Telefi.Client.Module.GestionPorteFeuille.UI.ViewModels.PorteFeuille
+{
+    /// <summary>
+    /// Accès statique aux vues globales de l'application : <c>Extensions.Of.VuesGlobales.UtilisateurCourant</c>
+    /// est le contexte global (utilisateur en cours, personnalisation, tarif en cours de modification),
+    /// résolu auprès du ServiceLocator à chaque lecture.
+    /// </summary>
+    public static class Extensions
+    {
+        public static class Of
+        {
+            public static class VuesGlobales
+            {
+                public static ITelefiGlobalContext UtilisateurCourant => ServiceLocator.Current.GetInstance<ITelefiGlobalContext>();
+            }
+        }
+    }
+}
