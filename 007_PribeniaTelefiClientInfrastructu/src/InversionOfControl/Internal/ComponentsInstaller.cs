@@ -109,8 +109,9 @@ namespace Pribenia.Telefi.Client.Infrastructure.InversionOfControl.Internal
                     model.LifestyleType = LifestyleType.Singleton;
                     break;
                 case ComponentLifeCycle.PerWebRequest:
-                    // Windsor 6 has no PerWebRequest lifestyle: a web request is one of its scopes.
-                    model.LifestyleType = LifestyleType.Scoped;
+                    // Windsor 6 has no PerWebRequest lifestyle and the client opens no web request:
+                    // each request gets its own instance.
+                    model.LifestyleType = LifestyleType.Transient;
                     break;
                 case ComponentLifeCycle.Pooled:
                     model.LifestyleType = LifestyleType.Pooled;

@@ -73,7 +73,7 @@ namespace Pribenia.Telefi.Client.Interfaces.Modules.Core.ViewModels
         /// Replaces all three notification lists at once from plain strings, unlike the Ajoute and
         /// Retire methods that take IErreur items one by one.
         /// </summary>
-        void GestionZoneNotificationDefinitErreursEtAvertissementsEtInformations( ICollection<String> erreurs, ICollection<String> avertissements, ICollection<String> informations );
+        void GestionZoneNotificationDefinitErreursEtAvertissementsEtInformations( ICollection<String> erreurs = null, ICollection<String> avertissements = null, ICollection<String> informations = null );
 
         void GestionZoneNotificationRetireErreur( IErreur erreur );
 

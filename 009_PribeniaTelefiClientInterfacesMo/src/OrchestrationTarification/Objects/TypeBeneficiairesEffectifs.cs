@@ -27,6 +27,15 @@ namespace Pribenia.Telefi.Client.Interfaces.Modules.OrchestrationTarification.Ob
         // Noms employés par l'orchestration pour les mêmes déclarations.
         PersonnePhysique = PersonnesPhysiques,
 
-        Aucun = AucunBeneficiaireSuperieur25Poucents
+        Aucun = AucunBeneficiaireSuperieur25Poucents,
+
+        // Noms employés par l'écran des bénéficiaires effectifs du montage dossier pour les mêmes déclarations.
+        BeneficiairesEffectifsConnus = PersonnesPhysiques,
+
+        AucunePersonnePhysiqueNeDetientAu25PourCentDeLaSociete = AucunBeneficiaireSuperieur25Poucents,
+
+        SocieteCotee = SocieteeCotee,
+
+        PasDeBeneficiaireEffectifConnuMaisUneAutreSocieteDetientLaMajorite = PersonneMorale
     }
 }

@@ -1,8 +1,6 @@
 using Pribenia.Telefi.Client.Infrastructure.InversionOfControl;
-using Pribenia.Telefi.Client.Infrastructure.Services.Utils;
 using Pribenia.Telefi.Client.Interfaces.Modules.Core.Services;
 using Pribenia.Telefi.Client.Interfaces.Modules.OrchestrationTarification.Objects;
-using Pribenia.Telefi.Client.Interfaces.Modules.ServicesMetier.Objects.Referentiel.Cotisation;
 using Pribenia.Telefi.Client.Interfaces.Modules.ServicesMetier.Services;
 
 namespace Pribenia.Telefi.Client.Module.MontageDossier.Services.GestionValidationEcrans

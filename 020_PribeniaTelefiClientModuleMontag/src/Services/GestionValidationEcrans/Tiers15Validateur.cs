@@ -3,7 +3,6 @@ using Pribenia.Telefi.Client.Infrastructure.DateTimeTools;
 using Pribenia.Telefi.Client.Infrastructure.InversionOfControl;
 using Pribenia.Telefi.Client.Interfaces.Modules.Core.Services;
 using Pribenia.Telefi.Client.Interfaces.Modules.OrchestrationTarification.Objects;
-using Pribenia.Telefi.Client.Interfaces.Modules.ServicesMetier.MetierMontageDossier;
 using Pribenia.Telefi.Client.Interfaces.Modules.ServicesMetier.Services;
 
 namespace Pribenia.Telefi.Client.Module.MontageDossier.Services.GestionValidationEcrans

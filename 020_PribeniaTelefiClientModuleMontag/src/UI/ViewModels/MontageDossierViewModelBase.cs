@@ -22,7 +22,6 @@ namespace Pribenia.Telefi.Client.Module.MontageDossier.UI.ViewModels
     using Pribenia.Telefi.Client.Module.MontageDossier.Services.GestionValidationEcrans;
     using Pribenia.Telefi.Client.Module.MontageDossier.UI.ViewModels.Commun;
     using Pribenia.Telefi.Client.Module.MontageDossier.UI.ViewModels.GestionBien.Auto;
-    using Pribenia.Telefi.Client.Module.MontageDossier.UI.ViewModels.Zones;
     using Pribenia.Telefi.Bo.ReseauCommercial;
     using Pribenia.Telefi.Client.Interfaces.Modules.ServicesMetier.Objects.Referentiel.GestionPolitique;
 

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows;
-using Pribenia.Telefi.Bo.Extensions;
 using Pribenia.Telefi.Client.Infrastructure;
 using Pribenia.Telefi.Client.Infrastructure.Extensions;
 using Pribenia.Telefi.Client.Infrastructure.RefObjects;

@@ -1,16 +1,7 @@
 using Pribenia.Telefi.Bo;
-using Pribenia.Telefi.Bo.Extensions;
 using Pribenia.Telefi.Client.Infrastructure.UI.MVVM;
-using Pribenia.Telefi.Client.Interfaces.Bo.Transverse.Criteria;
-using Pribenia.Telefi.Client.Interfaces.Modules.MontageDossier.Parameters.LienEntreTiers;
-using Pribenia.Telefi.Client.Interfaces.Modules.MontageDossier.Parameters.Notifications;
-using Pribenia.Telefi.Client.Interfaces.Modules.MontageDossier.UI.Parameters;
-using Pribenia.Telefi.Client.Interfaces.Modules.MontageDossier.UI.Parameters.LienEntreTiers;
 using Pribenia.Telefi.Client.Interfaces.Modules.OrchestrationTarification.Objects;
-using Pribenia.Telefi.Client.Interfaces.Modules.OrchestrationTarification.Parameters.DemandeNotification;
-using Pribenia.Telefi.Client.Module.MontageDossier.Factories;
 using Pribenia.Telefi.Common;
-using Pribenia.Telefi.Common.Extensions;
 using System.Reflection;
 
 namespace Pribenia.Telefi.Client.Module.MontageDossier.UI.Models.GestionTarification

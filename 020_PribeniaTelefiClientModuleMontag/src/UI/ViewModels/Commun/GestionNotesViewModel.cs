@@ -22,7 +22,7 @@ namespace Pribenia.Telefi.Client.Module.MontageDossier.UI.ViewModels.Commun
     using Pribenia.Telefi.Client.Module.MontageDossier.Services.GestionValidationEcrans;
     using Pribenia.Telefi.Client.Module.MontageDossier.UI.Models.Commun;
 
-    using Common.Logging;
+    using global::Common.Logging;
 
     using Note = Pribenia.Telefi.Bo.Tarification.Note;
 

@@ -5,7 +5,6 @@ using Caliburn.PresentationFramework.ApplicationModel;
 using Pribenia.Telefi.Client.Infrastructure.InversionOfControl;
 using Pribenia.Telefi.Client.Infrastructure.ServiceLocation;
 using Pribenia.Telefi.Client.Interfaces.Modules.ServicesMetier.Services;
-using Pribenia.Telefi.Client.Interfaces.Modules.TarificationDemande.UI.ViewModels.Synthese;
 using Pribenia.Telefi.Client.Module.MontageDossier.UI.Models.Commun;
 using System.Collections.ObjectModel;
 
@@ -17,7 +16,6 @@ namespace Pribenia.Telefi.Client.Module.MontageDossier.UI.ViewModels.Commun
     using Pribenia.Telefi.Client.Infrastructure.InversionOfControl;
     using Pribenia.Telefi.Client.Infrastructure.ServiceLocation;
     using Pribenia.Telefi.Client.Interfaces.Modules.ServicesMetier.Services;
-    using Pribenia.Telefi.Client.Interfaces.Modules.TarificationDemande.UI.ViewModels.Synthese;
     using Pribenia.Telefi.Client.Module.MontageDossier.UI.Models.Commun;
     using System.Collections.ObjectModel;
     using System;

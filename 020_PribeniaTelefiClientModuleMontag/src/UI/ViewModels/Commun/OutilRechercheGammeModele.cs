@@ -15,7 +15,7 @@ namespace Pribenia.Telefi.Client.Module.MontageDossier.UI.ViewModels.Commun
 	using Pribenia.Telefi.Client.Module.MontageDossier.UI.Models;
 	using Pribenia.Telefi.Client.Interfaces.Modules.Core.Services;
 	using Pribenia.Telefi.Client.Interfaces.Modules.ServicesMetier.Objects.Referentiel.GestionBien;
-	using Common.Logging;
+	using global::Common.Logging;
 	#endregion // Using Directives
 
 	/// <summary>

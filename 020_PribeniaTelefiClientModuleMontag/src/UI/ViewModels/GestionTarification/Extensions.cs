@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;
+using Caliburn.PresentationFramework;
 using Pribenia.Telefi.Client.Infrastructure.Collections;
 using Pribenia.Telefi.Client.Infrastructure.UI.Extensions;
 using Pribenia.Telefi.Client.Interfaces.Modules.OrchestrationTarification.Objects;
@@ -11,6 +12,15 @@ namespace Pribenia.Telefi.Client.Module.MontageDossier.UI.ViewModels.GestionTari
 {
     public static class Extensions
     {
+        /// <summary>
+        /// Builds a BindableCollection from the projection of each item, in order, leaving out the
+        /// items for which the exclusion test is true (e.g. DoitExclureEnModeDeconnecte).
+        /// </summary>
+        public static BindableCollection<TResult> ToBindableCollection<TSource, TResult>(this IEnumerable<TSource> source, Func<TSource, TResult> selector, Func<TSource, bool> exclusion)
+        {
+            return (source ?? Enumerable.Empty<TSource>()).Where(s => !exclusion(s)).ToBindableCollection(selector);
+        }
+
         /// <summary>
         /// Wraps a single state so it goes through the list overload. With one element, labels come
         /// without counts.

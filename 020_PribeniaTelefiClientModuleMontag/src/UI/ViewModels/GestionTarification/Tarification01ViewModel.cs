@@ -5,7 +5,6 @@ using Caliburn.PresentationFramework;
 using Caliburn.PresentationFramework.Actions;
 using Caliburn.PresentationFramework.Filters;
 using Pribenia.Telefi.Bo;
-using Pribenia.Telefi.Bo.Extensions;
 using Pribenia.Telefi.Bo.Habilitation;
 using Pribenia.Telefi.Client.Infrastructure;
 using Pribenia.Telefi.Client.Infrastructure.Collections;

@@ -1,6 +1,7 @@
 using Pribenia.Telefi.Client.Infrastructure.InversionOfControl;
 using Pribenia.Telefi.Client.Infrastructure.ServiceLocation;
 using Pribenia.Telefi.Client.Module.MontageDossier.Services;
+using GestionValidationEcrans = Pribenia.Telefi.Client.Module.MontageDossier.Services.GestionValidationEcrans;
 
 namespace Pribenia.Telefi.Client.Module.MontageDossier.UI.ViewModels.GestionTarification
 {

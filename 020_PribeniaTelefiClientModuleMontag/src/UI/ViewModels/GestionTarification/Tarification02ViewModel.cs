@@ -18,7 +18,6 @@ using Pribenia.Telefi.Client.Interfaces.Modules.ServicesMetier.Objects.Referenti
 using Pribenia.Telefi.Client.Interfaces.Modules.ServicesMetier.Services;
 using Pribenia.Telefi.Client.Module.MontageDossier.Services;
 using Pribenia.Telefi.Client.Module.MontageDossier.Services.GestionValidationEcrans;
-using Pribenia.Telefi.Client.Module.MontageDossier.UI.Interfaces.Services;
 using Pribenia.Telefi.Client.Module.MontageDossier.UI.Models.GestionTarification;
 using Pribenia.Telefi.Bo.Habilitation;
 using InversionOfControlAttribute = Pribenia.Telefi.Client.Infrastructure.InversionOfControl.InversionOfControlComponentAttribute;

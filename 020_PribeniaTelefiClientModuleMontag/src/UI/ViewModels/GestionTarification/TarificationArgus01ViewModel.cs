@@ -4,9 +4,7 @@ namespace Pribenia.Telefi.Client.Module.MontageDossier.UI.ViewModels.GestionTari
     using System.Collections.Generic;
     using System.Linq;
     using Pribenia.Telefi.Bo;
-    using Pribenia.Telefi.Bo.Extensions;
     using Pribenia.Telefi.Bo.Habilitation;
-    using Pribenia.Telefi.Bo.SimulTarif;
     using Pribenia.Telefi.Client.Infrastructure.Collections;
     using Pribenia.Telefi.Client.Infrastructure.Converter;
     using Pribenia.Telefi.Client.Infrastructure.DateTimeTools;
@@ -19,7 +17,6 @@ namespace Pribenia.Telefi.Client.Module.MontageDossier.UI.ViewModels.GestionTari
     using Pribenia.Telefi.Client.Interfaces.Modules.Core.Services;
     using Pribenia.Telefi.Client.Interfaces.Modules.Core.ViewModels;
     using Pribenia.Telefi.Client.Interfaces.Modules.OrchestrationTarification.Objects;
-    using Pribenia.Telefi.Client.Interfaces.Modules.ServicesMetier.Generic;
     using Pribenia.Telefi.Client.Interfaces.Modules.ServicesMetier.Objects.Referentiel.GestionBien;
     using Pribenia.Telefi.Client.Interfaces.Modules.ServicesMetier.Objects.Referentiel.GestionTarification;
     using Pribenia.Telefi.Client.Interfaces.Modules.ServicesMetier.Objects.Referentiel.GestionTiers;
@@ -30,9 +27,9 @@ namespace Pribenia.Telefi.Client.Module.MontageDossier.UI.ViewModels.GestionTari
     using Pribenia.Telefi.Client.Module.MontageDossier.UI.Models;
     using Pribenia.Telefi.Client.Module.MontageDossier.UI.Models.GestionTarification;
     using Pribenia.Telefi.Client.Module.MontageDossier.UI.ViewModels.Commun;
+    using Caliburn.PresentationFramework;
     using Caliburn.PresentationFramework.Filters;
     using Caliburn.PresentationFramework.Actions;
-    using Util;
 
     [InversionOfControlComponent(ComponentLifeCycle.Transient, ComponentServiceType.DefaultService)]
     public class TarificationArgus01ViewModel : MontageDossierViewModelBase<TarificationArgus01Model>, IRechercheGammeModeleViewModel

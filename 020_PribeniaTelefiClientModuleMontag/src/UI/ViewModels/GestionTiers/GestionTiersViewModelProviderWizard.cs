@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using Pribenia.Telefi.Bo.Habilitation.Constants;
 using Pribenia.Telefi.Client.Infrastructure.InversionOfControl;
 using Pribenia.Telefi.Client.Infrastructure.ServiceLocation;
 using Pribenia.Telefi.Client.Infrastructure.UI.MVVM.ViewModelsManagement;

@@ -1,7 +1,4 @@
-using Pribenia.Telefi.Bo.Extensions.Caisse;
 using Pribenia.Telefi.Client.Infrastructure.Converter;
-using Pribenia.Telefi.Client.Infrastructure.Helpers;
-using Pribenia.Telefi.Client.Infrastructure.Screen;
 using Pribenia.Telefi.Client.Interfaces.Infrastructure;
 using Pribenia.Telefi.Client.Interfaces.Modules.Core.Services;
 using Pribenia.Telefi.Client.Interfaces.Modules.Core.ViewModels;

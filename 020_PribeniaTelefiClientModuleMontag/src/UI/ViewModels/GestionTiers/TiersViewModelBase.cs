@@ -21,7 +21,6 @@ using Pribenia.Telefi.Client.Interfaces.Modules.ServicesMetier.Objects.Referenti
 using Pribenia.Telefi.Client.Interfaces.Modules.ServicesMetier.Services;
 using Pribenia.Telefi.Client.Module.MontageDossier.Services;
 using Pribenia.Telefi.Client.Module.MontageDossier.UI.Models.GestionTiers;
-using Pribenia.Telefi.Common.Tools;
 
 namespace Pribenia.Telefi.Client.Module.MontageDossier.UI.ViewModels.GestionTiers
 {

@@ -4,16 +4,12 @@ using System.Linq.Expressions;
 using Pribenia.Telefi.Client.Infrastructure.Extensions;
 using Pribenia.Telefi.Client.Infrastructure.InversionOfControl;
 using Pribenia.Telefi.Client.Infrastructure.UI.MVVM;
-using Pribenia.Telefi.Client.Infrastructure.Validation.Attributes;
 using Pribenia.Telefi.Client.Interfaces.Modules.Core.Services;
 using Pribenia.Telefi.Client.Interfaces.Modules.Core.ViewModels;
-using Pribenia.Telefi.Client.Interfaces.Modules.MontageDossier.StatusValidateInterface;
 using Pribenia.Telefi.Client.Interfaces.Modules.OrchestrationTarification.Objects;
 using Pribenia.Telefi.Client.Interfaces.Modules.ServicesMetier.Services;
 using Pribenia.Telefi.Client.Module.MontageDossier.Services;
 using Pribenia.Telefi.Client.Module.MontageDossier.UI.Models.GestionTransfertDossier;
-using Pribenia.Telefi.Client.Module.MontageDossier.UI.Validation;
-using Pribenia.Telefi.Client.Module.MontageDossier.UI.Validation.Attributes;
 using Pribenia.Telefi.Bo.Application;
 using Pribenia.Telefi.Client.Infrastructure.Converter;
 

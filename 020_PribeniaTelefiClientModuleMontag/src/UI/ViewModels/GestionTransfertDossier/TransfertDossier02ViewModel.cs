@@ -26,8 +26,6 @@ namespace Pribenia.Telefi.Client.Module.MontageDossier.UI.ViewModels.GestionTran
     using Pribenia.Telefi.Client.Interfaces.Modules.Core.ViewModels;
 
 	using Pribenia.Telefi.Bo.Habilitation;
-    using Pribenia.Telefi.Bo.Extensions;
-    using Pribenia.Telefi.Bo.Tarification.Enumerations;
     
     using MontageDossier.Services;
     using Services.GestionValidationEcrans;

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using Pribenia.Telefi.Bo.Extensions.Dossiers;
 using Pribenia.Telefi.Bo.Habilitation;
 using Pribenia.Telefi.Client.Infrastructure.InversionOfControl;
 using Pribenia.Telefi.Client.Infrastructure.ServiceLocation;

@@ -1,7 +1,6 @@
 using Caliburn.ModelFramework;
 using Caliburn.PresentationFramework;
 using Pribenia.Telefi.Bo;
-using Pribenia.Telefi.Bo.Extensions;
 using Pribenia.Telefi.Client.Infrastructure.UI.MVVM;
 
 namespace Pribenia.Telefi.Client.Module.MontageDossier.UI.Models.GestionBien.Auto

@@ -1,8 +1,6 @@
 using System;
 using Caliburn.ModelFramework;
 using Pribenia.Telefi.Client.Infrastructure.UI.MVVM;
-using Pribenia.Telefi.Client.Module.OrchestrationTarification.UI.Models.MetaModels;
-using Pribenia.Telefi.Bo.Referentials;
 
 namespace Pribenia.Telefi.Client.Module.MontageDossier.UI.Models.GestionBien.Auto
 {

@@ -2,9 +2,7 @@ using System.Linq.Expressions;
 using Caliburn.PresentationFramework;
 using Pribenia.Telefi.Client.Infrastructure.UI.MVVM;
 using Pribenia.Telefi.Bo;
-using Pribenia.Telefi.Common.Extensions;
 using Pribenia.Telefi.Client.Interfaces.Modules.OrchestrationTarification.Objects;
-using Pribenia.Telefi.Client.Interfaces.Metier.Dossier;
 using Pribenia.Telefi.Client.Module.MontageDossier.UI.Models.GestionTiers.Client;
 
 namespace Pribenia.Telefi.Client.Module.MontageDossier.UI.Models.GestionTiers.Client

@@ -3,7 +3,6 @@ using System.Linq.Expressions;
 using Pribenia.Telefi.Client.Infrastructure.Converter;
 using Pribenia.Telefi.Client.Infrastructure.DateTimeTools;
 using Pribenia.Telefi.Client.Infrastructure.InversionOfControl;
-using Pribenia.Telefi.Client.Infrastructure.UI.Utils;
 using Pribenia.Telefi.Client.Interfaces.Infrastructure;
 using Pribenia.Telefi.Client.Interfaces.Modules.Core.Services;
 using Pribenia.Telefi.Client.Interfaces.Modules.Core.ViewModels;

@@ -3,7 +3,6 @@ namespace Pribenia.Telefi.Client.Module.MontageDossier.UI.ViewModels.GestionTier
     using System.Collections.Generic;
     using Caliburn.PresentationFramework.Actions;
     using Pribenia.Telefi.Client.Infrastructure.Converter;
-    using Pribenia.Telefi.Client.Infrastructure.Helper.UI;
     using Pribenia.Telefi.Client.Infrastructure.InversionOfControl;
     using Pribenia.Telefi.Client.Infrastructure.ServiceLocation;
     using Pribenia.Telefi.Client.Infrastructure.UI.MVVM;

@@ -1,7 +1,6 @@
 namespace Pribenia.Telefi.Client.Module.MontageDossier.UI.ViewModels.GestionTiers.Client
 {
   using System.Collections.Generic;
-  using Pribenia.Telefi.Bo.Extensions;
   using Pribenia.Telefi.Client.Infrastructure.Converter;
   using Pribenia.Telefi.Client.Infrastructure.DateTimeTools;
   using Pribenia.Telefi.Client.Infrastructure.InversionOfControl;
@@ -13,9 +12,6 @@ namespace Pribenia.Telefi.Client.Module.MontageDossier.UI.ViewModels.GestionTier
   using Pribenia.Telefi.Client.Interfaces.Modules.ServicesMetier.Services;
   using Pribenia.Telefi.Client.Module.MontageDossier.Services;
   using Pribenia.Telefi.Client.Module.MontageDossier.UI.Models.GestionTiers.Client;
-  using Pribenia.Telefi.Client.Module.MontageDossier.UI.Services;
-  using Pribenia.Telefi.Client.Module.MontageDossier.UI.Services.Gtt;
-  using Pribenia.Telefi.Client.Services;
 
   using Pribenia.Telefi.Client.Module.MontageDossier.Services.GestionValidationEcrans;
 

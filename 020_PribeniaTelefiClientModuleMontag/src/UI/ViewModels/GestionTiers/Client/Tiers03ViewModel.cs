@@ -1,3 +1,4 @@
+using Caliburn.PresentationFramework;
 using Pribenia.Telefi.Client.Infrastructure.Collections;
 using Pribenia.Telefi.Client.Infrastructure.Converter;
 using Pribenia.Telefi.Client.Infrastructure.InversionOfControl;

@@ -5,7 +5,6 @@ namespace Pribenia.Telefi.Client.Module.MontageDossier.UI.ViewModels.GestionTier
     using Pribenia.Telefi.Client.Infrastructure.InversionOfControl;
     using Pribenia.Telefi.Client.Infrastructure.ServiceLocation;
     using Pribenia.Telefi.Client.Module.MontageDossier.Services;
-    using Pribenia.Telefi.Client.Module.MontageDossier.Services.GestionTiersEcrans;
     using Pribenia.Telefi.Client.Module.MontageDossier.UI.Models.GestionTiers.Client;
 
     #endregion

@@ -21,7 +21,6 @@ using Pribenia.Telefi.Client.Interfaces.Modules.ServicesMetier.Services;
 using Pribenia.Telefi.Client.Module.MontageDossier.Services;
 using Pribenia.Telefi.Client.Module.MontageDossier.UI.Models.GestionTiers.Client;
 using Pribenia.Telefi.Client.Infrastructure.RefObjects;
-using Pribenia.Telefi.Bo.Exceptions;
 
 namespace Pribenia.Telefi.Client.Module.MontageDossier.UI.ViewModels.GestionTiers.Client
 {

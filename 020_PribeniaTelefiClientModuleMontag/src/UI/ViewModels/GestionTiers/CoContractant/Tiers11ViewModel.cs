@@ -7,14 +7,12 @@ using Pribenia.Telefi.Client.Infrastructure.InversionOfControl;
 using Pribenia.Telefi.Client.Infrastructure.ServiceLocation;
 using Pribenia.Telefi.Client.Infrastructure.UI.MVVM;
 using Pribenia.Telefi.Client.Interfaces.Infrastructure;
-using Pribenia.Telefi.Client.Interfaces.Modules.Core.Interfaces;
 using Pribenia.Telefi.Client.Interfaces.Modules.Core.Services;
 using Pribenia.Telefi.Client.Interfaces.Modules.Core.ViewModels;
 using Pribenia.Telefi.Client.Interfaces.Modules.ServicesMetier.Services;
 using Pribenia.Telefi.Client.Module.MontageDossier.Services;
 using Pribenia.Telefi.Client.Module.MontageDossier.Services.GestionValidationEcrans;
 using Pribenia.Telefi.Client.Module.MontageDossier.UI.Models.GestionTiers.CoContractant;
-using Pribenia.Telefi.Client.Module.MontageDossier.UI.ViewModels.GestionTiers.Contractant;
 
 #endregion
 

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Globalization;
 using Pribenia.Telefi.Client.Infrastructure.UI.Extensions;
 using System.Linq;
-using Pribenia.Telefi.Bo.Extensions;
 using Pribenia.Telefi.Client.Infrastructure.InversionOfControl;
 using Pribenia.Telefi.Client.Infrastructure.Converter;
 using Pribenia.Telefi.Client.Infrastructure.RefObjects;

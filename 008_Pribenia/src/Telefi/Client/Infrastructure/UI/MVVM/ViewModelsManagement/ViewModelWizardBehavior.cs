@@ -6,6 +6,8 @@ namespace Pribenia.Telefi.Client.Infrastructure.UI.MVVM.ViewModelsManagement
     public enum ViewModelWizardBehavior
     {
         Linear = 1,
-        Cyclic = 2
+        Cyclic = 2,
+        // Wizards side by side (the file-building module): each one is reached in turn, as in Linear.
+        Brothers = 3
     }
 }

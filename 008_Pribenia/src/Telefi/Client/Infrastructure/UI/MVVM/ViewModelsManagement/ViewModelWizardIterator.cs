@@ -23,6 +23,7 @@ namespace Pribenia.Telefi.Client.Infrastructure.UI.MVVM.ViewModelsManagement
 			switch (wizardBehavior)
 			{
 				case ViewModelWizardBehavior.Linear:
+				case ViewModelWizardBehavior.Brothers:
 					NextFunc = LinearNextFunc;
 					PreviousFunc = LinearPreviousFunc;
 					break;
