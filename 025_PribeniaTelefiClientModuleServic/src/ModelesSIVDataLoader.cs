@@ -2,7 +2,6 @@ using System;
 using System.Globalization;
 using Pribenia.Telefi.Bo.Biens;
 using Pribenia.Telefi.Client.Infrastructure.InversionOfControl;
-using Pribenia.Telefi.Client.Infrastructure.Logger;
 using Pribenia.Telefi.Client.Interfaces.Modules.ServicesMetier.Objects.Referentiel.GestionBien;
 using Pribenia.Telefi.Client.Interfaces.Modules.ServicesMetier.Services;
 

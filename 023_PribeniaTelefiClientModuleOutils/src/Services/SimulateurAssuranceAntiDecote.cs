@@ -374,7 +374,8 @@ namespace Pribenia.Telefi.Client.Module.OutilsAideVente.Services
       Etape3,
       Etape4,
       Etape5,
-      Etape6
+      Etape6,
+      EtapeFinal = Etape6
     }
   }
 }

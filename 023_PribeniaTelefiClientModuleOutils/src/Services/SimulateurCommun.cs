@@ -1,4 +1,5 @@
 using Caliburn.PresentationFramework;
+using Pribenia.Telefi.Client.Infrastructure.Extensions;
 using Pribenia.Telefi.Client.Infrastructure.InversionOfControl;
 using Pribenia.Telefi.Client.Infrastructure.UI.Composants;
 using Pribenia.Telefi.Client.Interfaces.Modules.Core.Services;

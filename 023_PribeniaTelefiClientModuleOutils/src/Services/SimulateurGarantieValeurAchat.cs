@@ -1,13 +1,12 @@
 using System.Collections.Generic;
+using Caliburn.PresentationFramework;
 using Pribenia.Tortetec.Metier.Financier;
-using Pribenia.Telefi.Client.Infrastructure.Composition;
 using Pribenia.Telefi.Client.Infrastructure.Extensions;
 using Pribenia.Telefi.Client.Infrastructure.DateTimeTools;
 using Pribenia.Telefi.Client.Infrastructure.Exceptions;
 using Pribenia.Telefi.Client.Infrastructure.Common;
 using Pribenia.Telefi.Client.Infrastructure.InversionOfControl;
 using Pribenia.Telefi.Client.Infrastructure.UI.Composants;
-using Pribenia.Telefi.Client.Infrastructure.UI.ViewModels;
 using Pribenia.Telefi.Client.Interfaces.Modules.MontageDossier.Services;
 using Pribenia.Telefi.Client.Interfaces.Modules.OrchestrationTarification.Services;
 using Pribenia.Telefi.Client.Interfaces.Modules.ServicesMetier.Services;

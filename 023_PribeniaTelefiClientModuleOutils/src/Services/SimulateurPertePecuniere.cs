@@ -12,7 +12,6 @@ namespace Pribenia.Telefi.Client.Module.OutilsAideVente.Services
     using Pribenia.Telefi.Client.Interfaces.Modules.OrchestrationTarification.Services;
     using Pribenia.Telefi.Client.Interfaces.Modules.ServicesMetier.Services;
     using Pribenia.Telefi.Client.Module.OutilsAideVente.Resources.LocalResources.PertePecuniere;
-    using Pribenia.Telefi.Client.Module.OutilsAideVente.Services.Abstract;
     using System;
     using System.Collections.Generic;
 
@@ -339,7 +338,7 @@ namespace Pribenia.Telefi.Client.Module.OutilsAideVente.Services
             // Monthly payment for the borrowed amount over Duree months at the simulation rate,
             // truncated toward zero.
             MontantMensualite =
-              Math.Truncate(Fwfc.Metier.Financier.PrimitivesFinancieres.F_PRIBENIALin(0, 12, Teg, MontantCredit, Duree, 0.0));
+              Math.Truncate(Pribenia.Tortetec.Metier.Financier.PrimitivesFinancieres.F_PRIBENIALin(0, 12, Teg, MontantCredit, Duree, 0.0));
 
             TauxDecoteVehicule = SimulateurCommun.GetTauxDecote(MoteurFinancierContextProvider.Demande.Marche, EvenementApresXMois);
 
@@ -350,7 +349,7 @@ namespace Pribenia.Telefi.Client.Module.OutilsAideVente.Services
 
             // Outstanding principal after EvenementApresXMois payments, truncated to whole units
             // like the monthly payment.
-            SoldeCredit = Math.Truncate(Fwfc.Metier.Financier.PrimitivesFinancieres.O_PRIBENIACreditCrd(MontantCredit, null, Teg, Duree, EvenementApresXMois));
+            SoldeCredit = Math.Truncate(Pribenia.Tortetec.Metier.Financier.PrimitivesFinancieres.O_PRIBENIACreditCrd(MontantCredit, null, Teg, Duree, EvenementApresXMois));
 
             // Negative when the loan balance exceeds the depreciated insured value; the sign flows
             // unchanged into MontantNouvelApport.

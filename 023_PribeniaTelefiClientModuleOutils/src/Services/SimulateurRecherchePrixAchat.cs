@@ -2,6 +2,8 @@ namespace Pribenia.Telefi.Client.Module.OutilsAideVente.Services
 {
     using System;
     using System.Collections.Generic;
+    using Caliburn.PresentationFramework;
+    using JetBrains.Annotations;
     using Pribenia.Tortetec.Tarification.Bo;
     using Pribenia.Telefi.Client.Infrastructure.Common;
     using Pribenia.Telefi.Client.Infrastructure.DateTimeTools;
@@ -10,7 +12,6 @@ namespace Pribenia.Telefi.Client.Module.OutilsAideVente.Services
     using Pribenia.Telefi.Client.Infrastructure.UI.Composants;
     using Pribenia.Telefi.Client.Interfaces.Modules.MontageDossier.Services;
     using Pribenia.Telefi.Client.Interfaces.Modules.OrchestrationTarification.Services;
-    using Pribenia.Telefi.Client.Interfaces.Modules.ServicesMetier.Objects.Base;
     using Pribenia.Telefi.Client.Interfaces.Modules.ServicesMetier.Services;
     using Pribenia.Tortetec.Metier.Financier;
     using TL3 = Pribenia.Tortetec.Tarification.TL3Echeancier;
@@ -137,12 +138,12 @@ namespace Pribenia.Telefi.Client.Module.OutilsAideVente.Services
                 {
                     // The market depreciations are reloaded and converted on every pass of the
                     // loop, even though they depend only on the market and not on the duration.
-                    IList<Fwfc.Tarification.Bo.DepreciationMarche> dms = new List<Fwfc.Tarification.Bo.DepreciationMarche>();
+                    IList<DepreciationMarche> dms = new List<DepreciationMarche>();
 
                     var depreciationsMarche = this.ReferentielRepository.DepreciationsMarche.GetAll(this.MoteurFinancierContextProvider.Demande.Marche);
                     foreach (var dm in depreciationsMarche)
                     {
-                        dms.Add(new Fwfc.Tarification.Bo.DepreciationMarche(Convert.ToInt32(dm.Code), dm.MarcheCode, dm.Duree.GetValueOrDefault(), dm.Value.GetValueOrDefault()));
+                        dms.Add(new DepreciationMarche(Convert.ToInt32(dm.Code), dm.MarcheCode, dm.Duree.GetValueOrDefault(), dm.Value.GetValueOrDefault()));
                     }
 
                     var tl3 = new TL3();

@@ -14,8 +14,9 @@ namespace Pribenia.Telefi.Client.Module.OutilsAideVente.Services
     using Pribenia.Telefi.Client.Interfaces.Modules.MontageDossier.Services;
     using Pribenia.Telefi.Client.Interfaces.Modules.OrchestrationTarification.Objects;
     using Pribenia.Telefi.Client.Interfaces.Modules.OrchestrationTarification.Services;
-    using Pribenia.Telefi.Client.Interfaces.Modules.ServicesMetier.Objects.Base;
+    using Pribenia.Telefi.Client.Interfaces.Modules.ServicesMetier.Objects.Referentiel.GestionOutilsAideVente;
     using Pribenia.Telefi.Client.Interfaces.Modules.ServicesMetier.Services;
+    using JetBrains.Annotations;
 
     /// <summary>
     /// Simulateur valeur de rachat.

@@ -1,7 +1,5 @@
 namespace Pribenia.Telefi.Client.Module.ServicesMetier.RemoteServiceTelefi {
     /// <remarks/>
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
     public partial class ServiceTelefiClient : System.ServiceModel.ClientBase<IServiceTelefi>, IServiceTelefi {
         
         private object[] OnEndGetListVendeursEKIPByCodeConcession(System.IAsyncResult result) {

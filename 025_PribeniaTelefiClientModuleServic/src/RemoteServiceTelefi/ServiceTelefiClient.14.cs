@@ -1,6 +1,4 @@
 namespace Pribenia.Telefi.Client.Module.ServicesMetier.RemoteServiceTelefi {
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
     public partial class ServiceTelefiClient : System.ServiceModel.ClientBase<IServiceTelefi>, IServiceTelefi {
         public void EnvoiMailAccesSignatureElectroniqueADistanceAsync(Pribenia.Telefi.Bo.Credentials credentials, long idTarif, Pribenia.Telefi.Bo.SignatureElectronique.TypeParcoursSignatureElectroniqueEnum typeParcoursSE, System.Collections.Generic.List<string> adressesDestinataires, object userState) {
             if ((this.onBeginEnvoiMailAccesSignatureElectroniqueADistanceDelegate == null)) {

@@ -1,8 +1,6 @@
 namespace Pribenia.Telefi.Client.Module.ServicesMetier.RemoteServiceTelefi
 {
     #pragma warning disable  1591
-    [System.Diagnostics.DebuggerStepThrough()]
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
     public partial class ServiceTelefiClient : System.ServiceModel.ClientBase<IServiceTelefi>, IServiceTelefi
     {
         private void OnEditerDevisAvecDureeValiditeeCompleted(object state)

@@ -1,6 +1,4 @@
 namespace Pribenia.Telefi.Client.Module.ServicesMetier.RemoteServiceTelefi {
-    [System.Diagnostics.DebuggerStepThrough()]
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
     public partial class ServiceTelefiClient : System.ServiceModel.ClientBase<IServiceTelefi>, IServiceTelefi {
         public void EditerPortePrixDirectAsync(Pribenia.Telefi.Bo.Credentials credentials, System.Collections.Generic.List<string> listeOptions, Pribenia.Telefi.Bo.Tarification.Tarif tarification, object userState) {
             if ((this.onBeginEditerPortePrixDirectDelegate == null)) {

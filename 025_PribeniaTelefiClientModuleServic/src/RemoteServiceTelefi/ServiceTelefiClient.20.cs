@@ -699,5 +699,101 @@ namespace Pribenia.Telefi.Client.Module.ServicesMetier.RemoteServiceTelefi {
             return new object[] {
                     retVal};
         }
+        
+        public System.Collections.Generic.List<Pribenia.Telefi.Bo.AideALaVente.MessageFront> FindAllMessageAvantLogin() {
+            return base.Channel.FindAllMessageAvantLogin();
+        }
+        
+        [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+        public System.IAsyncResult BeginFindAllMessageAvantLogin(System.AsyncCallback callback, object asyncState) {
+            return base.Channel.BeginFindAllMessageAvantLogin(callback, asyncState);
+        }
+        
+        [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+        public System.Collections.Generic.List<Pribenia.Telefi.Bo.AideALaVente.MessageFront> EndFindAllMessageAvantLogin(System.IAsyncResult result) {
+            return base.Channel.EndFindAllMessageAvantLogin(result);
+        }
+        
+        private System.IAsyncResult OnBeginFindAllMessageAvantLogin(object[] inValues, System.AsyncCallback callback, object asyncState) {
+            return this.BeginFindAllMessageAvantLogin(callback, asyncState);
+        }
+        
+        private object[] OnEndFindAllMessageAvantLogin(System.IAsyncResult result) {
+            System.Collections.Generic.List<Pribenia.Telefi.Bo.AideALaVente.MessageFront> retVal = this.EndFindAllMessageAvantLogin(result);
+            return new object[] {
+                    retVal};
+        }
+        
+        private void OnFindAllMessageAvantLoginCompleted(object state) {
+            if ((this.FindAllMessageAvantLoginCompleted != null)) {
+                System.ServiceModel.ClientBase<IServiceTelefi>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<IServiceTelefi>.InvokeAsyncCompletedEventArgs)(state));
+                this.FindAllMessageAvantLoginCompleted(this, new FindAllMessageAvantLoginCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+            }
+        }
+        
+        public void FindAllMessageAvantLoginAsync() {
+            this.FindAllMessageAvantLoginAsync(null);
+        }
+        
+        public void FindAllMessageAvantLoginAsync(object userState) {
+            if ((this.onBeginFindAllMessageAvantLoginDelegate == null)) {
+                this.onBeginFindAllMessageAvantLoginDelegate = new BeginOperationDelegate(this.OnBeginFindAllMessageAvantLogin);
+            }
+            if ((this.onEndFindAllMessageAvantLoginDelegate == null)) {
+                this.onEndFindAllMessageAvantLoginDelegate = new EndOperationDelegate(this.OnEndFindAllMessageAvantLogin);
+            }
+            if ((this.onFindAllMessageAvantLoginCompletedDelegate == null)) {
+                this.onFindAllMessageAvantLoginCompletedDelegate = new System.Threading.SendOrPostCallback(this.OnFindAllMessageAvantLoginCompleted);
+            }
+            base.InvokeAsync(this.onBeginFindAllMessageAvantLoginDelegate, null, this.onEndFindAllMessageAvantLoginDelegate, this.onFindAllMessageAvantLoginCompletedDelegate, userState);
+        }
+        
+        public System.Collections.Generic.List<Pribenia.Telefi.Bo.PolPrix.TauxMarche> FindAllTauxReferenceMarche() {
+            return base.Channel.FindAllTauxReferenceMarche();
+        }
+        
+        [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+        public System.IAsyncResult BeginFindAllTauxReferenceMarche(System.AsyncCallback callback, object asyncState) {
+            return base.Channel.BeginFindAllTauxReferenceMarche(callback, asyncState);
+        }
+        
+        [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+        public System.Collections.Generic.List<Pribenia.Telefi.Bo.PolPrix.TauxMarche> EndFindAllTauxReferenceMarche(System.IAsyncResult result) {
+            return base.Channel.EndFindAllTauxReferenceMarche(result);
+        }
+        
+        private System.IAsyncResult OnBeginFindAllTauxReferenceMarche(object[] inValues, System.AsyncCallback callback, object asyncState) {
+            return this.BeginFindAllTauxReferenceMarche(callback, asyncState);
+        }
+        
+        private object[] OnEndFindAllTauxReferenceMarche(System.IAsyncResult result) {
+            System.Collections.Generic.List<Pribenia.Telefi.Bo.PolPrix.TauxMarche> retVal = this.EndFindAllTauxReferenceMarche(result);
+            return new object[] {
+                    retVal};
+        }
+        
+        private void OnFindAllTauxReferenceMarcheCompleted(object state) {
+            if ((this.FindAllTauxReferenceMarcheCompleted != null)) {
+                System.ServiceModel.ClientBase<IServiceTelefi>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<IServiceTelefi>.InvokeAsyncCompletedEventArgs)(state));
+                this.FindAllTauxReferenceMarcheCompleted(this, new FindAllTauxReferenceMarcheCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+            }
+        }
+        
+        public void FindAllTauxReferenceMarcheAsync() {
+            this.FindAllTauxReferenceMarcheAsync(null);
+        }
+        
+        public void FindAllTauxReferenceMarcheAsync(object userState) {
+            if ((this.onBeginFindAllTauxReferenceMarcheDelegate == null)) {
+                this.onBeginFindAllTauxReferenceMarcheDelegate = new BeginOperationDelegate(this.OnBeginFindAllTauxReferenceMarche);
+            }
+            if ((this.onEndFindAllTauxReferenceMarcheDelegate == null)) {
+                this.onEndFindAllTauxReferenceMarcheDelegate = new EndOperationDelegate(this.OnEndFindAllTauxReferenceMarche);
+            }
+            if ((this.onFindAllTauxReferenceMarcheCompletedDelegate == null)) {
+                this.onFindAllTauxReferenceMarcheCompletedDelegate = new System.Threading.SendOrPostCallback(this.OnFindAllTauxReferenceMarcheCompleted);
+            }
+            base.InvokeAsync(this.onBeginFindAllTauxReferenceMarcheDelegate, null, this.onEndFindAllTauxReferenceMarcheDelegate, this.onFindAllTauxReferenceMarcheCompletedDelegate, userState);
+        }
     }
 }

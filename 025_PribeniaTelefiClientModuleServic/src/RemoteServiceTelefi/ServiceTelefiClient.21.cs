@@ -3,53 +3,11 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Xml.Serialization;
 using System.ServiceModel;
-using Pribenia.Telefi.Common.Branches;
 using Pribenia.Telefi.Bo;
 using Pribenia.Telefi.Bo.Biens;
-using Pribenia.Telefi.Bo.Configurations;
-using Pribenia.Telefi.Bo.Configurations.Banques;
-using Pribenia.Telefi.Bo.Configurations.ClientsTelefi;
-using Pribenia.Telefi.Bo.Configurations.Marchands;
-using Pribenia.Telefi.Bo.ConsommationCommerciale;
-using Pribenia.Telefi.Bo.Courtiers;
-using Pribenia.Telefi.Bo.Debg;
-using Pribenia.Telefi.Bo.Devis;
-using Pribenia.Telefi.Bo.Eligibilite;
-using Pribenia.Telefi.Bo.FichiersAppels;
-using Pribenia.Telefi.Bo.Recours;
-using Pribenia.Telefi.Bo.Recours.MiseADisposition;
-using Pribenia.Telefi.Bo.Scoring;
-using Pribenia.Telefi.Bo.Scoring.DossierFinancement;
-using Pribenia.Telefi.Bo.Scoring.DossierFinancement.Categories;
-using Pribenia.Telefi.Bo.Scoring.DossierFinancement.Flux;
-using Pribenia.Telefi.Bo.Suivi;
-using Pribenia.Telefi.Bo.Suivi.CriteresRecherche;
-using Pribenia.Telefi.Bo.Tarifs.Financements;
 using Pribenia.Telefi.Bo.Tiers;
-using Pribenia.Telefi.Client.Module.ServicesMetier.Service;
 namespace Pribenia.Telefi.Client.Module.ServicesMetier.RemoteServiceTelefi {
     public partial class ServiceTelefiClient : System.ServiceModel.ClientBase<IServiceTelefi>, IServiceTelefi {
-        /// <summary>
-        /// Event-based variant for GetPolitiquePrestation. It follows the same lazy delegate setup
-        /// as the other operations in this class, with idPolPresta as the only packed argument.
-        /// </summary>
-        public void GetPolitiquePrestationAsync(string idPolPresta, object userState) {
-            if ((this.onBeginGetPolitiquePrestationDelegate == null)) {
-                this.onBeginGetPolitiquePrestationDelegate = new BeginOperationDelegate(this.OnBeginGetPolitiquePrestation);
-            }
-            if ((this.onEndGetPolitiquePrestationDelegate == null)) {
-                this.onEndGetPolitiquePrestationDelegate = new EndOperationDelegate(this.OnEndGetPolitiquePrestation);
-            }
-            if ((this.onGetPolitiquePrestationCompletedDelegate == null)) {
-                this.onGetPolitiquePrestationCompletedDelegate = new System.Threading.SendOrPostCallback(this.OnGetPolitiquePrestationCompleted);
-            }
-            // Starts the event-based call. The begin delegate receives the packed arguments, the
-            // end delegate unpacks the reply, and the completed callback raises the event with
-            // userState.
-            this.InvokeAsync(this.onBeginGetPolitiquePrestationDelegate, new object[] {
-                        idPolPresta}, this.onEndGetPolitiquePrestationDelegate, this.onGetPolitiquePrestationCompletedDelegate, userState);
-        }
-
         /// <summary>
         /// Blocking call on the channel. It runs on the calling thread until the service replies or
         /// the binding's timeout raises an exception, so avoid calling it from a UI thread.

@@ -1,40 +1,6 @@
 namespace Pribenia.Telefi.Client.Module.ServicesMetier.RemoteServiceTelefi {
     public partial class ServiceTelefiClient : System.ServiceModel.ClientBase<IServiceTelefi>, IServiceTelefi {
         /// <summary>
-        /// Each operation owns a begin, end and completion delegate triple. All of them stay null
-        /// until the first Async call for that operation.
-        /// </summary>
-        private System.ServiceModel.ClientBase<IServiceTelefi>.BeginOperationDelegate onBeginFindTarificationAgenceDelegate;
-        
-        private System.ServiceModel.ClientBase<IServiceTelefi>.EndOperationDelegate onEndFindTarificationAgenceDelegate;
-        
-        private System.Threading.SendOrPostCallback onFindTarificationAgenceCompletedDelegate;
-        
-        private System.ServiceModel.ClientBase<IServiceTelefi>.BeginOperationDelegate onBeginFindTarificationAgenceSirenDelegate;
-        
-        private System.ServiceModel.ClientBase<IServiceTelefi>.EndOperationDelegate onEndFindTarificationAgenceSirenDelegate;
-        
-        private System.Threading.SendOrPostCallback onFindTarificationAgenceSirenCompletedDelegate;
-        
-        private System.ServiceModel.ClientBase<IServiceTelefi>.BeginOperationDelegate onBeginFindTarificationEnEtudeAgenceDelegate;
-        
-        private System.ServiceModel.ClientBase<IServiceTelefi>.EndOperationDelegate onEndFindTarificationEnEtudeAgenceDelegate;
-        
-        private System.Threading.SendOrPostCallback onFindTarificationEnEtudeAgenceCompletedDelegate;
-        
-        private System.ServiceModel.ClientBase<IServiceTelefi>.BeginOperationDelegate onBeginFindTarificationEnEtudeAgenceSirenDelegate;
-        
-        private System.ServiceModel.ClientBase<IServiceTelefi>.EndOperationDelegate onEndFindTarificationEnEtudeAgenceSirenDelegate;
-        
-        private System.Threading.SendOrPostCallback onFindTarificationEnEtudeAgenceSirenCompletedDelegate;
-        
-        private System.ServiceModel.ClientBase<IServiceTelefi>.BeginOperationDelegate onBeginFindTarificationEnCoursAgencePagineeDelegate;
-        
-        private System.ServiceModel.ClientBase<IServiceTelefi>.EndOperationDelegate onEndFindTarificationEnCoursAgencePagineeDelegate;
-        
-        private System.Threading.SendOrPostCallback onFindTarificationEnCoursAgencePagineeCompletedDelegate;
-
-        /// <summary>
         /// Convenience overload that passes a null userState. Use the other overload when several
         /// concurrent calls need to be told apart in the completed handler.
         /// </summary>

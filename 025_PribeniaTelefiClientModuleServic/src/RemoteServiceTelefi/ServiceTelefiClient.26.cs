@@ -3,24 +3,7 @@
 namespace Pribenia.Telefi.Client.Module.ServicesMetier.RemoteServiceTelefi {
     
     
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
     public partial class ServiceTelefiClient : System.ServiceModel.ClientBase<IServiceTelefi>, IServiceTelefi {
-        private BeginOperationDelegate onBeginFindTarificationEnCoursAgencePagineeSirenDelegate;
-        private EndOperationDelegate onEndFindTarificationEnCoursAgencePagineeSirenDelegate;
-        private System.Threading.SendOrPostCallback onFindTarificationEnCoursAgencePagineeSirenCompletedDelegate;
-        private BeginOperationDelegate onBeginFindTarificationEnEtudeAgencePagineeDelegate;
-        private EndOperationDelegate onEndFindTarificationEnEtudeAgencePagineeDelegate;
-        private System.Threading.SendOrPostCallback onFindTarificationEnEtudeAgencePagineeCompletedDelegate;
-        private BeginOperationDelegate onBeginFindTarificationEnEtudeAgencePagineeSirenDelegate;
-        private EndOperationDelegate onEndFindTarificationEnEtudeAgencePagineeSirenDelegate;
-        private System.Threading.SendOrPostCallback onFindTarificationEnEtudeAgencePagineeSirenCompletedDelegate;
-        private BeginOperationDelegate onBeginFindTarificationEnCoursConcessionDelegate;
-        private EndOperationDelegate onEndFindTarificationEnCoursConcessionDelegate;
-        private System.Threading.SendOrPostCallback onFindTarificationEnCoursConcessionCompletedDelegate;
-        private BeginOperationDelegate onBeginFindTarificationEnCoursConcessionPagineeDelegate;
-        private EndOperationDelegate onEndFindTarificationEnCoursConcessionPagineeDelegate;
-        private System.Threading.SendOrPostCallback onFindTarificationEnCoursConcessionPagineeCompletedDelegate;
         public void FindTarificationEnCoursAgencePagineeSirenAsync(Pribenia.Telefi.Bo.Credentials credentials, string statut, string contractant, string siren, string codeConcession, string gestionnaireCode, System.Nullable<System.DateTime> dateDebutTarification, System.Nullable<System.DateTime> dateFinTarification, string idTarification, string orderProperty, bool orderAsc, int page, int pageSize, object userState) {
             if ((this.onBeginFindTarificationEnCoursAgencePagineeSirenDelegate == null)) {
                 this.onBeginFindTarificationEnCoursAgencePagineeSirenDelegate = new BeginOperationDelegate(this.OnBeginFindTarificationEnCoursAgencePagineeSiren);

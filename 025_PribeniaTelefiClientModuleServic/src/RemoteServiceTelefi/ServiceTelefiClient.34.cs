@@ -2,8 +2,6 @@ namespace Pribenia.Telefi.Client.Module.ServicesMetier.RemoteServiceTelefi {
     using System;
     
     
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
     public partial class ServiceTelefiClient : System.ServiceModel.ClientBase<IServiceTelefi>, IServiceTelefi {
         
         private System.IAsyncResult OnBeginGetConcessionLibelleByCodeConcession(object[] inValues, System.AsyncCallback callback, object asyncState) {

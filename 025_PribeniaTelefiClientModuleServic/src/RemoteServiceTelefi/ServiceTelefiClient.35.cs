@@ -2,8 +2,6 @@ namespace Pribenia.Telefi.Client.Module.ServicesMetier.RemoteServiceTelefi {
     using System;
     
     
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
     public partial class ServiceTelefiClient : System.ServiceModel.ClientBase<Pribenia.Telefi.Client.Module.ServicesMetier.RemoteServiceTelefi.IServiceTelefi>, Pribenia.Telefi.Client.Module.ServicesMetier.RemoteServiceTelefi.IServiceTelefi {
         public Pribenia.Telefi.Bo.ReseauCommercial.CategorieAffaire FindCategorieAffaire(string marcheCode, string societeGestionCode, int produitFinancementCode, string typeUsageCode, int ageBien) {
             return base.Channel.FindCategorieAffaire(marcheCode, societeGestionCode, produitFinancementCode, typeUsageCode, ageBien);

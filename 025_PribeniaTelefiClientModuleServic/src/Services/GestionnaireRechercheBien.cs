@@ -1,7 +1,6 @@
 using Pribenia.Telefi.Bo;
 using Pribenia.Telefi.Bo.Biens;
 using Pribenia.Telefi.Bo.Habilitation;
-using Pribenia.Telefi.Bo.ReferentielsParametrage;
 using Pribenia.Telefi.Client.Infrastructure.DateTimeTools;
 using Pribenia.Telefi.Client.Infrastructure.InversionOfControl;
 using Pribenia.Telefi.Client.Interfaces.Modules.ServicesMetier.Objects;

@@ -8,7 +8,7 @@ namespace Pribenia.Telefi.Client.Module.ServicesMetier.Services
     using Pribenia.Telefi.Client.Interfaces.Modules.ServicesMetier.Objects.Referentiel;
     using Pribenia.Telefi.Client.Interfaces.Modules.ServicesMetier.Services;
     using Pribenia.Telefi.Client.Module.ServicesMetier.Objects.Referentiel;
-    using Common.Logging;
+    using global::Common.Logging;
 
     [InversionOfControlComponent(ComponentLifeCycle.Instance, ComponentServiceType.RemoteService)]
     public class ParametreurLocal : IParametreurLocal

@@ -3,10 +3,9 @@ namespace Pribenia.Telefi.Client.Module.ServicesMetier.Services
     using System;
     using System.Collections.Generic;
     using Bo.Habilitation;
-    using Bo.PolPoints;
     using Bo.PolPresta;
     using Bo.PolPrix;
-    using Common.Logging;
+    using global::Common.Logging;
     using Infrastructure.InversionOfControl;
     using Infrastructure.RefObjects;
     using Infrastructure.ServiceLocation;

@@ -122,7 +122,7 @@ namespace Pribenia.Telefi.Client.Module.ServicesMetier.Services
 
             using (var stream = Execute(s => s.ObtenirJustificatifsClient(credentials, tarifIdentifiant), false))
             {
-                var fileTool = new FileTool(stream, ExtensionType.Zip);
+                var fileTool = new FileTool(stream, ExtensionType.ZIP);
                 return fileTool.SaveStreamToFile(filenameWanted);
             }
         }
@@ -150,7 +150,7 @@ namespace Pribenia.Telefi.Client.Module.ServicesMetier.Services
 
             using (Stream stream = Execute(s => s.EditerAccordFinancementAgence(credentials, tarifIdentifiant.Id, justificatifs), false))
             {
-                var fileTool = new FileTool(stream, ExtensionType.Pdf);
+                var fileTool = new FileTool(stream, ExtensionType.PDF);
                 string tmpInitiatorName = fileTool.SaveStreamToFile();
                 return tmpInitiatorName;
             }
@@ -175,7 +175,7 @@ namespace Pribenia.Telefi.Client.Module.ServicesMetier.Services
 
             using (Stream stream = Execute(s => s.EditerAccordFinancementConcession(credentials, tarifIdentifiant.Id), false))
             {
-                var fileTool = new FileTool(stream, ExtensionType.Pdf);
+                var fileTool = new FileTool(stream, ExtensionType.PDF);
                 string tmpInitiatorName = fileTool.SaveStreamToFile();
                 return tmpInitiatorName;
             }
@@ -190,7 +190,7 @@ namespace Pribenia.Telefi.Client.Module.ServicesMetier.Services
 
             using (Stream stream = Execute(s => s.EditerBonDeCommande(credentials, tarifIdentifiant.Id), false))
             {
-                var fileTool = new FileTool(stream, ExtensionType.Pdf);
+                var fileTool = new FileTool(stream, ExtensionType.PDF);
                 string tmpInitiatorName = fileTool.SaveStreamToFile();
                 return tmpInitiatorName;
             }
@@ -205,7 +205,7 @@ namespace Pribenia.Telefi.Client.Module.ServicesMetier.Services
 
             using (Stream stream = Execute(s => s.EditerDevisAvecDureeValiditee(credentials, tarifIdentifiant.Id, dureeValidite), false))
             {
-                var fileTool = new FileTool(stream, ExtensionType.Pdf);
+                var fileTool = new FileTool(stream, ExtensionType.PDF);
                 string tmpInitiatorName = fileTool.SaveStreamToFile();
                 return tmpInitiatorName;
             }
@@ -227,7 +227,7 @@ namespace Pribenia.Telefi.Client.Module.ServicesMetier.Services
 
             using (Stream stream = Execute(editerDocumentContractuels, false))
             {
-                var fileTool = new FileTool(stream, ExtensionType.Pdf);
+                var fileTool = new FileTool(stream, ExtensionType.PDF);
                 string tmpInitiatorName = fileTool.SaveStreamToFile();
                 return tmpInitiatorName;
             }
@@ -243,7 +243,7 @@ namespace Pribenia.Telefi.Client.Module.ServicesMetier.Services
             Func<ServiceTelefiClient, Stream> editerFicheControle = s => s.EditerFicheControle(credentials, tarifIdentifiant);
             using (Stream stream = Execute(editerFicheControle, false))
             {
-                var fileTool = new FileTool(stream, ExtensionType.Pdf);
+                var fileTool = new FileTool(stream, ExtensionType.PDF);
                 string tmpInitiatorName = fileTool.SaveStreamToFile();
                 return tmpInitiatorName;
             }
@@ -259,7 +259,7 @@ namespace Pribenia.Telefi.Client.Module.ServicesMetier.Services
             Func<ServiceTelefiClient, Stream> editerFicheDecision = s => s.EditerFicheDecision(credentials, tarifIdentifiant.Id);
             using (Stream stream = Execute(editerFicheDecision, false))
             {
-                var fileTool = new FileTool(stream, ExtensionType.Pdf);
+                var fileTool = new FileTool(stream, ExtensionType.PDF);
                 string tmpInitiatorName = fileTool.SaveStreamToFile();
                 return tmpInitiatorName;
             }
@@ -267,7 +267,7 @@ namespace Pribenia.Telefi.Client.Module.ServicesMetier.Services
 
         public string EditerFicheTracabilite(Stream stream)
         {
-            var fileTool = new FileTool(stream, ExtensionType.Pdf);
+            var fileTool = new FileTool(stream, ExtensionType.PDF);
             string tmpInitiatorName = fileTool.SaveStreamToFile();
 
             return tmpInitiatorName;
@@ -286,7 +286,7 @@ namespace Pribenia.Telefi.Client.Module.ServicesMetier.Services
             
             using (Stream stream = Execute(editerLiasseLivraison, false))
             {
-                var fileTool = new FileTool(stream, ExtensionType.Pdf);
+                var fileTool = new FileTool(stream, ExtensionType.PDF);
                 string tmpInitiatorName = fileTool.SaveStreamToFile();
                 return tmpInitiatorName;
             }
@@ -301,7 +301,7 @@ namespace Pribenia.Telefi.Client.Module.ServicesMetier.Services
 
             using (Stream stream = Execute(s => s.EditerMandat(credentials, tarifIdentifiant.Id), false))
             {
-                var fileTool = new FileTool(stream, ExtensionType.Pdf);
+                var fileTool = new FileTool(stream, ExtensionType.PDF);
                 string tmpInitiatorName = fileTool.SaveStreamToFile();
                 return tmpInitiatorName;
             }
@@ -314,7 +314,7 @@ namespace Pribenia.Telefi.Client.Module.ServicesMetier.Services
 
             using (Stream stream = Execute(s => s.EditerMentionsLegales(societesGestion), false))
             {
-                var fileTool = new FileTool(stream, ExtensionType.Pdf);
+                var fileTool = new FileTool(stream, ExtensionType.PDF);
                 string tmpInitiatorName = fileTool.SaveStreamToFile();
                 return tmpInitiatorName;
             }
@@ -329,7 +329,7 @@ namespace Pribenia.Telefi.Client.Module.ServicesMetier.Services
 
             using (Stream stream = Execute(s => s.EditerPortePrixDirect(credentials, optionsCode, tarifBOWrapper.TarifBO), false))
             {
-                var fileTool = new FileTool(stream, ExtensionType.Pdf);
+                var fileTool = new FileTool(stream, ExtensionType.PDF);
                 string tmpInitiatorName = fileTool.SaveStreamToFile();
                 return tmpInitiatorName;
             }

@@ -7,7 +7,6 @@ using Pribenia.Telefi.Bo.Habilitation;
 using Pribenia.Telefi.Bo.ReseauCommercial;
 using Pribenia.Telefi.Bo.Tarification;
 using Pribenia.Telefi.Client.Infrastructure.Communication;
-using Pribenia.Telefi.Client.Infrastructure.Services;
 using Pribenia.Telefi.Client.Interfaces.Modules.Core.Services;
 using Pribenia.Telefi.Client.Interfaces.Modules.ServicesMetier.Services;
 using Pribenia.Telefi.Client.Module.ServicesMetier.RemoteServiceTelefi;

@@ -124,7 +124,7 @@ namespace Pribenia.Telefi.Client.Module.ServicesMetier.Services
             // gets back.
             using (Stream stream = Execute((ServiceTelefiClient s) => s.EditerDevisPFP(credentials, listeTarif, justificatifDemande, envoiPdf, destinataires, justificatifCautionDemande, corpsMail), false))
             {
-                return new FileTool(stream, ExtensionType.Pdf).SaveStreamToFile();
+                return new FileTool(stream, ExtensionType.PDF).SaveStreamToFile();
             }
         }
 

@@ -12,7 +12,6 @@ using Pribenia.Telefi.Bo.Tarification;
 using Pribenia.Telefi.Bo.Tiers;
 using Pribenia.Telefi.Client.Infrastructure.Communication;
 using Pribenia.Telefi.Client.Infrastructure.Extensions;
-using Pribenia.Telefi.Client.Infrastructure.General;
 using Pribenia.Telefi.Client.Interfaces.Modules.ServicesMetier.Services;
 using Pribenia.Telefi.Client.Module.ServicesMetier.RemoteServiceTelefi;
 

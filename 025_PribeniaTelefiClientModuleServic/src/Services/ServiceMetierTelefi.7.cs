@@ -26,7 +26,6 @@ namespace Pribenia.Telefi.Client.Module.ServicesMetier.Services
     using Pribenia.Telefi.Client.Infrastructure.DateTimeTools;
     using Pribenia.Telefi.Client.Infrastructure.FileTools;
     using Pribenia.Telefi.Client.Infrastructure.InversionOfControl;
-    using Pribenia.Telefi.Client.Infrastructure.WCFServices;
     using Pribenia.Telefi.Client.Infrastructure.Globalization;
     
     using Pribenia.Telefi.Client.Interfaces.Modules.ServicesMetier.Services;
@@ -447,7 +446,7 @@ namespace Pribenia.Telefi.Client.Module.ServicesMetier.Services
             // upload.
             using (var result = this.Execute(executeFunc, false))
             {
-                return new FileTool(result, ExtensionType.Pdf).SaveStreamToFile();
+                return new FileTool(result, ExtensionType.PDF).SaveStreamToFile();
             }
         }
 

@@ -13,14 +13,12 @@ using Pribenia.Telefi.Client.Infrastructure.DateTimeTools;
 using Pribenia.Telefi.Client.Infrastructure.Exceptions;
 using Pribenia.Telefi.Client.Infrastructure.InversionOfControl;
 using Pribenia.Telefi.Client.Interfaces.Modules.Core.Services;
-using Pribenia.Telefi.Client.Interfaces.Modules.Parametrage.Services;
 using Pribenia.Telefi.Client.Interfaces.Modules.ServicesMetier.Objects.Referentiel;
 using Pribenia.Telefi.Client.Interfaces.Modules.ServicesMetier.Services;
 using Pribenia.Telefi.Client.Module.ServicesMetier.RemoteServiceTelefi;
 using Pribenia.Telefi.Common.Exceptions;
 using Pribenia.Telefi.Bo;
 using Pribenia.Telefi.Bo.Biens;
-using Pribenia.Telefi.Bo.Extensions;
 using Pribenia.Telefi.Bo.Habilitation;
 using Pribenia.Telefi.Bo.Habilitation.Authentification;
 using Pribenia.Telefi.Bo.Localisation;
@@ -30,7 +28,6 @@ using Pribenia.Telefi.Bo.SignatureElectronique;
 using Pribenia.Telefi.Bo.Tarification;
 using Pribenia.Telefi.Common;
 using Pribenia.Telefi.Client.Interfaces.Modules.ServicesMetier.Objects;
-using Pribenia.Telefi.Bo.Vente;
 
 namespace Pribenia.Telefi.Client.Module.ServicesMetier.Services
 {
@@ -327,6 +324,18 @@ namespace Pribenia.Telefi.Client.Module.ServicesMetier.Services
 
         /// <summary>
         /// Exécute une méthode distante et passe en mode déconnecté si une exception de communication se produit.
+        /// Le certificat est celui de l'endpoint configuré : seul l'appel sans certificat historique
+        /// (isLegacyCertificat = false) est demandé.
+        /// </summary>
+        /// <param name="action">Méthode distante à exécuter.</param>
+        /// <param name="isLegacyCertificat">Appel avec le certificat historique.</param>
+        private void Execute(Action<ServiceTelefiClient> action, bool? isLegacyCertificat)
+        {
+            this.Execute(action, true);
+        }
+
+        /// <summary>
+        /// Exécute une méthode distante et passe en mode déconnecté si une exception de communication se produit.
         /// </summary>
         /// <param name="func">Méthode distante à exécuter.</param>
         /// <returns>Résultat de la méthode distante.</returns>
@@ -606,7 +615,7 @@ namespace Pribenia.Telefi.Client.Module.ServicesMetier.Services
         }
 
         /// <inheritdoc />
-        public string GetStoreKey<T>(CultureInfo cultureInfo, string suffix)
+        public string GetStoreKey<T>(CultureInfo cultureInfo, string suffix = null)
         {
             // The key combines the full type name, the lowercase culture name and the suffix, with
             // "<null>" for a missing culture or suffix; for example a string result for culture

@@ -6,7 +6,6 @@ using Pribenia.Telefi.Bo.Biens;
 using Pribenia.Telefi.Bo.Decision;
 using Pribenia.Telefi.Bo.Dematerialisation;
 using Pribenia.Telefi.Bo.Editique;
-using Pribenia.Telefi.Bo.Extensions;
 using Pribenia.Telefi.Bo.Habilitation;
 using Pribenia.Telefi.Bo.ReseauCommercial;
 using Pribenia.Telefi.Bo.SignatureElectronique;
@@ -25,9 +24,6 @@ using Pribenia.Telefi.Client.Module.ServicesMetier.RemoteServiceTelefi;
 namespace Pribenia.Telefi.Client.Module.ServicesMetier.Services
 {
     using Pribenia.Telefi.Bo.Application;
-    using Pribenia.Telefi.Bo.Application.Faq;
-    using Pribenia.Telefi.Bo.Editique.OptionsEditique;
-    using Pribenia.Telefi.Bo.Reporting.Indicateur;
 
     using MajReferentiel =  Pribenia.Telefi.Bo.Application.MajReferentiel;
 

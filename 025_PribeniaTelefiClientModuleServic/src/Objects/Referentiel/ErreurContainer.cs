@@ -1,5 +1,4 @@
 using System.Diagnostics.CodeAnalysis;
-using Pribenia.Telefi.Bo.Extensions;
 using Pribenia.Telefi.Client.Infrastructure.InversionOfControl;
 using Pribenia.Telefi.Client.Infrastructure.RefObjects;
 using Pribenia.Telefi.Client.Interfaces.Modules.ServicesMetier.Objects.Referentiel;
@@ -10,8 +9,8 @@ namespace Pribenia.Telefi.Client.Module.ServicesMetier.Objects.Referentiel
     /// This is registered as a singleton behind IErreurContainer, so every consumer shares one
     /// container and one loaded set of reference data. Per-caller state must not be added here.
     /// </summary>
-    [InversionOfControlComponent(lifeCycle: ComponentLifeCycle.Singleton,
-        serviceKey: typeof(IErreurContainer))]
+    [InversionOfControlComponent(life: ComponentLifeCycle.Singleton,
+        wantedService: typeof(IErreurContainer))]
     public class ErreurContainer : RefObjectContainerBase<string, string, IErreur>, IErreurContainer
     {
         /// <summary>

@@ -31,6 +31,14 @@ namespace Pribenia.Telefi.Client.Module.ServicesMetier.Objects.Referentiel
     }
 
     /// <summary>
+    /// Instancie un paramètre local (actif, sans ordre ni date de valeur).
+    /// </summary>
+    public ParametreLocal(string code, string value, string stringCode)
+      : this(code, value, stringCode, 0, true, null)
+    {
+    }
+
+    /// <summary>
     /// Date de valeur du paramètre.
     /// </summary>
     public DateTime? DateValeur

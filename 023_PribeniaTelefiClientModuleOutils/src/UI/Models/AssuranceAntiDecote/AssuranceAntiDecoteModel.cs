@@ -3,7 +3,7 @@ using Caliburn.PresentationFramework;
 
 using Pribenia.Telefi.Client.Infrastructure.UI.Composants;
 using Pribenia.Telefi.Client.Infrastructure.UI.MVVM;
-using Pribenia.Telefi.Client.Module.OutilsAideVente.Services.SimulateurAssuranceAntiDecote;
+using static Pribenia.Telefi.Client.Module.OutilsAideVente.Services.SimulateurAssuranceAntiDecote;
 
 namespace Pribenia.Telefi.Client.Module.OutilsAideVente.UI.Models.AssuranceAntiDecote
 {

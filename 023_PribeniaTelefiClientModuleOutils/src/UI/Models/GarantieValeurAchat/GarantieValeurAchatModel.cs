@@ -2,7 +2,7 @@ using Caliburn.ModelFramework;
 using Caliburn.PresentationFramework;
 using Pribenia.Telefi.Client.Infrastructure.UI.Composants;
 using Pribenia.Telefi.Client.Infrastructure.UI.MVVM;
-using Pribenia.Telefi.Client.Module.OutilsAideVente.Services.SimulateurGarantieValeurAchat;
+using static Pribenia.Telefi.Client.Module.OutilsAideVente.Services.SimulateurGarantieValeurAchat;
 
 namespace Pribenia.Telefi.Client.Module.OutilsAideVente.UI.Models.GarantieValeurAchat
 {

@@ -3,7 +3,7 @@ using Caliburn.PresentationFramework;
 using Pribenia.Telefi.Client.Infrastructure.Common;
 using Pribenia.Telefi.Client.Infrastructure.UI.Composants;
 using Pribenia.Telefi.Client.Infrastructure.UI.MVVM;
-using Pribenia.Telefi.Client.Module.OutilsAideVente.Services.SimulateurPertePecuniere;
+using static Pribenia.Telefi.Client.Module.OutilsAideVente.Services.SimulateurPertePecuniere;
 
 namespace Pribenia.Telefi.Client.Module.OutilsAideVente.UI.Models.PertePecuniere
 {

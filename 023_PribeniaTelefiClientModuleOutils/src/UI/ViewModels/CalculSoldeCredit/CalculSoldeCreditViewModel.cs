@@ -2,7 +2,6 @@ namespace Pribenia.Telefi.Client.Module.OutilsAideVente.UI.ViewModels.CalculSold
 {
     using System;
     using System.Collections.Generic;
-    using Pribenia.Tortetec.Tarification.Services.Api.Encours.Objet;
     using Pribenia.Telefi.Client.Infrastructure.Converter;
     using Pribenia.Telefi.Client.Infrastructure.DateTimeTools;
     using Pribenia.Telefi.Client.Infrastructure.Extensions;

@@ -14,8 +14,6 @@ namespace Pribenia.Telefi.Client.Module.OutilsAideVente.UI.ViewModels.Calculatri
     using Pribenia.Telefi.Client.Module.OutilsAideVente.Services;
     using Pribenia.Telefi.Client.Module.OutilsAideVente.UI.Models.CalculatriceFinanciere;
     using Caliburn.PresentationFramework.Actions;
-    using Pribenia.Tortetec.Financier.Services.Api.PlanRemboursement.Objet;
-    using Pribenia.Telefi.Client.Infrastructure.Tools;
 
     /// <summary>
     /// Le view model du Calcul Calculatrice Financiere.

@@ -1,5 +1,4 @@
 using Caliburn.PresentationFramework;
-using Pribenia.Telefi.Bo.Commun;
 using Pribenia.Telefi.Bo.Tarification;
 using Pribenia.Telefi.Client.Infrastructure.InversionOfControl;
 using Pribenia.Telefi.Client.Infrastructure.RefObjects;

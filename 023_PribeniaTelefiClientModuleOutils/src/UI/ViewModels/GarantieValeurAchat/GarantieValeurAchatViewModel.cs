@@ -9,29 +9,17 @@ namespace Pribenia.Telefi.Client.Module.OutilsAideVente.UI.ViewModels.GarantieVa
     using Caliburn.PresentationFramework;
     using Caliburn.PresentationFramework.Actions;
 
-    using Pribenia.Telefi.Client.Infrastructure.BudgetMax;
     using Pribenia.Telefi.Client.Infrastructure.Common;
-    using Pribenia.Telefi.Client.Infrastructure.Financier;
     using Pribenia.Telefi.Client.Infrastructure.InversionOfControl;
-    using Pribenia.Telefi.Client.Infrastructure.Resources;
     using Pribenia.Telefi.Client.Infrastructure.ServiceLocation;
     using Pribenia.Telefi.Client.Infrastructure.UI.Composants;
-    using Pribenia.Telefi.Client.Infrastructure.UI.ControlPerssisters;
-    using Pribenia.Telefi.Client.Infrastructure.UI.Events;
-    using Pribenia.Telefi.Client.Infrastructure.UI.MessageBoxManagement;
-    using Pribenia.Telefi.Client.Infrastructure.UI.MessageBoxManagement.Events;
     using Pribenia.Telefi.Client.Infrastructure.UI.MVVM;
     using Pribenia.Telefi.Client.Infrastructure.UI.MVVM.ViewModelsManagement;
-    using Pribenia.Telefi.Client.Infrastructure.Common.UI.Composants;
-    using Pribenia.Telefi.Client.Infrastructure.UI.MVVM.ViewModelsManagement.NavigationManagement;
-    using Pribenia.Telefi.Client.Infrastructure.UI.UIService;
-    using Pribenia.Telefi.Client.Infrastructure.UI.Utilitaires;
     using Pribenia.Telefi.Client.Interfaces.Infrastructure;
     using Pribenia.Telefi.Client.Interfaces.Modules.Core.ViewModels;
     using Pribenia.Telefi.Client.Interfaces.Modules.MontageDossier.Services;
     using Pribenia.Telefi.Client.Interfaces.Modules.MontageDossier.UI.ViewModels;
     using Pribenia.Telefi.Client.Interfaces.Modules.ServicesMetier.Services;
-    using Pribenia.Telefi.Client.Interfaces.Modules.ServicesMetier.Services.Response;
     using Pribenia.Telefi.Client.Module.OutilsAideVente.Services;
     using Pribenia.Telefi.Client.Module.OutilsAideVente.UI.Models.GarantieValeurAchat;
 

@@ -5,10 +5,8 @@ namespace Pribenia.Telefi.Client.Module.OutilsAideVente.UI.ViewModels.GarantieVa
     using System.Collections.Generic;
 
     using Pribenia.Telefi.Client.Infrastructure.InversionOfControl;
-    using Pribenia.Telefi.Client.Infrastructure.Resources;
     using Pribenia.Telefi.Client.Infrastructure.ServiceLocation;
     using Pribenia.Telefi.Client.Infrastructure.UI.MVVM.ViewModelsManagement;
-    using Pribenia.Telefi.Client.Infrastructure.UI.MVVM.ViewModelsManagement.Request;
     using Pribenia.Telefi.Client.Module.OutilsAideVente.UI.ViewModels.AssuranceAntiDecote;
 
     #endregion

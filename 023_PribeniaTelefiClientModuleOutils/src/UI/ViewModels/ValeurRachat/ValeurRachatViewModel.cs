@@ -25,9 +25,7 @@ namespace Pribenia.Telefi.Client.Module.OutilsAideVente.UI.ViewModels.ValeurRach
   using Pribenia.Telefi.Client.Module.OutilsAideVente.Resources.LocalResources.ValeurRachat;
   using Pribenia.Telefi.Client.Module.OutilsAideVente.Services;
   using Pribenia.Telefi.Client.Module.OutilsAideVente.UI.Models.ValeurRachat;
-  using Pribenia.Telefi.Client.Module.OutilsAideVente.UI.Mvvm;
 
-  using Common.Logging;
 
   /// <summary>
   /// Screen view model for the buyback value tool. It keeps the buyback grid (ValeursRachatArray),

@@ -1,9 +1,7 @@
 using System.Collections.Generic;
 using System.Diagnostics.CodeAnalysis;
-using System.Linq;
 using Pribenia.Telefi.Client.Infrastructure.Extensions;
 using Pribenia.Telefi.Client.Infrastructure.RefObjects;
-using Pribenia.Telefi.Client.Infrastructure.StrictlyTyped;
 using Pribenia.Telefi.Client.Interfaces.Modules.ServicesMetier.Objects.Referentiel.ExtranetsApporteurs;
 
 namespace Pribenia.Telefi.Client.Module.ServicesMetier.Objects.Referentiel.ExtranetsApporteurs {
@@ -50,7 +48,7 @@ namespace Pribenia.Telefi.Client.Module.ServicesMetier.Objects.Referentiel.Extra
         /// stored in the instance.
         /// </summary>
         public string Titre2 {
-            get { return LocalizedPropertiesContainer.GetLocalizedString<IExtranet>(c => c.Titre2); }
+            get { return LocalizedPropertiesContainer.GetLocalizedString(c => c.Titre2); }
         }
 
         public string Url {

@@ -8,7 +8,7 @@ namespace Pribenia.Telefi.Client.Module.ServicesMetier.Objects.Referentiel.Gesti
     /// Container des livraisons
     /// Le container est une collection de ILivraison
     /// </summary>
-    [InversionOfControlComponent(services: new[] { typeof(ILivraisonContainer) })]
+    [InversionOfControlComponent(service: typeof(ILivraisonContainer))]
     public class LivraisonContainer : RefObjectContainerBase<string, string, ILivraison>, ILivraisonContainer
     {
         /// <summary>

@@ -7,7 +7,6 @@ namespace Pribenia.Telefi.Client.Module.ServicesMetier.Objects.Referentiel.Gesti
     using Pribenia.Telefi.Bo;
     using Pribenia.Telefi.Client.Infrastructure.Globalization;
     using Pribenia.Telefi.Client.Infrastructure.InversionOfControl;
-    using Pribenia.Telefi.Client.Infrastructure.Logger;
     using Pribenia.Telefi.Client.Infrastructure.RefObjects;
     using Pribenia.Telefi.Client.Interfaces.Modules.ServicesMetier.Objects.Referentiel.GestionBien;
     using Pribenia.Telefi.Client.Interfaces.Modules.ServicesMetier.Services;
@@ -15,7 +14,7 @@ namespace Pribenia.Telefi.Client.Module.ServicesMetier.Objects.Referentiel.Gesti
     /// <summary>
     /// Chargeur de livraisons qui charge les livraisons
     /// </summary>
-    [InversionOfControlComponent(services: new[] { typeof(ILivraisonDataLoader) })]
+    [InversionOfControlComponent(service: typeof(ILivraisonDataLoader))]
     public class LivraisonDataLoader : RefObjectDataLoaderCode<string, string, ILivraison>, ILivraisonDataLoader
     {
         #region Constructors

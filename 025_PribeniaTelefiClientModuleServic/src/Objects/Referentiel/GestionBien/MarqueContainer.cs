@@ -14,7 +14,7 @@ namespace Pribenia.Telefi.Client.Module.ServicesMetier.Objects.Referentiel.Gesti
     /// Container de Marque
     /// Le container est une collection de IMarque
     /// </summary>
-    [InversionOfControlComponent(services: new[] { typeof(IMarqueContainer) })]
+    [InversionOfControlComponent(service: typeof(IMarqueContainer))]
     public class MarqueContainer : RefObjectContainerBase<string, string, IMarque>, IMarqueContainer
     {
         /// <summary>

@@ -13,7 +13,7 @@ namespace Pribenia.Telefi.Client.Module.ServicesMetier.Objects.Referentiel.Gesti
     /// <summary>
     /// Chargeur de Marque qui charge les Marques
     /// </summary>
-    [InversionOfControlComponent(services: new[] { typeof(IMarqueDataLoader) })]
+    [InversionOfControlComponent(service: typeof(IMarqueDataLoader))]
     public class MarqueDataLoader : RefObjectDataLoaderAdapter<string, string, IMarque, Marque>, IMarqueDataLoader
     {
         #region Champs

@@ -1,9 +1,7 @@
 using Pribenia.Telefi.Bo.Biens;
 using Pribenia.Telefi.Client.Infrastructure.InversionOfControl;
 using Pribenia.Telefi.Client.Infrastructure.RefObjects;
-using Pribenia.Telefi.Client.Infrastructure.RefObjects.Awareness;
 using Pribenia.Telefi.Client.Interfaces.Modules.ServicesMetier.Objects.Referentiel.GestionBien;
-using Pribenia.Telefi.Technical.Exception;
 
 namespace Pribenia.Telefi.Client.Module.ServicesMetier.Objects.Referentiel.GestionBien
 {

@@ -4,11 +4,7 @@ using System.Globalization;
 using System.Reflection;
 using Pribenia.Telefi.Bo.Biens;
 using Pribenia.Telefi.Client.Infrastructure.InversionOfControl;
-using Pribenia.Telefi.Client.Infrastructure.Logger;
 using Pribenia.Telefi.Client.Infrastructure.RefObjects;
-using Pribenia.Telefi.Client.Infrastructure.RefObjects.Awareness;
-using Pribenia.Telefi.Client.Infrastructure.RefObjects.Infrastructure;
-using Pribenia.Telefi.Client.Interfaces.Exceptions;
 using Pribenia.Telefi.Client.Interfaces.Modules.ServicesMetier.Objects.Referentiel.GestionBien;
 using Pribenia.Telefi.Client.Interfaces.Modules.ServicesMetier.Services;
 

@@ -6,9 +6,9 @@ using Pribenia.Telefi.Client.Interfaces.Modules.ServicesMetier.Objects.Referenti
 namespace Pribenia.Telefi.Client.Module.ServicesMetier.Objects.Referentiel.GestionPolitique
 { 
 	[InversionOfControlComponentAttribute(
-		Lifecycle	= ComponentLifeCycle.SingleInstance,
+		LifeCycle	= ComponentLifeCycle.SingleInstance,
 		ServiceType	= ComponentServiceType.DefaultService,
-		ServiceInterface = typeof(ICampagneContainer))]
+		Service = typeof(ICampagneContainer))]
 	public class CampagneContainer :
 		RefObjectContainerBase<string, string, ICampagne>,
 		ICampagneContainer

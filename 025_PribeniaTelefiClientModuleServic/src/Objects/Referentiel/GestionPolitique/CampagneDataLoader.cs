@@ -10,9 +10,9 @@ using Pribenia.Telefi.Client.Infrastructure.RefObjects;
 namespace Pribenia.Telefi.Client.Module.ServicesMetier.Objects.Referentiel.GestionPolitique
 {
 	[InversionOfControlComponentAttribute(
-		Lifecycle	= ComponentLifeCycle.SingleInstance,
+		LifeCycle	= ComponentLifeCycle.SingleInstance,
 		ServiceType	= ComponentServiceType.DefaultService,
-		ServiceInterface = typeof(ICampagneDataLoader))]
+		Service = typeof(ICampagneDataLoader))]
 	public class CampagneDataLoader :	RefObjectDataLoaderAdapter<string, string, ICampagne, Campagne>,
 										ICampagneDataLoader
 	{

@@ -1,4 +1,3 @@
-using Pribenia.Tortetec.Technique.Helpers.Culture;
 using Pribenia.Telefi.Client.Infrastructure.RefObjects;
 using Pribenia.Telefi.Client.Interfaces.Modules.ServicesMetier.Objects.Referentiel.GestionPolitique;
 

@@ -3,7 +3,6 @@ using Pribenia.Telefi.Client.Infrastructure.RefObjects;
 using Pribenia.Telefi.Client.Interfaces.Modules.ServicesMetier.Objects.Referentiel.GestionTarification;
 using Pribenia.Telefi.Client.Interfaces.Modules.ServicesMetier.Services;
 using Pribenia.Telefi.Bo.Tarification;
-using Pribenia.Telefi.Bo.Loc;
 using System;
 using System.Collections.Generic;
 using System.Globalization;

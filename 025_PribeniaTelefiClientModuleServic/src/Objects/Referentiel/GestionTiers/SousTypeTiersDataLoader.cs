@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using Pribenia.Telefi.Client.Infrastructure.Globalization;
 using Pribenia.Telefi.Client.Infrastructure.RefObjects;
-using Pribenia.Telefi.Client.Infrastructure.Globalization.Transformers;
 using Pribenia.Telefi.Client.Infrastructure.InversionOfControl;
 using Pribenia.Telefi.Client.Interfaces.Modules.ServicesMetier.Objects.Referentiel.GestionTiers;
 using Pribenia.Telefi.Client.Infrastructure;

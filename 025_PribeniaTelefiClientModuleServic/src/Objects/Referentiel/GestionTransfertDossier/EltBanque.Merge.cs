@@ -8,7 +8,7 @@ namespace Pribenia.Telefi.Client.Module.ServicesMetier.Objects.Referentiel.Gesti
     using System.Reflection;
     using Pribenia.Telefi.Client.Interfaces.Modules.ServicesMetier.Objects.Referentiel.GestionTransfertDossier;
     using Pribenia.Telefi.Client.Interfaces.Modules.ServicesMetier.Services;
-    using Common.Logging;
+    using global::Common.Logging;
 
     /// <summary>
     /// Représente la classe concrète du container, à partir de laquelle les objets métier proprement dits seront instanciés.
@@ -120,7 +120,7 @@ namespace Pribenia.Telefi.Client.Module.ServicesMetier.Objects.Referentiel.Gesti
     using System.Reflection;
     using Pribenia.Telefi.Client.Interfaces.Modules.ServicesMetier.Objects.Referentiel.GestionTransfertDossier;
     using Pribenia.Telefi.Client.Interfaces.Modules.ServicesMetier.Services;
-    using Common.Logging;
+    using global::Common.Logging;
 
     /// <summary>
     /// Représente le fournisseur de données permettant de charger les données d'origine distante.

@@ -1,6 +1,5 @@
 namespace Pribenia.Telefi.Client.Module.ServicesMetier.Objects.Referentiel.MontageDossier
 {
-    using Pribenia.Tortetec.Technique.CodeGenUtils;
     using Pribenia.Telefi.Client.Infrastructure.Globalization;
     using Pribenia.Telefi.Client.Infrastructure.InversionOfControl;
     using Pribenia.Telefi.Client.Infrastructure.RefObjects;

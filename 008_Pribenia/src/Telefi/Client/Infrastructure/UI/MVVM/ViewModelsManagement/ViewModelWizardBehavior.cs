@@ -8,6 +8,10 @@ namespace Pribenia.Telefi.Client.Infrastructure.UI.MVVM.ViewModelsManagement
         Linear = 1,
         Cyclic = 2,
         // Wizards side by side (the file-building module): each one is reached in turn, as in Linear.
-        Brothers = 3
+        Brothers = 3,
+        // One-screen wizards whose checker moves the simulator a step and reopens the same screen, as in Cyclic.
+        CreateNewViewModelInstanceAtEachShowViewModel = Cyclic,
+        Mandatory = Cyclic,
+        MustBeInSpecificConfiguration = Cyclic
     }
 }
