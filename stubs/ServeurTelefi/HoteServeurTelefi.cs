@@ -32,8 +32,11 @@ namespace ServeurTelefi
         /// <summary>Explicit port and/or data file (null: the value from ServeurTelefi.exe.config).</summary>
         public HoteServeurTelefi(int? port, string fichierDonnees)
         {
-            var dossier = Path.GetDirectoryName(typeof(HoteServeurTelefi).Assembly.Location);
-            var configuration = ConfigurationManager.OpenExeConfiguration(typeof(HoteServeurTelefi).Assembly.Location);
+            // CodeBase, not Location: a test runner that shadow-copies assemblies leaves the data file and the
+            // config in the original folder.
+            var assemblage = new Uri(typeof(HoteServeurTelefi).Assembly.CodeBase).LocalPath;
+            var dossier = Path.GetDirectoryName(assemblage);
+            var configuration = ConfigurationManager.OpenExeConfiguration(assemblage);
             var parametres = configuration.AppSettings.Settings;
 
             Port = port ?? int.Parse(parametres["ServeurTelefi.Port"]?.Value ?? "8731");

@@ -42,7 +42,11 @@ namespace ServeurTelefi
                 return liste;
             }
 
-            var objet = Activator.CreateInstance(type, true);
+            // A business object without a parameterless constructor (AgentSG) is made as the data-contract
+            // serializer makes it, without running a constructor.
+            var objet = type.GetConstructor(Membres, null, Type.EmptyTypes, null) != null
+                            ? Activator.CreateInstance(type, true)
+                            : System.Runtime.Serialization.FormatterServices.GetUninitializedObject(type);
             foreach (var attribut in element.Attributes())
             {
                 var nom = attribut.Name.LocalName;

@@ -145,12 +145,19 @@ namespace Pribenia.Telefi.Client.Infrastructure.Globalization
                 Thread.CurrentThread.CurrentUICulture = cultureInfo;
 
                 //Technologiquement obligatoire pour qu'elle soit propagée...
-                FrameworkElement.LanguageProperty.OverrideMetadata(typeof(FrameworkElement), new FrameworkPropertyMetadata(XmlLanguage.GetLanguage(cultureInfo.IetfLanguageTag)));
+                PropageLangueAuxElementsWpf(cultureInfo);
             }
             catch (Exception ex)
             {
                 Logger.Warn("Une erreur est survenue lors du changement de la CultureInfoUI", ex);
             }
+        }
+
+        // A method of its own, so that a runtime without WPF fails at this call, inside the try above,
+        // and not when the class is loaded.
+        private static void PropageLangueAuxElementsWpf(CultureInfo cultureInfo)
+        {
+            FrameworkElement.LanguageProperty.OverrideMetadata(typeof(FrameworkElement), new FrameworkPropertyMetadata(XmlLanguage.GetLanguage(cultureInfo.IetfLanguageTag)));
         }
 
         private static CultureInfo[] GetDefaultCultureInfo()
