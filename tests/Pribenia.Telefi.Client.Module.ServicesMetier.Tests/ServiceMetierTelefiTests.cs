@@ -29,11 +29,7 @@ namespace Pribenia.Telefi.Client.Module.ServicesMetier.Tests
             Assert.Equal("Agence Nord", referentiel.Agences.Get("A01").Libelle);
         }
 
-        // Blocked outside this project: under Mono, CultureInfoManager's static constructor (007) fails (its
-        // SetCurrentUICulture names WPF types, so PresentationFramework is loaded before its try block runs), and
-        // 025 has no IDeviseContainer / IIdentificationBienContainer component, so ReferentielRepository.Initialize
-        // stops at the first of them. With both mended the test passes.
-        [Fact(Skip = "Bloqué : CultureInfoManager (007) sous Mono ; conteneurs Devise et IdentificationBien absents (025)")]
+        [Fact]
         public void LeReferentielChargeDuServeurAuDemarrageEstServiDeLaCopieLocaleEnModeDeconnecte()
         {
             using (var serveur = Poste.DemarreServeur())
