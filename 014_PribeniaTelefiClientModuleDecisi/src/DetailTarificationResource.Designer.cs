@@ -326,5 +326,32 @@ namespace Pribenia.Telefi.Client.Module.Decision.UI.Views.Ressources.LocalResour
                 return ResourceManager.GetString("Transfert", resourceCulture);
             }
         }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Non.
+        /// </summary>
+        public static string Non {
+            get {
+                return ResourceManager.GetString("Non", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Oui.
+        /// </summary>
+        public static string Oui {
+            get {
+                return ResourceManager.GetString("Oui", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Questionnaire de santé obligatoire : {0}.
+        /// </summary>
+        public static string QsObligatoire {
+            get {
+                return ResourceManager.GetString("QsObligatoire", resourceCulture);
+            }
+        }
     }
 }

@@ -8,5 +8,6 @@ namespace Pribenia.Telefi.Bo.Tarification
         Info = 1,
         Avertissement = 2,
         Erreur = 3,
+        MontantHT = 4,
     }
 }

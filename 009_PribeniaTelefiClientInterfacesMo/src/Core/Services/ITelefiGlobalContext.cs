@@ -121,5 +121,7 @@ namespace Pribenia.Telefi.Client.Interfaces.Modules.Core.Services
         void PasseEnModePourLeCompteDUnCanalAcquisitionDerogatoire(ICanal canal, ISocieteGestion societeGestion, IReseau reseau, Concession apporteur, IMarche marche);
 
         void SurchargeUtilisateurEnCours(Utilisateur utilisateurSurcharge);
+    
+        Boolean EstExpert { get; }
     }
 }

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using Caliburn.ModelFramework;
 
 using Pribenia.Telefi.Client.Infrastructure.UI.MVVM;
-using Pribenia.Telefi.Client.Infrastructure.UI.MVVM.Commands;
 
 
 namespace Pribenia.Telefi.Client.Module.Decision.UI.Models.Decision

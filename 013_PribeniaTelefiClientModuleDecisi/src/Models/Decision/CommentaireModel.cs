@@ -1,7 +1,6 @@
 using Caliburn.ModelFramework;
 
 using Pribenia.Telefi.Client.Infrastructure.UI.MVVM;
-using Pribenia.Telefi.Client.Infrastructure.UI.MVVM.Commands;
 
 
 namespace Pribenia.Telefi.Client.Module.Decision.UI.Models.Decision

@@ -1,7 +1,6 @@
 using System;
 
 using Pribenia.Telefi.Client.Infrastructure.UI.MVVM;
-using Pribenia.Telefi.Client.Infrastructure.UI.Constants;
 
 namespace Pribenia.Telefi.Client.Module.Decision.UI.Models.Decision
 {

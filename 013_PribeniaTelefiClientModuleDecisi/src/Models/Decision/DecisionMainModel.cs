@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using Caliburn.ModelFramework;
-using Pribenia.Telefi.Client.Infrastructure.Tools.Translation;
 using Pribenia.Telefi.Client.Infrastructure.UI.MVVM;
 
 namespace Pribenia.Telefi.Client.Module.Decision.UI.Models.Decision

@@ -3,7 +3,6 @@ using System;
 using Caliburn.ModelFramework;
 
 using Pribenia.Telefi.Client.Infrastructure.UI.MVVM;
-using Pribenia.Telefi.Client.Interfaces.Services.Export;
 
 using System.Collections.Generic;
 

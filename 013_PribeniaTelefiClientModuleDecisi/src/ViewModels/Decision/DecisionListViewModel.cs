@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using Pribenia.Telefi.Client.Infrastructure.InversionOfControl;
 using Pribenia.Telefi.Client.Infrastructure.ServiceLocation;
-using Pribenia.Telefi.Client.Module.Decision.Services.DecisionList;
-using Pribenia.Telefi.Client.Module.Decision.UI.Models.DecisionList;
 using Pribenia.Telefi.Client.Module.Decision.UI.Models.Decision;
 using Pribenia.Telefi.Client.Interfaces.Modules.ServicesMetier.Services;
 using Caliburn.PresentationFramework.ApplicationModel;

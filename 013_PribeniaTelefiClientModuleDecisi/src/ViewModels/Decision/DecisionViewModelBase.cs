@@ -27,6 +27,13 @@ namespace Pribenia.Telefi.Client.Module.Decision.UI.ViewModels.Decision
         protected readonly ITelefiGlobalContext TelefiGlobalContext;
         protected readonly IServiceMetierTelefi ServiceMetierTelefi;
 
+        /// <summary>
+        /// Le contexte global, sous les noms qu'emploient les écrans du module.
+        /// </summary>
+        protected ITelefiGlobalContext TelefiContext { get { return TelefiGlobalContext; } }
+
+        protected ITelefiGlobalContext ch { get { return TelefiGlobalContext; } }
+
         #endregion Fields
 
         #region Constructors

@@ -15,43 +15,25 @@ namespace Pribenia.Telefi.Client.Module.Decision.UI.ViewModels.Decision
     using Pribenia.Telefi.Client.Interfaces.Modules.Core.ViewModels;
     using Pribenia.Telefi.Client.Interfaces.Modules.Dematerialisation.Services;
     using Pribenia.Telefi.Client.Interfaces.Modules.ServicesMetier.Services;
-    using Pribenia.Telefi.Client.Module.Decision.Constantes;
     using Pribenia.Telefi.Client.Module.Decision.Services.Decision;
     using Pribenia.Telefi.Client.Module.Decision.UI.Models.Decision;
     using Pribenia.Telefi.Client.Module.Decision.Resources;
-    using EINSURANCE.SERVICES.FICHIER;
     using Pribenia.Telefi.Client.Infrastructure.Globalization;
     using Pribenia.Telefi.Client.Infrastructure.RefObjects;
     using Pribenia.Telefi.Client.Infrastructure.InversionOfControl;
     using Pribenia.Telefi.Client.Infrastructure.ServiceLocation;
     using System.Runtime.CompilerServices;
     using Pribenia.Telefi.Client.Interfaces.Infrastructure;
-    using Pribenia.Telefi.Common.Extensions;
     using Pribenia.Telefi.Client.Interfaces.Modules.ServicesMetier.Objects.Referentiel;
     using Pribenia.Telefi.Client.Interfaces.Modules.ServicesMetier.Objects.Referentiel.GestionBien;
     using Pribenia.Telefi.Client.Interfaces.Modules.ServicesMetier.Objects.Referentiel.GestionPortefeuille;
     using Pribenia.Telefi.Client.Interfaces.Modules.ServicesMetier.Objects.Referentiel.GestionTarification;
     using Pribenia.Telefi.Client.Interfaces.Modules.ServicesMetier.Objects.Referentiel.GestionTiers;
-    using Pribenia.Telefi.Client.Module.Decision.UI.Models.GestionAffaire;
-    using Pribenia.Telefi.Client.Module.Decision.UI.Models.Commun;
-    using Pribenia.Telefi.Client.Module.Decision.UI.Models.Premiere;
-    using Pribenia.Telefi.Bo.Apport;
-    using Pribenia.Telefi.Bo.Tiers.Tarification;
     using Pribenia.Telefi.Bo.Biens;
-    using Pribenia.Telefi.Client.Module.Decision.UI.Extensions.Decision;
-    using Pribenia.Telefi.Bo.Common.EINSURANCE;
+    using Pribenia.Telefi.Client.Module.Decision.UI.Views.Ressources.LocalResources.Decision;
     using System.ServiceModel;
-    using Pribenia.Telefi.Common.Extensions.TransverseFx;
     using System.Windows.Controls;
-    using static Pribenia.Telefi.Common.Constantes.CodeTypesTiers;
-    using static Pribenia.Telefi.Common.Constantes.CodeSousTypesTiers;
-    using static Pribenia.Telefi.Client.Module.Decision.Constantes.CommandName;
-    using static Pribenia.Telefi.Client.Module.Decision.Constantes.DecisionConstants;
     using Pribenia.Telefi.Client.Module.Decision.Resources.LocalResource.Decision;
-    using Pribenia.Telefi.Bo.Tiers.TarificationStandAlone;
-    using Pribenia.Telefi.Bo.Tiers.TarificationWeb;
-    using Pribenia.Telefi.Bo.Tarification.StandAloneDto;
-    using Pribenia.Telefi.Bo.Biens.BienWeb;
 
     /// <summary>
     /// View model for the pricing detail of a financing case. The container builds a new instance

@@ -1,13 +1,9 @@
 using System;
 using System.ComponentModel;
-using Pribenia.Telefi.Client.AccessRights;
-using Pribenia.Telefi.Client.Common;
 using Pribenia.Telefi.Client.Infrastructure.InversionOfControl;
 using Pribenia.Telefi.Client.Infrastructure.ServiceLocation;
 using Pribenia.Telefi.Client.Infrastructure.UI.MVVM;
-using Pribenia.Telefi.Client.Infrastructure.UI.MVVM.Commands;
 using Pribenia.Telefi.Client.Interfaces.Modules.ServicesMetier.Services;
-using Pribenia.Telefi.Client.Module.Decision.Properties;
 using Pribenia.Telefi.Client.Module.Decision.UI.Models.Decision;
 
 namespace Pribenia.Telefi.Client.Module.Decision.UI.ViewModels.Decision

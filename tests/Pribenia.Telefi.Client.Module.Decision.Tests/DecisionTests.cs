@@ -1,0 +1,161 @@
+using System.Linq;
+using Pribenia.Telefi.Bo.Tiers.BeneficiaireEffectif;
+using Pribenia.Telefi.Client.Interfaces.Modules.Core.Objects;
+using Pribenia.Telefi.Client.Module.Decision.UI.Models.Decision;
+using Pribenia.Telefi.Client.Module.Decision.UI.ViewModels.Decision;
+using Xunit;
+
+namespace Pribenia.Telefi.Client.Module.Decision.Tests
+{
+    public class DecisionTests
+    {
+        [Fact]
+        public void CommentaireAgence_EnregistreSurLeServeurEtReluALaReouverture_RefusLaisseLAncien()
+        {
+            using var poste = new Poste();
+            poste.OuvreDossier();
+            var ecran = poste.Ecran<DecisionCommentaireAgenceViewModel>();
+            Assert.Equal("Dossier complet", ecran.Model.CommentaireAgence);
+
+            ecran.Model.CommentaireAgence = "Revenus vérifiés";
+            ecran.SauvegarderCommentaire();
+            Assert.Equal("Revenus vérifiés", poste.CommentaireServeur);
+            Assert.Empty(poste.ErreursAffichees());
+
+            // Reopened from the server, the file carries the new comment.
+            poste.OuvreDossier();
+            Assert.Equal("Revenus vérifiés", poste.Decision.SyntheseDecision.Tarif.CommentaireDecision);
+
+            // A comment the server refuses: its message is shown and the file keeps the saved one.
+            poste.RefusServeur = "Commentaire trop long";
+            ecran.Model.CommentaireAgence = "Autre";
+            ecran.SauvegarderCommentaire();
+            Assert.Equal(new[] { "Commentaire trop long" }, poste.ErreursAffichees().Single());
+            Assert.Equal("Revenus vérifiés", poste.CommentaireServeur);
+            Assert.Equal("Revenus vérifiés", poste.Decision.SyntheseDecision.Tarif.CommentaireDecision);
+        }
+
+        [Fact]
+        public void Enquete_SaisieEstEnregistreeEtRelistee()
+        {
+            using var poste = new Poste();
+            poste.OuvreDossier();
+            var ecran = poste.Ecran<GestionEnquetesViewModel>();
+
+            // The left zone names the file and its client.
+            var zone = (ZoneInformationContenu)Faux.De(poste.Shell).AppelsDe("GestionZoneInformations1").Single()[0];
+            Assert.Contains(zone.Lignes, l => l.Valeurs.SequenceEqual(new object[] { Poste.IdDossier }));
+            Assert.Contains(zone.Lignes, l => l.Valeurs.Length == 2 && (string)l.Valeurs[0] == "Cont" && ((string)l.Valeurs[1]).Contains("MARTIN"));
+
+            // The screen opens on a blank enquête of the current user, ready to be filled.
+            var saisie = ecran.EnqueteListViewModel.ListeEnquetes.Single();
+            Assert.False(saisie.IsReadOnly);
+            Assert.Equal(poste.Utilisateur.Login, saisie.Model.Enqueteur);
+            saisie.Model.TypeEnquete = "TEL";
+            saisie.Model.EnqueteText = "Employeur joint, emploi confirmé";
+            ecran.Save();
+
+            var stockee = poste.EnquetesServeur.Single();
+            Assert.Equal(Poste.IdDossier.ToString(), stockee.IdAffaire);
+            Assert.Equal("Employeur joint, emploi confirmé", stockee.EnqueteText);
+
+            // Listed again from the server, read-only, numbered and labelled.
+            var relue = ecran.EnqueteListViewModel.ListeEnquetes.Single();
+            Assert.True(relue.IsReadOnly);
+            Assert.Equal(1, relue.Model.NumEnquete);
+            Assert.Equal("Enquête téléphonique", relue.Model.TypeEnqueteLibelle);
+            Assert.True(ecran.CanAdd);
+        }
+
+        [Fact]
+        public void Decision_RefusAvecSonMotifEstEnregistreEtRelistee()
+        {
+            using var poste = new Poste();
+            poste.OuvreDossier();
+            var ecran = poste.Ecran<GestionDecisionsViewModel>();
+
+            // The screen opens on a new decision of the current user; a refusal asks for its reason.
+            var saisie = ecran.DecisionListViewModel.ListeDecisions.Single();
+            Assert.False(saisie.IsReadOnly);
+            saisie.Model.CodDecision = poste.Refus;
+            Assert.True(saisie.EstMotifObligatoire);
+            Assert.Equal(new[] { "R01" }, saisie.ListTypeMotif.Select(m => m.Valeur));
+            saisie.Model.Motif = poste.MotifRefus;
+            saisie.Model.CommentaireMotif = "Taux d'endettement trop élevé";
+            ecran.Save();
+
+            var stockee = poste.DecisionsServeur.Single();
+            Assert.Equal(Poste.IdDossier.ToString(), stockee.IdAffaire);
+            Assert.Equal("T3R", stockee.CodDecision);
+            Assert.Equal("R01", stockee.MotifRefus);
+            Assert.Equal("Taux d'endettement trop élevé", stockee.CommentaireRefus);
+            Assert.Equal(poste.Utilisateur.Login, stockee.Decideur);
+
+            // Listed again from the server, read-only, with its reason.
+            var relue = ecran.DecisionListViewModel.ListeDecisions.Single();
+            Assert.True(relue.IsReadOnly);
+            Assert.Same(poste.Refus, relue.Model.CodDecision);
+            Assert.Same(poste.MotifRefus, relue.Model.Motif);
+            Assert.False(ecran.CanSave);
+        }
+
+        [Fact]
+        public void Synthese_MontreLeClientLeFinancementEtLaCotationDuDossier()
+        {
+            using var poste = new Poste();
+            poste.OuvreDossier();
+            var ecran = poste.Ecran<DecisionMainViewModel>();
+
+            // The client and the recommendation's cotation, as the server holds them.
+            var client = ecran.Model.Tiers.Single();
+            Assert.Equal("Contractant", client.RoleLibelle);
+            Assert.Contains("MARTIN", client.NomEtPrenom);
+            Assert.Equal("A", ecran.Model.NiveauScore);
+            Assert.Equal("25", ecran.Model.TauxEndettement);
+            Assert.Equal("Accord", ecran.Model.Preconisation);
+            // Credit: the amount financed including tax.
+            Assert.Equal(15000.0.ToString("N2"), ecran.Model.Montant);
+
+            // The pricing detail: the financed vehicle, the duration and the schedule.
+            var detail = ecran.DetailTarificationViewModel.Model;
+            Assert.Equal(15000, detail.MontantFinance);
+            Assert.Equal(48, detail.DureeFinancement);
+            Assert.Equal("Renault Clio", detail.Financement.BienFinance);
+            Assert.Equal(352.40, detail.ListPalier.Single().MontantAvecPrestationTTC);
+            Assert.Contains("MARTIN", detail.ListTiers.Single().LibelleTiersPersonnePhysique);
+        }
+
+        [Fact]
+        public void BeneficiairesEffectifs_ValidesSurLeServeurEtRelusValides_SaisieIncompleteRefusee()
+        {
+            using var poste = new Poste();
+            poste.OuvreDossier();
+            poste.Decision.DemarrerValidationBeneficiairesEffectifs(poste.Decision.SyntheseDecision.Tarif);
+            var ecran = poste.Ecran<ValidationBeneficiairesEffectifsViewModel>();
+            var associe = ecran.Model.BeneficiairesEffectifsAValider.Single();
+            Assert.Equal("DURAND", associe.Nom);
+            Assert.True(ecran.ValiderEnabled);
+
+            // Known owners that are neither validated nor rejected: refused on the screen, nothing sent.
+            ecran.Valider();
+            Assert.Single(poste.ErreursAffichees());
+            Assert.Null(poste.BeneficiairesServeur);
+
+            associe.Validation = StatutBeneficiaireEffectif.Valide;
+            ecran.Valider();
+            var valides = poste.BeneficiairesServeur;
+            Assert.Equal(BeneficiaireEffectifTypeEnum.PersonnePhysiques, valides.Type);
+            Assert.Equal(BeneficiaireEffectifStatutEnum.Valide, valides.BeneficiaireEffectifPersonnePhysiques.Single().Statut);
+            Assert.Equal(60m, valides.BeneficiaireEffectifPersonnePhysiques.Single().PourcentageDetention);
+
+            // Read back: the server now gives them as validated, and the screen has nothing left to validate.
+            using var relecture = new Poste { BeneficiairesServeur = valides };
+            relecture.OuvreDossier();
+            relecture.Decision.DemarrerValidationBeneficiairesEffectifs(relecture.Decision.SyntheseDecision.Tarif);
+            var relu = relecture.Ecran<ValidationBeneficiairesEffectifsViewModel>();
+            Assert.True(relu.Model.DejaValides);
+            Assert.Equal(StatutBeneficiaireEffectif.Valide, relu.Model.BeneficiairesEffectifsAValider.Single().Validation);
+            Assert.False(relu.ValiderEnabled);
+        }
+    }
+}
