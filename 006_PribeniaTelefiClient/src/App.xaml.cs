@@ -18,7 +18,7 @@ using Pribenia.Telefi.Client.ViewModels;
 
 using CommandLine;
 
-using Microsoft.Practices.ServiceLocation;
+using CommonServiceLocator;
 
 using Pribenia.Telefi.Client.Infrastructure.ComponentsManagement;
 using Pribenia.Telefi.Client.Infrastructure.UI.AttachProperties;
@@ -28,7 +28,7 @@ namespace Pribenia.Telefi.Client
 {
     public class App : CaliburnApplication
     {
-        private static readonly Common.Logging.ILog Logger = Common.Logging.LogManager.GetLogger(MethodBase.GetCurrentMethod().DeclaringType);
+        private static readonly global::Common.Logging.ILog Logger = global::Common.Logging.LogManager.GetLogger(MethodBase.GetCurrentMethod().DeclaringType);
         private static readonly DataGridContextHelper dc = new DataGridContextHelper();
 
         protected override void OnStartup(StartupEventArgs e)

@@ -12,7 +12,7 @@ namespace Pribenia.Telefi.Client
     using Pribenia.Telefi.Client.Infrastructure.InversionOfControl;
     using Pribenia.Telefi.Client.Module.ServicesMetier;
     using log4net;
-    using Microsoft.Practices.ServiceLocation;
+    using CommonServiceLocator;
     using Castle.MicroKernel;
     using Castle.MicroKernel.Registration;
     using Castle.MicroKernel.Registration.Lifestyle;
@@ -31,13 +31,13 @@ namespace Pribenia.Telefi.Client
         {
             _container = new WindsorContainer();
             _container.AddFacility<AutoDiscoverAndRegisterComponentsFacility>();
-            // With addNullIfEmpty false, a constructor parameter of collection type with no
+            // With allowEmptyCollections true, a constructor parameter of collection type with no
             // registered items gets an empty collection rather than null.
-            _container.Kernel.Resolver.AddSubResolver(new CollectionResolver(_container.Kernel, addNullIfEmpty: false));
+            _container.Kernel.Resolver.AddSubResolver(new CollectionResolver(_container.Kernel, allowEmptyCollections: true));
             // The adapter registers itself under every locator and container contract it
             // implements, so components asking for any of them receive this same instance.
             _container.Register(
-                Component.For(typeof(global::Microsoft.Practices.ServiceLocation.IServiceLocator),
+                Component.For(typeof(global::CommonServiceLocator.IServiceLocator),
                       typeof(IServiceLocator),
                       typeof(IConfigurator),
                       typeof(CoreIContainer),
@@ -243,7 +243,7 @@ namespace Pribenia.Telefi.Client
             {
                 // With a key and no service type the component is looked up by name alone, with an
                 // empty argument table.
-                return serviceType != null ? _container.Resolve(key, serviceType) : _container.Resolve(key, new Hashtable());
+                return serviceType != null ? _container.Resolve(key, serviceType) : _container.Resolve<object>(key, new Arguments());
             }
             // Without a key the lookup is by service type only.
             return _container.Resolve(serviceType);

@@ -1,7 +1,7 @@
 using Caliburn.ModelFramework;
 using Pribenia.Telefi.Client.Infrastructure.UI.MVVM;
 using System.Collections.Generic;
-using Picto = Pribenia.Telefi.Client.Interfaces.Modules.Core.Objects.Picto;
+using Picto = Pribenia.Telefi.Client.Interfaces.Modules.Core.Objects.EPicto;
 
 namespace Pribenia.Telefi.Client.Models
 {

@@ -16,8 +16,8 @@ namespace Pribenia.Telefi.Client.Updater
 
         #region Logging configuration (used just in case of failure during application resources loading)
 
-        private readonly Common.Logging.ILog Logger =
-            Common.Logging.LogManager.GetLogger(System.Reflection.MethodBase.GetCurrentMethod().DeclaringType);
+        private readonly global::Common.Logging.ILog Logger =
+            global::Common.Logging.LogManager.GetLogger(System.Reflection.MethodBase.GetCurrentMethod().DeclaringType);
 
         #endregion
 

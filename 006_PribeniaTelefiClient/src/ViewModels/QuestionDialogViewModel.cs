@@ -10,7 +10,7 @@ using Pribenia.Telefi.Client.Infrastructure;
 using Pribenia.Telefi.Client.Infrastructure.InversionOfControl;
 using Pribenia.Telefi.Client.Infrastructure.UI.MVVM;
 using Common.Logging;
-using Microsoft.Practices.ServiceLocation;
+using CommonServiceLocator;
 using System.Timers;
 using Pribenia.Telefi.Client.Interfaces.Infrastructure;
 using Pribenia.Telefi.Client.Interfaces.Modules.ServicesMetier.Objects.Referentiel.GestionPolitique;

@@ -51,15 +51,51 @@ namespace Pribenia.Telefi.Client.Infrastructure.Common
             }
         }
 
-        [DllImport("user32.dll")]
-        internal static extern bool EnumDisplayMonitors(IntPtr hdc, IntPtr lprcClip, MonitorEnumProc lpfnEnum, IntPtr dwData);
+        // Each call answers false, as a failed Windows call does, where the Windows library is absent
+        // (Mono on another system).
+        internal static bool EnumDisplayMonitors(IntPtr hdc, IntPtr lprcClip, MonitorEnumProc lpfnEnum, IntPtr dwData)
+        {
+            return AppelSiWindows(() => EnumDisplayMonitorsNative(hdc, lprcClip, lpfnEnum, dwData));
+        }
 
-        [DllImport("user32.dll", CharSet = CharSet.Auto)]
-        internal static extern bool GetMonitorInfo(IntPtr hMonitor, ref MonitorInfoEx lpmi);
+        internal static bool GetMonitorInfo(IntPtr hMonitor, ref MonitorInfoEx lpmi)
+        {
+            var info = lpmi;
+            var resultat = AppelSiWindows(() => GetMonitorInfoNative(hMonitor, ref info));
+            lpmi = info;
+            return resultat;
+        }
 
-        [DllImport("kernel32.dll", CharSet = CharSet.Auto, SetLastError = true)]
+        internal static bool GlobalMemoryStatusEx(MemoryStatusEx lpBuffer)
+        {
+            return AppelSiWindows(() => GlobalMemoryStatusExNative(lpBuffer));
+        }
+
+        private static bool AppelSiWindows(Func<bool> appel)
+        {
+            try
+            {
+                return appel();
+            }
+            catch (DllNotFoundException)
+            {
+                return false;
+            }
+            catch (EntryPointNotFoundException)
+            {
+                return false;
+            }
+        }
+
+        [DllImport("user32.dll", EntryPoint = "EnumDisplayMonitors")]
+        private static extern bool EnumDisplayMonitorsNative(IntPtr hdc, IntPtr lprcClip, MonitorEnumProc lpfnEnum, IntPtr dwData);
+
+        [DllImport("user32.dll", EntryPoint = "GetMonitorInfo", CharSet = CharSet.Auto)]
+        private static extern bool GetMonitorInfoNative(IntPtr hMonitor, ref MonitorInfoEx lpmi);
+
+        [DllImport("kernel32.dll", EntryPoint = "GlobalMemoryStatusEx", CharSet = CharSet.Auto, SetLastError = true)]
         [return: MarshalAs(UnmanagedType.Bool)]
-        internal static extern bool GlobalMemoryStatusEx([In, Out] MemoryStatusEx lpBuffer);
+        private static extern bool GlobalMemoryStatusExNative([In, Out] MemoryStatusEx lpBuffer);
 
         [DllImport("shlwapi.dll", CharSet = CharSet.Auto)]
         internal static extern long StrFormatByteSize(long fileSize, StringBuilder buffer, int bufferSize);

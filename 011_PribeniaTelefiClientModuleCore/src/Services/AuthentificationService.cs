@@ -149,7 +149,7 @@ namespace Pribenia.Telefi.Client.Module.Core.Services
             var utilisateur =
                 Execute(
                     func: s =>
-                    { return s.AuthentificationChangeMotDePasse(login: login, ancienMotDepasse: ancienMotDepasse, nouveauMotDepasse: nouveauMotDepasse); },
+                    { return s.AuthentificationChangeMotDePasse(login: login, ancienMotDePasse: ancienMotDepasse, nouveauMotDePasse: nouveauMotDepasse); },
                     result: out result);
 
             // When Execute caught an exception the user here is default(null), and SetUtilisateur

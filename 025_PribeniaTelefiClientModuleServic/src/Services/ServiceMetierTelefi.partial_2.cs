@@ -73,7 +73,7 @@ namespace Pribenia.Telefi.Client.Module.ServicesMetier.Services
                                                                                          DotNetFramework46Present = DotNetFrameworks.DotNetFramework46Installed,
                                                                                          DotNetFramework461Present = DotNetFrameworks.DotNetFramework461Installed,
                                                                                          DotNetFramework462Present = DotNetFrameworks.DotNetFramework462Installed,
-                                                                                         MemoryTotalPhysical = computerInformations.MemoryTotalPhysic.HumanReadableValue,
+                                                                                         MemoryTotalPhysical = computerInformations.MemoryTotalPhysic?.HumanReadableValue,
                                                                                          NavigateurNombre = Browsers.All.Count,
                                                                                          NavigateurInternetExplorerPresent = Browsers.InternetExplorer != null,
                                                                                          NavigateurInternetExplorerVersion = Browsers.InternetExplorer == null ? "-" : Browsers.InternetExplorer.Version ?? "x",

@@ -57,7 +57,9 @@ namespace Pribenia.Telefi.Client.Infrastructure.InversionOfControl.Internal
             switch (attribute.ServiceType)
             {
                 case ComponentServiceType.TypeOnly:
-                    return !b ? null : new[] { type };
+                    // Outside IComponent, the application container's rule (TelefiContainerAdapter) applies:
+                    // the type and, when concrete, its last interface if it lies in a Pribenia.Telefi namespace.
+                    return !b ? ServicesDuModule(type, implementedInterfaces) : new[] { type };
                 case ComponentServiceType.TypeAndFirstInterface:
                     // GetInterfaces gives no guaranteed order, and a type with no interfaces
                     // throws here.
@@ -77,14 +79,19 @@ namespace Pribenia.Telefi.Client.Infrastructure.InversionOfControl.Internal
                     // Pribenia.Telefi namespace.
                     if (!attribute.CustomServiceTypes.IsNullOrEmpty())
                         return new List<Type>(attribute.CustomServiceTypes) { type }.ToArray();
-                    Type lastInterface = type.IsAbstract ? null : implementedInterfaces.LastOrDefault();
-                    return lastInterface != null && lastInterface.Namespace != null && lastInterface.Namespace.StartsWith("Pribenia.Telefi") ?
-                        new[] { lastInterface, type } :
-                        new[] { type };
+                    return ServicesDuModule(type, implementedInterfaces);
 
                 default:
                     return null;
             }
+        }
+
+        private static Type[] ServicesDuModule(Type type, Type[] implementedInterfaces)
+        {
+            Type lastInterface = type.IsAbstract ? null : implementedInterfaces.LastOrDefault();
+            return lastInterface != null && lastInterface.Namespace != null && lastInterface.Namespace.StartsWith("Pribenia.Telefi") ?
+                new[] { lastInterface, type } :
+                new[] { type };
         }
 
         /// <summary>

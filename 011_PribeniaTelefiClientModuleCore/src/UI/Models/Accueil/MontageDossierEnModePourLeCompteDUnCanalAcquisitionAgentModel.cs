@@ -1,6 +1,4 @@
-using Pribenia.Telefi.Bo.Extensions.ReseauCommercial;
 using Pribenia.Telefi.Bo.ReseauCommercial;
-using Pribenia.Telefi.Bo.Utilisateurs;
 using Pribenia.Telefi.Client.Infrastructure.Collections;
 using Pribenia.Telefi.Client.Infrastructure.Extensions;
 using Pribenia.Telefi.Client.Infrastructure.UI.MVVM;

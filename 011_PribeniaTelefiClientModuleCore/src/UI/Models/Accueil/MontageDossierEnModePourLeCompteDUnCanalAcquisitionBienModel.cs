@@ -1,14 +1,11 @@
 using System;
 using Pribenia.Telefi.Bo.Biens;
-using Pribenia.Telefi.Bo.Extensions.ReseauCommercial;
-using Pribenia.Telefi.Bo.ModificationDossier;
 using Pribenia.Telefi.Bo.ReseauCommercial;
 using Pribenia.Telefi.Client.Interfaces.Modules.ServicesMetier.Objects;
 using Pribenia.Telefi.Client.Infrastructure.UI.MVVM;
 using Pribenia.Telefi.Client.Interfaces.Modules.ServicesMetier.Objects.Referentiel.GestionTiers;
 using Caliburn.PresentationFramework;
 using Pribenia.Telefi.Client.Infrastructure.Collections;
-using Pribenia.Telefi.Client.Interfaces.Modules.ServicesMetier.Objects.MontageDossier;
 
 namespace Pribenia.Telefi.Client.Module.Core.UI.Models.Accueil
 {

@@ -7,7 +7,7 @@ namespace Pribenia.Telefi.Client.Module.Core.UI.ViewModels.Accueil
     using Pribenia.Telefi.Client.Interfaces.Modules.Core.Services;
     using Pribenia.Telefi.Client.Interfaces.Modules.ServicesMetier.Services;
     using Pribenia.Telefi.Client.Interfaces.Modules.ServicesMetier.Objects.Referentiel.GestionPolitique;
-    using Common.Logging;
+    using global::Common.Logging;
     using Caliburn.PresentationFramework;
     using Caliburn.PresentationFramework.Actions;
     using Caliburn.PresentationFramework.ApplicationModel;

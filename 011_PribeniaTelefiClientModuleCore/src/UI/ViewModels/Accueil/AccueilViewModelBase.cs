@@ -1,7 +1,6 @@
 using Caliburn.PresentationFramework;
 using Caliburn.PresentationFramework.Actions;
 using Pribenia.Telefi.Bo.Biens;
-using Pribenia.Telefi.Bo.Extensions;
 using Pribenia.Telefi.Bo.Habilitation;
 using Pribenia.Telefi.Bo.ReseauCommercial;
 using Pribenia.Telefi.Bo.Tiers;
@@ -826,7 +825,7 @@ namespace Pribenia.Telefi.Client.Module.Core.UI.ViewModels.Accueil
                 // source row, so selecting that row again does not query the service.
                 if (toBien.Concession == null || toBien.Concession.CodeConcession != toBien.ConcessionCode)
                 {
-                    TiersCGA tiersCGA = fromBien.Concession;
+                    Concession tiersCGA = fromBien.Concession;
                     if (tiersCGA == null)
                     {
                         tiersCGA = fromBien.Concession = this.ServiceMetierTelefi.AuthentificationGetConcession(toBien.ConcessionCode);

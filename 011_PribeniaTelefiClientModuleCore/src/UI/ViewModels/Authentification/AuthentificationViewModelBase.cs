@@ -12,7 +12,7 @@ namespace Pribenia.Telefi.Client.Module.Core.UI.ViewModels.Authentification
 
     /// <summary>Modèle de vue de base pour les écrans d'authentification</summary>
     /// <typeparam name="TModel">Le type de modèle lié au modèle de vue</typeparam>
-    public abstract class AuthentificationViewModelBase<TModel> : TelefiViewModelBase<TModel>, ITelefiCanvasShellView
+    public abstract class AuthentificationViewModelBase<TModel> : TelefiViewModelBase<TModel>, ITelefiCanvasShellView, IContextAwareViewModel
         where TModel : ModelAbstractBase, new()
     {
         /// <summary>Shell viewmodel partagé dans lequel la vue de ce viewmodel est affichée</summary>

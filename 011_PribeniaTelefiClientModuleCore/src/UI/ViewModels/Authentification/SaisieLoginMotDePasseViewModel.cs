@@ -13,7 +13,6 @@ using Pribenia.Telefi.Client.Infrastructure.Exceptions;
 using Pribenia.Telefi.Client.Infrastructure.InversionOfControl;
 using Pribenia.Telefi.Client.Infrastructure.ServiceLocation;
 using Pribenia.Telefi.Client.Infrastructure.UI.MVVM;
-using Pribenia.Telefi.Client.Infrastructure.UI.PresentationModel;
 using Pribenia.Telefi.Client.Interfaces.Modules.Core.Services;
 using Pribenia.Telefi.Client.Interfaces.Modules.Core.ViewModels;
 using Pribenia.Telefi.Client.Interfaces.Modules.ServicesMetier.Objects.Referentiel;

@@ -5,7 +5,6 @@ using Caliburn.PresentationFramework.Actions;
 using Caliburn.PresentationFramework.Filters;
 using Pribenia.Telefi.Client.Infrastructure.InversionOfControl;
 using Pribenia.Telefi.Client.Infrastructure.ServiceLocation;
-using Pribenia.Telefi.Client.Infrastructure.UI.PresentationModel;
 using Pribenia.Telefi.Client.Interfaces.Modules.Core.Services;
 using Pribenia.Telefi.Client.Interfaces.Modules.Core.ViewModels;
 using Pribenia.Telefi.Client.Module.Core.UI.Models.Authentification;

@@ -1,0 +1,60 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Threading.Tasks;
+using Caliburn.PresentationFramework.Actions;
+using Pribenia.Telefi.Bo.Habilitation;
+using Pribenia.Telefi.Client.Interfaces.Modules.Core.Services;
+using Pribenia.Telefi.Client.Interfaces.Modules.MontageDossier.Services;
+using Pribenia.Telefi.Client.Interfaces.Modules.ServicesMetier.Services;
+using Pribenia.Telefi.Client.Module.Core.UI.ViewModels.Accueil;
+using Pribenia.Telefi.Client.Module.Core.UI.ViewModels.Authentification;
+using Pribenia.Telefi.Client.Module.MontageDossier.Services;
+using Xunit;
+
+namespace Pribenia.Telefi.Client.Tests
+{
+    [Collection("Programme")]
+    public class AccueilTests
+    {
+        private readonly ServeurFixture Serveur;
+
+        public AccueilTests(ServeurFixture serveur)
+        {
+            Serveur = serveur;
+        }
+
+        [Fact]
+        public async Task EnModeConcessionUneNouvelleAffaireEstConfieeAuContexteDeMontage()
+        {
+            Utilisateur utilisateur;
+            lock (Serveur.Hote.Entrepot.Verrou)
+            {
+                utilisateur = Serveur.Hote.Entrepot.Utilisateurs.Single(u => string.Equals(u.Login, "jdupont", StringComparison.OrdinalIgnoreCase));
+            }
+
+            var programme = new Programme().Demarre();
+            var login = programme.AttendEcranApresAttente<SaisieLoginMotDePasseViewModel>();
+            login.Model.Login = utilisateur.Login;
+            login.Model.Password = utilisateur.MotDePasse;
+            Assert.True(await new ActionExecutor(login).Execute("Authentifier"));
+            var hote = programme.AttendEcran<AccueilHostViewModel>();
+
+            // The home view asks for its part when it loads.
+            hote.OuvreAccueilPart();
+            var accueil = Assert.IsType<AccueilViewModel>(hote.CurrentPresenter);
+            Assert.True(programme.Get<IReferentielRepository>().MontageDossierModes.EstModeConcession(accueil.Model.MontageDossierModeEnCours));
+
+            var montage = (MontageDossierContext)programme.Get<IMontageDossierContext>();
+            var enCours = new List<bool>();
+            montage.MontageDossierEnCoursChanged += (sender, e) => enCours.Add(e.Value);
+            Assert.False(montage.AGestionnaireAffaireEnCours);
+
+            accueil.DemarreNouvelleAffaire("MontageDossier", "Bien");
+            Assert.True(montage.AGestionnaireAffaireEnCours);
+            Assert.Equal(new[] { true }, enCours);
+            Assert.Equal("MontageDossier", programme.Shell.ViewModelPathCurrent.ModuleName);
+            Assert.False(programme.Shell.EcranAttenteEstVisible);
+        }
+    }
+}
