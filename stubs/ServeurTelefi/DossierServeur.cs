@@ -49,7 +49,18 @@ namespace ServeurTelefi
 
         public List<GestionDocPieceAttendue> PiecesAttendues { get; } = new List<GestionDocPieceAttendue>();
 
-        public List<BeneficiaireEffectif> BeneficiairesEffectifs { get; } = new List<BeneficiaireEffectif>();
+        /// <summary>Beneficial owners of the file: proposed (data file), then each validation sent by a client.</summary>
+        public List<BeneficiaireEffectif> BeneficiairesEffectifs { get; set; } = new List<BeneficiaireEffectif>();
+
+        /// <summary>The scoring recommendation of the file (data file, or computed at the first synthesis).</summary>
+        public LecturePrecoComplete Preconisation { get; set; }
+
+        /// <summary>What the back office already knows of each party (anteriority), by role; empty for a new party.</summary>
+        public List<ModeCreation> AnterioriteContractant { get; set; } = new List<ModeCreation>();
+
+        public List<ModeCreation> AnterioriteCoContractant { get; set; } = new List<ModeCreation>();
+
+        public List<ModeCreation> AnterioriteCaution { get; set; } = new List<ModeCreation>();
 
         /// <summary>Electronic-signature and document steps recorded on the file (name and date).</summary>
         public List<KeyValuePair<string, DateTime>> EtapesSignature { get; } = new List<KeyValuePair<string, DateTime>>();

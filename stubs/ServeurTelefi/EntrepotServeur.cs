@@ -40,6 +40,9 @@ namespace ServeurTelefi
         /// <summary>Age from which a health questionnaire is required.</summary>
         public int AgeQuestionnaireSante { get; private set; }
 
+        /// <summary>Longest agency comment the file accepts (ModifierCommentaireAgence).</summary>
+        public int LongueurMaxCommentaireAgence { get; private set; }
+
         public static EntrepotServeur Charger(string fichier)
         {
             var racine = XDocument.Load(fichier).Root;
@@ -50,10 +53,17 @@ namespace ServeurTelefi
                 NombreMaxTentatives = (int?)racine.Attribute("nombreMaxTentatives") ?? 3,
                 LongueurMinMotDePasse = (int?)racine.Attribute("longueurMinMotDePasse") ?? 8,
                 AgeQuestionnaireSante = (int?)racine.Attribute("ageQuestionnaireSante") ?? 65,
+                LongueurMaxCommentaireAgence = (int?)racine.Attribute("longueurMaxCommentaireAgence") ?? 250,
                 Utilisateurs = LecteurDonnees.LireListe<Utilisateur>(racine.Element("Utilisateurs")),
                 Concessions = LecteurDonnees.LireListe<Concession>(racine.Element("Concessions")),
                 _dernierIdTarif = (long?)racine.Attribute("premierIdTarification") ?? 100000
             };
+            // Files already saved on the server (element Dossiers): one DossierServeur each, with its Tarif.
+            foreach (var dossier in LecteurDonnees.LireListe<DossierServeur>(racine.Element("Dossiers")))
+            {
+                dossier.Tarif.CommentaireDecision = dossier.CommentaireAgence;
+                entrepot._dossiers[dossier.Tarif.IdTarification] = dossier;
+            }
             foreach (var liste in racine.Elements("Liste"))
             {
                 entrepot._listes[Cle((string)liste.Attribute("operation"), (string)liste.Attribute("cle"))] = liste;

@@ -173,7 +173,6 @@ namespace ServeurTelefi
         public Pribenia.Telefi.Bo.Decision.SyntheseDecision EndAfficherSynthese(System.IAsyncResult result) { throw FormeAsynchroneNonServie("AfficherSynthese"); }
         public System.IAsyncResult BeginAfficherSyntheseAvecNumeroAffaireEkipCompensee(Pribenia.Telefi.Bo.Credentials credentials, long idTarification, string numeroAffaireEkipCompensee, System.AsyncCallback callback, object asyncState) { throw FormeAsynchroneNonServie("AfficherSyntheseAvecNumeroAffaireEkipCompensee"); }
         public Pribenia.Telefi.Bo.Decision.SyntheseDecision EndAfficherSyntheseAvecNumeroAffaireEkipCompensee(System.IAsyncResult result) { throw FormeAsynchroneNonServie("AfficherSyntheseAvecNumeroAffaireEkipCompensee"); }
-        public Pribenia.Telefi.Bo.Decision.LecturePrecoComplete LecturePrecoComplete(Pribenia.Telefi.Bo.Credentials credentials, string IdSpot) { throw OperationNonServie("LecturePrecoComplete"); }
         public System.IAsyncResult BeginLecturePrecoComplete(Pribenia.Telefi.Bo.Credentials credentials, string IdSpot, System.AsyncCallback callback, object asyncState) { throw FormeAsynchroneNonServie("LecturePrecoComplete"); }
         public Pribenia.Telefi.Bo.Decision.LecturePrecoComplete EndLecturePrecoComplete(System.IAsyncResult result) { throw FormeAsynchroneNonServie("LecturePrecoComplete"); }
         public System.IAsyncResult BeginGetListEnquete(Pribenia.Telefi.Bo.Credentials credentials, string IdAffaire, System.AsyncCallback callback, object asyncState) { throw FormeAsynchroneNonServie("GetListEnquete"); }

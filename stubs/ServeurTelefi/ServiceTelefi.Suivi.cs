@@ -123,18 +123,97 @@ namespace ServeurTelefi
                     Tarif = dossier.Tarif,
                     Reponsecotation = cotation,
                     TarifDeLaJournee = duJour,
-                    ProduitFinancier = dossier.Tarif.ProduitFinancement?.TypeFinancement?.ProduitFinancier
+                    ProduitFinancier = dossier.Tarif.ProduitFinancement?.TypeFinancement?.ProduitFinancier,
+                    PrecoComplete = Preconisation(dossier),
+                    Contractant = dossier.AnterioriteContractant,
+                    CoContractant = dossier.AnterioriteCoContractant,
+                    Caution = dossier.AnterioriteCaution
                 };
             }
         }
 
+        /// <summary>The recommendation whose scoring id (IdentifiantSpot) is given.</summary>
+        public LecturePrecoComplete LecturePrecoComplete(Credentials credentials, string IdSpot)
+        {
+            Appelant(credentials);
+            lock (_entrepot.Verrou)
+            {
+                var dossier = _entrepot.Dossiers.FirstOrDefault(d => Preconisation(d).IdentifiantSpot == IdSpot);
+                if (dossier == null)
+                {
+                    throw ErreurMetier(CodeDonneeInconnue, "Préconisation inconnue : " + IdSpot);
+                }
+                return dossier.Preconisation;
+            }
+        }
+
+        /// <summary>
+        /// The file's recommendation; a file without one (saved during the run) is scored once: the debt ratio of
+        /// each party (monthly instalment and charges over monthly income) picks the first level of the scoring grid
+        /// of the data file (list LecturePrecoComplete, ComplementPreconisation.TauxEndettementMenage = highest
+        /// ratio of the level) that the contractor's ratio does not exceed; with no income known, the last (strictest)
+        /// level (call under Verrou).
+        /// </summary>
+        private LecturePrecoComplete Preconisation(DossierServeur dossier)
+        {
+            if (dossier.Preconisation != null)
+            {
+                return dossier.Preconisation;
+            }
+            var tarif = dossier.Tarif;
+            var mensualite = tarif.EcheancierApparent?.Paliers?.FirstOrDefault()?.ValeurMensuelAvecPrestation ?? 0;
+            Func<TiersTarification, TiersCote> cote = t =>
+            {
+                var tiers = t?.Tiers as TiersParticulier;
+                if (tiers == null)
+                {
+                    return null;
+                }
+                var revenus = (tiers.ListRevenus ?? new List<Revenus>()).Sum(r => r.MontantRevenuMensuel ?? r.MontantRevenuAnnuel / 12);
+                var charges = (tiers.ListCharges ?? new List<Charges>()).Sum(c => c.MontantChargeMensuel);
+                return new TiersCote
+                {
+                    CodeTiersAnteriorite = tiers.CodeTiers,
+                    TauxEndettement = revenus > 0 ? Math.Round(100 * (mensualite + charges) / revenus).ToString(System.Globalization.CultureInfo.InvariantCulture) : null
+                };
+            };
+            var contractant = cote(tarif.Contractant);
+            double taux;
+            var grille = _entrepot.Liste<LecturePrecoComplete>(nameof(LecturePrecoComplete));
+            var niveau = double.TryParse(contractant?.TauxEndettement, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.InvariantCulture, out taux)
+                             ? grille.FirstOrDefault(g => taux <= (g.ComplementPreconisation?.TauxEndettementMenage ?? double.MaxValue)) ?? grille.LastOrDefault()
+                             : grille.LastOrDefault();
+            var complement = niveau?.ComplementPreconisation ?? new ComplementPreco();
+            complement.DateResultat = DateTime.Now;
+            complement.TauxEndettementMenage = contractant?.TauxEndettement == null ? (double?)null : taux;
+            dossier.Preconisation = new LecturePrecoComplete
+            {
+                IdentifiantSpot = "SPOT" + tarif.IdTarification,
+                Origine = niveau?.Origine,
+                DatePreconisation = DateTime.Now,
+                LibelleAgen = niveau?.LibelleAgen,
+                LibelleAppo = niveau?.LibelleAppo,
+                TiersContractant = contractant ?? new TiersCote(),
+                TiersCoContractant = cote(tarif.CoContractant),
+                TiersCaution1 = cote(tarif.Caution),
+                ComplementPreconisation = complement
+            };
+            return dossier.Preconisation;
+        }
+
+        /// <summary>Stores the agency comment on the file (Tarif.CommentaireDecision); a comment longer than the data file allows is refused.</summary>
         public void ModifierCommentaireAgence(Credentials credentials, long idTarification, string commentaire)
         {
             Appelant(credentials);
             var dossier = DossierExistant(idTarification);
+            if ((commentaire ?? string.Empty).Length > _entrepot.LongueurMaxCommentaireAgence)
+            {
+                throw ErreurMetier(CodeCommentaireTropLong);
+            }
             lock (_entrepot.Verrou)
             {
                 dossier.CommentaireAgence = commentaire;
+                dossier.Tarif.CommentaireDecision = commentaire;
                 dossier.DateDernierMouvement = DateTime.Now;
             }
         }
@@ -382,6 +461,11 @@ namespace ServeurTelefi
             var dossier = DossierExistant(idTarif);
             lock (_entrepot.Verrou)
             {
+                // Validated owners belong to the file's company: the one of the owners proposed, else its contractor.
+                beneficiaireEffectif.EstValide = true;
+                beneficiaireEffectif.TiersEntreprise = beneficiaireEffectif.TiersEntreprise
+                                                       ?? dossier.BeneficiairesEffectifs.Select(b => b.TiersEntreprise).LastOrDefault(t => t != null)
+                                                       ?? dossier.Tarif.Contractant?.Tiers as TiersEntreprise ?? new TiersEntreprise();
                 dossier.BeneficiairesEffectifs.Add(beneficiaireEffectif);
                 dossier.DateDernierMouvement = DateTime.Now;
             }
@@ -397,6 +481,8 @@ namespace ServeurTelefi
                 {
                     throw ErreurMetier(CodeDonneeInconnue, "Aucun dossier pour l'entreprise " + codeTiersEntreprise);
                 }
+                beneficiaireEffectif.EstValide = true;
+                beneficiaireEffectif.TiersEntreprise = beneficiaireEffectif.TiersEntreprise ?? dossiers[0].Tarif.Contractant.Tiers as TiersEntreprise;
                 foreach (var dossier in dossiers)
                 {
                     dossier.BeneficiairesEffectifs.Add(beneficiaireEffectif);
@@ -404,7 +490,10 @@ namespace ServeurTelefi
             }
         }
 
-        /// <summary>The beneficial owner last validated on the file (StatutOk false when none was).</summary>
+        /// <summary>
+        /// The file's latest beneficial owners: already validated (StatutOk null: nothing to consolidate), proposed
+        /// and still to validate (StatutOk true), or none known (StatutOk false).
+        /// </summary>
         public BeneficiaireEffectifRetourConsolidation ConsoliderBeneficiaireEffectifDecision(Credentials credentials, long idTarification)
         {
             Appelant(credentials);
@@ -412,7 +501,7 @@ namespace ServeurTelefi
             lock (_entrepot.Verrou)
             {
                 var dernier = dossier.BeneficiairesEffectifs.LastOrDefault();
-                return new BeneficiaireEffectifRetourConsolidation { StatutOk = dernier != null, BeneficiaireEffectif = dernier };
+                return new BeneficiaireEffectifRetourConsolidation { StatutOk = dernier == null ? false : dernier.EstValide ? (bool?)null : true, BeneficiaireEffectif = dernier };
             }
         }
 

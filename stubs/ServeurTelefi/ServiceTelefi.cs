@@ -29,6 +29,7 @@ namespace ServeurTelefi
         public const string CodeOperationNonServie = "SERVEUR_OPERATION_NON_SERVIE";
         public const string CodeDossierInconnu = "SERVEUR_DOSSIER_INCONNU";
         public const string CodeDonneeInconnue = "SERVEUR_DONNEE_INCONNUE";
+        public const string CodeCommentaireTropLong = "SERVEUR_COMMENTAIRE_TROP_LONG";
 
         #endregion
 

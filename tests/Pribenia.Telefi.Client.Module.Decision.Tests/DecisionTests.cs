@@ -19,19 +19,18 @@ namespace Pribenia.Telefi.Client.Module.Decision.Tests
 
             ecran.Model.CommentaireAgence = "Revenus vérifiés";
             ecran.SauvegarderCommentaire();
-            Assert.Equal("Revenus vérifiés", poste.CommentaireServeur);
             Assert.Empty(poste.ErreursAffichees());
 
             // Reopened from the server, the file carries the new comment.
             poste.OuvreDossier();
             Assert.Equal("Revenus vérifiés", poste.Decision.SyntheseDecision.Tarif.CommentaireDecision);
 
-            // A comment the server refuses: its message is shown and the file keeps the saved one.
-            poste.RefusServeur = "Commentaire trop long";
-            ecran.Model.CommentaireAgence = "Autre";
+            // A comment longer than the server accepts: its message is shown and the file keeps the saved one.
+            ecran.Model.CommentaireAgence = new string('x', 251);
             ecran.SauvegarderCommentaire();
-            Assert.Equal(new[] { "Commentaire trop long" }, poste.ErreursAffichees().Single());
-            Assert.Equal("Revenus vérifiés", poste.CommentaireServeur);
+            Assert.Contains("longueur autorisée", poste.ErreursAffichees().Single().Single());
+            Assert.Equal("Revenus vérifiés", poste.Decision.SyntheseDecision.Tarif.CommentaireDecision);
+            poste.OuvreDossier();
             Assert.Equal("Revenus vérifiés", poste.Decision.SyntheseDecision.Tarif.CommentaireDecision);
         }
 
@@ -45,7 +44,7 @@ namespace Pribenia.Telefi.Client.Module.Decision.Tests
             // The left zone names the file and its client.
             var zone = (ZoneInformationContenu)Faux.De(poste.Shell).AppelsDe("GestionZoneInformations1").Single()[0];
             Assert.Contains(zone.Lignes, l => l.Valeurs.SequenceEqual(new object[] { Poste.IdDossier }));
-            Assert.Contains(zone.Lignes, l => l.Valeurs.Length == 2 && (string)l.Valeurs[0] == "Cont" && ((string)l.Valeurs[1]).Contains("MARTIN"));
+            Assert.Contains(zone.Lignes, l => l.Valeurs.Length == 2 && ((string)l.Valeurs[1]).Contains("MARTIN"));
 
             // The screen opens on a blank enquête of the current user, ready to be filled.
             var saisie = ecran.EnqueteListViewModel.ListeEnquetes.Single();
@@ -55,61 +54,63 @@ namespace Pribenia.Telefi.Client.Module.Decision.Tests
             saisie.Model.EnqueteText = "Employeur joint, emploi confirmé";
             ecran.Save();
 
-            var stockee = poste.EnquetesServeur.Single();
-            Assert.Equal(Poste.IdDossier.ToString(), stockee.IdAffaire);
-            Assert.Equal("Employeur joint, emploi confirmé", stockee.EnqueteText);
-
             // Listed again from the server, read-only, numbered and labelled.
             var relue = ecran.EnqueteListViewModel.ListeEnquetes.Single();
             Assert.True(relue.IsReadOnly);
             Assert.Equal(1, relue.Model.NumEnquete);
             Assert.Equal("Enquête téléphonique", relue.Model.TypeEnqueteLibelle);
+            Assert.Equal("Employeur joint, emploi confirmé", relue.Model.EnqueteText);
+            Assert.Equal(poste.Utilisateur.Login, relue.Model.Enqueteur);
             Assert.True(ecran.CanAdd);
         }
 
         [Fact]
-        public void Decision_RefusAvecSonMotifEstEnregistreEtRelistee()
+        public void Decision_RefusAvecSonMotifEstEnregistreEtRelisteEtRefuseLeDossier()
         {
             using var poste = new Poste();
             poste.OuvreDossier();
             var ecran = poste.Ecran<GestionDecisionsViewModel>();
+            var refus = poste.Referentiel.TypesDecision.Refusee;
 
             // The screen opens on a new decision of the current user; a refusal asks for its reason.
             var saisie = ecran.DecisionListViewModel.ListeDecisions.Single();
             Assert.False(saisie.IsReadOnly);
-            saisie.Model.CodDecision = poste.Refus;
+            saisie.Model.CodDecision = refus;
             Assert.True(saisie.EstMotifObligatoire);
-            Assert.Equal(new[] { "R01" }, saisie.ListTypeMotif.Select(m => m.Valeur));
-            saisie.Model.Motif = poste.MotifRefus;
+            Assert.Equal(new[] { "R1", "R2" }, saisie.ListTypeMotif.Select(m => m.Valeur));
+            saisie.Model.Motif = saisie.ListTypeMotif.First();
             saisie.Model.CommentaireMotif = "Taux d'endettement trop élevé";
             ecran.Save();
-
-            var stockee = poste.DecisionsServeur.Single();
-            Assert.Equal(Poste.IdDossier.ToString(), stockee.IdAffaire);
-            Assert.Equal("T3R", stockee.CodDecision);
-            Assert.Equal("R01", stockee.MotifRefus);
-            Assert.Equal("Taux d'endettement trop élevé", stockee.CommentaireRefus);
-            Assert.Equal(poste.Utilisateur.Login, stockee.Decideur);
+            Assert.Empty(poste.ErreursAffichees());
 
             // Listed again from the server, read-only, with its reason.
             var relue = ecran.DecisionListViewModel.ListeDecisions.Single();
             Assert.True(relue.IsReadOnly);
-            Assert.Same(poste.Refus, relue.Model.CodDecision);
-            Assert.Same(poste.MotifRefus, relue.Model.Motif);
+            Assert.Same(refus, relue.Model.CodDecision);
+            Assert.Equal("R1", relue.Model.Motif.Valeur);
+            Assert.Equal("Taux d'endettement trop élevé", relue.Model.CommentaireMotif);
             Assert.False(ecran.CanSave);
+
+            // The server recorded it as the current user's decision and refused the file.
+            var stockee = poste.Decision.GetListDecision(Poste.IdDossier.ToString()).Single();
+            Assert.Equal(poste.Utilisateur.Login, stockee.Decideur);
+            poste.OuvreDossier();
+            Assert.Equal("Refusé", poste.Referentiel.Statuts.Get(poste.Decision.SyntheseDecision.Tarif.Statut).LibelleAgence);
         }
 
         [Fact]
-        public void Synthese_MontreLeClientLeFinancementEtLaCotationDuDossier()
+        public void Synthese_MontreLeClientLeFinancementLaCotationEtLAnteriorite()
         {
             using var poste = new Poste();
             poste.OuvreDossier();
             var ecran = poste.Ecran<DecisionMainViewModel>();
 
-            // The client and the recommendation's cotation, as the server holds them.
+            // The client, its anteriority and the recommendation's cotation, as the server holds them.
             var client = ecran.Model.Tiers.Single();
-            Assert.Equal("Contractant", client.RoleLibelle);
+            Assert.Equal(poste.Referentiel.RolesTiers.Contractant.Libelle, client.RoleLibelle);
             Assert.Contains("MARTIN", client.NomEtPrenom);
+            Assert.Equal(2, client.AnterioriteRoleClient.NbTotalAffaires);
+            Assert.Equal(4200, client.AnterioriteRoleClient.Encours);
             Assert.Equal("A", ecran.Model.NiveauScore);
             Assert.Equal("25", ecran.Model.TauxEndettement);
             Assert.Equal("Accord", ecran.Model.Preconisation);
@@ -136,22 +137,20 @@ namespace Pribenia.Telefi.Client.Module.Decision.Tests
             Assert.Equal("DURAND", associe.Nom);
             Assert.True(ecran.ValiderEnabled);
 
-            // Known owners that are neither validated nor rejected: refused on the screen, nothing sent.
+            // Known owners that are neither validated nor rejected: refused on the screen.
             ecran.Valider();
             Assert.Single(poste.ErreursAffichees());
-            Assert.Null(poste.BeneficiairesServeur);
 
             associe.Validation = StatutBeneficiaireEffectif.Valide;
             ecran.Valider();
-            var valides = poste.BeneficiairesServeur;
-            Assert.Equal(BeneficiaireEffectifTypeEnum.PersonnePhysiques, valides.Type);
-            Assert.Equal(BeneficiaireEffectifStatutEnum.Valide, valides.BeneficiaireEffectifPersonnePhysiques.Single().Statut);
-            Assert.Equal(60m, valides.BeneficiaireEffectifPersonnePhysiques.Single().PourcentageDetention);
 
-            // Read back: the server now gives them as validated, and the screen has nothing left to validate.
-            using var relecture = new Poste { BeneficiairesServeur = valides };
+            // Read back on another workstation: the server gives them as validated, and the screen has nothing left to validate.
+            using var relecture = new Poste(poste.Serveur);
             relecture.OuvreDossier();
             relecture.Decision.DemarrerValidationBeneficiairesEffectifs(relecture.Decision.SyntheseDecision.Tarif);
+            var valides = relecture.Decision.BeneficiairesEffectifsAValider.BeneficiaireEffectif;
+            Assert.Equal(BeneficiaireEffectifStatutEnum.Valide, valides.BeneficiaireEffectifPersonnePhysiques.Single().Statut);
+            Assert.Equal(60m, valides.BeneficiaireEffectifPersonnePhysiques.Single().PourcentageDetention);
             var relu = relecture.Ecran<ValidationBeneficiairesEffectifsViewModel>();
             Assert.True(relu.Model.DejaValides);
             Assert.Equal(StatutBeneficiaireEffectif.Valide, relu.Model.BeneficiairesEffectifsAValider.Single().Validation);

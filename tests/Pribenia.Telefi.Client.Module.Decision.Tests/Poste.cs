@@ -1,16 +1,14 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
+using System.Threading;
 using Castle.MicroKernel.Registration;
+using Castle.MicroKernel.Resolvers.SpecializedResolvers;
 using Castle.Windsor;
-using Pribenia.Telefi.Bo.Biens;
-using Pribenia.Telefi.Bo.Decision;
 using Pribenia.Telefi.Bo.Habilitation;
-using Pribenia.Telefi.Bo.Tarification;
-using Pribenia.Telefi.Bo.Tiers;
-using Pribenia.Telefi.Bo.Tiers.BeneficiaireEffectif;
-using Pribenia.Telefi.Client.Infrastructure.DateTimeTools;
-using Pribenia.Telefi.Client.Infrastructure.Exceptions;
+using Pribenia.Telefi.Client.Infrastructure.ComponentsManagement;
+using Pribenia.Telefi.Client.Infrastructure.DataAccess;
 using Pribenia.Telefi.Client.Infrastructure.InversionOfControl;
 using Pribenia.Telefi.Client.Infrastructure.ServiceLocation;
 using Pribenia.Telefi.Client.Infrastructure.UI.MVVM;
@@ -20,159 +18,88 @@ using Pribenia.Telefi.Client.Interfaces.Modules.Core.ViewModels;
 using Pribenia.Telefi.Client.Interfaces.Modules.Dematerialisation.Services;
 using Pribenia.Telefi.Client.Interfaces.Modules.MontageDossier.Services;
 using Pribenia.Telefi.Client.Interfaces.Modules.Portefeuille;
-using Pribenia.Telefi.Client.Interfaces.Modules.ServicesMetier.Objects.Referentiel;
-using Pribenia.Telefi.Client.Interfaces.Modules.ServicesMetier.Objects.Referentiel.Decision;
-using Pribenia.Telefi.Client.Interfaces.Modules.ServicesMetier.Objects.Referentiel.GestionTiers;
 using Pribenia.Telefi.Client.Interfaces.Modules.ServicesMetier.Services;
 using Pribenia.Telefi.Client.Module.Decision.Services.Decision;
+using Pribenia.Telefi.Client.Module.ServicesMetier;
+using ServeurTelefi;
+using Xunit;
+
+// Each test hosts the stand-in server on this project's port and sets the static service locator: one at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 namespace Pribenia.Telefi.Client.Module.Decision.Tests
 {
     /// <summary>
-    /// Un poste du module de décision : le conteneur monté comme au démarrage (découverte des composants des assemblys
-    /// du répertoire), avec en doublures les services des autres parties, enregistrés d'abord. Le serveur métier est une
-    /// doublure qui garde ce que le poste lui envoie sur le dossier (décisions, enquêtes, commentaire agence,
-    /// bénéficiaires effectifs) et le rend tel qu'il l'a gardé : le serveur de remplacement (stubs/ServeurTelefi) ne
-    /// sert pas encore la préconisation de la synthèse (PrecoComplete), que chaque écran du module lit.
+    /// A workstation of the decision module: the stand-in server hosted on 127.0.0.1 (port 8742, App.config's
+    /// endpoints), and the container built as the program builds it (component discovery over the part assemblies,
+    /// the real business services over WCF, the start-up reference data loading), with its local store in a
+    /// temporary file. The shell and the other modules' contexts (parts not joined here) are doubles, registered first.
     /// </summary>
     internal sealed class Poste : IDisposable
     {
-        public const long IdDossier = 100000;
+        public const int Port = 8742;
+
+        /// <summary>The credit file that the stand-in's data file holds as saved, transferred to the agency.</summary>
+        public const long IdDossier = 90001;
 
         private readonly WindsorContainer Conteneur = new WindsorContainer();
+        private readonly bool ServeurPropre;
+        private readonly string DossierLocal = Path.Combine(Path.GetTempPath(), "telefi-decision-" + Guid.NewGuid().ToString("N"));
 
-        public readonly Utilisateur Utilisateur = new Utilisateur { Login = "jdupont", Nom = "Dupont", Prenom = "Jean" };
-        public readonly List<Enquete> EnquetesServeur = new List<Enquete>();
-        public readonly List<BoDecision> DecisionsServeur = new List<BoDecision>();
-        public BeneficiaireEffectif BeneficiairesServeur;
-        public string CommentaireServeur = "Dossier complet";
-        public string RefusServeur;
+        public readonly Utilisateur Utilisateur = new Utilisateur { Login = "jdupont", MotDePasse = "Secret123", IsExterne = true, Nom = "Dupont", Prenom = "Jean" };
 
-        public Poste()
+        /// <summary>A workstation on its own server, or on the server of another workstation (the same files).</summary>
+        public Poste(HoteServeurTelefi serveur = null)
         {
-            Locateur = new AdapterWindsorContainerToServiceLocator(Conteneur);
-            ServiceLocator.SetLocatorProvider(() => Locateur);
+            ServeurPropre = serveur == null;
+            Serveur = serveur ?? new HoteServeurTelefi(Port, null);
+            if (ServeurPropre)
+            {
+                Serveur.Start();
+            }
+            Directory.CreateDirectory(DossierLocal);
             Shell = Faux.De<IShellViewModel>();
-            Serveur = Faux.De<IServiceMetierTelefi>(
-                ("DecisionGetSyntheseDecision", a => new SyntheseDecision { Tarif = TarifServeur(), PrecoComplete = Preco(), Contractant = new List<ModeCreation>(), CoContractant = new List<ModeCreation>(), Caution = new List<ModeCreation>(), TarifDeLaJournee = new List<TarifListTiers>() }),
-                ("DecisionGetListDecision", a => DecisionsServeur.Where(d => d.IdAffaire == (string)a[1]).ToList()),
-                ("DecisionAjouterDecision", a => { DecisionsServeur.Add((BoDecision)a[1]); return null; }),
-                ("MontageDossierGetChargementTarifBO", a => new TarifBOWrapper(TarifServeur(), Utilisateur)),
-                ("PorteFeuilleGetActionsPossibles", a => new ActionsPossibles()),
-                ("ConsoliderBeneficiaireEffectifDecision", a => new BeneficiaireEffectifRetourConsolidation { BeneficiaireEffectif = BeneficiairesServeur ?? BeneficiairesProposes() }),
-                ("DecisionValiderBeneficiairesEffectifs", a => { BeneficiairesServeur = (BeneficiaireEffectif)a[1]; BeneficiairesServeur.EstValide = true; BeneficiairesServeur.TiersEntreprise = BeneficiairesServeur.TiersEntreprise ?? new TiersEntreprise(); return null; }),
-                ("DecisionGetListEnquete", a => EnquetesServeur.Where(e => e.IdAffaire == (string)a[1]).ToList()),
-                ("DecisionAjouterEnquete", a => { var e = (Enquete)a[1]; e.EnqueteAffaire = EnquetesServeur.Count + 1; EnquetesServeur.Add(e); return null; }),
-                ("DecisionModifierCommentaireAgence", a =>
-                {
-                    if (RefusServeur != null) throw new BusinessException("ServiceTelefi", "ModifierCommentaireAgence", RefusServeur);
-                    Verifie((long)a[1] == IdDossier);
-                    CommentaireServeur = (string)a[2];
-                    return null;
-                }));
-            var typeEnquete = Faux.De<ITypeEnquete>(Faux.R("Code", "TEL"), Faux.R("Libelle", "Enquête téléphonique"));
-            var roles = Faux.De<IRoleTiersContainer>(Faux.R("Contractant", Faux.De<IRoleTiers>(Faux.R("Libelle", "Contractant"))));
-            var typesDecision = Faux.De<ITypeDecisionContainer>(
-                ("Get", a => (string)a[0] == Refus.Valeur ? Refus : null),
-                ("EstRefusee", a => CodeDecision(a[0]) == Refus.Valeur));
-            var referentiel = Faux.De<IReferentielRepository>(
-                Faux.R("RolesTiers", roles),
-                Faux.R("TypesDecision", typesDecision),
-                Faux.R("TypesRefus", Faux.De<ITypeRefusContainer>(("Get", a => (string)a[0] == MotifRefus.Valeur ? MotifRefus : null), Faux.R("GetAll", new List<ITypeRefus> { MotifRefus }))),
-                Faux.R("TypesEnquete", Faux.De<ITypeEnqueteContainer>(("Get", a => (string)a[0] == "TEL" ? typeEnquete : null), Faux.R("GetAll", new List<ITypeEnquete> { typeEnquete }))));
-            var global = Faux.De<ITelefiGlobalContext>(Faux.R("AUtilisateurEnCours", true), Faux.R("UtilisateurEnCours", Utilisateur));
-
             Conteneur.Register(
-                Component.For<IServiceLocator>().Instance(Locateur),
-                Component.For<IServiceMetierTelefi>().Instance(Serveur),
-                Component.For<IReferentielRepository>().Instance(referentiel),
-                Component.For<ITelefiGlobalContext>().Instance(global),
+                Component.For<IsolatedStorageDb>().Instance(new IsolatedStorageDb(true, Path.Combine(DossierLocal, "local.db"))).Named("tests.stockage-local"),
                 Component.For<IShellViewModel>().Instance(Shell),
-                Component.For<IApplicationDateTime>().Instance(Faux.De<IApplicationDateTime>(Faux.R("Now", new DateTime(2026, 3, 10, 14, 0, 0)))),
                 Component.For<ITelefiGeneralRescueProvider>().Instance(Faux.De<ITelefiGeneralRescueProvider>()),
                 Component.For<IGestionAccordContext>().Instance(Faux.De<IGestionAccordContext>()),
                 Component.For<IGestionDocContext>().Instance(Faux.De<IGestionDocContext>()),
                 Component.For<IPortefeuilleContext>().Instance(Faux.De<IPortefeuilleContext>()),
                 Component.For<IMontageDossierContext>().Instance(Faux.De<IMontageDossierContext>()));
             Conteneur.AddFacility<AutoDiscoverAndRegisterComponentsFacility>();
+            Conteneur.Kernel.Resolver.AddSubResolver(new CollectionResolver(Conteneur.Kernel, true));
+            var locateur = new AdapterWindsorContainerToServiceLocator(Conteneur);
+            Conteneur.Register(Component.For<IServiceLocator>().Instance(locateur));
+            ServiceLocator.SetLocatorProvider(() => locateur);
+
+            // The program's start: connected, the start-up task and the background loading of the reference data.
+            var contexte = Conteneur.Resolve<ITelefiGlobalContext>();
+            contexte.PasseEnModeConnecte();
+            var termine = new ManualResetEventSlim();
+            var tache = Conteneur.Resolve<ServicesMetierStartupTask>();
+            tache.Completed += (s, e) => termine.Set();
+            tache.Run();
+            Conteneur.Resolve<BackgroundComponentsInitializer>().Run();
+            Assert.True(termine.Wait(TimeSpan.FromSeconds(120)), "Initialisation en arrière-plan non terminée");
+            contexte.DefinitUtilisateurConnecte(Utilisateur);
         }
 
-        public readonly ITypeDecision Refus = Faux.De<ITypeDecision>(Faux.R("Valeur", "T3R"), Faux.R("Libelle", "Refus"));
-        public readonly ITypeRefus MotifRefus = Faux.De<ITypeRefus>(Faux.R("Valeur", "R01"), Faux.R("Libelle", "Revenus insuffisants"));
-
-        private static string CodeDecision(object type) => type is ITypeDecision t ? t.Valeur : type as string;
-
-        public IServiceLocator Locateur { get; }
+        public HoteServeurTelefi Serveur { get; }
 
         public IShellViewModel Shell { get; }
 
-        public IServiceMetierTelefi Serveur { get; }
+        public IReferentielRepository Referentiel => Conteneur.Resolve<IReferentielRepository>();
 
         public DecisionService Decision => Conteneur.Resolve<DecisionService>();
 
-        /// <summary>Le dossier tel que le serveur le garde.</summary>
-        private Tarif TarifServeur()
-        {
-            var tarif = new Tarif
-            {
-                IdTarification = IdDossier,
-                CommentaireDecision = CommentaireServeur,
-                MontantAFinancerTTC = 15000,
-                ListeAlertes = new List<TarificationAlerte>(),
-                AffectationAffaire = new AffectationAffaire { CodeServiceGestion = "SRC" },
-                ProduitFinancement = new ProduitFinancement { TypeFinancement = new TypeFinancement { ProduitFinancier = "CRED" } }
-            };
-            tarif.Contractant.Tiers = new TiersParticulier { Nom = "MARTIN", Prenom = "Claire" };
-            tarif.Bien = new BienVehiculeMotorise
-            {
-                CodeEtatBien = "N",
-                PrixAchatTTC = 20000,
-                PrixAchatHT = 16666.67,
-                Marque = new Marque { Code = "REN", Libelle = "Renault" },
-                Modele = new Modele { Libelle = "Clio" }
-            };
-            tarif.Duree = 48;
-            tarif.EcheancierApparent = new Echeancier { Paliers = new List<Palier> { new Palier { NumeroOrdre = 1, NombreMois = 48, ValeurMensuelAvecPrestation = 352.40 } } };
-            return tarif;
-        }
-
-        /// <summary>Les bénéficiaires effectifs que la consolidation propose pour le client : un associé à valider.</summary>
-        private static BeneficiaireEffectif BeneficiairesProposes()
-        {
-            return new BeneficiaireEffectif
-            {
-                Type = BeneficiaireEffectifTypeEnum.PersonnePhysiques,
-                TiersEntreprise = new TiersEntreprise(),
-                BeneficiaireEffectifPersonnePhysiques = new List<BeneficiaireEffectifPersonnePhysique>
-                {
-                    new BeneficiaireEffectifPersonnePhysique
-                    {
-                        Identification = new IdentificationBeneficiaireEffectifPersonnePhysique { Nom = "DURAND", Prenom = "Paul", DateNaissance = new DateTime(1970, 5, 2) },
-                        PourcentageDetention = 60,
-                        Source = BeneficiaireEffectifSourceEnum.Ellisphere,
-                        Statut = BeneficiaireEffectifStatutEnum.Avalider
-                    }
-                }
-            };
-        }
-
-        private static LecturePrecoComplete Preco()
-        {
-            return new LecturePrecoComplete
-            {
-                LibelleAgen = "Accord",
-                ComplementPreconisation = new ComplementPreco { ResultatScore = "A" },
-                TiersContractant = new TiersCote { TauxEndettement = "25" }
-            };
-        }
-
-        /// <summary>Ouvre le dossier en décision, comme le portefeuille avant d'ouvrir un écran du module.</summary>
+        /// <summary>Opens the file in decision, as the portfolio does before opening a screen of the module.</summary>
         public void OuvreDossier()
         {
-            Decision.DemarreDecision(TarifServeur().GetTarifIdentifiant(Utilisateur));
+            Decision.DemarreDecision(new Bo.Tarification.Tarif { IdTarification = IdDossier }.GetTarifIdentifiant(Utilisateur));
         }
 
-        /// <summary>L'écran tel que le shell l'ouvre : résolu, initialisé, activé.</summary>
+        /// <summary>The screen as the shell opens it: resolved, initialised, activated.</summary>
         public T Ecran<T>() where T : class, IViewModel
         {
             var vm = Conteneur.Resolve<T>();
@@ -186,11 +113,14 @@ namespace Pribenia.Telefi.Client.Module.Decision.Tests
             return Faux.De(Shell).AppelsDe("GestionZoneNotificationDefinitErreursEtAvertissementsEtInformations").Select(a => ((IEnumerable<string>)a[0])?.ToArray());
         }
 
-        private static void Verifie(bool condition)
+        public void Dispose()
         {
-            if (!condition) throw new InvalidOperationException("Appel inattendu du serveur");
+            Conteneur.Dispose();
+            if (ServeurPropre)
+            {
+                Serveur.Dispose();
+            }
+            Directory.Delete(DossierLocal, true);
         }
-
-        public void Dispose() => Conteneur.Dispose();
     }
 }
