@@ -8,5 +8,16 @@ namespace Pribenia.Telefi.Bo.SignatureElectronique
     [DataContract(Namespace = "")]
     public enum TypeParcoursSignatureElectroniqueEnum
     {
+        /// <summary>Le signataire signe en face à face avec l'apporteur.</summary>
+        [EnumMember]
+        FaceAface,
+
+        /// <summary>Le signataire signe seul, à distance, depuis le lien reçu.</summary>
+        [EnumMember]
+        Adistance,
+
+        /// <summary>Le signataire signe à distance, accompagné par l'apporteur.</summary>
+        [EnumMember]
+        FaceAfaceAdistance
     }
 }

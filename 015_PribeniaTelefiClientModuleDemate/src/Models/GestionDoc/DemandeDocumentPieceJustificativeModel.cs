@@ -3,7 +3,6 @@ using Caliburn.ModelFramework;
 using Caliburn.PresentationFramework;
 using Pribenia.Telefi.Client.Infrastructure.Collections;
 using Pribenia.Telefi.Client.Infrastructure.UI.MVVM;
-using Pribenia.Telefi.Client.Module.Dematerialisation.UI.Models.GridPieceJustificative;
 
 namespace Pribenia.Telefi.Client.Module.Dematerialisation.UI.Models.GestionDoc
 {

@@ -1,7 +1,6 @@
 using Caliburn.ModelFramework;
 using Caliburn.PresentationFramework;
 using Pribenia.Telefi.Client.Infrastructure.UI.MVVM;
-using Pribenia.Telefi.Common.Resources;
 
 namespace Pribenia.Telefi.Client.Module.Dematerialisation.UI.Models.GestionDoc
 {

@@ -11,11 +11,7 @@ using Pribenia.Telefi.Client.Module.Dematerialisation.Resources.LocalResource.Ge
 using Pribenia.Telefi.Client.Module.Dematerialisation.Services;
 using Pribenia.Telefi.Client.Module.Dematerialisation.UI.Models.GestionAccord;
 using Pribenia.Telefi.Client.Module.Dematerialisation.UI.Models.GestionDoc;
-using Pribenia.Telefi.Client.Module.Dematerialisation.UI.Services.GestionAccord;
-using Pribenia.Telefi.Client.Module.Dematerialisation.UI.Services.GestionDocContext;
 using Pribenia.Telefi.Client.Module.Dematerialisation.UI.ViewModels.GestionDoc;
-using Pribenia.Telefi.Client.Module.Dematerialisation.UI.ValidationRules.GestionDoc;
-using Pribenia.Telefi.Client.Module.Dematerialisation.Application.GestionDoc;
 using Pribenia.Telefi.Bo.Dematerialisation;
 using Pribenia.Telefi.Client.Infrastructure.Extensions;
 using Pribenia.Telefi.Client.Infrastructure.UI.Extensions;

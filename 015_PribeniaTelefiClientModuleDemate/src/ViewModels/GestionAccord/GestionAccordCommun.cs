@@ -279,7 +279,7 @@ namespace Pribenia.Telefi.Client.Module.Dematerialisation.UI.ViewModels.GestionA
             for (var i = 0; i < model.DestinatairesAccord.Count; i++)
             {
                 DestinataireAccordModel destinataire = model.DestinatairesAccord[i];
-                destinataire.BoutonAjouterVisible = model.DestinatairesAccord.IsLastIndex(i) && model.DestinatairesAccord.Count < NB_DESTINATAIRES_MAXIMUM;
+                destinataire.BoutonAjouterVisible = ((IList<DestinataireAccordModel>)model.DestinatairesAccord).IsLastIndex(i) && model.DestinatairesAccord.Count < NB_DESTINATAIRES_MAXIMUM;
                 destinataire.BoutonSupprimerVisible = i != 0;
             }
         }

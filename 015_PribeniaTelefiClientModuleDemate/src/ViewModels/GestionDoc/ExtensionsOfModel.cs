@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Media;
-using Pribenia.Telefi.Bo.Extensions;
 using Pribenia.Telefi.Bo.Messagerie;
 using Pribenia.Telefi.Client.Infrastructure.Common;
 using Pribenia.Telefi.Client.Infrastructure.UI.Icons;

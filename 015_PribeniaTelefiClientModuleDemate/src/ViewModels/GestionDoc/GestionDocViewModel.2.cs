@@ -90,7 +90,7 @@ namespace Pribenia.Telefi.Client.Module.Dematerialisation.UI.ViewModels.GestionD
             }
 
             DemandeDocumentsGestionListeModel demandeDocumentsGestionListeModel = Model.DemandeDocumentsGestionListeModel;
-            DemandeDocumentsGereVisibleActifPourBoutonsAction(demandeDocumentsGestionListeModel, actifBoutonPourPieceEnAjout: true);
+            DemandeDocumentsGereVisibleActifPourBoutonsAction(demandeDocumentsGestionListeModel, estEnCoursAjoutPiece: true, estEnCoursModificationPiece: false);
 
             // Le model de la liste des pièces dans la vue
             DemandeDocumentPiecesJustificativesModel piecesJustificativesModel = demandeDocumentsGestionListeModel.PiecesJustificatives;
@@ -152,7 +152,7 @@ namespace Pribenia.Telefi.Client.Module.Dematerialisation.UI.ViewModels.GestionD
             piecesJustificativesModel.BoutonNouvellePieceAttendue.EstActif = false;
 
             // Gestion des boutons pour les modifications en Cours pour Actions Modification Rapide des Mises à jour Radio Boutons des Requis Etats des Pièces avec Etape suivante.
-            DemandeDocumentsGereVisibleActifPourGroupeModificationRapideStatutModel(piecesJustificativesModel, actifBoutonPourPieceEnAjout: true);
+            DemandeDocumentsGereVisibleActifPourGroupeModificationRapideStatutModel(piecesJustificativesModel, estEnCoursAjoutPiece: true, estEnCoursModificationPiece: false);
         }
 
         /// <summary>Demande documents pièce initialisé au clic sur un groupe pour les pièces pour les fournisseurs pour l'ajout par groupe</summary>
@@ -165,7 +165,7 @@ namespace Pribenia.Telefi.Client.Module.Dematerialisation.UI.ViewModels.GestionD
             }
 
             DemandeDocumentsGestionListeModel demandeDocumentsGestionListeModel = Model.DemandeDocumentsGestionListeModel;
-            DemandeDocumentsGereVisibleActifPourBoutonsAction(demandeDocumentsGestionListeModel, actifBoutonPourPieceEnAjout: true);
+            DemandeDocumentsGereVisibleActifPourBoutonsAction(demandeDocumentsGestionListeModel, estEnCoursAjoutPiece: true, estEnCoursModificationPiece: false);
 
             // The group's party code is copied to the form, so a piece added from a group always
             // belongs to that group's party.
@@ -241,7 +241,7 @@ namespace Pribenia.Telefi.Client.Module.Dematerialisation.UI.ViewModels.GestionD
             piecesJustificativesModel.BoutonNouvellePieceAttendue.EstActif = false;
 
             // Gestion des boutons pour les modifications en Cours pour Actions Modification Rapide des Mises à jour Radio Boutons des Requis Etats des Pièces avec Etape suivante.
-            DemandeDocumentsGereVisibleActifPourGroupeModificationRapideStatutModel(piecesJustificativesModel, actifBoutonPourPieceEnAjout: true);
+            DemandeDocumentsGereVisibleActifPourGroupeModificationRapideStatutModel(piecesJustificativesModel, estEnCoursAjoutPiece: true, estEnCoursModificationPiece: false);
         }
 
         /// <summary>Demande documents pièce initialisé au clic sur le Bouton Valider Pièce</summary>
@@ -467,7 +467,7 @@ namespace Pribenia.Telefi.Client.Module.Dematerialisation.UI.ViewModels.GestionD
             {
                 ShellViewModel.EcranAttenteDemarrer();
 
-                DossierDematTelefi dossierDemat = GestionDocContext.ObtenirDossierDematPourTarificationEnCours(false, true);
+                DossierDematTelefi dossierDemat = GestionDocContext.ObtenirDossierDematPourTarificationEnCours(false, true, false, false, false);
 
                 // The list is cleared before it is filled again from the back office, so notes
                 // added locally and not returned by the server disappear.

@@ -9,68 +9,28 @@ namespace Pribenia.Telefi.Client.Module.Dematerialisation.UI.ViewModels.GestionD
 	using Caliburn.PresentationFramework.ApplicationModel;
 	
 	using Pribenia.Telefi.Bo;
-	using Pribenia.Telefi.Bo.Accr;
-	using Pribenia.Telefi.Bo.Common;
-	using Pribenia.Telefi.Bo.Common.Automate;
 	using Pribenia.Telefi.Bo.Dematerialisation;
 	using Pribenia.Telefi.Bo.Habilitation;
-	using Pribenia.Telefi.Bo.Param.Divers;
 	using Pribenia.Telefi.Bo.Tarification;
 	using Pribenia.Telefi.Client.Infrastructure;
 	using Pribenia.Telefi.Client.Infrastructure.DateTimeTools;
 	using Pribenia.Telefi.Client.Infrastructure.Extensions;
 	using Pribenia.Telefi.Client.Infrastructure.InversionOfControl;
 	using Pribenia.Telefi.Client.Infrastructure.UI;
-	using Pribenia.Telefi.Client.Infrastructure.UI.ViewModels;
 	using Pribenia.Telefi.Client.Interfaces.Modules.Decision.Services;
 	using Pribenia.Telefi.Client.Interfaces.Modules.Dematerialisation;
 	using Pribenia.Telefi.Client.Module.Dematerialisation.Resources.LocalResource;
 	using Pribenia.Telefi.Client.Module.Dematerialisation.UI.Models.GestionDoc;
 	using Pribenia.Telefi.Client.Module.Dematerialisation.UI.ViewModels.GestionAccord;
-	using Pribenia.Telefi.Common.Constants;
 	using System.Linq;
 	using System;
 	using Pribenia.Telefi.Client.Module.Dematerialisation.UI.Models.GestionAccord;
 
 	using Pribenia.Telefi.Client.Infrastructure.UI.Extensions;
 	using System.Windows;
-	using Pribenia.Telefi.Client.Module.Dematerialisation.UI.Models.GestionDoc.Accord;
 
-	[InversionOfControlComponent(ComponentLifeCycle.BestForInteraction)]
-	public class GestionDocViewModel : GestionDocViewModelBase<GestionDocModel>
+	public partial class GestionDocViewModel : GestionDocViewModelBase<GestionDocModel>
     {
-		private readonly IApplicationDateTime ApplicationDateTime;
-
-		private readonly IDecisionService DecisionService;
-
-		private readonly GestionAccordCommun GestionAccordCommun;
-
-		public bool EstAgence
-        {
-			get
-            {
-				return TelefiGlobalContext.UtilisateurEnCours.EstAgence();
-			}
-        }
-
-		public bool NotificationApporteurASelectionneUneNotification
-		{
-			get;
-			set;
-		}
-
-		public bool NotificationClientASelectionneUneNotification
-		{
-			get;
-			set;
-		}
-
-		private TarifBOWrapper TarificationEnCours
-		{
-			get;
-			set;
-		}
-
 		[AsyncAction(BlockInteraction = true)]
         public void NotificationApporteurEnvoyerMail()
         {

@@ -4,28 +4,15 @@ using System.Linq;
 using Caliburn.PresentationFramework;
 
 using Pribenia.Telefi.Bo;
-using Pribenia.Telefi.Bo.Affaire.Contrat;
 using Pribenia.Telefi.Bo.Dematerialisation;
 using Pribenia.Telefi.Bo.Habilitation;
 using Pribenia.Telefi.Client.Infrastructure.Collections;
 using Pribenia.Telefi.Client.Infrastructure.Extensions;
-using Pribenia.Telefi.Client.Infrastructure.Infrastructure;
 using Pribenia.Telefi.Client.Infrastructure.InversionOfControl;
 using Pribenia.Telefi.Client.Infrastructure.UI.Extensions;
 using Pribenia.Telefi.Client.Interfaces.Modules.ServicesMetier.Objects.Referentiel.GestionDematerialisation;
 using Pribenia.Telefi.Client.Interfaces.Modules.ServicesMetier.Objects.Referentiel.GestionTiers;
-using Pribenia.Telefi.Client.Infrastructure.Infrastructure.Http.ServiceModel;
-using Pribenia.Telefi.Client.Module.Dematerialisation.Message;
 using Pribenia.Telefi.Client.Module.Dematerialisation.UI.Models.GestionDoc;
-using Pribenia.Telefi.Client.Module.Dematerialisation.UI.Models.GestionDoc.Environnement;
-using Pribenia.Telefi.Client.Module.Dematerialisation.UI.Models.GestionDoc.Onglets;
-using Pribenia.Telefi.Client.Module.Dematerialisation.UI.Services;
-using Pribenia.Telefi.Client.Module.Dematerialisation.UI.ViewModels.GestionDoc.Onglets;
-using Pribenia.Telefi.Client.Module.Dematerialisation.UI.ViewModels.GestionDoc.Poller;
-using Pribenia.Telefi.Client.Module.Dematerialisation.UI.Views.GestionDoc;
-using Pribenia.Telefi.Bo.Extensions.Tarification;
-using Pribenia.Telefi.Client.Infrastructure.Extensions.Http.ServiceModel;
-using Pribenia.Telefi.Client.Infrastructure.UI.Awaiting;
 
 namespace Pribenia.Telefi.Client.Module.Dematerialisation.UI.ViewModels.GestionDoc
 {

@@ -4,7 +4,6 @@ using System.Linq;
 using Caliburn.PresentationFramework;
 using Pribenia.Telefi.Bo.Dematerialisation;
 using Pribenia.Telefi.Bo.Habilitation;
-using Pribenia.Telefi.Bo.Workflow;
 using Pribenia.Telefi.Client.Infrastructure.Collections;
 using Pribenia.Telefi.Client.Infrastructure.Common;
 using Pribenia.Telefi.Client.Infrastructure.Extensions;
@@ -12,17 +11,9 @@ using Pribenia.Telefi.Client.Infrastructure.InversionOfControl;
 using Pribenia.Telefi.Client.Infrastructure.RefObjects;
 using Pribenia.Telefi.Client.Infrastructure.UI.Extensions;
 using Pribenia.Telefi.Client.Module.Dematerialisation.UI.Models.GestionDoc;
-using Pribenia.Telefi.Client.Module.Dematerialisation.UI.Models.GestionScore.ResultatQuestionnaires;
 using Pribenia.Telefi.Client.Module.Dematerialisation.UI.ViewModels.GestionDoc;
-using Pribenia.Telefi.Client.Module.Dematerialisation.UI.Views.GestionDoc;
-using Pribenia.Telefi.Client.Module.Dematerialisation.UI.Views.Shared;
-using Pribenia.Telefi.Client.Module.Interfaces.Helpers;
-using Pribenia.Telefi.Client.Module.Interfaces.Navigation;
 using Pribenia.Telefi.Client.Interfaces.Modules.ServicesMetier.Objects.Referentiel.GestionDematerialisation;
-using Pribenia.Telefi.Bo.Notations.ResultatQuestionnaires;
-using Pribenia.Telefi.Bo.Dematerialisation.Therefore;
 using Common.Logging;
-using Pribenia.Telefi.Client.Module.Shared.Manager;
 
 
 namespace Pribenia.Telefi.Client.Module.Dematerialisation.UI.ViewModels.GestionDoc

@@ -7,7 +7,6 @@ using Pribenia.Telefi.Bo.Habilitation;
 using Pribenia.Telefi.Bo.Tarification;
 using Pribenia.Telefi.Client.Infrastructure.InversionOfControl;
 using Pribenia.Telefi.Client.Infrastructure.RefObjects;
-using Pribenia.Telefi.Client.Infrastructure.StaticsObjects;
 using Pribenia.Telefi.Client.Interfaces.Modules.Dematerialisation;
 using Pribenia.Telefi.Client.Interfaces.Modules.Dematerialisation.Objects;
 using Pribenia.Telefi.Client.Module.Dematerialisation.UI.Models.GestionDoc;

@@ -5,7 +5,6 @@ namespace Pribenia.Telefi.Client.Module.Dematerialisation.UI.ViewModels.GestionD
     using Pribenia.Telefi.Bo.Messagerie;
     using Pribenia.Telefi.Bo.Tarification;
     using Pribenia.Telefi.Client.Infrastructure.Extensions;
-    using Pribenia.Telefi.Client.Infrastructure.Objects;
     using Pribenia.Telefi.Client.Infrastructure.RefObjects;
     using Pribenia.Telefi.Client.Infrastructure.UI.Extensions;
     using Pribenia.Telefi.Client.Interfaces.Modules.Decision.Services;

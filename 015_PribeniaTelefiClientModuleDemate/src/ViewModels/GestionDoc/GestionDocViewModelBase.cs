@@ -2,30 +2,18 @@ using System;
 
 using Pribenia.Telefi.Bo.Editique;
 using Pribenia.Telefi.Bo.Tarification;
-using Pribenia.Telefi.Bo.Tarification.Creditrapide;
-using Pribenia.Telefi.Client.Infrastructure.Helpers;
 using Pribenia.Telefi.Client.Infrastructure.ServiceLocation;
-using Pribenia.Telefi.Client.Infrastructure.UI.Managers;
 using Pribenia.Telefi.Client.Infrastructure.UI.MVVM;
 using Pribenia.Telefi.Client.Interfaces.Infrastructure;
-using Pribenia.Telefi.Client.Interfaces.Modules.Common.Services;
 using Pribenia.Telefi.Client.Interfaces.Modules.Core.Services;
 using Pribenia.Telefi.Client.Interfaces.Modules.Core.ViewModels;
-using Pribenia.Telefi.Client.Interfaces.Modules.ServicesMetier.Objects.GestionEditique.Editique;
-using Pribenia.Telefi.Client.Interfaces.Modules.ServicesMetier.Objects.GestionTarifie;
-using Pribenia.Telefi.Client.Interfaces.Modules.ServicesMetier.Objects.Referentiel.EditionAccord;
 using Pribenia.Telefi.Client.Interfaces.Modules.ServicesMetier.Objects.Referentiel.GestionDematerialisation;
 using Pribenia.Telefi.Client.Interfaces.Modules.ServicesMetier.Objects.Referentiel.GestionPolitique;
 using Pribenia.Telefi.Client.Interfaces.Modules.ServicesMetier.Objects.Referentiel.GestionTiers;
 using Pribenia.Telefi.Client.Interfaces.Modules.ServicesMetier.Services;
-using Pribenia.Telefi.Client.Module.Dematerialisation.Resources.LocalResource.GestionDoc;
 using Pribenia.Telefi.Client.Module.Dematerialisation.Services;
 using Pribenia.Telefi.Client.Module.Dematerialisation.UI.Models.GestionAccord;
 using Pribenia.Telefi.Client.Module.Dematerialisation.UI.Models.GestionDoc;
-using Pribenia.Telefi.Client.Module.Dematerialisation.UI.Services.GestionAccord;
-using Pribenia.Telefi.Client.Module.Dematerialisation.UI.Services.GestionDocContext;
-using Pribenia.Telefi.Client.Module.Dematerialisation.UI.ValidationRules.GestionDoc;
-using Pribenia.Telefi.Client.Module.Dematerialisation.UI.ValidationRules.GestionDoc.PieceRequise;
 using Pribenia.Telefi.Client.Module.Dematerialisation.UI.ViewModels.GestionAccord;
 
 namespace Pribenia.Telefi.Client.Module.Dematerialisation.UI.ViewModels.GestionDoc

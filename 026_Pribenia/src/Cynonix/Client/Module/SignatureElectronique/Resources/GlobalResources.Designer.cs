@@ -1,4 +1,4 @@
-namespace Pribenia.Cynonix.Client.Module.SignatureElectronique.Resources {
+namespace Pribenia.Telefi.Client.Module.SignatureElectronique.Resources {
     /// <summary>
     ///   Une classe de ressource fortement typée destinée, entre autres, à la consultation des chaînes localisées.
     /// </summary>
@@ -26,7 +26,7 @@ namespace Pribenia.Cynonix.Client.Module.SignatureElectronique.Resources {
         internal static global::System.Resources.ResourceManager ResourceManager {
             get {
                 if (object.ReferenceEquals(resourceMan, null)) {
-                    global::System.Resources.ResourceManager temp = new global::System.Resources.ResourceManager("Pribenia.Cynonix.Client.Module.SignatureElectronique.Resources.GlobalResources", typeof(GlobalResources).Assembly);
+                    global::System.Resources.ResourceManager temp = new global::System.Resources.ResourceManager("Pribenia.Telefi.Client.Module.SignatureElectronique.Resources.GlobalResources", typeof(GlobalResources).Assembly);
                     resourceMan = temp;
                 }
                 return resourceMan;

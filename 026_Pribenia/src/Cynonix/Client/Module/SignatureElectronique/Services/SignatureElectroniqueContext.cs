@@ -2,19 +2,19 @@ using System;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.Reflection;
-using Pribenia.Cynonix.Client.Infrastructure.Collections;
-using Pribenia.Cynonix.Client.Infrastructure.InversionOfControl;
-using Pribenia.Cynonix.Client.Interfaces.Modules.Core.Services;
-using Pribenia.Cynonix.Client.Interfaces.Modules.ServicesMetier.Services;
-using Pribenia.Cynonix.Client.Interfaces.Modules.SignatureElectronique.Services;
-using Pribenia.Cynonix.Bo.Editique;
-using Pribenia.Cynonix.Bo.Habilitation;
-using Pribenia.Cynonix.Bo.Habilitation.Authentification;
-using Pribenia.Cynonix.Bo.SignatureElectronique;
-using Pribenia.Cynonix.Bo.Tarification;
+using Pribenia.Telefi.Client.Infrastructure.Collections;
+using Pribenia.Telefi.Client.Infrastructure.InversionOfControl;
+using Pribenia.Telefi.Client.Interfaces.Modules.Core.Services;
+using Pribenia.Telefi.Client.Interfaces.Modules.ServicesMetier.Services;
+using Pribenia.Telefi.Client.Interfaces.Modules.SignatureElectronique.Services;
+using Pribenia.Telefi.Bo.Editique;
+using Pribenia.Telefi.Bo.Habilitation;
+using Pribenia.Telefi.Bo.Habilitation.Authentification;
+using Pribenia.Telefi.Bo.SignatureElectronique;
+using Pribenia.Telefi.Bo.Tarification;
 using Common.Logging;
 
-namespace Pribenia.Cynonix.Client.Module.SignatureElectronique.Services
+namespace Pribenia.Telefi.Client.Module.SignatureElectronique.Services
 {
     /// <summary>
     /// Contexte de la signature electronique.
@@ -26,13 +26,13 @@ namespace Pribenia.Cynonix.Client.Module.SignatureElectronique.Services
 
         private readonly IReferentielRepository ReferentielRepository;
         private readonly IServiceAuthenticationTokenIssuer ServiceAuthenticationTokenIssuer;
-        private readonly IServiceMetierCynonix ServiceMetier;
-        private readonly ICynonixGlobalContext CynonixGlobalContext;
+        private readonly IServiceMetierTelefi ServiceMetier;
+        private readonly ITelefiGlobalContext CynonixGlobalContext;
 
 
         public SignatureElectroniqueContext(
-            ICynonixGlobalContext cynonixGlobalContext,
-            IServiceMetierCynonix serviceMetier,
+            ITelefiGlobalContext cynonixGlobalContext,
+            IServiceMetierTelefi serviceMetier,
             IServiceAuthenticationTokenIssuer serviceAuthenticationTokenIssuer,
             IReferentielRepository referentielRepository
             )
@@ -420,7 +420,7 @@ namespace Pribenia.Cynonix.Client.Module.SignatureElectronique.Services
         /// The service returns a path or link to the file; an empty or null result is silently not
         /// opened. Both the fetch and the launch log their failure and rethrow.
         /// </summary>
-        private void OuvreFichier(Func<IServiceMetierCynonix, string> func)
+        private void OuvreFichier(Func<IServiceMetierTelefi, string> func)
         {
             if (func == null) throw new ArgumentNullException(nameof(func));
 

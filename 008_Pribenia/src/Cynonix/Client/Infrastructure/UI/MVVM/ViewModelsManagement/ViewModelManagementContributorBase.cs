@@ -65,7 +65,16 @@ namespace Pribenia.Telefi.Client.Infrastructure.UI.MVVM.ViewModelsManagement
                 // Null providers are skipped quietly rather than failing the whole module.
                 if (viewModelProvider != null)
                 {
-                    viewModelProvider.Initialize(ModuleName);
+                    try
+                    {
+                        viewModelProvider.Initialize(ModuleName);
+                    }
+                    catch (TypeLoadException ex)
+                    {
+                        // A screen whose types the runtime can't load (WPF types under Mono) is left out of the module.
+                        Logger.Warn(m => m("'{0}' ignoré: {1}", viewModelProvider.GetType().FullName, ex.Message));
+                        continue;
+                    }
                     // Providers must be initialized first, because the paths they report depend on
                     // the module name passed here. When two providers report the same path, the
                     // later one wins the lookup.

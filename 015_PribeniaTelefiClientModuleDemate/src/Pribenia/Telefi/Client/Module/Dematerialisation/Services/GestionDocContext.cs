@@ -6,6 +6,7 @@ namespace Pribenia.Telefi.Client.Module.Dematerialisation.Services
     using Pribenia.Telefi.Bo.Habilitation.Authentification;
     using Pribenia.Telefi.Bo.Messagerie;
     using Pribenia.Telefi.Bo.Tarification;
+    using Pribenia.Telefi.Bo.Tiers;
     using Pribenia.Telefi.Client.Infrastructure.Common;
     using Pribenia.Telefi.Client.Infrastructure.Exceptions;
     using Pribenia.Telefi.Client.Infrastructure.InversionOfControl;
@@ -18,7 +19,7 @@ namespace Pribenia.Telefi.Client.Module.Dematerialisation.Services
     using Pribenia.Telefi.Client.Interfaces.Modules.ServicesMetier.Objects.Referentiel;
     using Pribenia.Telefi.Client.Interfaces.Modules.ServicesMetier.Services;
     using Pribenia.Telefi.Common.Exceptions;
-    using Common.Logging;
+    using global::Common.Logging;
     using Microsoft.Win32;
     using System;
     using System.Collections.Concurrent;

@@ -1,4 +1,4 @@
-namespace Pribenia.Cynonix.Client.Module.SignatureElectronique.UI.ViewModels.SEEnLigne
+namespace Pribenia.Telefi.Client.Module.SignatureElectronique.UI.ViewModels.SEEnLigne
 {
     /// <summary>
     /// Who receives the signing access mail.

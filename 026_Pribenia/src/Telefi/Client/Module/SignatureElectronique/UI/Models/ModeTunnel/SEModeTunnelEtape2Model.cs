@@ -2,15 +2,9 @@ namespace Pribenia.Telefi.Client.Module.SignatureElectronique.UI.Models.ModeTunn
 {
     using System;
     using System.Linq.Expressions;
-    using Pribenia.Telefi.Bo.Affaire;
-    using Pribenia.Telefi.Bo.Compte;
-    using Pribenia.Telefi.Bo.Offre;
     using Pribenia.Telefi.Client.Module.SignatureElectronique.UI.Models.Commun;
     using Pribenia.Telefi.Client.Module.SignatureElectronique.UI.ViewModels.ModeTunnel;
     using Pribenia.Telefi.Client.Infrastructure.UI.MVVM;
-    using Pribenia.Telefi.Infrastructure.Common.Base.Interface;
-    using Pribenia.Telefi.Infrastructure.Common.Base.Metier;
-    using Pribenia.Telefi.Infrastructure.Common.Caches;
     using Caliburn.ModelFramework;
 
     /// <summary>

@@ -3,17 +3,8 @@ namespace Pribenia.Telefi.Client.Module.SignatureElectronique.UI.Models.ModeTunn
     using System;
     using System.Linq.Expressions;
     using System.Xml.Serialization;
-    using Pribenia.Telefi.Bo.Affaire;
-    using Pribenia.Telefi.Bo.Commercial;
-    using Pribenia.Telefi.Bo.Compte;
-    using Pribenia.Telefi.Bo.Offre;
-    using Pribenia.Telefi.Bo.Signature;
     using Pribenia.Telefi.Client.Module.SignatureElectronique.UI.ViewModels.ModeTunnel;
-    using Pribenia.Telefi.Client.Module.SignatureElectronique.UI.ViewModels.StepBuilder;
     using Pribenia.Telefi.Client.Infrastructure.UI.MVVM;
-    using Pribenia.Telefi.Infrastructure.Common;
-    using Pribenia.Telefi.Infrastructure.Common.Base.Interface;
-    using Pribenia.Telefi.Infrastructure.Common.Base.Metier;
     using Caliburn.ModelFramework;
     using Caliburn.PresentationFramework;
 

@@ -1,12 +1,11 @@
 namespace Pribenia.Telefi.Client.Module.SignatureElectronique.UI.Models.ModeTunnel
 {
     using System.Linq.Expressions;
-    using Pribenia.Telefi.Bo.Signature;
     using Pribenia.Telefi.Client.Module.SignatureElectronique.UI.Models.Commun;
     using Pribenia.Telefi.Client.Module.SignatureElectronique.UI.ViewModels.ModeTunnel;
-    using Pribenia.Telefi.Infrastructure.Common.Base.Metier;
     using Caliburn.ModelFramework;
     using Caliburn.PresentationFramework;
+    using Pribenia.Telefi.Client.Infrastructure.UI.MVVM;
 
     /// <summary>
     /// Le modèle de la vue du mode tunnel (cf. <see cref="ModeTunnelEtape4ViewModel"/>).

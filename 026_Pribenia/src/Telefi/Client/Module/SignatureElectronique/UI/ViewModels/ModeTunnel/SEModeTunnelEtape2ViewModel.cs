@@ -17,7 +17,6 @@ namespace Pribenia.Telefi.Client.Module.SignatureElectronique.UI.ViewModels.Mode
     using Pribenia.Telefi.Client.Interfaces.Modules.ServicesMetier.Services;
     using Pribenia.Telefi.Client.Module.SignatureElectronique.Services;
     using Pribenia.Telefi.Client.Module.SignatureElectronique.UI.Models.ModeTunnel;
-    using Pribenia.Telefi.Infrastructure.Services;
 
     [InversionOfControlComponent(ComponentLifeCycle.PerRequest, ComponentServiceType.IsImplementationOf)]
     public class SEModeTunnelEtape2ViewModel : SEModeTunnelViewModelBase<SEModeTunnelEtape2Model>
@@ -142,7 +141,7 @@ namespace Pribenia.Telefi.Client.Module.SignatureElectronique.UI.ViewModels.Mode
                 var fichiers = e.Data.GetData(DataFormats.FileDrop, true) as string[];
                 if (FichierIdentiteValide(fichiers))
                 {
-                    string filePath = Path.GetFullPath(fichiers[0]);
+                    string filePath = System.IO.Path.GetFullPath(fichiers[0]);
 
                     UploaderPieceIdentiteCoContractant(filePath);
 
@@ -160,7 +159,7 @@ namespace Pribenia.Telefi.Client.Module.SignatureElectronique.UI.ViewModels.Mode
                 var fichiers = e.Data.GetData(DataFormats.FileDrop, true) as string[];
                 if (FichierIdentiteValide(fichiers))
                 {
-                    string filePath = Path.GetFullPath(fichiers[0]);
+                    string filePath = System.IO.Path.GetFullPath(fichiers[0]);
 
                     UploaderPieceIdentiteContractant(filePath);
 
@@ -185,11 +184,11 @@ namespace Pribenia.Telefi.Client.Module.SignatureElectronique.UI.ViewModels.Mode
             {
                 if (typeTiers == "contractant" && FichierIdentiteValide(dialog.FileName))
                 {
-                    UploaderPieceIdentiteContractant(Path.GetFullPath(dialog.FileName));
+                    UploaderPieceIdentiteContractant(System.IO.Path.GetFullPath(dialog.FileName));
                 }
                 else if (typeTiers == "cocontractant" && FichierIdentiteValide(dialog.FileName))
                 {
-                    UploaderPieceIdentiteCoContractant(Path.GetFullPath(dialog.FileName));
+                    UploaderPieceIdentiteCoContractant(System.IO.Path.GetFullPath(dialog.FileName));
                 }
             }
         }
@@ -237,7 +236,7 @@ namespace Pribenia.Telefi.Client.Module.SignatureElectronique.UI.ViewModels.Mode
             {
                 foreach (string fichier in fichiers)
                 {
-                    if (!extensionsAutorisees.Contains(Path.GetExtension(fichier).ToLowerInvariant()))
+                    if (!extensionsAutorisees.Contains(System.IO.Path.GetExtension(fichier).ToLowerInvariant()))
                     {
                         result = false;
                         break;
@@ -250,7 +249,7 @@ namespace Pribenia.Telefi.Client.Module.SignatureElectronique.UI.ViewModels.Mode
 
         private bool FichierIdentiteValide(string fichier)
         {
-            if (!extensionsAutorisees.Contains(Path.GetExtension(fichier).ToLowerInvariant()))
+            if (!extensionsAutorisees.Contains(System.IO.Path.GetExtension(fichier).ToLowerInvariant()))
             {
                 return false;
             }
@@ -433,7 +432,7 @@ namespace Pribenia.Telefi.Client.Module.SignatureElectronique.UI.ViewModels.Mode
                 byte[] content;
                 // The comparison is case-sensitive: ".PDF" passes validation but is sent through
                 // the image-to-PDF converter.
-                if (Path.GetExtension(filePath) == ".pdf")
+                if (System.IO.Path.GetExtension(filePath) == ".pdf")
                 {
                     content = File.ReadAllBytes(filePath);
                 }
@@ -471,7 +470,7 @@ namespace Pribenia.Telefi.Client.Module.SignatureElectronique.UI.ViewModels.Mode
                 ShellViewModel.EcranAttenteDemarrer();
 
                 byte[] content;
-                if (Path.GetExtension(filePath) == ".pdf")
+                if (System.IO.Path.GetExtension(filePath) == ".pdf")
                 {
                     content = File.ReadAllBytes(filePath);
                 }

@@ -106,6 +106,32 @@ namespace Pribenia.Telefi.Client.Module.SignatureElectronique.UI.ViewModels.Mode
         #endregion
 
         /// <summary>
+        /// Pushes the tariff identifier, the client and the co-contractor to the first info zone,
+        /// a blank line for each missing value so the layout does not shift.
+        /// </summary>
+        public void RafraichirZoneInformations1(TarifBOWrapper tarif)
+        {
+            ZoneInformationContenu zoneInfo = new ZoneInformationContenu();
+
+            if (tarif.TarifIdentifiant.AId)
+            {
+                zoneInfo.Normal(GlobalResources.IdentifiantTarif, tarif.TarifIdentifiant.ToString());
+            }
+            else
+            {
+                zoneInfo.Normal(string.Empty);
+            }
+
+            var contractant = tarif.TarifBO.Contractant;
+            zoneInfo.Normal(GlobalResources.Client, contractant != null ? contractant.GetDenominationTiers(true, null, true) : string.Empty);
+
+            var coContractant = tarif.TarifBO.CoContractant;
+            zoneInfo.Normal(GlobalResources.CoContractant, coContractant != null ? coContractant.GetDenominationTiers(true, null, true) : string.Empty);
+
+            ShellViewModel.GestionZoneInformations1(zoneInfo);
+        }
+
+        /// <summary>
         /// Always pushes lines to the info zone, blank ones when data is missing, so the layout
         /// does not shift between assets. Expects tarif, its TarifBO and Bien to be non-null.
         /// </summary>

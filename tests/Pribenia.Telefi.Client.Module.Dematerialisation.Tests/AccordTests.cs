@@ -1,0 +1,61 @@
+using System.IO;
+using System.Linq;
+using System.Threading.Tasks;
+using Pribenia.Telefi.Client.Module.Dematerialisation.Services;
+using Pribenia.Telefi.Client.Module.Dematerialisation.UI.ViewModels.GestionAccord;
+using Pribenia.Telefi.Client.Tests;
+using ServeurTelefi;
+using Xunit;
+
+namespace Pribenia.Telefi.Client.Module.Dematerialisation.Tests
+{
+    /// <summary>
+    /// The financing agreement of a saved file: the Accord screen opened by the shell sends it through the server to
+    /// the recipients it lists; printed, the server's document comes back and is opened.
+    /// </summary>
+    [Collection("Programme")]
+    public class AccordTests
+    {
+        private readonly HoteServeurTelefi Serveur;
+
+        public AccordTests(ServeurFixture serveur)
+        {
+            Serveur = serveur.Hote;
+        }
+
+        [Fact]
+        public async Task LAccordPartParMailVersLesDestinatairesCoches_UneAdresseInvalideNEnvoieRien_ImprimeIlRevientDuServeur()
+        {
+            var poste = Poste.Connecte(Serveur, "jdupont");
+            var dossier = poste.NouveauDossier();
+            var contexte = poste.Programme.Get<GestionAccordContext>();
+            contexte.Demarrer(dossier);
+            poste.Programme.Shell.OpenScreen("Dematerialisation", "GestionAccord", "Accord");
+            var ecran = poste.Programme.AttendEcran<AccordViewModel>();
+
+            // The dealer of the file is the first recipient, its e-mail ticked.
+            var concession = poste.Utilisateur.Concession;
+            var destinataire = ecran.Model.DestinatairesAccord.First();
+            Assert.Equal(concession.Email, destinataire.EMail);
+            Assert.True(destinataire.EMailEstCoche);
+
+            destinataire.EMail = "contact@";
+            await Poste.Action(ecran, "AccordEnvoyerAccordFinancement");
+            Assert.Equal(new[] { "L'adresse e-mail d'un destinataire n'est pas valide." }, poste.Programme.Shell.Model.Erreurs);
+            Assert.DoesNotContain(poste.SurLeServeur(dossier).EnvoisMail, m => m.EmailTypeCode == "ACCORD_FINANCEMENT");
+
+            destinataire.EMail = concession.Email;
+            await Poste.Action(ecran, "AccordEnvoyerAccordFinancement");
+            Assert.Equal(new[] { "L'accord de financement a bien été envoyé." }, poste.Programme.Shell.Model.Informations);
+            var mail = Assert.Single(poste.SurLeServeur(dossier).EnvoisMail, m => m.EmailTypeCode == "ACCORD_FINANCEMENT");
+            Assert.Equal(new[] { concession.Email }, mail.Adresses.Select(a => a.Adresse));
+
+            using (var ouvreur = new Ouvreur())
+            {
+                contexte.ImprimerAccordFinancement(null);
+                var document = File.ReadAllBytes(ouvreur.Ouverts(1).Single());
+                Assert.Equal("%PDF", System.Text.Encoding.ASCII.GetString(document, 0, 4));
+            }
+        }
+    }
+}
