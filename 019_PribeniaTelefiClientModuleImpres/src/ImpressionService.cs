@@ -19,7 +19,7 @@ namespace Pribenia.Telefi.Client.Module.Impression.Services.Impression
     using Pribenia.Telefi.Client.Interfaces.Modules.Core.Services;
     using Pribenia.Telefi.Client.Interfaces.Modules.Impression.Services;
     using Pribenia.Telefi.Client.Interfaces.Modules.ServicesMetier.Services;
-    using Common.Logging;
+    using global::Common.Logging;
 
     /// <summary>
     /// Service d'ouverture du fichier sur action utilisateur
