@@ -311,7 +311,7 @@ namespace ServeurTelefi
             {
                 var utilisateurs = _entrepot.Utilisateurs
                                             .Where(u => rechercheCriteres?.UtilisateurActifOuClotureRecente != true || !u.DateFinValidite.HasValue || u.DateFinValidite.Value > DateTime.Today.AddMonths(-1))
-                                            .Where(u => !rechercheCriteres?.IsActifGestionIndividualisee.HasValue ?? true
+                                            .Where(u => rechercheCriteres?.IsActifGestionIndividualisee == null
                                                         || u.IsActif_GestionIndividualisee == rechercheCriteres.IsActifGestionIndividualisee.Value)
                                             .ToList();
                 return ResultatUtilisateurs(utilisateurs);

@@ -58,7 +58,10 @@ namespace ServeurTelefi
             return Document("Devis", dossier, "Valable jusqu'au " + DateTime.Today.AddDays(dureeValiditee).ToString("d", CultureInfo.GetCultureInfo("fr-FR")));
         }
 
-        /// <summary>One quote for several files; when asked, it is also sent to the recipients (recorded on each file).</summary>
+        /// <summary>
+        /// One quote for several files. The client asks for the PDF back with envoiPdf true (the portfolio opens it) and
+        /// for the e-mail variant with false: the quote is then sent to the recipients (recorded on each file).
+        /// </summary>
         public Stream EditerDevisPFP(Credentials credentials, List<long> listeTarif, string justificatifDemande, bool envoiPdf, List<string> destinataires, bool justificatifCautionDemande, string corpsMail)
         {
             Appelant(credentials);
@@ -67,7 +70,7 @@ namespace ServeurTelefi
             {
                 throw ErreurMetier(CodeDossierInconnu, "Aucun dossier pour le devis.");
             }
-            if (envoiPdf)
+            if (!envoiPdf)
             {
                 lock (_entrepot.Verrou)
                 {

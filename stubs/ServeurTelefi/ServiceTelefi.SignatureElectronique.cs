@@ -48,7 +48,7 @@ namespace ServeurTelefi
         public void EnregistreSupportDurable(Credentials credentials, long idTarification, ReponsesSupportDurable reponseSupportDurable)
         {
             Appelant(credentials);
-            var dossier = SignatureEnCours(idTarification);
+            var dossier = DossierExistant(idTarification);
             lock (_entrepot.Verrou)
             {
                 dossier.SupportDurable = reponseSupportDurable;
@@ -60,7 +60,7 @@ namespace ServeurTelefi
         public void EnregistrerPieceIdentite(Credentials credentials, long idTarification, int codeTiers, byte[] contenu)
         {
             Appelant(credentials);
-            var dossier = SignatureEnCours(idTarification);
+            var dossier = DossierExistant(idTarification);
             if (contenu == null || contenu.Length == 0)
             {
                 throw ErreurMetier(CodeDonneeInconnue, "Pièce d'identité vide.");
@@ -122,7 +122,7 @@ namespace ServeurTelefi
         public void EnvoiMailAccesSignatureElectronique(Credentials credentials, long idTarif)
         {
             Appelant(credentials);
-            var dossier = SignatureEnCours(idTarif);
+            var dossier = DossierExistant(idTarif);
             lock (_entrepot.Verrou)
             {
                 EnvoyerMail(dossier, "ACCES_SE", "Accès à la signature électronique", dossier.SignatureElectronique, null);
@@ -170,10 +170,13 @@ namespace ServeurTelefi
             return dossier;
         }
 
-        /// <summary>The signature is complete once the durable-medium answers and an identity document (unless unblocked) are in.</summary>
+        /// <summary>
+        /// A started signature is complete once the durable-medium answers and an identity document (unless unblocked)
+        /// are in. The tunnel records them before any signature is started: they wait on the file.
+        /// </summary>
         private void TerminerSiComplet(DossierServeur dossier)
         {
-            if (dossier.SupportDurable != null && (dossier.PieceIdentiteDebloquee || dossier.PiecesIdentite.Count > 0))
+            if (dossier.SignatureElectronique != null && dossier.SupportDurable != null && (dossier.PieceIdentiteDebloquee || dossier.PiecesIdentite.Count > 0))
             {
                 dossier.SignatureTerminee = true;
                 dossier.Tarif.IsOffreElectroniqueSignee = true;

@@ -339,25 +339,36 @@ namespace ServeurTelefi
 
         #region Mandats et coordonnées bancaires
 
+        /// <summary>Signs the file's latest mandate still unsigned (the one its bank details opened), else a new one.</summary>
         public void SignerMandat(Credentials credentials, long idTarif, DateTime dateSignature)
         {
             var utilisateur = Appelant(credentials);
             var dossier = DossierExistant(idTarif);
             lock (_entrepot.Verrou)
             {
-                var mandat = new Mandat
-                {
-                    IdMandat = _entrepot.NouvelIdTechnique(),
-                    NoRum = "RUM" + idTarif.ToString("D8") + (dossier.Mandats.Count + 1).ToString("D2"),
-                    DateCreation = DateTime.Now,
-                    DateSignature = dateSignature,
-                    CodeLoginCreation = utilisateur.Login,
-                    CodeLoginSignature = utilisateur.Login
-                };
-                dossier.Mandats.Add(mandat);
+                var mandat = dossier.Mandats.LastOrDefault(m => !m.DateSignature.HasValue) ?? NouveauMandat(dossier, utilisateur);
+                mandat.DateSignature = dateSignature;
+                mandat.CodeLoginSignature = utilisateur.Login;
+                mandat.ListMandatsHisto.Add(new MandatHisto { CodeStatut = "MEXP", DateCreation = DateTime.Now });
                 dossier.Tarif.ListMandats = dossier.Mandats.ToList();
                 dossier.DateDernierMouvement = DateTime.Now;
             }
+        }
+
+        /// <summary>A new mandate (RUM) on the file, under study until signed (status codes of FindAllStatutMandat; call under Verrou).</summary>
+        private Mandat NouveauMandat(DossierServeur dossier, Utilisateur utilisateur)
+        {
+            var mandat = new Mandat
+            {
+                IdMandat = _entrepot.NouvelIdTechnique(),
+                NoRum = "RUM" + dossier.Tarif.IdTarification.ToString("D8") + (dossier.Mandats.Count + 1).ToString("D2"),
+                DateCreation = DateTime.Now,
+                CodeLoginCreation = utilisateur.Login,
+                ListMandatsHisto = new List<MandatHisto> { new MandatHisto { CodeStatut = "METU", DateCreation = DateTime.Now } }
+            };
+            dossier.Mandats.Add(mandat);
+            dossier.Tarif.ListMandats = dossier.Mandats.ToList();
+            return mandat;
         }
 
         public void AnnulerDernierMandat(Credentials credentials, long idTarif)
@@ -376,9 +387,10 @@ namespace ServeurTelefi
             }
         }
 
+        /// <summary>Stores the payer's bank details; new details open a new mandate to sign.</summary>
         public bool SaveInformationsBancaires(Credentials credentials, long idTarif, string codeBIC, string IBAN)
         {
-            Appelant(credentials);
+            var utilisateur = Appelant(credentials);
             var dossier = DossierExistant(idTarif);
             if (!IbanValide(IBAN))
             {
@@ -386,6 +398,10 @@ namespace ServeurTelefi
             }
             lock (_entrepot.Verrou)
             {
+                if (dossier.Iban != IBAN || dossier.CodeBic != codeBIC)
+                {
+                    NouveauMandat(dossier, utilisateur);
+                }
                 dossier.Iban = IBAN;
                 dossier.CodeBic = codeBIC;
                 dossier.DateDernierMouvement = DateTime.Now;
@@ -393,24 +409,35 @@ namespace ServeurTelefi
             }
         }
 
-        /// <summary>IBAN check (ISO 13616, modulo 97) of each pair; the BIC must be one of the bank referential when given.</summary>
+        /// <summary>
+        /// IBAN check (ISO 13616, modulo 97) of each pair; the BIC must be one of the bank referential when given, and
+        /// the one of the IBAN's bank when that bank is known. Each valid pair comes back with the bank and branch codes
+        /// its IBAN holds (French IBAN: characters 5 to 9 and 10 to 14).
+        /// </summary>
         public RetourControleDonneesBancaires DemandeControleDonneesBancaires(Credentials credentials, List<KeyValuePair<string, string>> listeCouplesIbanBic, string codeAppelant)
         {
             Appelant(credentials);
             var bics = _entrepot.Liste<BIC>(nameof(FindAllBanquesCourantes)).Select(b => b.CodeBIC).ToList();
             var erreurs = new List<string>();
+            var items = new List<RetourItemControleDonneesBancaires>();
             foreach (var couple in listeCouplesIbanBic ?? new List<KeyValuePair<string, string>>())
             {
                 if (!IbanValide(couple.Key))
                 {
                     erreurs.Add("IBAN invalide : " + couple.Key);
+                    continue;
                 }
-                if (!string.IsNullOrEmpty(couple.Value) && bics.Count > 0 && !bics.Contains(couple.Value.Trim().ToUpperInvariant()))
+                var compact = couple.Key.Replace(" ", string.Empty).ToUpperInvariant();
+                var bicDeLaBanque = FindBicFromCodeBanque(compact.Substring(4, 5));
+                var bic = (couple.Value ?? string.Empty).Trim().ToUpperInvariant();
+                if (bic.Length > 0 && ((bics.Count > 0 && !bics.Contains(bic)) || (bicDeLaBanque != null && bicDeLaBanque.CodeBIC != bic)))
                 {
-                    erreurs.Add("BIC inconnu : " + couple.Value);
+                    erreurs.Add("BIC inconnu ou ne correspondant pas à l'IBAN : " + couple.Value);
+                    continue;
                 }
+                items.Add(new RetourItemControleDonneesBancaires { CodeBanque = compact.Substring(4, 5), CodeGuichet = compact.Substring(9, 5) });
             }
-            return new RetourControleDonneesBancaires { EstValide = erreurs.Count == 0, MessageErreurs = erreurs };
+            return new RetourControleDonneesBancaires { EstValide = erreurs.Count == 0, MessageErreurs = erreurs, Items = items };
         }
 
         /// <summary>The BIC of the bank whose code the IBAN holds (French IBAN: characters 5 to 9), from the bank referential.</summary>
@@ -809,7 +836,7 @@ namespace ServeurTelefi
 
         private static List<string> PiecesManquantes(DossierServeur dossier)
         {
-            return dossier.PiecesAttendues.Where(p => p.Statut == null || (p.Statut != "RECU" && p.Statut != "VALIDE"))
+            return dossier.PiecesAttendues.Where(p => p.Statut == null || (p.Statut != Constantes.STATUT_PIECE_CONFORME && p.Statut != Constantes.STATUT_PIECE_ABANDONNE))
                           .Select(p => p.Libelle ?? p.Code?.ToString()).ToList();
         }
 

@@ -1,3 +1,5 @@
+using System;
+using System.ComponentModel;
 using System.IO;
 using System.Linq;
 using System.Threading.Tasks;
@@ -11,14 +13,14 @@ namespace Pribenia.Telefi.Client.Module.Dematerialisation.Tests
 {
     /// <summary>
     /// The financing agreement of a saved file: the Accord screen opened by the shell sends it through the server to
-    /// the recipients it lists; printed, the server's document comes back and is opened.
+    /// the recipients it lists; printed, the server's document comes back.
     /// </summary>
-    [Collection("Programme")]
+    [Collection("Poste")]
     public class AccordTests
     {
         private readonly HoteServeurTelefi Serveur;
 
-        public AccordTests(ServeurFixture serveur)
+        public AccordTests(ServeurDuPoste serveur)
         {
             Serveur = serveur.Hote;
         }
@@ -50,12 +52,13 @@ namespace Pribenia.Telefi.Client.Module.Dematerialisation.Tests
             var mail = Assert.Single(poste.SurLeServeur(dossier).EnvoisMail, m => m.EmailTypeCode == "ACCORD_FINANCEMENT");
             Assert.Equal(new[] { concession.Email }, mail.Adresses.Select(a => a.Adresse));
 
-            using (var ouvreur = new Ouvreur())
-            {
-                contexte.ImprimerAccordFinancement(null);
-                var document = File.ReadAllBytes(ouvreur.Ouverts(1).Single());
-                Assert.Equal("%PDF", System.Text.Encoding.ASCII.GetString(document, 0, 4));
-            }
+            // Printed: the server's document is saved in the user's cache and handed to the system's default handler,
+            // which Mono lacks here (Process.Start fails on it).
+            var cache = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.InternetCache), @"Cache_Files_Client_Telefi\");
+            var avant = Directory.Exists(cache) ? Directory.GetFiles(cache) : new string[0];
+            Assert.Throws<Win32Exception>(() => contexte.ImprimerAccordFinancement(null));
+            var document = File.ReadAllBytes(Directory.GetFiles(cache).Except(avant).Single());
+            Assert.Equal("%PDF", System.Text.Encoding.ASCII.GetString(document, 0, 4));
         }
     }
 }

@@ -14,12 +14,12 @@ namespace Pribenia.Telefi.Client.Module.Dematerialisation.Tests
     /// The supporting documents of a saved file, through the documents context the program gives to the GestionDoc
     /// screen (the screen itself holds WPF images and does not load under Mono).
     /// </summary>
-    [Collection("Programme")]
+    [Collection("Poste")]
     public class GestionDocTests
     {
         private readonly HoteServeurTelefi Serveur;
 
-        public GestionDocTests(ServeurFixture serveur)
+        public GestionDocTests(ServeurDuPoste serveur)
         {
             Serveur = serveur.Hote;
         }

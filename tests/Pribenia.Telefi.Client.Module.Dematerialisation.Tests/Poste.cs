@@ -1,9 +1,11 @@
 using System;
 using System.Collections.Generic;
+using System.Configuration;
 using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Runtime.Serialization;
+using System.ServiceModel.Configuration;
 using System.Threading.Tasks;
 using Caliburn.PresentationFramework.Actions;
 using Pribenia.Telefi.Bo.Biens;
@@ -16,6 +18,7 @@ using Pribenia.Telefi.Client.Infrastructure.ComponentsManagement;
 using Pribenia.Telefi.Client.Infrastructure.Exceptions;
 using Pribenia.Telefi.Client.Tests;
 using ServeurTelefi;
+using Xunit;
 
 namespace Pribenia.Telefi.Client.Module.Dematerialisation.Tests
 {
@@ -131,36 +134,28 @@ namespace Pribenia.Telefi.Client.Module.Dematerialisation.Tests
     }
 
     /// <summary>
-    /// The system's default handler for the files and addresses the program opens (Process.Start): a script first on
-    /// the PATH, named as the desktop opener Mono calls, that writes down what it was asked to open.
+    /// The stand-in server on 127.0.0.1, at the port of the endpoints of this test project's App.config (its own, so
+    /// that the test projects run side by side).
     /// </summary>
-    public sealed class Ouvreur : IDisposable
+    public sealed class ServeurDuPoste : IDisposable
     {
-        private readonly string Dossier = Path.Combine(Path.GetTempPath(), "ouvreur-" + Guid.NewGuid().ToString("N"));
-        private readonly string CheminInitial = Environment.GetEnvironmentVariable("PATH");
-
-        public Ouvreur()
+        public ServeurDuPoste()
         {
-            Directory.CreateDirectory(Dossier);
-            var script = Path.Combine(Dossier, "xdg-open");
-            File.WriteAllText(script, "#!/bin/sh\necho \"$1\" >> \"" + Journal + "\"\n");
-            System.Diagnostics.Process.Start("chmod", "+x \"" + script + "\"").WaitForExit();
-            Environment.SetEnvironmentVariable("PATH", Dossier + Path.PathSeparator + CheminInitial);
+            var client = (ClientSection)ConfigurationManager.GetSection("system.serviceModel/client");
+            Hote = new HoteServeurTelefi(client.Endpoints[0].Address.Port, null);
+            Hote.Start();
         }
 
-        private string Journal => Path.Combine(Dossier, "ouverts.txt");
-
-        /// <summary>What was opened, in order (the script runs apart: it is waited for).</summary>
-        public IList<string> Ouverts(int attendus)
-        {
-            Programme.Attend(() => File.Exists(Journal) && File.ReadAllLines(Journal).Length >= attendus);
-            return File.ReadAllLines(Journal);
-        }
+        public HoteServeurTelefi Hote { get; }
 
         public void Dispose()
         {
-            Environment.SetEnvironmentVariable("PATH", CheminInitial);
-            Directory.Delete(Dossier, true);
+            Hote.Dispose();
         }
+    }
+
+    [CollectionDefinition("Poste")]
+    public class PosteCollection : ICollectionFixture<ServeurDuPoste>
+    {
     }
 }

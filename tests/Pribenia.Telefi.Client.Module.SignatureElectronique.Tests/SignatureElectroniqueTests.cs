@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using Pribenia.Telefi.Bo.Habilitation;
 using Pribenia.Telefi.Bo.SignatureElectronique;
 using Pribenia.Telefi.Client.Module.Dematerialisation.Tests;
 using Pribenia.Telefi.Client.Module.SignatureElectronique.Services;
@@ -19,64 +18,48 @@ namespace Pribenia.Telefi.Client.Module.SignatureElectronique.Tests
     /// and moves from step to step as the navigation buttons do; each step's checks and calls reach the stand-in server.
     /// Under Mono the steps whose models hold the browsers' icons (tunnel steps 3 and 4, the online steps) do not load.
     /// </summary>
-    [Collection("Programme")]
+    [Collection("Poste")]
     public class SignatureElectroniqueTests
     {
-        private const string DroitAncienParcours = "FOPV_OLDSIGELECTRO";
-
         private readonly HoteServeurTelefi Serveur;
 
-        public SignatureElectroniqueTests(ServeurFixture serveur)
+        public SignatureElectroniqueTests(ServeurDuPoste serveur)
         {
             Serveur = serveur.Hote;
         }
 
+        /// <summary>A salesman on the old e-signature route (right FOPV_OLDSIGELECTRO in the server's data) signs in tunnel mode.</summary>
         [Fact]
         public void ModeTunnel_LEtapeDesPiecesNePassePasSansPieceDIdentiteNiReponsesCompletesDuSupportDurable()
         {
-            var droit = new DroitProfil { Actif = true, Droit = new Droit { Code = DroitAncienParcours } };
-            var compte = Compte("jdupont");
-            lock (Serveur.Entrepot.Verrou)
-            {
-                compte.Profil.ListDroits.Add(droit);
-            }
-            try
-            {
-                var poste = Poste.Connecte(Serveur, "jdupont");
-                var shell = poste.Programme.Shell;
-                var dossier = poste.NouveauDossier(scrivener: true);
-                var contexte = poste.Programme.Get<SignatureElectroniqueContext>();
+            var poste = Poste.Connecte(Serveur, "mleroy");
+            var shell = poste.Programme.Shell;
+            var dossier = poste.NouveauDossier(scrivener: true);
+            var contexte = poste.Programme.Get<SignatureElectroniqueContext>();
+            // The workstation keeps the user's last durable-medium answers (a previous run's): none yet.
+            contexte.SetPersonnalisationSupportDurable(new ReponsesSupportDurable());
 
-                var ecranSignature = contexte.InitSignatureElectroniqueContext(dossier);
-                Assert.Equal("ModeTunnel", ecranSignature.First);
-                Assert.Null(ecranSignature.Second);
-                shell.OpenScreen("SignatureElectronique", ecranSignature.First);
+            var ecranSignature = contexte.InitSignatureElectroniqueContext(dossier);
+            Assert.Equal("ModeTunnel", ecranSignature.First);
+            Assert.Null(ecranSignature.Second);
+            shell.OpenScreen("SignatureElectronique", ecranSignature.First);
 
-                // The tunnel opens on its first step willing to open as next, the identity documents: the borrower's
-                // (an image, sent as a PDF), then the durable-medium answers, complete for an intermediary, let it pass.
-                var etape2 = poste.Programme.AttendEcran<SEModeTunnelEtape2ViewModel>();
-                Assert.False(((ITelefiNavigatorViewModel)etape2).CanOpenNextScreen());
-                Assert.Equal(new[] { "Merci de déposer les pièces d'identité avant de passer à l'étape suivante." }, shell.Model.Erreurs);
-                contexte.EnregistrerPieceIdentiteContractant(FileConverter.ConvertFromImageFileToPdf(Image()));
-                Assert.StartsWith("%PDF", System.Text.Encoding.ASCII.GetString(poste.SurLeServeur(dossier).PiecesIdentite.Values.Single(), 0, 4));
-                etape2.Model.ChiffreAffaireAvecEtablissementFinancier = false;
-                etape2.Model.LiensCapitalistiqueAvecEtablissementFinancier = true;
-                shell.OpenNextScreen();
-                Assert.Same(etape2, poste.Programme.AttendEcran<SEModeTunnelEtape2ViewModel>());
-                Assert.Equal(new[] { "Merci de remplir tous les champs du formulaire." }, shell.Model.Erreurs);
-                Assert.Null(poste.SurLeServeur(dossier).SupportDurable);
+            // The tunnel opens on its first step willing to open as next, the identity documents: the borrower's
+            // (an image, sent as a PDF), then the durable-medium answers, complete for an intermediary, let it pass.
+            var etape2 = poste.Programme.AttendEcran<SEModeTunnelEtape2ViewModel>();
+            Assert.False(((ITelefiNavigatorViewModel)etape2).CanOpenNextScreen());
+            Assert.Equal(new[] { "Merci de déposer les pièces d'identité avant de passer à l'étape suivante." }, shell.Model.Erreurs);
+            contexte.EnregistrerPieceIdentiteContractant(FileConverter.ConvertFromImageFileToPdf(Image()));
+            Assert.StartsWith("%PDF", System.Text.Encoding.ASCII.GetString(poste.SurLeServeur(dossier).PiecesIdentite.Values.Single(), 0, 4));
+            etape2.Model.ChiffreAffaireAvecEtablissementFinancier = false;
+            etape2.Model.LiensCapitalistiqueAvecEtablissementFinancier = true;
+            Assert.False(((ITelefiNavigatorViewModel)etape2).CanOpenNextScreen());
+            Assert.Equal(new[] { "Merci de remplir tous les champs du formulaire." }, shell.Model.Erreurs);
+            Assert.Null(poste.SurLeServeur(dossier).SupportDurable);
 
-                etape2.Model.NomEtablissementAvecLienCapitalistique = "Banque du Nord";
-                Assert.True(((ITelefiNavigatorViewModel)etape2).CanOpenNextScreen());
-                Assert.Equal("Banque du Nord", poste.SurLeServeur(dossier).SupportDurable.NomEtablissementFinancierAvecLienCapitalistique);
-            }
-            finally
-            {
-                lock (Serveur.Entrepot.Verrou)
-                {
-                    compte.Profil.ListDroits.Remove(droit);
-                }
-            }
+            etape2.Model.NomEtablissementAvecLienCapitalistique = "Banque du Nord";
+            Assert.True(((ITelefiNavigatorViewModel)etape2).CanOpenNextScreen());
+            Assert.Equal("Banque du Nord", poste.SurLeServeur(dossier).SupportDurable.NomEtablissementFinancierAvecLienCapitalistique);
         }
 
         /// <summary>
@@ -106,14 +89,6 @@ namespace Pribenia.Telefi.Client.Module.SignatureElectronique.Tests
             contexte.EnvoyerMailAccesSignatureElectronique(TypeParcoursSignatureElectroniqueEnum.FaceAface, new List<string> { "signataire@exemple.fr" });
             var mail = Assert.Single(poste.SurLeServeur(dossier).EnvoisMail, m => m.EmailTypeCode == "ACCES_SE_DISTANCE");
             Assert.Equal(new[] { "signataire@exemple.fr" }, mail.Adresses.Select(a => a.Adresse));
-        }
-
-        private Utilisateur Compte(string login)
-        {
-            lock (Serveur.Entrepot.Verrou)
-            {
-                return Serveur.Entrepot.Utilisateurs.Single(u => string.Equals(u.Login, login, StringComparison.OrdinalIgnoreCase));
-            }
         }
 
         /// <summary>A small PNG picture, as a scanned identity document.</summary>

@@ -1,7 +1,9 @@
 using System;
+using System.Configuration;
 using System.Diagnostics;
 using System.Linq;
 using System.Reflection;
+using System.ServiceModel.Configuration;
 using System.Threading;
 using Caliburn.PresentationFramework.ApplicationModel;
 using CommandLine;
@@ -169,12 +171,15 @@ namespace Pribenia.Telefi.Client.Tests
         #endregion
     }
 
-    /// <summary>The stand-in server on 127.0.0.1, at the port and addresses of the program's App.config.</summary>
+    /// <summary>
+    /// The stand-in server on 127.0.0.1, at the port of the endpoints of the test project's App.config (the program's, or
+    /// a copy with a port of its own, so that the test projects run side by side).
+    /// </summary>
     public sealed class ServeurFixture : IDisposable
     {
         public ServeurFixture()
         {
-            Hote = new HoteServeurTelefi();
+            Hote = new HoteServeurTelefi(((ClientSection)ConfigurationManager.GetSection("system.serviceModel/client")).Endpoints[0].Address.Port, null);
             Hote.Start();
             PrepareWcfSousMono();
         }

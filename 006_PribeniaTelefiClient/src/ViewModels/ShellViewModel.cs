@@ -198,14 +198,15 @@ namespace Pribenia.Telefi.Client.ViewModels
             get { return EcranCourant != null && EcranCourant.MenuRosaceEstVisible; }
         }
 
+        // A screen of a journey (ITelefiNavigatorViewModel) says itself whether it may be left forwards or backwards.
         public bool CanOpenNextScreen
         {
-            get { return CurrentPresenter is IViewModel && !IsScreenOpening; }
+            get { return CurrentPresenter is IViewModel && !IsScreenOpening && (!(CurrentPresenter is ITelefiNavigatorViewModel navigateur) || navigateur.CanOpenNextScreen()); }
         }
 
         public bool CanOpenPreviousScreen
         {
-            get { return CurrentPresenter is IViewModel && !IsScreenOpening; }
+            get { return CurrentPresenter is IViewModel && !IsScreenOpening && (!(CurrentPresenter is ITelefiNavigatorViewModel navigateur) || navigateur.CanOpenPreviousScreen()); }
         }
 
         private void NotifieChangementEcran()
@@ -245,11 +246,13 @@ namespace Pribenia.Telefi.Client.ViewModels
 
         public void OpenNextScreen()
         {
+            if (!CanOpenNextScreen) return;
             OuvreEcran((IViewModel courant, out IViewModel viewModel) => ViewModelManager.TryGetNextViewModel(courant, out viewModel), null);
         }
 
         public void OpenPreviousScreen()
         {
+            if (!CanOpenPreviousScreen) return;
             OuvreEcran((IViewModel courant, out IViewModel viewModel) => ViewModelManager.TryGetPreviousViewModel(courant, out viewModel), null);
         }
 
