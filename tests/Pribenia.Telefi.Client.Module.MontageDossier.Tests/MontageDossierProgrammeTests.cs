@@ -1,0 +1,111 @@
+using System;
+using System.ComponentModel;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using PdfSharp.Pdf.IO;
+using Pribenia.Telefi.Bo.Habilitation;
+using Pribenia.Telefi.Bo.PolPrix;
+using Pribenia.Telefi.Bo.Tarification;
+using Pribenia.Telefi.Client.Infrastructure.ComponentsManagement;
+using Pribenia.Telefi.Client.Interfaces.Modules.Core.Services;
+using Pribenia.Telefi.Client.Interfaces.Modules.MontageDossier.Services;
+using Pribenia.Telefi.Client.Interfaces.Modules.ServicesMetier.Services;
+using Pribenia.Telefi.Client.Module.MontageDossier.Services;
+using Pribenia.Telefi.Client.Tests;
+using ServeurTelefi;
+using Xunit;
+
+namespace Pribenia.Telefi.Client.Module.MontageDossier.Tests
+{
+    /// <summary>
+    /// A file built end to end in the program as App starts it, on the stand-in server: a dealership seller logs in,
+    /// the home screen's new file goes to the file-building context, the screens' entries reach the file manager,
+    /// the orchestrator prices it on the TL3 engine with the stand-in's price policy, then the file is saved, read
+    /// back as the portfolio reads it, its quote printed and the file transferred to the agency.
+    /// </summary>
+    [Collection("Programme")]
+    public class MontageDossierProgrammeTests
+    {
+        private readonly HoteServeurTelefi Serveur;
+
+        public MontageDossierProgrammeTests(ServeurFixture serveur)
+        {
+            Serveur = serveur.Hote;
+        }
+
+        private static double Annuite(double capital, double i, int n)
+        {
+            return capital * i / (1 - Math.Pow(1 + i, -n));
+        }
+
+        private static string[] FichiersDuCache()
+        {
+            var dossier = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.InternetCache), @"Cache_Files_Client_Telefi\");
+            return Directory.Exists(dossier) ? Directory.GetFiles(dossier) : new string[0];
+        }
+
+        [Fact]
+        public void UnCreditEstMonteTarifeSauvegardeImprimeEtTransfere()
+        {
+            // Started with the local referential cleared (-e), so that the price policies are those of the stand-in.
+            Utilisateur vendeur;
+            lock (Serveur.Entrepot.Verrou)
+            {
+                vendeur = Serveur.Entrepot.Utilisateurs.Single(u => string.Equals(u.Login, "jdupont", StringComparison.OrdinalIgnoreCase));
+            }
+            var programme = new Programme("-e").Demarre();
+            Programme.Attend(() => programme.Get<BackgroundComponentsInitializer>().IsInitialized);
+            Assert.True(programme.Get<IAuthentificationService>().Authentifier(vendeur.Login, vendeur.MotDePasse).EstAuthentifier);
+            Assert.True(programme.Get<ITelefiGlobalContext>().EstEnModeConcession);
+
+            // The home screen's "new file".
+            var montage = (MontageDossierContext)programme.Get<IMontageDossierContext>();
+            montage.DemarreNouvelleAffaire();
+            var affaire = montage.GestionnaireAffaireEnCours;
+            var demande = affaire.Demande;
+
+            // Vehicle, client and financing as the screens' models map them onto the file (Bien, Tiers01, Tarification01).
+            affaire.NotifyPropertyChange(x => x.Bien.Nature.Code, "VP");
+            affaire.NotifyPropertyChange(x => x.Bien.Marque.Code, "REN");
+            affaire.NotifyPropertyChange(x => x.Bien.ModeleSaisi, "Clio TCe 90 Evolution");
+            affaire.NotifyPropertyChange(x => x.Bien.MontantPrixAchatTTC, 12000d);
+            affaire.NotifyPropertyChange(x => x.Contractant.Nom, "Martin");
+            affaire.NotifyPropertyChange(x => x.Contractant.Prenom, "Claire");
+            affaire.NotifyPropertyChange(x => x.TypeApprocheFinancement.Code, "D");
+            affaire.NotifyPropertyChange(x => x.DureeSouhaitee, 36);
+            affaire.NotifyPropertyChange(x => x.Tarif.MontantApportTTC, "2000");
+
+            // The rate: the market's reference rate plus the delta of the policy the orchestrator applied.
+            var politique = Serveur.Entrepot.Liste<PolitiquePrix>("PolitiquesPrix").Single(p => p.IdPolitiquePrix == demande.MetaDonneesPolitiquePrix.PolitiquePrixCode);
+            var tauxMarche = Serveur.Entrepot.Liste<TauxMarche>("FindAllTauxReferenceMarche").Single(t => t.CodeMarche == "AUTO").Taux;
+            var taux = tauxMarche + politique.DeltaValide;
+            Assert.Equal(36, demande.Tarif.Duree);
+            Assert.Equal(Math.Round(Annuite(10000, taux / 100 / 12, 36), 2), demande.Tarif.Paliers[0].Montant, 2);
+
+            // Saved: the server gives the file its id and holds the payment; the portfolio reads it back.
+            Assert.True(affaire.PeutSauvegarderTarificationEnCours());
+            affaire.SauvegarderTarification();
+            var id = demande.Tarif.Identifiants.Id;
+            Assert.True(id > 0);
+            var relu = programme.Get<IServiceMetierTelefi>().MontageDossierGetChargementTarifBO(demande.Utilisateur, demande.Tarif.Identifiants);
+            Assert.Equal(demande.Tarif.Paliers[0].Montant, relu.TarifBO.EcheancierFinancier.Paliers.First().ValeurMensuelHorsPrestation.Value, 2);
+
+            // The quote: the PDF naming the file is written in the client's cache, then handed to the system (absent here).
+            var avant = FichiersDuCache();
+            Assert.Throws<Win32Exception>(() => affaire.EditerDevisTarificationEnCours(30));
+            var devis = Assert.Single(FichiersDuCache().Except(avant));
+            Assert.Equal("Devis - dossier " + id, PdfReader.Open(devis, PdfDocumentOpenMode.ReadOnly).Info.Title);
+
+            // The transfer to the agency: checked, started, and the status changes on the server.
+            var transfert = programme.Get<TransfertTarificationVersAgenceManager>();
+            var termine = new ManualResetEventSlim();
+            TransfertVersAgenceTermineEventArgs resultat = null;
+            transfert.TransfertVersAgenceTermine += (s, e) => { resultat = e; termine.Set(); };
+            transfert.DemarreTransfertTarificationVersAgence(affaire);
+            Assert.True(termine.Wait(TimeSpan.FromSeconds(60)));
+            Assert.True(resultat.AffaireTransferee, resultat.Message);
+            Assert.Equal(ServiceTelefi.StatutTransfereAgence, Serveur.Entrepot.Dossier(id).Tarif.Statut);
+        }
+    }
+}
