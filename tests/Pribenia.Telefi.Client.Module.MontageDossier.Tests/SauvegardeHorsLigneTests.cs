@@ -1,0 +1,103 @@
+using System;
+using System.Linq;
+using Pribenia.Telefi.Bo.Habilitation;
+using Pribenia.Telefi.Client.Infrastructure.ComponentsManagement;
+using Pribenia.Telefi.Client.Infrastructure.DataAccess;
+using Pribenia.Telefi.Client.Interfaces.Modules.Core.Services;
+using Pribenia.Telefi.Client.Interfaces.Modules.MontageDossier.Services;
+using Pribenia.Telefi.Client.Interfaces.Modules.ServicesMetier.Services;
+using Pribenia.Telefi.Client.Module.MontageDossier.Services;
+using Pribenia.Telefi.Client.Module.ServicesMetier.Objects;
+using Pribenia.Telefi.Client.Module.ServicesMetier.Services;
+using Pribenia.Telefi.Client.Tests;
+using ServeurTelefi;
+using Xunit;
+
+namespace Pribenia.Telefi.Client.Module.MontageDossier.Tests
+{
+    /// <summary>
+    /// A file saved while the program is disconnected from the business server: the business service keeps it in the
+    /// user's local store, and the next login (the current user changes) sends the local saves to the server.
+    /// </summary>
+    [Collection("Programme")]
+    public class SauvegardeHorsLigneTests
+    {
+        private readonly HoteServeurTelefi Serveur;
+
+        public SauvegardeHorsLigneTests(ServeurFixture serveur)
+        {
+            Serveur = serveur.Hote;
+        }
+
+        [Fact]
+        public void UnDossierSauvegardeHorsConnexionEstGardeEnLocalPuisEnvoyeALaConnexionSuivante()
+        {
+            Utilisateur vendeur;
+            lock (Serveur.Entrepot.Verrou)
+            {
+                vendeur = Serveur.Entrepot.Utilisateurs.Single(u => string.Equals(u.Login, "jdupont", StringComparison.OrdinalIgnoreCase));
+            }
+            var programme = new Programme("-e").Demarre();
+            Programme.Attend(() => programme.Get<BackgroundComponentsInitializer>().IsInitialized);
+            var contexte = programme.Get<ITelefiGlobalContext>();
+            var persister = programme.Get<LocalPersister>();
+            var cle = ((ServiceMetierTelefi)programme.Get<IServiceMetierTelefi>()).GetStoreKey<TarificationRepositoryLocal>(null, "Login:'" + vendeur.Login + "'");
+            TarificationRepositoryLocalNew depot = null;
+            Func<bool> depotLu = () => persister.TryRetrieveLocally(cle, DateTime.MinValue, out depot);
+
+            // The login replays the (empty) local store in the background, which writes it back.
+            Assert.True(programme.Get<IAuthentificationService>().Authentifier(vendeur.Login, vendeur.MotDePasse).EstAuthentifier);
+            Programme.Attend(depotLu);
+            Assert.False(depot.ATarif);
+
+            var montage = (MontageDossierContext)programme.Get<IMontageDossierContext>();
+            montage.DemarreNouvelleAffaire();
+            var affaire = montage.GestionnaireAffaireEnCours;
+            var demande = affaire.Demande;
+            affaire.NotifyPropertyChange(x => x.Bien.Nature.Code, "VP");
+            affaire.NotifyPropertyChange(x => x.Bien.Marque.Code, "REN");
+            affaire.NotifyPropertyChange(x => x.Bien.ModeleSaisi, "Clio TCe 90 Evolution");
+            affaire.NotifyPropertyChange(x => x.Bien.MontantPrixAchatTTC, 12000d);
+            affaire.NotifyPropertyChange(x => x.Contractant.Nom, "Hors-Ligne");
+            affaire.NotifyPropertyChange(x => x.Contractant.Prenom, "Paul");
+            affaire.NotifyPropertyChange(x => x.TypeApprocheFinancement.Code, "D");
+            affaire.NotifyPropertyChange(x => x.DureeSouhaitee, 36);
+            affaire.NotifyPropertyChange(x => x.Tarif.MontantApportTTC, "2000");
+            var mensualite = demande.Tarif.Paliers[0].Montant;
+            Assert.True(mensualite > 0);
+
+            // Disconnected: the save is kept in the user's local store, the server receives nothing.
+            long[] dossiersAvant;
+            lock (Serveur.Entrepot.Verrou)
+            {
+                dossiersAvant = Serveur.Entrepot.Dossiers.Select(d => d.Tarif.IdTarification).ToArray();
+            }
+            contexte.PasseEnModeDeconnecte();
+            Assert.True(affaire.PeutSauvegarderTarificationEnCours());
+            Assert.Null(affaire.SauvegarderTarificationAvecRetour());
+            Assert.False(demande.Tarif.Identifiants.AId);
+            Assert.True(depotLu());
+            var enAttente = Assert.Single(depot.GetTarifs());
+            Assert.Equal(0, enAttente.NombreDeTentativeDeSauvegardeSurServeur);
+            lock (Serveur.Entrepot.Verrou)
+            {
+                Assert.Equal(dossiersAvant.Length, Serveur.Entrepot.Dossiers.Count());
+            }
+
+            // Connected again, the next login sends the local save: the server holds the file with its payment.
+            contexte.PasseEnModeConnecte();
+            Assert.True(programme.Get<IAuthentificationService>().Authentifier(vendeur.Login, vendeur.MotDePasse).EstAuthentifier);
+            DossierServeur envoye = null;
+            Programme.Attend(() =>
+            {
+                lock (Serveur.Entrepot.Verrou)
+                {
+                    envoye = Serveur.Entrepot.Dossiers.SingleOrDefault(d => !dossiersAvant.Contains(d.Tarif.IdTarification));
+                }
+                return envoye != null && depotLu() && !depot.ATarif;
+            });
+            Assert.Equal(vendeur.Login, envoye.LoginCreation);
+            Assert.Equal(mensualite, envoye.Tarif.EcheancierFinancier.Paliers.First().ValeurMensuelHorsPrestation.Value, 2);
+        }
+    }
+}
