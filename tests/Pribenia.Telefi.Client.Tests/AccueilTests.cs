@@ -24,7 +24,9 @@ namespace Pribenia.Telefi.Client.Tests
             Serveur = serveur;
         }
 
-        [Fact]
+        [Fact(Skip = "Under Mono: the montage screen that the home screen opens sets the shell's logo, ShellViewModel.GestionZoneLogoDefinit -> "
+                     + "ThemeManager.ChangeLogo, which loads a WPF ResourceDictionary into Application.Current.Resources; PresentationFramework is absent "
+                     + "under Mono (FileNotFoundException), so the screen's opening fails after the hand-off. Runs on Windows.")]
         public async Task EnModeConcessionUneNouvelleAffaireEstConfieeAuContexteDeMontage()
         {
             Utilisateur utilisateur;

@@ -6,6 +6,7 @@ using System.Net;
 using System.Reflection;
 using System.Text.RegularExpressions;
 using CommandLine;
+using Pribenia.Telefi.Bo.Habilitation;
 using Pribenia.Telefi.Client.Infrastructure.Communication;
 using Pribenia.Telefi.Client.Infrastructure.ComponentsManagement;
 using Pribenia.Telefi.Client.Infrastructure.InversionOfControl;
@@ -33,27 +34,28 @@ namespace Pribenia.Telefi.Client.Tests
         [Fact]
         public void ChaquePartieEstJointeEtChaqueComposantEnregistreSeResout()
         {
-            var programme = new Programme();
+            // As in the program, the screens and services are asked for once the startup task's reference data
+            // are loaded (the wait window, opened by the shell, waits for them).
+            var programme = new Programme().Demarre();
             var conteneur = programme.Conteneur.Container;
             var handlers = conteneur.Kernel.GetAssignableHandlers(typeof(object));
-
-            // As in the program, the screens and services are asked for once the startup task's reference data
-            // are loaded (the wait window waits for them).
-            programme.AppliqueCommandLineOptions();
-            programme.Get<BackgroundComponentsInitializer>().Run();
             Programme.Attend(() => programme.Get<BackgroundComponentsInitializer>().IsInitialized);
             Assert.True(programme.Get<IReferentielRepository>().IsInitialized);
 
-            // The components are reached as a user reaches them: connected, with a file being built (the sales-aid
-            // tools work on it).
+            // The components are reached as a user reaches them: logged in through the program's authentication
+            // service, with a file being built (the sales-aid tools work on it).
+            Utilisateur utilisateur;
             lock (Serveur.Hote.Entrepot.Verrou)
             {
-                programme.Get<ITelefiGlobalContext>().DefinitUtilisateurConnecte(Serveur.Hote.Entrepot.Utilisateurs.First(u => u.IsExterne && u.Concession != null));
+                utilisateur = Serveur.Hote.Entrepot.Utilisateurs.First(u => u.IsExterne && u.Concession != null);
             }
+            var connexion = programme.Get<IAuthentificationService>().Authentifier(utilisateur.Login, utilisateur.MotDePasse);
+            Assert.True(connexion.EstAuthentifier, connexion.Message);
             programme.Get<IMontageDossierContext>().DemarreNouvelleAffaire();
 
             // A component may fail only for want of a service that no part built so far implements (its part is
-            // not in the build yet), or because its types need WPF, absent under Mono.
+            // not in the build yet), because its types need WPF, absent under Mono, or, once its dependencies are
+            // built, in the constructor of one that reads a state a user reaches after a new file (LisentUnEtatUlterieur).
             var servicesSansImplementation = ServicesSansImplementation(handlers.SelectMany(h => h.ComponentModel.Dependencies.Concat(h.ComponentModel.Constructors.SelectMany(c => c.Dependencies))).Select(d => d.TargetItemType));
             var echecs = new List<string>();
             foreach (var handler in handlers)
@@ -64,7 +66,8 @@ namespace Pribenia.Telefi.Client.Tests
                 }
                 catch (Exception e)
                 {
-                    if (!servicesSansImplementation.Any(s => e.Message.Contains("Service '" + s.FullName + "' which was not registered")) && !DemandeWpf(e))
+                    if (!servicesSansImplementation.Any(s => e.Message.Contains("Service '" + s.FullName + "' which was not registered")) && !DemandeWpf(e)
+                        && !LisentUnEtatUlterieur.Any(c => e.Message.Contains("ComponentActivator: could not instantiate " + c)))
                     {
                         echecs.Add(handler.ComponentModel.Name + " : " + e.Message + (e.InnerException != null ? " <- " + e.InnerException.GetBaseException().Message : ""));
                     }
@@ -130,6 +133,16 @@ namespace Pribenia.Telefi.Client.Tests
                            .Where(s => !classes.Any(c => s.IsAssignableFrom(c)))
                            .ToList();
         }
+
+        /// <summary>
+        /// Components whose constructor reads the file at a later stage: the tax-savings comparison the priced
+        /// file (its duration and rate, set by the pricing), the notes screen the pricing of the decision shown.
+        /// </summary>
+        private static readonly string[] LisentUnEtatUlterieur =
+        {
+            "Pribenia.Telefi.Client.Module.OutilsAideVente.Services.SimulateurComparatifEconomieImpot",
+            "Pribenia.Telefi.Client.Module.Decision.UI.ViewModels.Decision.GestionNotesViewModel"
+        };
 
         private static readonly string[] AssembliesWpf = { "PresentationFramework", "PresentationCore", "WindowsBase", "System.Xaml" };
 
