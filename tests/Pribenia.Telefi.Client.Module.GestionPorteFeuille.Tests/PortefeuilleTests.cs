@@ -1,0 +1,248 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Runtime.Serialization;
+using System.Threading.Tasks;
+using Caliburn.PresentationFramework.Actions;
+using Pribenia.Telefi.Bo.Habilitation;
+using Pribenia.Telefi.Bo.Tarification;
+using Pribenia.Telefi.Client.Infrastructure.ComponentsManagement;
+using Pribenia.Telefi.Client.Interfaces.Modules.Core.Services;
+using Pribenia.Telefi.Client.Interfaces.Modules.ServicesMetier.Services;
+using Pribenia.Telefi.Client.Module.Documents.Tests;
+using Pribenia.Telefi.Client.Module.GestionPorteFeuille.Services;
+using Pribenia.Telefi.Client.Module.GestionPorteFeuille.UI.ViewModels.PorteFeuille;
+using Pribenia.Telefi.Client.Tests;
+using ServeurTelefi;
+using Xunit;
+
+namespace Pribenia.Telefi.Client.Module.GestionPorteFeuille.Tests
+{
+    /// <summary>
+    /// The portfolio jobs of a dealership seller (jdupont, concession C0001) over the stand-in server, whose data file
+    /// holds his file 90001, transferred to the agency. The search screen (Portefeuille01) does not open under Mono: its
+    /// initial model lists the installed browsers in models holding a WPF ImageSource, a type Mono lacks. Its actions are
+    /// driven here through the portfolio context it calls, and the screens it opens through the shell, as it opens them.
+    /// </summary>
+    [Collection("Programme")]
+    public class PortefeuilleTests
+    {
+        private const long Dossier = 90001;
+
+        private readonly HoteServeurTelefi Serveur;
+
+        public PortefeuilleTests(ServeurFixture serveur)
+        {
+            Serveur = serveur.Hote;
+        }
+
+        /// <summary>
+        /// The agency analyst (Paul Martin), an internal account: the program started on the internal endpoints, the
+        /// account connected as a successful Windows login leaves it (its credentials carry the account's login).
+        /// </summary>
+        private static Programme ConnecteAgence(HoteServeurTelefi serveur)
+        {
+            Utilisateur compte;
+            lock (serveur.Entrepot.Verrou)
+            {
+                compte = serveur.Entrepot.Utilisateurs.Single(u => u.Nom == "Martin" && !u.IsExterne);
+            }
+            var programme = new Programme("-a", "Interne").Demarre();
+            var initialiseur = programme.Get<BackgroundComponentsInitializer>();
+            Programme.Attend(() => initialiseur.IsInitialized);
+            var serialiseur = new DataContractSerializer(typeof(Utilisateur));
+            using (var flux = new MemoryStream())
+            {
+                serialiseur.WriteObject(flux, compte);
+                flux.Position = 0;
+                var contexteGlobal = programme.Get<ITelefiGlobalContext>();
+                var serveurMetier = programme.Get<IServiceMetierTelefi>();
+                contexteGlobal.DefinitEnvironnementServeur(serveurMetier.ApplicationGetEnvironnementServeur());
+                contexteGlobal.DefinitUtilisateurConnecte((Utilisateur)serialiseur.ReadObject(flux));
+                contexteGlobal.DefinitUtilisateurPersonnalisation(serveurMetier.AuthentificationGetPersonnalisation(contexteGlobal.UtilisateurEnCours));
+            }
+            Assert.True(programme.Get<ITelefiGlobalContext>().EstEnModeAgence);
+            return programme;
+        }
+
+        private static async Task<T> Ouvre<T>(Programme programme, string ecran) where T : class
+        {
+            Assert.True(await new ActionExecutor(programme.Shell).Execute("OpenScreen", "GestionPortefeuille", "GestionPortefeuille", ecran));
+            return programme.AttendEcran<T>();
+        }
+
+        /// <summary>The file as the search lists it (Portefeuille01 picks its rows from the last search).</summary>
+        private static TarifList Recherche(Programme programme, long id)
+        {
+            var contexte = programme.Get<PortefeuilleContext>();
+            var enEtude = programme.Get<IReferentielRepository>().TypePhases.EnEtude;
+            return contexte.RechercheAffaires(CritereRechercheAffaires.RechercheConcession(enEtude, null, null, null)).Resultat.Single(t => t.IdTarification == id);
+        }
+
+        [Fact]
+        public void LaRechercheRendLesDossiersDuServeurSelonLaPhaseLaConcessionEtLAgence_UnResultatVideResteVide()
+        {
+            var programme = Connexion.Connecte(Serveur, "jdupont");
+            var contexte = programme.Get<PortefeuilleContext>();
+            var phases = programme.Get<IReferentielRepository>().TypePhases;
+
+            // Dealership: the file transferred to the agency is under study, not in progress.
+            var enEtude = contexte.RechercheAffaires(CritereRechercheAffaires.RechercheConcession(phases.EnEtude, null, null, null));
+            Assert.True(enEtude.AResultat);
+            var ligne = enEtude.Resultat.Single(t => t.IdTarification == Dossier);
+            Assert.Equal("A000", ligne.CodeStatut);
+            Assert.Same(enEtude, contexte.DernierResultatRechercheAffaires);
+            Assert.DoesNotContain(contexte.RechercheAffaires(CritereRechercheAffaires.RechercheConcession(phases.EnCours, null, null, null)).Resultat, t => t.IdTarification == Dossier);
+
+            // Agency search, narrowed to a dealership: C0001 holds the file, another one nothing.
+            var c0001 = contexte.RechercheAffaires(CritereRechercheAffaires.RechercheAgence(phases.EnEtude, null, null, "C0001", null, null, false, false, null));
+            Assert.Contains(c0001.Resultat, t => t.IdTarification == Dossier);
+            var vide = contexte.RechercheAffaires(CritereRechercheAffaires.RechercheAgence(phases.EnEtude, null, null, "C9999", null, null, false, false, null));
+            Assert.False(vide.AResultat);
+            Assert.Empty(vide.Resultat);
+        }
+
+        [Fact]
+        public void LePortefeuilleRecentDeLAgenceGardeLesDossiersOuvertsEtLesRelitDuServeur()
+        {
+            var programme = ConnecteAgence(Serveur);
+            var contexte = programme.Get<PortefeuilleContext>();
+            var enEtude = programme.Get<IReferentielRepository>().TypePhases.EnEtude;
+            var ligne = contexte.RechercheAffaires(CritereRechercheAffaires.RechercheAgence(enEtude, null, null, null, null, null, false, false, null)).Resultat.Single(t => t.IdTarification == Dossier);
+            Assert.True(contexte.PortefeuilleRecentAddToCache(ligne));
+            Assert.True(contexte.PortefeuilleRecentAddToCache(ligne));
+
+            var recents = contexte.PortefeuilleRecentGetCacheDelta();
+            Assert.Equal(Dossier, recents.Single(t => t.IdTarification == Dossier).IdTarification);
+        }
+
+        [Fact]
+        public async Task LaSyntheseMontreLeDossierDuServeur()
+        {
+            var programme = Connexion.Connecte(Serveur, "jdupont");
+            var contexte = programme.Get<PortefeuilleContext>();
+            contexte.DemarreSyntheseTarification(Recherche(programme, Dossier).GetTarifIdentifiant(programme.Get<ITelefiGlobalContext>().UtilisateurEnCours));
+            var synthese = await Ouvre<Portefeuille02ViewModel>(programme, "Portefeuille02");
+            Assert.Equal("90001", synthese.Model.NumeroTarification);
+            Assert.Equal(48, synthese.Model.DureeFinancement);
+        }
+
+        [Fact]
+        public async Task LeDevisPartParCourrielAuxAdressesValides()
+        {
+            var programme = Connexion.Connecte(Serveur, "jdupont");
+            var contexte = programme.Get<PortefeuilleContext>();
+            contexte.DemarreGestionDevis(new List<TarifIdentifiant> { Recherche(programme, Dossier).GetTarifIdentifiant(programme.Get<ITelefiGlobalContext>().UtilisateurEnCours) });
+            var ecran = await Ouvre<GestionEnvoiDevisViewModel>(programme, "GestionEnvoiDevis");
+            var envois = Envois(Dossier);
+
+            // A wrong extra address stops the sending.
+            ecran.Model.AdresseMailSupplementaire1 = "client@exemple";
+            ecran.Envoyer();
+            Assert.Equal(envois, Envois(Dossier));
+
+            ecran.Model.AdresseMailSupplementaire1 = "client@exemple.fr";
+            ecran.Envoyer();
+            Assert.Equal(envois + 1, Envois(Dossier));
+            lock (Serveur.Entrepot.Verrou)
+            {
+                var courriel = Serveur.Entrepot.Dossier(Dossier).EnvoisMail.Last();
+                Assert.Contains("client@exemple.fr", courriel.Adresses.Select(a => a.Adresse));
+                Assert.Equal(ecran.Model.LibelleCorpsMail, courriel.Corps);
+            }
+        }
+
+        [Fact]
+        public async Task LAgenceConfieLeDossierAuGestionnaireChoisi()
+        {
+            var programme = ConnecteAgence(Serveur);
+            var contexte = programme.Get<PortefeuilleContext>();
+            var enEtude = programme.Get<IReferentielRepository>().TypePhases.EnEtude;
+            var ligne = contexte.RechercheAffaires(CritereRechercheAffaires.RechercheAgence(enEtude, null, null, null, null, null, false, false, null)).Resultat.Single(t => t.IdTarification == Dossier);
+            contexte.DemarreModificationDeGestion(new List<TarifIdentifiant> { ligne.GetTarifIdentifiant(programme.Get<ITelefiGlobalContext>().UtilisateurEnCours) });
+            var ecran = await Ouvre<PorteFeuilleModifierGestionViewModel>(programme, "PorteFeuilleModifierGestion");
+            Assert.True(ecran.PeutModifierGestionnaire);
+            Assert.False(ecran.PeutValiderGestionnaire);
+
+            ecran.Model.GestionnaireCode = ecran.ListGestionnaires.Single(g => g.Second == "Martin Paul").First;
+            Assert.True(ecran.PeutValiderGestionnaire);
+            // The change is made on the server, then the screen returns to Portefeuille01, which does not open under
+            // Mono (see above).
+            var retour = Record.Exception(() => ecran.ValiderGestionnaire());
+            Assert.True(retour == null || retour is TypeLoadException, retour?.ToString());
+            lock (Serveur.Entrepot.Verrou)
+            {
+                Assert.Equal(@"DOMAINE\pmartin", Serveur.Entrepot.Dossier(Dossier).Gestionnaire, ignoreCase: true);
+            }
+        }
+
+        [Fact]
+        public async Task UnEvenementAjouteEstEnregistreSurLeDossierEtRejointLHistorique()
+        {
+            var programme = Connexion.Connecte(Serveur, "jdupont");
+            var contexte = programme.Get<PortefeuilleContext>();
+            contexte.DemarreNotificationEvenement(Recherche(programme, Dossier).GetTarifIdentifiant(programme.Get<ITelefiGlobalContext>().UtilisateurEnCours));
+            var ecran = await Ouvre<GestionEvenementsViewModel>(programme, "GestionEvenements");
+
+            // A date in the future can't be added; a past one can.
+            var date = DateTime.Now.AddSeconds(-5);
+            ecran.Model.NouveauEvenementHisto = new UI.Models.PorteFeuille.NouveauEvenementHistoModel { EvenementCode = "RDV", Date = date.AddDays(2) };
+            Assert.False(ecran.Model.PeutAjouterEvenementHisto);
+            ecran.Model.NouveauEvenementHisto = new UI.Models.PorteFeuille.NouveauEvenementHistoModel { EvenementCode = "RDV", Date = date };
+            Assert.True(ecran.Model.PeutAjouterEvenementHisto);
+            ecran.AjouterEvenement();
+
+            lock (Serveur.Entrepot.Verrou)
+            {
+                Assert.Contains(Serveur.Entrepot.Dossier(Dossier).Evenements, e => e.CodeEvenement == "RDV");
+            }
+            var ajoute = ecran.Model.EvenementsHisto.First();
+            Assert.Equal(date + " : Rendez-vous client par Jean Dupont", ajoute.Resume);
+            Assert.True(ajoute.EstSupprimable);
+        }
+
+        [Fact]
+        public async Task LeMandatSepa_LIbanDonneLeBicEtLaBanque_LesCoordonneesSontEnregistreesPuisLeMandatSigne()
+        {
+            const string iban = "FR7630004000011234567890173";
+            var programme = Connexion.Connecte(Serveur, "jdupont");
+            var contexte = programme.Get<PortefeuilleContext>();
+            contexte.DemarreGestionMandat(Recherche(programme, Dossier).GetTarifIdentifiant(programme.Get<ITelefiGlobalContext>().UtilisateurEnCours));
+            var ecran = await Ouvre<GestionMandatViewModel>(programme, "GestionMandat");
+            Assert.True(ecran.Model.PeutSaisirIBAN);
+
+            // The IBAN brings its BIC, the pair is checked and the bank shown; a BIC of another bank is refused.
+            ecran.Model.IBANSaisi = iban;
+            Assert.Equal("BNORFRPPXXX", ecran.Model.CodeBICSaisi);
+            Assert.True(ecran.Model.SaisieInformationsBancairesValides);
+            Assert.Equal("Lille Centre", ecran.Model.ContractantBanqueNom);
+            ecran.Model.CodeBICSaisi = "PSSTFRPPLIL";
+            Assert.False(ecran.Model.SaisieInformationsBancairesValides);
+            Assert.False(ecran.CanEnregistrer);
+            ecran.Model.CodeBICSaisi = "BNORFRPPXXX";
+            Assert.True(ecran.CanEnregistrer);
+
+            ecran.Enregistrer();
+            Assert.True(ecran.CanSignerMandat);
+            var signature = DateTime.Today;
+            ecran.ModifierDateSignature(signature);
+            ecran.SignerMandat();
+            lock (Serveur.Entrepot.Verrou)
+            {
+                var dossier = Serveur.Entrepot.Dossier(Dossier);
+                Assert.Equal(iban, dossier.Iban);
+                Assert.Equal("BNORFRPPXXX", dossier.CodeBic);
+                Assert.Equal(signature, dossier.Mandats.Last().DateSignature);
+            }
+        }
+
+        private int Envois(long id)
+        {
+            lock (Serveur.Entrepot.Verrou)
+            {
+                return Serveur.Entrepot.Dossier(id).EnvoisMail.Count;
+            }
+        }
+    }
+}
