@@ -136,12 +136,13 @@ namespace Pribenia.Telefi.Client.Tests
 
         /// <summary>
         /// Components whose constructor reads the file at a later stage: the tax-savings comparison the priced
-        /// file (its duration and rate, set by the pricing), the notes screen the pricing of the decision shown.
+        /// file (its duration and rate, set by the pricing), the notes screen and the decision's main screen the pricing of the decision shown.
         /// </summary>
         private static readonly string[] LisentUnEtatUlterieur =
         {
             "Pribenia.Telefi.Client.Module.OutilsAideVente.Services.SimulateurComparatifEconomieImpot",
-            "Pribenia.Telefi.Client.Module.Decision.UI.ViewModels.Decision.GestionNotesViewModel"
+            "Pribenia.Telefi.Client.Module.Decision.UI.ViewModels.Decision.GestionNotesViewModel",
+            "Pribenia.Telefi.Client.Module.Decision.UI.ViewModels.Decision.DecisionMainViewModel"
         };
 
         private static readonly string[] AssembliesWpf = { "PresentationFramework", "PresentationCore", "WindowsBase", "System.Xaml" };
