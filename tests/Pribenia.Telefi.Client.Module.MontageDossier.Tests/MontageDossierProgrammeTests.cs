@@ -78,7 +78,7 @@ namespace Pribenia.Telefi.Client.Module.MontageDossier.Tests
 
             // The rate: the market's reference rate plus the delta of the policy the orchestrator applied.
             var politique = Serveur.Entrepot.Liste<PolitiquePrix>("PolitiquesPrix").Single(p => p.IdPolitiquePrix == demande.MetaDonneesPolitiquePrix.PolitiquePrixCode);
-            var tauxMarche = Serveur.Entrepot.Liste<TauxMarche>("FindAllTauxReferenceMarche").Single(t => t.CodeMarche == "AUTO").Taux;
+            var tauxMarche = Serveur.Entrepot.Liste<TauxMarche>("FindAllTauxReferenceMarche").Single(t => t.CodeMarche == "A").Taux;
             var taux = tauxMarche + politique.DeltaValide;
             Assert.Equal(36, demande.Tarif.Duree);
             Assert.Equal(Math.Round(Annuite(10000, taux / 100 / 12, 36), 2), demande.Tarif.Paliers[0].Montant, 2);

@@ -2,12 +2,30 @@ using System;
 using System.Linq;
 using Pribenia.Telefi.Client.Module.OutilsAideVente.Resources.LocalResources.CalculatriceFinanciere;
 using Pribenia.Telefi.Client.Module.OutilsAideVente.UI.ViewModels.CalculatriceFinanciere;
+using Pribenia.Telefi.Client.Tests;
+using ServeurTelefi;
 using Xunit;
 
 namespace Pribenia.Telefi.Client.Module.OutilsAideVente.Tests
 {
+    [Collection("Programme")]
     public class CalculatriceFinanciereTests
     {
+        private readonly HoteServeurTelefi Serveur;
+
+        public CalculatriceFinanciereTests(ServeurFixture serveur)
+        {
+            Serveur = serveur.Hote;
+        }
+
+        /// <summary>The calculator opened on a new car credit (car market: durations of the stand-in's SIM_PRAD1/2).</summary>
+        private (Programme, CalculatriceFinanciereViewModel) Ouvre()
+        {
+            var programme = Outils.Connecte(Serveur);
+            Outils.NouvelleAffaire(programme);
+            return (programme, Outils.Ouvre<CalculatriceFinanciereViewModel>(programme, "CalculatriceFinanciere", "CalculatriceFinanciere"));
+        }
+
         /// <summary>
         /// Mensualité d'un prêt amortissable, échéances en fin de mois.
         /// </summary>
@@ -20,9 +38,9 @@ namespace Pribenia.Telefi.Client.Module.OutilsAideVente.Tests
         [Fact]
         public void Credit_LaMensualitePuisLeTauxRetrouve()
         {
-            using var programme = new Programme();
-            var vm = programme.Ouvrir<CalculatriceFinanciereViewModel>("CalculatriceFinanciere", "CalculatriceFinanciere");
+            var (_, vm) = Ouvre();
             vm.Model.MontantPrixAchat = 20000;
+            vm.Model.MontantApport = 0;
             vm.Model.Duree = 48;
             vm.Model.Taux = 5;
 
@@ -44,17 +62,24 @@ namespace Pribenia.Telefi.Client.Module.OutilsAideVente.Tests
         [Fact]
         public void SaisieIncoherente_RefuseeAvecSonMessage()
         {
-            using var programme = new Programme();
-            var vm = programme.Ouvrir<CalculatriceFinanciereViewModel>("CalculatriceFinanciere", "CalculatriceFinanciere");
+            var (programme, vm) = Ouvre();
             vm.Model.MontantPrixAchat = 10000;
             vm.Model.MontantApport = 12000;
-            vm.Model.Duree = 96;
+            vm.Model.Duree = 48;
             vm.Model.Taux = 5;
 
             vm.Calculer();
 
-            var erreurs = programme.ErreursAffichees().SelectMany(e => e).ToList();
-            Assert.Equal(new[] { CalculatriceFinanciereResource.ErreurApportSuperieurPrixAchat, string.Format(CalculatriceFinanciereResource.ErreurDureeMax, 84) }, erreurs);
+            Assert.Equal(new[] { CalculatriceFinanciereResource.ErreurApportSuperieurPrixAchat }, Outils.Erreurs(programme));
+            Assert.Equal(0, vm.Model.MontantMensualite);
+
+            // Beyond the stand-in's maximum duration for a car (SIM_PRAD2).
+            int dureeMax = (int)Outils.Parametre(Serveur, "SIM_PRAD2");
+            vm.Model.MontantApport = 2000;
+            vm.Model.Duree = dureeMax + 12;
+            vm.Calculer();
+
+            Assert.Equal(new[] { string.Format(CalculatriceFinanciereResource.ErreurDureeMax, dureeMax) }, Outils.Erreurs(programme));
             Assert.Equal(0, vm.Model.MontantMensualite);
 
             vm.Model.Duree = 0;
