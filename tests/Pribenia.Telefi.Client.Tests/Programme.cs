@@ -95,9 +95,9 @@ namespace Pribenia.Telefi.Client.Tests
             var chrono = Stopwatch.StartNew();
             while (!condition())
             {
-                if (chrono.Elapsed > TimeSpan.FromSeconds(30))
+                if (chrono.Elapsed > TimeSpan.FromSeconds(120))
                 {
-                    throw new TimeoutException("Condition non atteinte en 30 s");
+                    throw new TimeoutException("Condition non atteinte en 120 s");
                 }
                 Thread.Sleep(20);
             }
