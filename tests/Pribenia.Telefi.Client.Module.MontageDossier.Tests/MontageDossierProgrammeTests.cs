@@ -48,13 +48,12 @@ namespace Pribenia.Telefi.Client.Module.MontageDossier.Tests
         [Fact]
         public void UnCreditEstMonteTarifeSauvegardeImprimeEtTransfere()
         {
-            // Started with the local referential cleared (-e), so that the price policies are those of the stand-in.
             Utilisateur vendeur;
             lock (Serveur.Entrepot.Verrou)
             {
                 vendeur = Serveur.Entrepot.Utilisateurs.Single(u => string.Equals(u.Login, "jdupont", StringComparison.OrdinalIgnoreCase));
             }
-            var programme = new Programme("-e").Demarre();
+            var programme = new Programme().Demarre();
             Programme.Attend(() => programme.Get<BackgroundComponentsInitializer>().IsInitialized);
             Assert.True(programme.Get<IAuthentificationService>().Authentifier(vendeur.Login, vendeur.MotDePasse).EstAuthentifier);
             Assert.True(programme.Get<ITelefiGlobalContext>().EstEnModeConcession);

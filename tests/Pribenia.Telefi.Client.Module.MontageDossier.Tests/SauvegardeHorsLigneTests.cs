@@ -37,7 +37,7 @@ namespace Pribenia.Telefi.Client.Module.MontageDossier.Tests
             {
                 vendeur = Serveur.Entrepot.Utilisateurs.Single(u => string.Equals(u.Login, "jdupont", StringComparison.OrdinalIgnoreCase));
             }
-            var programme = new Programme("-e").Demarre();
+            var programme = new Programme().Demarre();
             Programme.Attend(() => programme.Get<BackgroundComponentsInitializer>().IsInitialized);
             var contexte = programme.Get<ITelefiGlobalContext>();
             var persister = programme.Get<LocalPersister>();

@@ -40,7 +40,7 @@ namespace Pribenia.Telefi.Client.Module.MontageDossier.Tests
             {
                 vendeur = Serveur.Entrepot.Utilisateurs.Single(u => string.Equals(u.Login, "jdupont", StringComparison.OrdinalIgnoreCase));
             }
-            var programme = new Programme("-e").Demarre();
+            var programme = new Programme().Demarre();
             Programme.Attend(() => programme.Get<BackgroundComponentsInitializer>().IsInitialized);
             Assert.True(programme.Get<IAuthentificationService>().Authentifier(vendeur.Login, vendeur.MotDePasse).EstAuthentifier);
             var montage = (MontageDossierContext)programme.Get<IMontageDossierContext>();
