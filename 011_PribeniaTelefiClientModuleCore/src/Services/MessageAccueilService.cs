@@ -8,7 +8,7 @@ using Pribenia.Telefi.Client.Interfaces.Modules.Core.Events;
 using Pribenia.Telefi.Client.Interfaces.Modules.Core.Services;
 using Pribenia.Telefi.Client.Interfaces.Modules.ServicesMetier.Services;
 using Pribenia.Telefi.Client.Module.Core.Objects;
-using Pribenia.Telefi.Client.Module.Core.Resources.LocalResources.Accueil;
+using Pribenia.Telefi.Client.Module.Core.UI.Views.Resources.LocalResources.Accueil;
 
 namespace Pribenia.Telefi.Client.Module.Core.Services
 {

@@ -155,5 +155,14 @@ namespace Pribenia.Telefi.Client.Module.Core.UI.Views.Resources.LocalResources.A
                 return ResourceManager.GetString("Valider", resourceCulture);
             }
         }
+        
+        /// <summary>
+        ///   Recherche une chaîne localisée semblable à Votre mot de passe expire dans {0} jour(s). Pensez à le changer..
+        /// </summary>
+        public static string ExpirationMotDePasseProche {
+            get {
+                return ResourceManager.GetString("ExpirationMotDePasseProche", resourceCulture);
+            }
+        }
     }
 }
