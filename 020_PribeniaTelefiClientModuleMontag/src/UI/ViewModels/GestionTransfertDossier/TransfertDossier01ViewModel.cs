@@ -3,6 +3,7 @@ namespace Pribenia.Telefi.Client.Module.MontageDossier.UI.ViewModels.GestionTran
     using Pribenia.Telefi.Client.Infrastructure.Converter;
     using Pribenia.Telefi.Client.Infrastructure.InversionOfControl;
     using Pribenia.Telefi.Client.Interfaces.Modules.Core.Services;
+    using Pribenia.Telefi.Client.Interfaces.Infrastructure;
     using Pribenia.Telefi.Client.Interfaces.Modules.Core.ViewModels;
     using Pribenia.Telefi.Client.Interfaces.Modules.ServicesMetier.Services;
 

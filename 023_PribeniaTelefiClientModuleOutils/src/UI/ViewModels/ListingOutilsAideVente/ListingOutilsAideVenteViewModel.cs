@@ -9,6 +9,7 @@ namespace Pribenia.Telefi.Client.Module.OutilsAideVente.UI.ViewModels.ListingOut
     using Pribenia.Telefi.Client.Infrastructure.InversionOfControl;
     using Pribenia.Telefi.Client.Infrastructure.ServiceLocation;
     using Pribenia.Telefi.Client.Infrastructure.UI.MVVM.ViewModelsManagement;
+    using Pribenia.Telefi.Client.Interfaces.Infrastructure;
     using Pribenia.Telefi.Client.Interfaces.Modules.Core.ViewModels;
     using Pribenia.Telefi.Client.Interfaces.Modules.MontageDossier.Services;
     using Pribenia.Telefi.Client.Interfaces.Modules.MontageDossier.UI.ViewModels;

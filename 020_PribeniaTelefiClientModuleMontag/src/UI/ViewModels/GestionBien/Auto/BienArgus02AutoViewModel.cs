@@ -187,7 +187,7 @@ public class BienArgus02AutoViewModel : MontageDossierViewModelBase<BienArgus02A
 
 
 
-    public BienArgus02AutoViewModel(ITelefiGlobalContext telefiGlobalContext, ITelefiGeneralRescueProvider generalRescueProvider, IReferentielRepository referentielRepository, IShellViewModel shellviewModel, MontageDossierContext montageDossierContext, ConverterServices converterServices, MontageDossierViewModelCustomShutdown montageDossierViewModelCustomShutdown, OutilRechercheGammeModele rechercheGammeModele, TaxeCalculateur taxeCalculateur, IApplicationDateTime applicationDateTime)
+    public BienArgus02AutoViewModel(ITelefiGlobalContext telefiGlobalContext, Interfaces.Infrastructure.ITelefiGeneralRescueProvider generalRescueProvider, IReferentielRepository referentielRepository, IShellViewModel shellviewModel, MontageDossierContext montageDossierContext, ConverterServices converterServices, MontageDossierViewModelCustomShutdown montageDossierViewModelCustomShutdown, OutilRechercheGammeModele rechercheGammeModele, TaxeCalculateur taxeCalculateur, IApplicationDateTime applicationDateTime)
         : base(telefiGlobalContext, generalRescueProvider, referentielRepository, shellviewModel, montageDossierContext, converterServices, montageDossierViewModelCustomShutdown)
     {
 

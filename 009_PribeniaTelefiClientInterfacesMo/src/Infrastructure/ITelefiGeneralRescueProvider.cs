@@ -1,6 +1,6 @@
 using System;
 
-namespace Pribenia.Telefi.Client.Interfaces.Modules.Core.ViewModels
+namespace Pribenia.Telefi.Client.Interfaces.Infrastructure
 {
     /// <summary>
     /// Traitement commun des exceptions non gérées par un écran : leur message est montré dans la
