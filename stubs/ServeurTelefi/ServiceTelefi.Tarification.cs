@@ -563,6 +563,8 @@ namespace ServeurTelefi
             var enEtude = EstEnEtude(d);
             var chezEkip = d.Tarif.Statut == StatutTransfereEkip;
             var sansSuite = d.Tarif.Statut == StatutSansSuite;
+            // The order form is for an accepted file: T200 before it has a business number, A200 (agency) with it.
+            var commandable = string.IsNullOrEmpty(d.Tarif.NoAffaire) ? d.Tarif.Statut == "T200" : d.Tarif.Statut == StatutAccepte;
             return new ActionsPossibles
             {
                 ModifierAffaire = enMontage,
@@ -582,7 +584,7 @@ namespace ServeurTelefi
                 ImprimerDocumentContractuel = enEtude || chezEkip,
                 ImprimerDocumentContractuelEkip = chezEkip,
                 ImprimerLiasseLivraison = chezEkip,
-                Commander = chezEkip,
+                Commander = commandable,
                 GererMandat = enEtude || chezEkip,
                 GererNotes = true,
                 NotifierEvenement = true,
