@@ -100,6 +100,54 @@ namespace Pribenia.Telefi.Client.Tests
         }
 
         [Fact]
+        public async Task UnUtilisateurSansQuestionSecreteLaSaisitApresLaConnexion_LeServeurLaGardeEtLaConnexionSuivanteNeLaDemandePlus()
+        {
+            var utilisateur = UtilisateurDuServeur("lmoreau");
+            var motDePasse = utilisateur.MotDePasse;
+            var programme = new Programme().Demarre();
+            var login = programme.AttendEcranApresAttente<SaisieLoginMotDePasseViewModel>();
+            login.Model.Login = utilisateur.Login;
+            login.Model.Password = motDePasse;
+            Assert.True(await Action(login, "Authentifier"));
+
+            var force = programme.AttendEcran<ForceSaisieQuestionReponseViewModel>();
+            force.Model.QuestionMDP = "Marque de la première voiture ?";
+            // No answer yet: the action is refused.
+            Assert.False(await Action(force, "ValiderReponse"));
+            force.Model.ReponseMDP = "Clio";
+            Assert.True(await Action(force, "ValiderReponse"));
+            programme.AttendEcran<AccueilHostViewModel>();
+            Assert.Equal("Marque de la première voiture ?", UtilisateurDuServeur(utilisateur.Login).Question);
+            Assert.Equal("Clio", UtilisateurDuServeur(utilisateur.Login).Reponse);
+            Assert.Equal(utilisateur.Login, programme.Get<ITelefiGlobalContext>().UtilisateurEnCours.Login);
+
+            var suivant = new Programme().Demarre();
+            login = suivant.AttendEcranApresAttente<SaisieLoginMotDePasseViewModel>();
+            login.Model.Login = utilisateur.Login;
+            login.Model.Password = motDePasse;
+            Assert.True(await Action(login, "Authentifier"));
+            suivant.AttendEcran<AccueilHostViewModel>();
+        }
+
+        [Fact]
+        public async Task UnCompteBloqueMeneAuMessagePourLeServiceInformatiqueQueDonneLeServeur_AbandonnerRevientALaConnexion()
+        {
+            var utilisateur = UtilisateurDuServeur("rpetit");
+            var programme = new Programme().Demarre();
+            var login = programme.AttendEcranApresAttente<SaisieLoginMotDePasseViewModel>();
+            login.Model.Login = utilisateur.Login;
+            login.Model.Password = utilisateur.MotDePasse;
+            Assert.True(await Action(login, "Authentifier"));
+
+            var message = programme.AttendEcran<MessageServiceInformatiqueViewModel>();
+            Assert.Equal("Votre compte est bloqué.", message.Model.MessageErreur);
+            Assert.False(programme.Get<ITelefiGlobalContext>().AUtilisateurEnCours);
+
+            message.Abandonner();
+            programme.AttendEcran<SaisieLoginMotDePasseViewModel>();
+        }
+
+        [Fact]
         public async Task HorsLigneLaConnexionDemandeSiLOnContinueEnModeDeconnecte()
         {
             var utilisateur = UtilisateurDuServeur("jdupont");
