@@ -183,7 +183,7 @@ namespace Pribenia.Telefi.Client.Infrastructure.Expressions
         {
             // If T does not match the container's lambda type, nothing is yielded and no exception
             // is thrown.
-            if (typeof(Expression<Func<T, object>>) != this.ExpressionType) yield break;
+            if (!typeof(Expression<Func<T, object>>).IsAssignableFrom(this.ExpressionType)) yield break;
             foreach (var kvp in this.Container)
                 yield return new KeyValuePair<Expression<Func<T, object>>, TValue>((object)kvp.Key.PropertyPath as Expression<Func<T, object>>, kvp.Value);
         }

@@ -86,16 +86,14 @@ namespace Pribenia.Telefi.Client.Infrastructure.Expressions
 
         public IEnumerable<KeyValuePair<Expression<Func<T, object>>, TValue>> GetEnumerator<T>()
         {
-            IExpressionPropertyContainer<TValue> container;
-            // Looks up the container for exactly Expression<Func<T, object>>. When there is none,
-            // the sequence is empty.
-            if (!TryGetContainer(typeof(Expression<Func<T, object>>), out container))
+            // Every container whose lambda type is an Expression<Func<T, object>>: the runtime may
+            // build lambdas as subclasses of it (Mono does). When there is none, the sequence is empty.
+            foreach (var container in Container.Values)
             {
-                yield break;
-            }
-            foreach (var item in container.GetEnumerator<T>())
-            {
-                yield return item;
+                foreach (var item in container.GetEnumerator<T>())
+                {
+                    yield return item;
+                }
             }
         }
 
