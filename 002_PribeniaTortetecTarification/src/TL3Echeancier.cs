@@ -381,8 +381,8 @@ namespace Pribenia.Tortetec.Tarification
         /// <summary>
         /// Applique un évènement après l'échéance numEch : nouvelle échéance (la durée s'ajuste),
         /// remboursement partiel réduisant la durée, ou remboursement partiel réduisant l'échéance.
-        /// Donne l'écart de durée, l'écart d'intérêts et le taux annuel équivalent du nouvel
-        /// échéancier.
+        /// Donne l'écart de durée et l'écart d'intérêts (le gain : avant moins après) et le taux
+        /// annuel équivalent du nouvel échéancier.
         /// </summary>
         public void CalculerTableauEvenement(int numEch, EEvenement typeEvenement, double montant, out int ecartDuree, out double ecartAgios, out double tegEquivalent)
         {
@@ -426,8 +426,8 @@ namespace Pribenia.Tortetec.Tarification
             {
                 ligne.rachatInitial = ligne.numEch < tableauInitial.Count ? tableauInitial[ligne.numEch].rachatInitial : 0;
             }
-            ecartDuree = GetDuree() - dureeAvant;
-            ecartAgios = MathExt.Round(tableau.Sum(l => l.interet) - agiosAvant, 2);
+            ecartDuree = dureeAvant - GetDuree();
+            ecartAgios = MathExt.Round(agiosAvant - tableau.Sum(l => l.interet), 2);
             tegEquivalent = CalculerTauxEquivalent(numEch, typeEvenement == EEvenement.Echeance ? 0 : montant);
             etapes.Add(new TL3EtapeSimulation { typeEvenement = typeEvenement, indiceEcheance = numEch, valeur = montant, duree = GetDuree(), Paliers = Paliers.Select(p => p.Clone()).ToList() });
         }
