@@ -860,9 +860,9 @@ namespace Pribenia.Telefi.Client.Module.OrchestrationTarification.Services.Conve
         private void LoadEvaluationLocal(Tarif tarifBo)
         {
             Demande.Tarif.ListeEvaluation = new List<IEvaluationTarif>();
-            // Evaluations is not checked for null. Each evaluation is copied as it is, and the
-            // list is always rebuilt.
-            foreach (var evaluation in tarifBo.Evaluations)
+            // Each evaluation is copied as it is, and the list is always rebuilt. A tarif built by
+            // the client (a comparison slot) carries no evaluations.
+            foreach (var evaluation in tarifBo.Evaluations ?? new List<Evaluation>())
             {
                 Demande.Tarif.ListeEvaluation.Add(new EvaluationTarif
                 {
