@@ -556,7 +556,7 @@ namespace ServeurTelefi
             return ligne;
         }
 
-        /// <summary>What may be done on the file, from its status.</summary>
+        /// <summary>What may be done on the file, from its status; its electronic signature, by a user with the right to invalidate it.</summary>
         private static ActionsPossibles ActionsPour(DossierServeur d, Utilisateur u)
         {
             var enMontage = EstEnMontage(d);
@@ -588,7 +588,8 @@ namespace ServeurTelefi
                 NotifierEvenement = true,
                 AccederAGestionDoc = enEtude || chezEkip,
                 ControleContrat = chezEkip,
-                DemanderArchivage = chezEkip
+                DemanderArchivage = chezEkip,
+                InvaliderSE = d.SignatureElectronique != null && u.IsActif_InvaliderSE
             };
         }
 
