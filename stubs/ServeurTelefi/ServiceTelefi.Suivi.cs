@@ -317,7 +317,7 @@ namespace ServeurTelefi
                 note.DateCreation = DateTime.Now;
                 note.LoginCreation = utilisateur.Login;
                 note.NomCreation = (utilisateur.Prenom + " " + utilisateur.Nom).Trim();
-                note.Tarification = null;
+                note.Tarification = new Tarif { IdTarification = dossier.Tarif.IdTarification };
                 dossier.Notes.Add(note);
                 dossier.DateDernierMouvement = DateTime.Now;
                 return note;

@@ -89,6 +89,17 @@ namespace ServeurTelefi
                 dossier.CodeAgence = tarif.Apporteur?.Concession?.Agence?.CodeAgence ?? dossier.CodeAgence ?? utilisateur.Concession?.Agence?.CodeAgence
                                      ?? utilisateur.ListAgence?.Select(a => a.CodeAgence).FirstOrDefault();
                 dossier.Gestionnaire = tarif.Gestionnaire?.Login ?? dossier.Gestionnaire;
+                // A project opened by the client (id 0) is the file's own; the notes the file carries join its notes once.
+                if (tarif.Projet != null && tarif.Projet.IdProjet == 0)
+                {
+                    tarif.Projet.IdProjet = tarif.IdTarification;
+                }
+                foreach (var note in (tarif.ListeNotes ?? new List<Note>()).Where(n => n.IdNote == 0 && !dossier.Notes.Any(d => d.LoginCreation == n.LoginCreation && d.DateCreation == n.DateCreation && d.LibelleNote == n.LibelleNote)))
+                {
+                    note.IdNote = (int)_entrepot.NouvelIdTechnique();
+                    note.Tarification = new Tarif { IdTarification = tarif.IdTarification };
+                    dossier.Notes.Add(note);
+                }
                 if (tarif.Statut != ancienStatut)
                 {
                     ChangerStatut(dossier, tarif.Statut, utilisateur);

@@ -1,0 +1,72 @@
+using System;
+using System.Linq;
+using Pribenia.Telefi.Bo.Habilitation;
+using Pribenia.Telefi.Bo.Tarification;
+using Pribenia.Telefi.Client.Infrastructure.ComponentsManagement;
+using Pribenia.Telefi.Client.Interfaces.Modules.Core.Services;
+using Pribenia.Telefi.Client.Interfaces.Modules.MontageDossier.Services;
+using Pribenia.Telefi.Client.Module.MontageDossier.Services;
+using Pribenia.Telefi.Client.Tests;
+using ServeurTelefi;
+using Xunit;
+
+namespace Pribenia.Telefi.Client.Module.MontageDossier.Tests
+{
+    /// <summary>
+    /// Notes on a file being built (J14): the montage notes screen keeps the note on the file, which carries it to the
+    /// server when saved (the portfolio and decision screens save theirs one by one, GestionNoteSave).
+    /// </summary>
+    [Collection("Programme")]
+    public class NotesTests
+    {
+        private readonly HoteServeurTelefi Serveur;
+
+        public NotesTests(ServeurFixture serveur)
+        {
+            Serveur = serveur.Hote;
+        }
+
+        [Fact]
+        public void UneNoteSaisieAuMontagePartAvecLeDossierEtEstRelisteeUneFois()
+        {
+            Utilisateur vendeur;
+            lock (Serveur.Entrepot.Verrou)
+            {
+                vendeur = Serveur.Entrepot.Utilisateurs.Single(u => string.Equals(u.Login, "jdupont", StringComparison.OrdinalIgnoreCase));
+            }
+            var programme = new Programme().Demarre();
+            Programme.Attend(() => programme.Get<BackgroundComponentsInitializer>().IsInitialized);
+            Assert.True(programme.Get<IAuthentificationService>().Authentifier(vendeur.Login, vendeur.MotDePasse).EstAuthentifier);
+            var montage = (MontageDossierContext)programme.Get<IMontageDossierContext>();
+            montage.DemarreNouvelleAffaire();
+            var affaire = montage.GestionnaireAffaireEnCours;
+            affaire.NotifyPropertyChange(x => x.Bien.Nature.Code, "VP");
+            affaire.NotifyPropertyChange(x => x.Bien.Marque.Code, "REN");
+            affaire.NotifyPropertyChange(x => x.Bien.ModeleSaisi, "Clio TCe 90 Evolution");
+            affaire.NotifyPropertyChange(x => x.Bien.MontantPrixAchatTTC, 12000d);
+            affaire.NotifyPropertyChange(x => x.Contractant.Nom, "Martin");
+            affaire.NotifyPropertyChange(x => x.TypeApprocheFinancement.Code, "D");
+            affaire.NotifyPropertyChange(x => x.DureeSouhaitee, 36);
+
+            // The montage screens don't open under Mono (each sets the shell's logo through the WPF theme manager): the
+            // note is added as the notes screen's Save adds it, and listed from what its list reads.
+            var note = affaire.GestionNoteAjouterNote(new Note { DateCreation = DateTime.Now, LibelleNote = "Client à rappeler pour l'apport", LoginCreation = vendeur.Login, NomCreation = vendeur.Nom, Type = NoteType.Note, EmetteurType = NoteEmetteurType.Assureur, Tarification = new Tarif() });
+            Assert.Same(note, affaire.GestionNoteGetListeNotes().Single());
+
+            // Saved with the file: the server holds it on the file, in the file's project.
+            affaire.SauvegarderTarification();
+            var identifiants = affaire.Demande.Tarif.Identifiants;
+            Assert.Equal(identifiants.Id, identifiants.ProjetId);
+            var tenue = Assert.Single(affaire.GestionNoteGetListeNotesProjet());
+            Assert.Equal(identifiants.Id, tenue.Tarification.IdTarification);
+            Assert.Equal(note.LibelleNote, tenue.LibelleNote);
+
+            // Saved again, the note is held once.
+            affaire.SauvegarderTarification();
+            lock (Serveur.Entrepot.Verrou)
+            {
+                Assert.Equal(vendeur.Login, Assert.Single(Serveur.Entrepot.Dossier(identifiants.Id).Notes).LoginCreation);
+            }
+        }
+    }
+}
