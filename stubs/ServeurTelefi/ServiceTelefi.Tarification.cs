@@ -91,6 +91,17 @@ namespace ServeurTelefi
                 dossier.CodeAgence = tarif.Apporteur?.Concession?.Agence?.CodeAgence ?? dossier.CodeAgence ?? utilisateur.Concession?.Agence?.CodeAgence
                                      ?? utilisateur.ListAgence?.Select(a => a.CodeAgence).FirstOrDefault();
                 dossier.Gestionnaire = tarif.Gestionnaire?.Login ?? dossier.Gestionnaire;
+                // A project opened by the client (id 0) is the file's own; the notes the file carries join its notes once.
+                if (tarif.Projet != null && tarif.Projet.IdProjet == 0)
+                {
+                    tarif.Projet.IdProjet = tarif.IdTarification;
+                }
+                foreach (var note in (tarif.ListeNotes ?? new List<Note>()).Where(n => n.IdNote == 0 && !dossier.Notes.Any(d => d.LoginCreation == n.LoginCreation && d.DateCreation == n.DateCreation && d.LibelleNote == n.LibelleNote)))
+                {
+                    note.IdNote = (int)_entrepot.NouvelIdTechnique();
+                    note.Tarification = new Tarif { IdTarification = tarif.IdTarification };
+                    dossier.Notes.Add(note);
+                }
                 if (tarif.Statut != ancienStatut)
                 {
                     ChangerStatut(dossier, tarif.Statut, utilisateur);
@@ -558,7 +569,7 @@ namespace ServeurTelefi
             return ligne;
         }
 
-        /// <summary>What may be done on the file, from its status.</summary>
+        /// <summary>What may be done on the file, from its status; its electronic signature, by a user with the right to invalidate it.</summary>
         private static ActionsPossibles ActionsPour(DossierServeur d, Utilisateur u)
         {
             var enMontage = EstEnMontage(d);
@@ -592,7 +603,8 @@ namespace ServeurTelefi
                 NotifierEvenement = true,
                 AccederAGestionDoc = enEtude || chezEkip,
                 ControleContrat = chezEkip,
-                DemanderArchivage = chezEkip
+                DemanderArchivage = chezEkip,
+                InvaliderSE = d.SignatureElectronique != null && u.IsActif_InvaliderSE
             };
         }
 
