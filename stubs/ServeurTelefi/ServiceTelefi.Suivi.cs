@@ -230,10 +230,16 @@ namespace ServeurTelefi
             }
         }
 
+        /// <summary>Starts the risk study of the file: recorded, and its alert set (the decision screen then stops reminding it).</summary>
         public void InitFichierExcelRisque(Credentials credentials, long idTarification)
         {
             Appelant(credentials);
-            Etape(DossierExistant(idTarification), "FichierExcelRisque");
+            var dossier = DossierExistant(idTarification);
+            Etape(dossier, "FichierExcelRisque");
+            lock (_entrepot.Verrou)
+            {
+                Alerte(dossier, "FLG_RIS_ETU_ERREUR", true);
+            }
         }
 
         #endregion

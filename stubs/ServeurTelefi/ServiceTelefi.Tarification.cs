@@ -253,17 +253,34 @@ namespace ServeurTelefi
             }
         }
 
+        /// <summary>Puts the automatic transfer off by 90 days, once: the reminder alert goes off (the client then says it was already done).</summary>
         public DateTime ProlongerDateTransfertEkipAuto(Credentials credentials, long idTarif)
         {
             Appelant(credentials);
             var dossier = DossierExistant(idTarif);
             lock (_entrepot.Verrou)
             {
-                var date = (dossier.Tarif.DatePrevueTransfertEkip ?? DateTime.Today).AddDays(7);
+                var date = (dossier.Tarif.DatePrevueTransfertEkip ?? DateTime.Today).AddDays(90);
                 dossier.Tarif.DatePrevueTransfertEkip = date;
+                Alerte(dossier, "FLG_REL_TRANS_EKIP", false);
                 dossier.DateDernierMouvement = DateTime.Now;
                 return date;
             }
+        }
+
+        /// <summary>Sets one of the file's flag alerts (created when missing), as the client's TarificationAlertesManipulateur reads them by code.</summary>
+        private static void Alerte(DossierServeur dossier, string code, bool active)
+        {
+            var alertes = dossier.Tarif.ListeAlertes?.ToList() ?? new List<TarificationAlerte>();
+            var alerte = alertes.FirstOrDefault(a => a.Type?.Code == code);
+            if (alerte == null)
+            {
+                alerte = new TarificationAlerte { IdAlerte = code + "-" + dossier.Tarif.IdTarification, Type = new TarificationAlerteType { Code = code, Type = EAlerteType.Flag }, DateCreation = DateTime.Now };
+                alertes.Add(alerte);
+            }
+            alerte.Active = active;
+            alerte.DateMaj = DateTime.Now;
+            dossier.Tarif.ListeAlertes = alertes;
         }
 
         public void ModifierGestionnaireList(Credentials credentials, List<long> listIdTarification, string loginNouveauGestionnaire)

@@ -1,3 +1,4 @@
+using System;
 using System.Linq;
 using Pribenia.Telefi.Bo.Tiers.BeneficiaireEffectif;
 using Pribenia.Telefi.Client.Interfaces.Modules.Core.Objects;
@@ -96,6 +97,52 @@ namespace Pribenia.Telefi.Client.Module.Decision.Tests
             Assert.Equal(poste.Utilisateur.Login, stockee.Decideur);
             poste.OuvreDossier();
             Assert.Equal("Refusé", poste.Referentiel.Statuts.Get(poste.Decision.SyntheseDecision.Tarif.Statut).LibelleAgence);
+        }
+
+        [Fact]
+        public void EtudeRisque_EteintLeRappelDuTransfertDRI_PuisTransfertEnGestionUneSeuleFois()
+        {
+            using var poste = new Poste();
+            poste.OuvreDossier();
+            var ecran = poste.Ecran<GestionDecisionsViewModel>();
+            var shell = Faux.De(poste.Shell);
+
+            // The risk study launched, a transfer to the risk department saved: the file reloaded from the server
+            // carries the study, and no reminder to launch it is shown.
+            ecran.EtudeRisque();
+            ecran.DecisionListViewModel.ListeDecisions.Single().Model.CodDecision = poste.Referentiel.TypesDecision.TransfertDRI;
+            ecran.Save();
+            Assert.True(poste.Decision.SyntheseDecision.Tarif.TarificationAlertesManipulateur.EtudierRisqueEstActive);
+            Assert.All(shell.AppelsDe("GestionZoneNotificationDefinitErreursEtAvertissementsEtInformations"), a => Assert.Null(a[1]));
+
+            // Sent to the management system: the portfolio opens, the file has its business number and status.
+            ecran.Transfert();
+            Assert.Contains(shell.AppelsDe("OpenScreen"), a => a.SequenceEqual(new object[] { "GestionPortefeuille", "GestionPortefeuille", "Portefeuille01" }));
+            poste.OuvreDossier();
+            Assert.Equal("AF00090001", poste.Decision.SyntheseDecision.Tarif.NoAffaire);
+            Assert.Equal("Transféré en gestion", poste.Referentiel.Statuts.Get(poste.Decision.SyntheseDecision.Tarif.Statut).LibelleAgence);
+
+            // Sent again: the server's refusal is shown.
+            ecran.Transfert();
+            Assert.Contains("ne peut pas être transféré", poste.ErreursAffichees().Last().Single());
+        }
+
+        [Fact]
+        public void ProlongationDuTransfertAuto_RepousseLaDateEtSeNoteFaite()
+        {
+            using var poste = new Poste();
+            poste.OuvreDossier();
+
+            // DecisionMainViewModel.ProlongerDateTransfertEkipAuto asks for confirmation in a WPF MessageBox: under Mono
+            // PresentationFramework can't be loaded, so the method can't be compiled. The step it runs once confirmed:
+            var date = poste.Decision.ProlongerDateTransfertAutoEkip(poste.Decision.SyntheseDecision.Tarif);
+            Assert.Equal(DateTime.Today.AddDays(90), date);
+
+            // Reopened: the synthesis shows the new date, and the file says it was prolonged (the action then answers so).
+            poste.OuvreDossier();
+            var ecran = poste.Ecran<DecisionMainViewModel>();
+            Assert.Equal(date, ecran.DetailTarificationViewModel.Model.EpurationCNIL.DateTransfertAutomatique);
+            Assert.False(poste.Decision.SyntheseDecision.Tarif.TarificationAlertesManipulateur.RelanceAvantTransfertAutoEstActive);
         }
 
         [Fact]
