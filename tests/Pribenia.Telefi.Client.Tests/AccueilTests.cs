@@ -24,9 +24,7 @@ namespace Pribenia.Telefi.Client.Tests
             Serveur = serveur;
         }
 
-        [Fact(Skip = "Under Mono: the montage screen that the home screen opens sets the shell's logo, ShellViewModel.GestionZoneLogoDefinit -> "
-                     + "ThemeManager.ChangeLogo, which loads a WPF ResourceDictionary into Application.Current.Resources; PresentationFramework is absent "
-                     + "under Mono (FileNotFoundException), so the screen's opening fails after the hand-off. Runs on Windows.")]
+        [Fact]
         public async Task EnModeConcessionUneNouvelleAffaireEstConfieeAuContexteDeMontage()
         {
             Utilisateur utilisateur;

@@ -538,12 +538,27 @@ namespace Pribenia.Telefi.Client.ViewModels
             {
                 logo = LogoEnum.Aucun;
             }
-            ThemeManager.ChangeLogo(logo, logoReseau ?? string.Empty);
+            ChangeLogo(logo, logoReseau ?? string.Empty);
         }
 
         public void GestionZoneLogoDefinitParDefaut()
         {
-            ThemeManager.ChangeLogo(LogoEnum.Aucun, string.Empty);
+            ChangeLogo(LogoEnum.Aucun, string.Empty);
+        }
+
+        /// <summary>
+        /// Le logo est une ressource WPF du thème : là où WPF manque (PresentationFramework absent, Mono), la zone garde son logo.
+        /// </summary>
+        private static void ChangeLogo(LogoEnum logo, string logoReseau)
+        {
+            try
+            {
+                ThemeManager.ChangeLogo(logo, logoReseau);
+            }
+            catch (System.IO.FileNotFoundException exception)
+            {
+                Logger.Warn(m => m("Logo '{0}' non chargé : WPF n'est pas disponible", logo), exception);
+            }
         }
 
         /// <summary>
