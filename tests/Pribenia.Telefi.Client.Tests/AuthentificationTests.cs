@@ -1,4 +1,7 @@
+using System.IO;
 using System.Linq;
+using System.Runtime.Serialization;
+using System.Security.Principal;
 using System.Threading.Tasks;
 using Caliburn.PresentationFramework.Actions;
 using Pribenia.Telefi.Bo.Habilitation;
@@ -62,6 +65,46 @@ namespace Pribenia.Telefi.Client.Tests
             Assert.Equal(utilisateur.Login, programme.Get<ITelefiGlobalContext>().UtilisateurEnCours.Login);
             Assert.Equal(utilisateur.Login, programme.Shell.Model.LoginConnecte);
         }
+        [Fact]
+        public void EnInterneLeCompteWindowsInconnuMeneAuMessagePourLeServiceInformatique_ConnuDuServeurIlArriveALAccueil()
+        {
+            var loginWindows = WindowsIdentity.GetCurrent().Name;
+            var programme = new Programme("-a", "Interne").Demarre();
+            var message = programme.AttendEcranApresAttente<MessageServiceInformatiqueViewModel>();
+            Assert.Equal("Identifiant inconnu.", message.Model.MessageErreur);
+            Assert.False(message.PeutAbandonner);
+            Assert.False(programme.Get<ITelefiGlobalContext>().AUtilisateurEnCours);
+
+            // The agency analyst of the server, copied under the current Windows account's login.
+            Utilisateur compte;
+            using (var flux = new MemoryStream())
+            {
+                var serialiseur = new DataContractSerializer(typeof(Utilisateur));
+                serialiseur.WriteObject(flux, UtilisateurDuServeur(@"DOMAINE\pmartin"));
+                flux.Position = 0;
+                compte = (Utilisateur)serialiseur.ReadObject(flux);
+            }
+            compte.Login = loginWindows;
+            lock (Serveur.Entrepot.Verrou)
+            {
+                Serveur.Entrepot.Utilisateurs.Add(compte);
+            }
+            try
+            {
+                programme = new Programme("-a", "Interne").Demarre();
+                programme.AttendEcranApresAttente<AccueilHostViewModel>();
+                Assert.Equal(compte.Login, programme.Get<ITelefiGlobalContext>().UtilisateurEnCours.Login);
+                Assert.True(programme.Get<ITelefiGlobalContext>().EstEnModeAgence);
+            }
+            finally
+            {
+                lock (Serveur.Entrepot.Verrou)
+                {
+                    Serveur.Entrepot.Utilisateurs.Remove(compte);
+                }
+            }
+        }
+
         [Fact]
         public async Task UnMotDePasseOublieSeReinitialiseParLaQuestionSecretePuisSeChange()
         {
