@@ -42,24 +42,20 @@ namespace Pribenia.Telefi.Client.Module.MontageDossier.Tests
             Programme.Attend(() => programme.Get<BackgroundComponentsInitializer>().IsInitialized);
             Assert.True(programme.Get<IAuthentificationService>().Authentifier(vendeur.Login, vendeur.MotDePasse).EstAuthentifier);
 
+            // The home screen's new file: the file-building context starts it, the shell opens the vehicle screen.
             var montage = (MontageDossierContext)programme.Get<IMontageDossierContext>();
             montage.DemarreNouvelleAffaire();
+            programme.Shell.OpenScreen("MontageDossier", "Bien");
+            var ecran = programme.AttendEcran<Bien01AutoViewModel>();
             var affaire = montage.GestionnaireAffaireEnCours;
             var bien = affaire.Demande.Bien;
 
-            // The vehicle screen as the wizard gets it from the container. Opening it fails under Mono: its completion
-            // refreshes the shell's logo (ShellViewModel.GestionZoneLogoDefinit -> ThemeManager.ChangeLogo, WPF's
-            // ResourceDictionary, no PresentationFramework). So its catalogue search runs as its completion calls it,
-            // and each choice reaches the file manager on the path that the screen's mapping gives it.
-            var ecran = programme.Get<Bien01AutoViewModel>();
-            affaire.NotifyPropertyChange(x => x.Bien.Nature.Code, "VP");
-            affaire.NotifyPropertyChange(x => x.Bien.Marque.Code, "REN");
-            ecran.RechercheGammeModele.RechercheGammesModeles(ecran, affaire.Demande);
+            // The seller picks the brand, the range it offers, then the model.
+            ecran.Model.MarqueCode = "REN";
             Assert.Equal(new[] { "CLIO", "MEGANE" }, ecran.ListGammes.Select(g => g.First));
-            affaire.NotifyPropertyChange(x => x.Bien.Gamme.Code, "CLIO");
-            ecran.RechercheGammeModele.RechercheGammesModeles(ecran, affaire.Demande);
+            ecran.Model.GammeCode = "CLIO";
             Assert.Equal(new[] { 1001 }, ecran.ListModeles.Select(m => m.First));
-            affaire.NotifyPropertyChange(x => x.Bien.Modele.Code, ecran.ListModeles.Single().First);
+            ecran.Model.ModeleCode = 1001;
 
             // The file holds the catalogue's model, its CO2 and its price.
             var catalogue = Serveur.Entrepot.Liste<Modele>("Modeles").Single(m => m.Code == 1001);

@@ -1,11 +1,12 @@
 using System;
 using System.Linq;
 using Pribenia.Telefi.Bo.Habilitation;
-using Pribenia.Telefi.Bo.Tarification;
 using Pribenia.Telefi.Client.Infrastructure.ComponentsManagement;
 using Pribenia.Telefi.Client.Interfaces.Modules.Core.Services;
 using Pribenia.Telefi.Client.Interfaces.Modules.MontageDossier.Services;
 using Pribenia.Telefi.Client.Module.MontageDossier.Services;
+using Pribenia.Telefi.Client.Module.MontageDossier.UI.ViewModels.Commun;
+using Pribenia.Telefi.Client.Module.MontageDossier.UI.ViewModels.GestionBien.Auto;
 using Pribenia.Telefi.Client.Tests;
 using ServeurTelefi;
 using Xunit;
@@ -48,10 +49,13 @@ namespace Pribenia.Telefi.Client.Module.MontageDossier.Tests
             affaire.NotifyPropertyChange(x => x.TypeApprocheFinancement.Code, "D");
             affaire.NotifyPropertyChange(x => x.DureeSouhaitee, 36);
 
-            // The montage screens don't open under Mono (each sets the shell's logo through the WPF theme manager): the
-            // note is added as the notes screen's Save adds it, and listed from what its list reads.
-            var note = affaire.GestionNoteAjouterNote(new Note { DateCreation = DateTime.Now, LibelleNote = "Client à rappeler pour l'apport", LoginCreation = vendeur.Login, NomCreation = vendeur.Nom, Type = NoteType.Note, EmetteurType = NoteEmetteurType.Assureur, Tarification = new Tarif() });
-            Assert.Same(note, affaire.GestionNoteGetListeNotes().Single());
+            // The vehicle screen's notes button opens the notes screen on a blank note; saved, it is listed back read-only.
+            programme.Shell.OpenScreen("MontageDossier", "Bien");
+            programme.AttendEcran<Bien01AutoViewModel>().GererNotes();
+            var ecran = programme.AttendEcran<GestionNotesViewModel>();
+            ecran.NoteListViewModel.ListeNotes.Single().Model.NoteText = "Client à rappeler pour l'apport";
+            ecran.Save();
+            Assert.True(Assert.Single(ecran.NoteListViewModel.ListeNotes).IsReadOnly);
 
             // Saved with the file: the server holds it on the file, in the file's project.
             affaire.SauvegarderTarification();
@@ -59,7 +63,7 @@ namespace Pribenia.Telefi.Client.Module.MontageDossier.Tests
             Assert.Equal(identifiants.Id, identifiants.ProjetId);
             var tenue = Assert.Single(affaire.GestionNoteGetListeNotesProjet());
             Assert.Equal(identifiants.Id, tenue.Tarification.IdTarification);
-            Assert.Equal(note.LibelleNote, tenue.LibelleNote);
+            Assert.Equal("Client à rappeler pour l'apport", tenue.LibelleNote);
 
             // Saved again, the note is held once.
             affaire.SauvegarderTarification();
