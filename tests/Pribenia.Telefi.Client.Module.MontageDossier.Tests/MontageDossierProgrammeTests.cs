@@ -12,6 +12,8 @@ using Pribenia.Telefi.Client.Interfaces.Modules.Core.Services;
 using Pribenia.Telefi.Client.Interfaces.Modules.MontageDossier.Services;
 using Pribenia.Telefi.Client.Interfaces.Modules.ServicesMetier.Services;
 using Pribenia.Telefi.Client.Module.MontageDossier.Services;
+using Pribenia.Telefi.Client.Module.MontageDossier.UI.ViewModels.GestionTiers.InformationsFinancieres;
+using Pribenia.Telefi.Client.Module.MontageDossier.UI.ViewModels.GestionTransfertDossier;
 using Pribenia.Telefi.Client.Tests;
 using ServeurTelefi;
 using Xunit;
@@ -105,6 +107,67 @@ namespace Pribenia.Telefi.Client.Module.MontageDossier.Tests
             Assert.True(termine.Wait(TimeSpan.FromSeconds(60)));
             Assert.True(resultat.AffaireTransferee, resultat.Message);
             Assert.Equal(ServiceTelefi.StatutTransfereAgence, Serveur.Entrepot.Dossier(id).Tarif.Statut);
+        }
+
+        [Fact]
+        public void UnDossierCompletPasseLEtapeTiersEtLAssistantOuvreLeTransfertApresLesInformationsFinancieres()
+        {
+            Utilisateur vendeur;
+            lock (Serveur.Entrepot.Verrou)
+            {
+                vendeur = Serveur.Entrepot.Utilisateurs.Single(u => string.Equals(u.Login, "jdupont", StringComparison.OrdinalIgnoreCase));
+            }
+            var programme = new Programme().Demarre();
+            Programme.Attend(() => programme.Get<BackgroundComponentsInitializer>().IsInitialized);
+            Assert.True(programme.Get<IAuthentificationService>().Authentifier(vendeur.Login, vendeur.MotDePasse).EstAuthentifier);
+            var montage = (MontageDossierContext)programme.Get<IMontageDossierContext>();
+            montage.DemarreNouvelleAffaire();
+            var affaire = montage.GestionnaireAffaireEnCours;
+
+            // A new car and its financing (Bien01Auto, Tarification01), a private client as Tiers01 and Tiers02 require him.
+            affaire.NotifyPropertyChange(x => x.Bien.Nature.Code, "VP");
+            affaire.NotifyPropertyChange(x => x.Bien.Marque.Code, "REN");
+            affaire.NotifyPropertyChange(x => x.Bien.ModeleSaisi, "Clio TCe 90 Evolution");
+            affaire.NotifyPropertyChange(x => x.Bien.Energie.Code, "ESS");
+            affaire.NotifyPropertyChange(x => x.Bien.PuissanceFiscale, 5);
+            affaire.NotifyPropertyChange(x => x.Bien.TauxCO2, 110);
+            affaire.NotifyPropertyChange(x => x.Bien.AGarantieConstructeur, true);
+            affaire.NotifyPropertyChange(x => x.Bien.FraisNonTaxes, 0d);
+            affaire.NotifyPropertyChange(x => x.Bien.MontantPrixAchatTTC, 12000d);
+            affaire.NotifyPropertyChange(x => x.TypeApprocheFinancement.Code, "D");
+            affaire.NotifyPropertyChange(x => x.DureeSouhaitee, 36);
+            affaire.NotifyPropertyChange(x => x.Tarif.MontantApportTTC, "2000");
+            affaire.NotifyPropertyChange(x => x.Contractant.Civilite.Code, "M");
+            affaire.NotifyPropertyChange(x => x.Contractant.Nom, "Martin");
+            affaire.NotifyPropertyChange(x => x.Contractant.Prenom, "Paul");
+            affaire.NotifyPropertyChange(x => x.Contractant.AdresseEmail, "paul.martin@exemple.fr");
+            affaire.NotifyPropertyChange(x => x.Contractant.TelPortable, "0612345678");
+            affaire.NotifyPropertyChange(x => x.Contractant.Adresse.Adresse1, "10 place du Théâtre");
+            affaire.NotifyPropertyChange(x => x.Contractant.Adresse.CodePostalSaisi, "59000");
+            affaire.NotifyPropertyChange(x => x.Contractant.Adresse.VilleSaisie, "Lille");
+            affaire.NotifyPropertyChange(x => x.Contractant.DateNaissance, new DateTime(1980, 5, 1));
+            affaire.NotifyPropertyChange(x => x.Contractant.LieuNaissance.CodePostalSaisi, "59000");
+            affaire.NotifyPropertyChange(x => x.Contractant.LieuNaissance.VilleSaisie, "Lille");
+            affaire.NotifyPropertyChange(x => x.Contractant.SituationImmobiliere.Code, "LOC");
+            affaire.NotifyPropertyChange(x => x.Contractant.DateSituationImmobiliere, new DateTime(2015, 1, 1));
+            affaire.NotifyPropertyChange(x => x.Contractant.ContratTravail.Code, "CDI");
+            affaire.NotifyPropertyChange(x => x.Contractant.Profession.Code, "CAD");
+            affaire.NotifyPropertyChange(x => x.Contractant.SecteurActivite.Code, "PRIV");
+            affaire.NotifyPropertyChange(x => x.Contractant.DateDebutSituationPro, new DateTime(2010, 1, 1));
+            affaire.NotifyPropertyChange(x => x.Contractant.RaisonSocialeEmployeur, "Acme");
+            // Set on the file itself: nothing calls the orchestrator's ecotaxe calculation, and the family situation's
+            // property changer stops on the co-borrower's explicitly implemented EstEnCoupleAvecContractant.
+            affaire.Demande.Bien.MontantEcotaxe = 0;
+            affaire.Demande.Contractant.SituationFamiliale = programme.Get<IReferentielRepository>().SituationFamiliales.Get("CEL");
+
+            Assert.True(affaire.GestionValidationEstTiersValide());
+            Assert.True(affaire.GestionValidationEstSignatureElectroniqueValide());
+
+            // From the last screen of the parties step, the next screen is the first of the transfer wizard.
+            programme.Shell.OpenScreen<Tiers08ViewModel>();
+            programme.AttendEcran<Tiers08ViewModel>();
+            programme.Shell.OpenNextScreen();
+            programme.AttendEcran<TransfertDossier01ViewModel>();
         }
     }
 }

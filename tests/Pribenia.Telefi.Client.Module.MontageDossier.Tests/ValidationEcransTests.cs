@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Pribenia.Telefi.Client.Interfaces.Modules.ServicesMetier.Objects.Referentiel;
+using Pribenia.Telefi.Client.Interfaces.Modules.ServicesMetier.Objects.Referentiel.GestionTransfertDossier;
 using Pribenia.Telefi.Client.Module.GestionPorteFeuille.Tests;
 using Pribenia.Telefi.Client.Module.MontageDossier.Services.GestionValidationEcrans;
 using Pribenia.Telefi.Client.Module.OrchestrationTarification.Objects;
@@ -74,6 +75,26 @@ namespace Pribenia.Telefi.Client.Module.MontageDossier.Tests
                 "ETR - Codepostal OU ville vide", "demande.contractant.adresse : invalide",
                 "[Tiers]demande.contractant.TelPortable : vide"
             }, Erreurs);
+        }
+
+        [Fact]
+        public void AvecLIbanEtLeBicLeBicDuClientEstExigeSurLEcranDesInformationsFinancieres()
+        {
+            var validateur = Poste.Conteneur.ResolveAll<IEcranValidateur>().Single(v => v.Type == EcranValidateurType.Tiers08);
+            var stopRib = "NON";
+            Poste.FauxParametres.Quand("get_StopRIB", i => Faux.De<IParametre>(("get_Value", v => stopRib)));
+
+            // With the RIB entry, the BIC is not asked for; with IBAN/BIC entry, the client's BIC is.
+            validateur.PeutQuitterEcran(Demande, out _, out var suivant);
+            Assert.True(suivant);
+            stopRib = "OUI";
+            validateur.PeutQuitterEcran(Demande, out _, out suivant);
+            Assert.False(suivant);
+            Assert.Equal(new[] { "[StopRIB]demande.contractant.coordonneesBancaires.bic : vide" }, Erreurs);
+
+            Demande.Contractant.CoordonneesBancaires.Bic = Faux.De<IBIC>(("get_Code", i => "BNORFRPPXXX"));
+            validateur.PeutQuitterEcran(Demande, out _, out suivant);
+            Assert.True(suivant);
         }
     }
 }
