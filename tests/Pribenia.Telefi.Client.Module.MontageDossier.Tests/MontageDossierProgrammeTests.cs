@@ -155,10 +155,9 @@ namespace Pribenia.Telefi.Client.Module.MontageDossier.Tests
             affaire.NotifyPropertyChange(x => x.Contractant.SecteurActivite.Code, "PRIV");
             affaire.NotifyPropertyChange(x => x.Contractant.DateDebutSituationPro, new DateTime(2010, 1, 1));
             affaire.NotifyPropertyChange(x => x.Contractant.RaisonSocialeEmployeur, "Acme");
-            // Set on the file itself: nothing calls the orchestrator's ecotaxe calculation, and the family situation's
-            // property changer stops on the co-borrower's explicitly implemented EstEnCoupleAvecContractant.
+            affaire.NotifyPropertyChange(x => x.Contractant.SituationFamiliale.Code, "CEL");
+            // Set on the file itself: nothing calls the orchestrator's ecotaxe calculation.
             affaire.Demande.Bien.MontantEcotaxe = 0;
-            affaire.Demande.Contractant.SituationFamiliale = programme.Get<IReferentielRepository>().SituationFamiliales.Get("CEL");
 
             Assert.True(affaire.GestionValidationEstTiersValide());
             Assert.True(affaire.GestionValidationEstSignatureElectroniqueValide());

@@ -2,6 +2,7 @@ using Pribenia.Telefi.Client.Infrastructure.Extensions;
 
 using System;
 using System.Linq.Expressions;
+using System.Linq;
 using System.Reflection;
 
 namespace Pribenia.Telefi.Client.Infrastructure.Reflection
@@ -81,7 +82,9 @@ namespace Pribenia.Telefi.Client.Infrastructure.Reflection
 
         private static PropertyInfo GetProperty(Object owner, String name)
         {
-            PropertyInfo property = owner.GetType().GetProperty(name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
+            // A property implemented explicitly for an interface (ICoContractant.EstEnCoupleAvecContractant) is found on that interface.
+            PropertyInfo property = owner.GetType().GetProperty(name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic)
+                                    ?? owner.GetType().GetInterfaces().Select(i => i.GetProperty(name)).FirstOrDefault(p => p != null);
             if (property == null) throw new InvalidOperationException(String.Format("Propriété {0} introuvable sur {1}", name, owner.GetType()));
             return property;
         }
