@@ -2,10 +2,9 @@ using System;
 using System.Globalization;
 using System.Linq;
 using Pribenia.Telefi.Bo.Biens;
-using Pribenia.Telefi.Bo.Habilitation;
-using Pribenia.Telefi.Client.Infrastructure.ComponentsManagement;
 using Pribenia.Telefi.Client.Interfaces.Modules.Core.Services;
 using Pribenia.Telefi.Client.Interfaces.Modules.MontageDossier.Services;
+using Pribenia.Telefi.Client.Module.Documents.Tests;
 using Pribenia.Telefi.Client.Module.MontageDossier.Services;
 using Pribenia.Telefi.Client.Module.MontageDossier.UI.ViewModels.GestionBien.Auto;
 using Pribenia.Telefi.Client.Tests;
@@ -31,16 +30,9 @@ namespace Pribenia.Telefi.Client.Module.MontageDossier.Tests
         [Fact]
         public void LeVehiculeEstChoisiDansLeCatalogueParMarqueGammeEtModele()
         {
-            Utilisateur vendeur;
-            lock (Serveur.Entrepot.Verrou)
-            {
-                vendeur = Serveur.Entrepot.Utilisateurs.Single(u => string.Equals(u.Login, "jdupont", StringComparison.OrdinalIgnoreCase));
-            }
             // The program works in French: the catalogue is asked for in the current culture's language.
             CultureInfo.CurrentCulture = CultureInfo.CurrentUICulture = new CultureInfo("fr-FR");
-            var programme = new Programme().Demarre();
-            Programme.Attend(() => programme.Get<BackgroundComponentsInitializer>().IsInitialized);
-            Assert.True(programme.Get<IAuthentificationService>().Authentifier(vendeur.Login, vendeur.MotDePasse).EstAuthentifier);
+            var programme = Connexion.Connecte(Serveur, "jdupont");
 
             // The home screen's new file: the file-building context starts it, the shell opens the vehicle screen.
             var montage = (MontageDossierContext)programme.Get<IMontageDossierContext>();

@@ -7,10 +7,10 @@ using PdfSharp.Pdf.IO;
 using Pribenia.Telefi.Bo.Habilitation;
 using Pribenia.Telefi.Bo.PolPrix;
 using Pribenia.Telefi.Bo.Tarification;
-using Pribenia.Telefi.Client.Infrastructure.ComponentsManagement;
 using Pribenia.Telefi.Client.Interfaces.Modules.Core.Services;
 using Pribenia.Telefi.Client.Interfaces.Modules.MontageDossier.Services;
 using Pribenia.Telefi.Client.Interfaces.Modules.ServicesMetier.Services;
+using Pribenia.Telefi.Client.Module.Documents.Tests;
 using Pribenia.Telefi.Client.Module.MontageDossier.Services;
 using Pribenia.Telefi.Client.Module.MontageDossier.UI.ViewModels.GestionTiers.InformationsFinancieres;
 using Pribenia.Telefi.Client.Module.MontageDossier.UI.ViewModels.GestionTransfertDossier;
@@ -50,14 +50,7 @@ namespace Pribenia.Telefi.Client.Module.MontageDossier.Tests
         [Fact]
         public void UnCreditEstMonteTarifeSauvegardeImprimeEtTransfere()
         {
-            Utilisateur vendeur;
-            lock (Serveur.Entrepot.Verrou)
-            {
-                vendeur = Serveur.Entrepot.Utilisateurs.Single(u => string.Equals(u.Login, "jdupont", StringComparison.OrdinalIgnoreCase));
-            }
-            var programme = new Programme().Demarre();
-            Programme.Attend(() => programme.Get<BackgroundComponentsInitializer>().IsInitialized);
-            Assert.True(programme.Get<IAuthentificationService>().Authentifier(vendeur.Login, vendeur.MotDePasse).EstAuthentifier);
+            var programme = Connexion.Connecte(Serveur, "jdupont");
             Assert.True(programme.Get<ITelefiGlobalContext>().EstEnModeConcession);
 
             // The home screen's "new file".
@@ -112,14 +105,7 @@ namespace Pribenia.Telefi.Client.Module.MontageDossier.Tests
         [Fact]
         public void UnDossierCompletPasseLEtapeTiersEtLAssistantOuvreLeTransfertApresLesInformationsFinancieres()
         {
-            Utilisateur vendeur;
-            lock (Serveur.Entrepot.Verrou)
-            {
-                vendeur = Serveur.Entrepot.Utilisateurs.Single(u => string.Equals(u.Login, "jdupont", StringComparison.OrdinalIgnoreCase));
-            }
-            var programme = new Programme().Demarre();
-            Programme.Attend(() => programme.Get<BackgroundComponentsInitializer>().IsInitialized);
-            Assert.True(programme.Get<IAuthentificationService>().Authentifier(vendeur.Login, vendeur.MotDePasse).EstAuthentifier);
+            var programme = Connexion.Connecte(Serveur, "jdupont");
             var montage = (MontageDossierContext)programme.Get<IMontageDossierContext>();
             montage.DemarreNouvelleAffaire();
             var affaire = montage.GestionnaireAffaireEnCours;

@@ -1,9 +1,9 @@
 using System;
 using System.Linq;
 using Pribenia.Telefi.Bo.Habilitation;
-using Pribenia.Telefi.Client.Infrastructure.ComponentsManagement;
 using Pribenia.Telefi.Client.Interfaces.Modules.Core.Services;
 using Pribenia.Telefi.Client.Interfaces.Modules.MontageDossier.Services;
+using Pribenia.Telefi.Client.Module.Documents.Tests;
 using Pribenia.Telefi.Client.Module.MontageDossier.Services;
 using Pribenia.Telefi.Client.Module.MontageDossier.UI.ViewModels.Commun;
 using Pribenia.Telefi.Client.Module.MontageDossier.UI.ViewModels.GestionBien.Auto;
@@ -30,14 +30,7 @@ namespace Pribenia.Telefi.Client.Module.MontageDossier.Tests
         [Fact]
         public void UneNoteSaisieAuMontagePartAvecLeDossierEtEstRelisteeUneFois()
         {
-            Utilisateur vendeur;
-            lock (Serveur.Entrepot.Verrou)
-            {
-                vendeur = Serveur.Entrepot.Utilisateurs.Single(u => string.Equals(u.Login, "jdupont", StringComparison.OrdinalIgnoreCase));
-            }
-            var programme = new Programme().Demarre();
-            Programme.Attend(() => programme.Get<BackgroundComponentsInitializer>().IsInitialized);
-            Assert.True(programme.Get<IAuthentificationService>().Authentifier(vendeur.Login, vendeur.MotDePasse).EstAuthentifier);
+            var programme = Connexion.Connecte(Serveur, "jdupont");
             var montage = (MontageDossierContext)programme.Get<IMontageDossierContext>();
             montage.DemarreNouvelleAffaire();
             var affaire = montage.GestionnaireAffaireEnCours;
@@ -69,7 +62,7 @@ namespace Pribenia.Telefi.Client.Module.MontageDossier.Tests
             affaire.SauvegarderTarification();
             lock (Serveur.Entrepot.Verrou)
             {
-                Assert.Equal(vendeur.Login, Assert.Single(Serveur.Entrepot.Dossier(identifiants.Id).Notes).LoginCreation);
+                Assert.Equal(programme.Get<ITelefiGlobalContext>().UtilisateurEnCours.Login, Assert.Single(Serveur.Entrepot.Dossier(identifiants.Id).Notes).LoginCreation);
             }
         }
     }

@@ -3,11 +3,10 @@ using System.IO;
 using System.Linq;
 using System.Threading;
 using System.Xml.Linq;
-using Pribenia.Telefi.Bo.Habilitation;
-using Pribenia.Telefi.Client.Infrastructure.ComponentsManagement;
 using Pribenia.Telefi.Client.Infrastructure.Extensions;
 using Pribenia.Telefi.Client.Interfaces.Modules.Core.Services;
 using Pribenia.Telefi.Client.Interfaces.Modules.MontageDossier.Services;
+using Pribenia.Telefi.Client.Module.Documents.Tests;
 using Pribenia.Telefi.Client.Module.MontageDossier.Services;
 using Pribenia.Telefi.Client.Tests;
 using ServeurTelefi;
@@ -32,14 +31,7 @@ namespace Pribenia.Telefi.Client.Module.MontageDossier.Tests
         [Fact]
         public void LeDossierTransfereParUnVendeurAuReportingFMEstEcritEnXmlSurLePoste()
         {
-            Utilisateur vendeur;
-            lock (Serveur.Entrepot.Verrou)
-            {
-                vendeur = Serveur.Entrepot.Utilisateurs.Single(u => string.Equals(u.Login, "afaure", StringComparison.OrdinalIgnoreCase));
-            }
-            var programme = new Programme().Demarre();
-            Programme.Attend(() => programme.Get<BackgroundComponentsInitializer>().IsInitialized);
-            Assert.True(programme.Get<IAuthentificationService>().Authentifier(vendeur.Login, vendeur.MotDePasse).EstAuthentifier);
+            var programme = Connexion.Connecte(Serveur, "afaure");
 
             var montage = (MontageDossierContext)programme.Get<IMontageDossierContext>();
             montage.DemarreNouvelleAffaire();

@@ -1,14 +1,13 @@
 using System;
 using System.Linq;
 using System.Linq.Expressions;
-using Pribenia.Telefi.Bo.Habilitation;
 using Pribenia.Telefi.Bo.PolPresta;
 using Pribenia.Telefi.Bo.PolPrix;
 using Pribenia.Telefi.Bo.Tarification;
-using Pribenia.Telefi.Client.Infrastructure.ComponentsManagement;
 using Pribenia.Telefi.Client.Interfaces.Modules.Core.Services;
 using Pribenia.Telefi.Client.Interfaces.Modules.MontageDossier.Services;
 using Pribenia.Telefi.Client.Interfaces.Modules.OrchestrationTarification.Objects;
+using Pribenia.Telefi.Client.Module.Documents.Tests;
 using Pribenia.Telefi.Client.Module.MontageDossier.Services;
 using Pribenia.Telefi.Client.Tests;
 using ServeurTelefi;
@@ -35,14 +34,7 @@ namespace Pribenia.Telefi.Client.Module.MontageDossier.Tests
         /// <summary>The seller's new file: vehicle, client, product, duration and down payment as the screens enter them.</summary>
         private GestionnaireAffaire NouvelleAffaire(string produitCommercial, int duree)
         {
-            Utilisateur vendeur;
-            lock (Serveur.Entrepot.Verrou)
-            {
-                vendeur = Serveur.Entrepot.Utilisateurs.Single(u => string.Equals(u.Login, "jdupont", StringComparison.OrdinalIgnoreCase));
-            }
-            var programme = new Programme().Demarre();
-            Programme.Attend(() => programme.Get<BackgroundComponentsInitializer>().IsInitialized);
-            Assert.True(programme.Get<IAuthentificationService>().Authentifier(vendeur.Login, vendeur.MotDePasse).EstAuthentifier);
+            var programme = Connexion.Connecte(Serveur, "jdupont");
             var montage = (MontageDossierContext)programme.Get<IMontageDossierContext>();
             montage.DemarreNouvelleAffaire();
             var affaire = montage.GestionnaireAffaireEnCours;
