@@ -78,8 +78,6 @@ namespace ServeurTelefi
                 {
                     tarif.DateTarification = maintenant;
                 }
-                // The store keeps the file's evaluations as a list, empty when the client sent none.
-                tarif.Evaluations = tarif.Evaluations ?? new List<Evaluation>();
 
                 var ancienStatut = existant?.Tarif.Statut;
                 if (string.IsNullOrEmpty(tarif.Statut))
