@@ -51,5 +51,22 @@ namespace Pribenia.Telefi.Client.Module.OutilsAideVente.Tests
                 Assert.Equal(element.Name + "ViewModel", viewModel);
             }
         }
+
+        [Fact]
+        public void UnSecondDossierEnLoaAutomobileProfessionnelleSeVoitProposerLeComparatifDEconomieDImpot()
+        {
+            // A first file, a credit: the tool is not offered.
+            var programme = Outils.Connecte(Serveur);
+            Outils.NouvelleAffaire(programme);
+            var vm = Outils.Ouvre<ListingOutilsAideVenteViewModel>(programme, "ListingOutilsAideVente", "ListingOutilsAideVente");
+            Assert.DoesNotContain(vm.Model.ListingItems, e => e.Name == "ComparatifEconomieImpot");
+
+            // A second file: a company's car in LOA, for professional use (Tiers01, Tarification01).
+            var affaire = Outils.NouvelleAffaire(programme, "LOA", 40000, 10000, 36);
+            affaire.NotifyPropertyChange(x => x.Contractant.TypeContractant.Code, "ENT-EPRI");
+            affaire.NotifyPropertyChange(x => x.Bien.TypeUsage.Code, "F");
+            vm = Outils.Ouvre<ListingOutilsAideVenteViewModel>(programme, "ListingOutilsAideVente", "ListingOutilsAideVente");
+            Assert.Contains(vm.Model.ListingItems, e => e.Name == "ComparatifEconomieImpot");
+        }
     }
 }

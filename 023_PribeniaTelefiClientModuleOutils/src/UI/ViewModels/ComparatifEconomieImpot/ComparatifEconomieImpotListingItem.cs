@@ -15,7 +15,7 @@ namespace Pribenia.Telefi.Client.Module.OutilsAideVente.UI.ViewModels.Comparatif
     {
         #region Fields
 
-        private readonly IMoteurFinancierContextProvider MoteurFinancierContextProvider;
+        private readonly IMontageDossierContext MontageDossierContext;
 
         private readonly IReferentielRepository ReferentielRepository;
 
@@ -25,15 +25,18 @@ namespace Pribenia.Telefi.Client.Module.OutilsAideVente.UI.ViewModels.Comparatif
 
         public ComparatifEconomieImpotListingItem(IMontageDossierContext montageDossierContext, IReferentielRepository referentielRepository)
         {
-            // The context provider is read once at construction; IsVisible then reads the current
-            // request from it each time it is called.
-            MoteurFinancierContextProvider = montageDossierContext.GetMoteurFinancierContextProvider();
+            MontageDossierContext = montageDossierContext;
             ReferentielRepository = referentielRepository;
         }
 
         #endregion Constructors
 
         #region Properties
+
+        /// <summary>
+        /// Le contexte du dossier en cours, lu à chaque appel : IsVisible lit la demande en cours.
+        /// </summary>
+        private IMoteurFinancierContextProvider MoteurFinancierContextProvider => MontageDossierContext.GetMoteurFinancierContextProvider();
 
         /// <summary>
         /// Détermine si l'item est visible
