@@ -12,6 +12,8 @@ using Pribenia.Telefi.Client.Interfaces.Modules.MontageDossier.Services;
 using Pribenia.Telefi.Client.Interfaces.Modules.ServicesMetier.Services;
 using Pribenia.Telefi.Client.Module.Documents.Tests;
 using Pribenia.Telefi.Client.Module.MontageDossier.Services;
+using Pribenia.Telefi.Client.Module.MontageDossier.UI.ViewModels.GestionTiers.Client;
+using Pribenia.Telefi.Client.Module.MontageDossier.UI.ViewModels.GestionTiers.CoContractant;
 using Pribenia.Telefi.Client.Module.MontageDossier.UI.ViewModels.GestionTiers.InformationsFinancieres;
 using Pribenia.Telefi.Client.Module.MontageDossier.UI.ViewModels.GestionTransfertDossier;
 using Pribenia.Telefi.Client.Tests;
@@ -153,6 +155,47 @@ namespace Pribenia.Telefi.Client.Module.MontageDossier.Tests
             programme.AttendEcran<Tiers08ViewModel>();
             programme.Shell.OpenNextScreen();
             programme.AttendEcran<TransfertDossier01ViewModel>();
+        }
+
+        [Fact]
+        public void UnCoEmprunteurCocheSurTiers03EstActifSaRelationSeChoisitEtSesEcransSOuvrent()
+        {
+            var programme = Connexion.Connecte(Serveur, "jdupont");
+            var montage = (MontageDossierContext)programme.Get<IMontageDossierContext>();
+            montage.DemarreNouvelleAffaire();
+            var affaire = montage.GestionnaireAffaireEnCours;
+            var demande = affaire.Demande;
+            affaire.NotifyPropertyChange(x => x.Contractant.Nom, "Martin");
+            affaire.NotifyPropertyChange(x => x.Contractant.Prenom, "Claire");
+            affaire.NotifyPropertyChange(x => x.Contractant.SituationFamiliale.Code, "MAR");
+
+            // Tiers03: the seller ticks the co-borrower; he is active, the guarantor is not.
+            programme.Shell.OpenScreen<Tiers03ViewModel>();
+            var tiers03 = programme.AttendEcran<Tiers03ViewModel>();
+            tiers03.Model.EstActifCoContractant = true;
+            Assert.True(demande.CoContractant.EstActive);
+            Assert.False(demande.Caution.EstActive);
+
+            // A married private client's co-borrower is offered the spouse relation, and it is chosen.
+            Assert.Equal(new[] { "CONJ" }, tiers03.ListTypeRelationTiersCoContractant.Select(r => r.First));
+            tiers03.Model.TypeRelationTiersCodeCoContractant = "CONJ";
+            tiers03.Model.TypeTiersCodeCoContractant = "PART-PART";
+            tiers03.Model.CiviliteCodeCoContractant = "M";
+            tiers03.Model.NomCoContractant = "Martin";
+            tiers03.Model.PrenomCoContractant = "Paul";
+            tiers03.Model.SituationFamilialeCodeCoContractant = "MAR";
+            Assert.Equal("CONJ", demande.CoContractant.TypeRelationTiers.Code);
+
+            // The wizard opens the co-borrower's screens next: Tiers04 (address, contact), then Tiers05.
+            programme.Shell.OpenNextScreen();
+            var tiers04 = programme.AttendEcran<Tiers04ViewModel>();
+            tiers04.Model.AdresseAdresse1 = "10 place du Théâtre";
+            tiers04.Model.AdresseCodePostalSaisi = "59000";
+            tiers04.Model.AdresseVilleSaisie = "Lille";
+            tiers04.Model.EMail = "paul.martin@exemple.fr";
+            tiers04.Model.TelMobile = "0612345679";
+            programme.Shell.OpenNextScreen();
+            programme.AttendEcran<Tiers05ViewModel>();
         }
     }
 }

@@ -1,6 +1,7 @@
 using Pribenia.Telefi.Client.Infrastructure.Extensions;
 
 using System;
+using System.Collections.Generic;
 using System.Linq.Expressions;
 using System.Linq;
 using System.Reflection;
@@ -21,6 +22,7 @@ namespace Pribenia.Telefi.Client.Infrastructure.Reflection
             Path = propertyPath.GetPathWithoutParameter();
             PropertyInfo property = propertyPath.AsPropertyInfo();
             PropertyType = property != null ? property.PropertyType : null;
+            Proprietes = ProprietesDuChemin(propertyPath.Body);
         }
 
         #endregion
@@ -32,6 +34,9 @@ namespace Pribenia.Telefi.Client.Infrastructure.Reflection
         public LambdaExpression PropertyPath { get; private set; }
 
         public Type PropertyType { get; private set; }
+
+        /// <summary>Les propriétés que l'expression nomme, dans l'ordre du chemin.</summary>
+        private List<PropertyInfo> Proprietes { get; set; }
 
         #endregion
 
@@ -50,10 +55,11 @@ namespace Pribenia.Telefi.Client.Infrastructure.Reflection
         public Object GetValue(Object source)
         {
             Object current = source;
+            int i = 0;
             foreach (String name in GetNames())
             {
                 if (current == null) return null;
-                current = GetProperty(current, name).GetValue(current, null);
+                current = GetProperty(current, name, i++).GetValue(current, null);
             }
             return current;
         }
@@ -66,11 +72,11 @@ namespace Pribenia.Telefi.Client.Infrastructure.Reflection
             String[] names = GetNames();
             Object current = target;
             for (int i = 0; i < names.Length - 1 && current != null; i++)
-                current = GetProperty(current, names[i]).GetValue(current, null);
+                current = GetProperty(current, names[i], i).GetValue(current, null);
 
             if (current == null || names.Length == 0) return;
 
-            GetProperty(current, names[names.Length - 1]).SetValue(current, value, null);
+            GetProperty(current, names[names.Length - 1], names.Length - 1).SetValue(current, value, null);
         }
 
         private String[] GetNames()
@@ -80,13 +86,26 @@ namespace Pribenia.Telefi.Client.Infrastructure.Reflection
             return Path.Split('.');
         }
 
-        private static PropertyInfo GetProperty(Object owner, String name)
+        private PropertyInfo GetProperty(Object owner, String name, int index)
         {
-            // A property implemented explicitly for an interface (ICoContractant.EstEnCoupleAvecContractant) is found on that interface.
+            // A property implemented explicitly for an interface is found on the interface the expression names
+            // (ICoContractant.EstActive and ICaution.EstActive are two properties of the same object).
+            PropertyInfo declaree = index < Proprietes.Count ? Proprietes[index] : null;
             PropertyInfo property = owner.GetType().GetProperty(name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic)
+                                    ?? (declaree != null && declaree.Name == name && declaree.DeclaringType.IsInstanceOfType(owner) ? declaree : null)
                                     ?? owner.GetType().GetInterfaces().Select(i => i.GetProperty(name)).FirstOrDefault(p => p != null);
             if (property == null) throw new InvalidOperationException(String.Format("Propriété {0} introuvable sur {1}", name, owner.GetType()));
             return property;
+        }
+
+        private static List<PropertyInfo> ProprietesDuChemin(Expression expression)
+        {
+            var membre = (expression as UnaryExpression)?.Operand as MemberExpression ?? expression as MemberExpression;
+            if (membre == null) return new List<PropertyInfo>();
+
+            List<PropertyInfo> proprietes = ProprietesDuChemin(membre.Expression);
+            proprietes.Add(membre.Member as PropertyInfo);
+            return proprietes;
         }
 
         public Boolean Equals(PropertyPathInfo other)
