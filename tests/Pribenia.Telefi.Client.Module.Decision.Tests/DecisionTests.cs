@@ -100,6 +100,54 @@ namespace Pribenia.Telefi.Client.Module.Decision.Tests
         }
 
         [Fact]
+        public void DeuxDecisionsEtDeuxEnquetes_ChacuneListeeAvecLaSienne_LaQuestionEkipSuitLaDerniere()
+        {
+            using var poste = new Poste();
+            poste.OuvreDossier();
+            var types = poste.Referentiel.TypesDecision;
+            var ecran = poste.Ecran<GestionDecisionsViewModel>();
+            var liste = ecran.DecisionListViewModel;
+
+            // A transfer to the risk department, then an acceptance: each row shows its own decision, newest first.
+            liste.ListeDecisions.Single().Model.CodDecision = types.TransfertDRI;
+            liste.ListeDecisions.Single().Model.CommentaireMotif = "À étudier par le risque";
+            ecran.Save();
+            ecran.Add();
+            liste.ListeDecisions.First().Model.CodDecision = types.Accepter;
+            liste.ListeDecisions.First().Model.CommentaireMotif = "Accord après étude";
+            ecran.Save();
+            Assert.Equal(new[] { types.Accepter, types.TransfertDRI }, liste.ListeDecisions.Select(d => d.Model.CodDecision));
+            Assert.Equal(new[] { "Accord après étude", "À étudier par le risque" }, liste.ListeDecisions.Select(d => d.Model.CommentaireMotif));
+            var versSynthese = ((Infrastructure.UI.MVVM.ViewModelsManagement.ViewModelManager)Infrastructure.ServiceLocation.ServiceLocator.Current
+                                   .GetInstance(typeof(Infrastructure.UI.MVVM.ViewModelsManagement.ViewModelManager))).GetViewModelPath(typeof(DecisionMainViewModel));
+            Assert.False(ecran.NeedToAskQuestion(versSynthese));
+
+            // Then a refusal: the last decision asks for the transfer to management before leaving (OBLI_TR_EKIP = OUI).
+            ecran.Add();
+            var refus = liste.ListeDecisions.First();
+            refus.Model.CodDecision = types.Refusee;
+            refus.Model.Motif = refus.ListTypeMotif.First();
+            ecran.Save();
+            Assert.Same(types.Refusee, liste.ListeDecisions.First().Model.CodDecision);
+            Assert.Equal(3, liste.ListeDecisions.Distinct().Count());
+            Assert.Equal("OUI", poste.Referentiel.ParametreContainer.Get("OBLI_TR_EKIP").Value);
+            Assert.True(ecran.NeedToAskQuestion(versSynthese));
+            Assert.False(ecran.CanRetourSynthese);
+
+            // Two enquêtes, each listed with its own type and text.
+            var enquetes = poste.Ecran<GestionEnquetesViewModel>();
+            enquetes.EnqueteListViewModel.ListeEnquetes.Single().Model.TypeEnquete = "TEL";
+            enquetes.EnqueteListViewModel.ListeEnquetes.Single().Model.EnqueteText = "Employeur joint";
+            enquetes.Save();
+            enquetes.Add();
+            enquetes.EnqueteListViewModel.ListeEnquetes.First().Model.TypeEnquete = "EMP";
+            enquetes.EnqueteListViewModel.ListeEnquetes.First().Model.EnqueteText = "Bulletins de salaire conformes";
+            enquetes.Save();
+            Assert.Equal(new[] { "Vérification employeur", "Enquête téléphonique" }, enquetes.EnqueteListViewModel.ListeEnquetes.Select(e => e.Model.TypeEnqueteLibelle));
+            Assert.Equal(new[] { "Bulletins de salaire conformes", "Employeur joint" }, enquetes.EnqueteListViewModel.ListeEnquetes.Select(e => e.Model.EnqueteText));
+        }
+
+        [Fact]
         public void EtudeRisque_EteintLeRappelDuTransfertDRI_PuisTransfertEnGestionUneSeuleFois()
         {
             using var poste = new Poste();

@@ -47,8 +47,9 @@ namespace Pribenia.Telefi.Client.Infrastructure.InversionOfControl
 
         // Autres noms employés par les composants de l'application. Le conteneur de l'application (TelefiContainerAdapter)
         // ne connaît que deux durées de vie : une instance partagée (Singleton) ou une instance par résolution (Transient).
-        // Chaque nom prend celle qu'il désigne ; l'application n'ayant qu'une portée, les portées et sessions sont partagées,
-        // et un nom qui ne précise rien prend le Singleton, défaut de l'attribut.
+        // Chaque nom prend celle qu'il désigne ; l'application n'ayant qu'une portée, les portées et sessions sont partagées.
+        // Default et Ever, que portent les lignes de décision et d'enquête (une instance par ligne demandée au localisateur),
+        // prennent une instance par résolution, comme toute valeur que le ComponentsInstaller ne connaît pas.
 
         SingleInstance = Singleton,
         Instance = Singleton,
@@ -58,20 +59,20 @@ namespace Pribenia.Telefi.Client.Infrastructure.InversionOfControl
         UniqueInstance = Singleton,
         SINGLETON = Singleton,
         Shared = Singleton,
-        Ever = Singleton,
         Allways = Singleton,
         Session = Singleton,
         Hierarchy = Singleton,
         LifeTimeScope = Singleton,
         LifeTimeScoped = Singleton,
         Scope = Singleton,
-        Default = Singleton,
         DefaultLifeCycle = Singleton,
         NotSpecified = Singleton,
         Normal = Singleton,
         NotContextual = Singleton,
         BestForInteraction = Singleton,
 
+        Default = Transient,
+        Ever = Transient,
         PerRequest = Transient,
         PerDependency = Transient,
         InstancePerDependency = Transient,
