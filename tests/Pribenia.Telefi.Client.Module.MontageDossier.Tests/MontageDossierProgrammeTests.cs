@@ -8,10 +8,12 @@ using Pribenia.Telefi.Bo.Habilitation;
 using Pribenia.Telefi.Bo.PolPrix;
 using Pribenia.Telefi.Bo.Tarification;
 using Pribenia.Telefi.Client.Interfaces.Modules.Core.Services;
+using Pribenia.Telefi.Client.Module.Core.UI.ViewModels.Accueil;
 using Pribenia.Telefi.Client.Interfaces.Modules.MontageDossier.Services;
 using Pribenia.Telefi.Client.Interfaces.Modules.ServicesMetier.Services;
 using Pribenia.Telefi.Client.Module.Documents.Tests;
 using Pribenia.Telefi.Client.Module.MontageDossier.Services;
+using Pribenia.Telefi.Client.Module.MontageDossier.UI.ViewModels.GestionBien.Auto;
 using Pribenia.Telefi.Client.Module.MontageDossier.UI.ViewModels.GestionTiers.InformationsFinancieres;
 using Pribenia.Telefi.Client.Module.MontageDossier.UI.ViewModels.GestionTransfertDossier;
 using Pribenia.Telefi.Client.Tests;
@@ -153,6 +155,31 @@ namespace Pribenia.Telefi.Client.Module.MontageDossier.Tests
             programme.AttendEcran<Tiers08ViewModel>();
             programme.Shell.OpenNextScreen();
             programme.AttendEcran<TransfertDossier01ViewModel>();
+        }
+
+        [Fact]
+        public void RepondreALaQuestionDeSauvegardeOuvreLEcranDemande()
+        {
+            var programme = Connexion.Connecte(Serveur, "jdupont");
+            var montage = (MontageDossierContext)programme.Get<IMontageDossierContext>();
+            montage.DemarreNouvelleAffaire();
+            programme.Shell.OpenScreen("MontageDossier", "Bien");
+            programme.AttendEcran<Bien01AutoViewModel>();
+
+            // The home menu while the file is not saved: the save question; Annuler stays on the file.
+            programme.Shell.OpenScreen("Core", "Accueil", "Accueil");
+            var question = programme.Shell.QuestionDialog;
+            question.SelectAnswer(question.Buttons.Single(b => (string)b.Content == "Annuler").Answer);
+            Assert.Null(programme.Shell.QuestionDialog);
+            Assert.IsType<Bien01AutoViewModel>(programme.Shell.CurrentPresenter);
+            Assert.True(montage.AGestionnaireAffaireEnCours);
+
+            // Asked again, OK abandons the file (nothing to save yet) and the home screen asked for opens.
+            programme.Shell.OpenScreen("Core", "Accueil", "Accueil");
+            question = programme.Shell.QuestionDialog;
+            question.SelectAnswer(question.Buttons.Single(b => (string)b.Content == "OK").Answer);
+            programme.AttendEcran<AccueilHostViewModel>();
+            Assert.False(montage.AGestionnaireAffaireEnCours);
         }
     }
 }

@@ -5,16 +5,18 @@ namespace Pribenia.Telefi.Client.Interfaces.Infrastructure
     /// </summary>
     public enum NavigationChoiceForAnswer
     {
-        PerformDefaultNavigation,
-        ContinueNavigation,
         DontNavigate,
         StayInWorkflow,
         Stay,
-        Leave,
         CheckSubordinateValidity,
         CheckIfOpenable,
         StayOnCurrentScreen,
         OpenToChoosenScreen,
+        // Le dialogue de question (QuestionDialogViewModel) ne lit que StayOnCurrentScreen et OpenToChoosenScreen : une réponse
+        // qui poursuit la navigation que la question a interrompue ouvre l'écran demandé.
+        PerformDefaultNavigation = OpenToChoosenScreen,
+        ContinueNavigation = OpenToChoosenScreen,
+        Leave = OpenToChoosenScreen,
         QuestionSolveStay,
         QuestionSolveGoBack
     }
