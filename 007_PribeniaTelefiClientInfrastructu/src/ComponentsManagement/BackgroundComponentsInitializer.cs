@@ -33,7 +33,9 @@ namespace Pribenia.Telefi.Client.Infrastructure.ComponentsManagement
         }
 
         /// <summary>
-        /// Déclenché, depuis le fil d'arrière-plan, chaque fois que la file des composants à initialiser est vidée.
+        /// Déclenché, depuis le fil d'arrière-plan, chaque fois que la file des composants à initialiser est vidée ;
+        /// <see cref="IsInitialized"/> ne devient vrai qu'une fois ses abonnés servis : l'écran d'attente lance
+        /// l'authentification soit depuis cet événement, soit à son chargement si l'initialisation est déjà faite, jamais les deux.
         /// </summary>
         public event EventHandler Initialized;
 
@@ -80,8 +82,6 @@ namespace Pribenia.Telefi.Client.Infrastructure.ComponentsManagement
                 {
                     if (Pending.Count == 0)
                     {
-                        Running = false;
-                        IsInitialized = true;
                         break;
                     }
                     type = Pending.Dequeue();
@@ -102,6 +102,19 @@ namespace Pribenia.Telefi.Client.Infrastructure.ComponentsManagement
             if (initialized != null)
             {
                 initialized(this, EventArgs.Empty);
+            }
+
+            lock (Sync)
+            {
+                Running = false;
+                if (Pending.Count == 0)
+                {
+                    IsInitialized = true;
+                }
+                else
+                {
+                    StartWorker();
+                }
             }
         }
     }
