@@ -293,7 +293,8 @@ namespace Pribenia.Telefi.Client.Infrastructure.DataAccess.LocalPersisters.WithF
 				return false;
 			}
 
-			if (referenceDateTime != localPersisterEntry.ReferenceDateTime)
+			// As the XML engine: the entry serves any date up to its own, not a later one.
+			if (referenceDateTime > localPersisterEntry.ReferenceDateTime)
 			{
 				localPersisterEntry = null;
 				return false;
