@@ -58,6 +58,7 @@ namespace Pribenia.Telefi.Client.Module.Decision.Tests
                 Serveur.Start();
             }
             Directory.CreateDirectory(DossierLocal);
+            Pribenia.Telefi.Client.Tests.ReglagesApplication.Applique(typeof(LocalPersister).Assembly);
             Shell = Faux.De<IShellViewModel>();
             Conteneur.Register(
                 Component.For<IsolatedStorageDb>().Instance(new IsolatedStorageDb(true, Path.Combine(DossierLocal, "local.db"))).Named("tests.stockage-local"),

@@ -30,6 +30,7 @@ namespace Pribenia.Telefi.Client.Module.ServicesMetier.Tests
 
         public Poste(string fichierStockageLocal)
         {
+            Pribenia.Telefi.Client.Tests.ReglagesApplication.Applique(typeof(LocalPersister).Assembly);
             // Registered before discovery, so it is the IsolatedStorageDb that LocalPersister receives.
             Conteneur.Register(Component.For<IsolatedStorageDb>()
                                         .Instance(new IsolatedStorageDb(true, fichierStockageLocal))

@@ -37,6 +37,7 @@ namespace Pribenia.Telefi.Client.Tests
 
         public Programme(params string[] arguments)
         {
+            ReglagesApplication.Applique(SelectAssemblies());
             Startup = new ApplicationStartup(CreateContainer, SelectAssemblies);
             Conteneur = (TelefiContainerAdapter)Startup.ConfigureContainer();
 
