@@ -1,6 +1,8 @@
 using System;
 using System.Globalization;
 using System.Linq;
+using System.Threading.Tasks;
+using Caliburn.PresentationFramework.Actions;
 using Pribenia.Telefi.Bo.Biens;
 using Pribenia.Telefi.Client.Interfaces.Modules.Core.Services;
 using Pribenia.Telefi.Client.Interfaces.Modules.MontageDossier.Services;
@@ -54,6 +56,39 @@ namespace Pribenia.Telefi.Client.Module.MontageDossier.Tests
             Assert.Equal(catalogue.Libelle, bien.Modele.Libelle);
             Assert.Equal(catalogue.Co2, bien.TauxCO2);
             Assert.Equal(catalogue.PrixCatalogue, affaire.Demande.MetaDonneesConfigurationBien.MontantPrixPublicTTC);
+        }
+
+        /// <summary>A new file whose vehicle, a new car of the catalogue, is chosen on Bien01Auto by brand, range and model.</summary>
+        private (Programme, Bien01AutoViewModel, GestionnaireAffaire) ModeleChoisi(string gamme, int modele)
+        {
+            CultureInfo.CurrentCulture = CultureInfo.CurrentUICulture = new CultureInfo("fr-FR");
+            var programme = Connexion.Connecte(Serveur, "jdupont");
+            var montage = (MontageDossierContext)programme.Get<IMontageDossierContext>();
+            montage.DemarreNouvelleAffaire();
+            programme.Shell.OpenScreen("MontageDossier", "Bien");
+            var ecran = programme.AttendEcran<Bien01AutoViewModel>();
+            ecran.Model.MarqueCode = "REN";
+            ecran.Model.GammeCode = gamme;
+            ecran.Model.ModeleCode = modele;
+            return (programme, ecran, montage.GestionnaireAffaireEnCours);
+        }
+
+        [Fact]
+        public async Task LeVehiculeDuCatalogueSeConfigureEtUnAccessoireAjouteChangeLePrix()
+        {
+            var (programme, ecran, affaire) = ModeleChoisi("CLIO", 1001);
+            var bien = affaire.Demande.Bien;
+
+            // Configuring the catalogue's vehicle opens its options and accessories screen.
+            Assert.True(await new ActionExecutor(ecran).Execute("ConfigurerBien"));
+            var configuration = programme.AttendEcran<Bien02AutoViewModel>();
+            var prix = bien.MontantPrixAchatTTC.Value;
+
+            configuration.Model.AccessoireLibelle = "Attelage";
+            configuration.Model.AccessoireMontant = 600d;
+            Assert.True(await new ActionExecutor(configuration).Execute("AjouterAccessoire"));
+            Assert.Equal(600d, bien.MontantAccessoireTTC);
+            Assert.Equal(prix + 600d, bien.MontantPrixAchatTTC.Value, 2);
         }
     }
 }

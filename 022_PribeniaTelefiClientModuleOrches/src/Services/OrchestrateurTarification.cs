@@ -1330,7 +1330,10 @@ namespace Pribenia.Telefi.Client.Module.OrchestrationTarification.Services
         // method then works on that request, so the other public methods must not be called before
         // Initialisation.
         this.Demande = this.ConvertisseurTarification.GetDemande(donneesInitialisation);
-        this.Demande.Bien.BaseExterne = this._referentielRepository.BaseModeleContainer.BaseModeleArgus;
+        // The vehicle's base follows the model search's base: Argus when the search is on Argus
+        // (StopBaseCYSATIX), otherwise the catalogue's base, CYSATIX, as a saved file records it.
+        this.Demande.Bien.BaseExterne = this._referentielRepository.BaseModeleContainer.EstArgus(this.Demande.FiltreRechercheModele.BaseModele)
+          ? this._referentielRepository.BaseModeleContainer.BaseModeleArgus : this._referentielRepository.BaseModeleContainer.BaseModeleCYSATIX;
         IPolitiquePrixContainer politiquesPrixContainer = new PolitiquePrixContainer(donneesInitialisation.PolitiquesPrix);
         IPolitiquePrestationContainer politiquesPrestationContainer = new PolitiquePrestationContainer(donneesInitialisation.PolitiquesPrestation);
 
