@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq.Expressions;
 using Pribenia.Telefi.Client.Infrastructure.Converter;
 using Pribenia.Telefi.Client.Infrastructure.InversionOfControl;
@@ -24,6 +25,16 @@ namespace Pribenia.Telefi.Client.Module.OrchestrationTarification.Services.Pilot
         }
 
         protected override Expression<Func<IDemande, object>> PropertyExpression => d => d.DureeSouhaitee;
+
+        /// <summary>
+        /// The duration typed on the pricing detail screen (the file's duration) is taken as the
+        /// desired duration too, so it reprices and is checked against the policy the same way.
+        /// </summary>
+        public override IEnumerable<Expression<Func<IDemande, object>>> GetSupportedPropertiesExpression()
+        {
+            yield return PropertyExpression;
+            yield return d => d.Tarif.Duree;
+        }
 
         protected override void CompleteChange(ref PropertyChangerResult result, IDemande demande)
         {
