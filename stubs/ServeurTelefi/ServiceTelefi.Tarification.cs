@@ -80,6 +80,7 @@ namespace ServeurTelefi
                 }
 
                 var ancienStatut = existant?.Tarif.Statut;
+                var ancienProjet = existant?.Tarif.Projet;
                 if (string.IsNullOrEmpty(tarif.Statut))
                 {
                     tarif.Statut = ancienStatut ?? StatutEnMontage;
@@ -89,10 +90,13 @@ namespace ServeurTelefi
                 dossier.CodeAgence = tarif.Apporteur?.Concession?.Agence?.CodeAgence ?? dossier.CodeAgence ?? utilisateur.Concession?.Agence?.CodeAgence
                                      ?? utilisateur.ListAgence?.Select(a => a.CodeAgence).FirstOrDefault();
                 dossier.Gestionnaire = tarif.Gestionnaire?.Login ?? dossier.Gestionnaire;
-                // A project opened by the client (id 0) is the file's own; the notes the file carries join its notes once.
-                if (tarif.Projet != null && tarif.Projet.IdProjet == 0)
+                // Every saved file belongs to a project: the one it names, else the one it had; a file without one (or
+                // with a project opened by the client, id 0) gets its own. The notes the file carries join its notes once.
+                if (tarif.Projet == null || tarif.Projet.IdProjet == 0)
                 {
-                    tarif.Projet.IdProjet = tarif.IdTarification;
+                    tarif.Projet = ancienProjet != null && ancienProjet.IdProjet != 0
+                                       ? ancienProjet
+                                       : new Projet { IdProjet = tarif.IdTarification, CodeLoginCreation = utilisateur.Login, DateCreaAdm = maintenant };
                 }
                 foreach (var note in (tarif.ListeNotes ?? new List<Note>()).Where(n => n.IdNote == 0 && !dossier.Notes.Any(d => d.LoginCreation == n.LoginCreation && d.DateCreation == n.DateCreation && d.LibelleNote == n.LibelleNote)))
                 {
