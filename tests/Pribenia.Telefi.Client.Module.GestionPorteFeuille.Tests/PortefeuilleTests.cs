@@ -16,6 +16,8 @@ using Pribenia.Telefi.Client.Module.GestionPorteFeuille.UI.ViewModels.PorteFeuil
 using Pribenia.Telefi.Client.Tests;
 using ServeurTelefi;
 using Xunit;
+using DecisionMainViewModel = Pribenia.Telefi.Client.Module.Decision.UI.ViewModels.Decision.DecisionMainViewModel;
+using NotesDecisionViewModel = Pribenia.Telefi.Client.Module.Decision.UI.ViewModels.Decision.GestionNotesViewModel;
 
 namespace Pribenia.Telefi.Client.Module.GestionPorteFeuille.Tests
 {
@@ -78,6 +80,61 @@ namespace Pribenia.Telefi.Client.Module.GestionPorteFeuille.Tests
             var contexte = programme.Get<PortefeuilleContext>();
             var enEtude = programme.Get<IReferentielRepository>().TypePhases.EnEtude;
             return contexte.RechercheAffaires(CritereRechercheAffaires.RechercheConcession(enEtude, null, null, null)).Resultat.Single(t => t.IdTarification == id);
+        }
+
+        /// <summary>
+        /// The portfolio's study action on a file under study, as Portefeuille01ViewModel.EtudierAffaire runs it through the
+        /// context: the file loaded for the decision has its dealership and the dealership's address (else TEL_157 or
+        /// TEL_089 stops it), the study starts and the shell opens the decision.
+        /// </summary>
+        private static async Task<DecisionMainViewModel> Etudie(Programme programme, long id)
+        {
+            var contexte = programme.Get<PortefeuilleContext>();
+            var enEtude = programme.Get<IReferentielRepository>().TypePhases.EnEtude;
+            var ligne = contexte.RechercheAffaires(CritereRechercheAffaires.RechercheAgence(enEtude, null, null, null, null, null, false, false, null)).Resultat.Single(t => t.IdTarification == id);
+            Assert.True(ligne.ActionsPossibles.EtudierAffaire);
+            var identifiant = ligne.GetTarifIdentifiant(programme.Get<ITelefiGlobalContext>().UtilisateurEnCours);
+            contexte.PortefeuilleRecentAddToCache(ligne);
+            contexte.DemarreDecision(identifiant);
+            var tarif = contexte.GetDecisionTarification().TarifBO;
+            Assert.NotNull(tarif.Apporteur?.Concession);
+            Assert.NotNull(tarif.ConcessionValide.Coordonnees);
+            contexte.EtudieAffaire(identifiant);
+            Assert.True(await new ActionExecutor(programme.Shell).Execute("OpenScreen", "Decision", "Decision", "DecisionMain"));
+            return programme.AttendEcran<DecisionMainViewModel>();
+        }
+
+        [Fact]
+        public async Task LEtudeDUnDossierOuvreSaDecision()
+        {
+            var decision = await Etudie(ConnecteAgence(Serveur), Dossier);
+            Assert.Contains("MARTIN", decision.Model.Tiers.Single().NomEtPrenom);
+            Assert.Equal(15000.0.ToString("N2"), decision.Model.Montant);
+        }
+
+        [Fact]
+        public async Task LaDecisionDUnDossierEnModeProjetListeSesNotes()
+        {
+            var programme = ConnecteAgence(Serveur);
+            var decision = await Etudie(programme, Dossier);
+
+            // The analyst works in project mode and the file comes from the dealership: its notes are offered.
+            Assert.True(decision.PeutGererNotes);
+            decision.GererNotes();
+            var ecran = programme.AttendEcran<NotesDecisionViewModel>();
+            var saisie = ecran.NoteListViewModel.ListeNotes.First();
+            Assert.False(saisie.IsReadOnly);
+            saisie.Model.NoteText = "Revenus confirmés par l'employeur";
+            ecran.Save();
+
+            // Held on the file, and listed back with the notes of its project.
+            lock (Serveur.Entrepot.Verrou)
+            {
+                Assert.Equal(@"DOMAINE\pmartin", Serveur.Entrepot.Dossier(Dossier).Notes.Last().LoginCreation, ignoreCase: true);
+            }
+            var listee = ecran.NoteListViewModel.ListeNotes.First();
+            Assert.True(listee.IsReadOnly);
+            Assert.EndsWith("(90001/90001) : Revenus confirmés par l'employeur", listee.Model.Resume);
         }
 
         [Fact]
