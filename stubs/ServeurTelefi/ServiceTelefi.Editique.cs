@@ -5,6 +5,7 @@ namespace ServeurTelefi
     using System.Collections.Generic;
     using System.Globalization;
     using System.IO;
+    using System.IO.Compression;
     using System.Linq;
     using PdfSharp.Drawing;
     using PdfSharp.Fonts;
@@ -112,7 +113,7 @@ namespace ServeurTelefi
             List<string> manquants;
             lock (_entrepot.Verrou)
             {
-                manquants = PiecesManquantes(dossier);
+                manquants = ControleContrat(dossier).DocumentsManquants;
             }
             return Document("Fiche de contrôle", dossier, manquants.Select(m => "Pièce manquante : " + m).ToArray());
         }
@@ -159,17 +160,39 @@ namespace ServeurTelefi
             return Document("Porte-prix", dossier, (listeOptions ?? new List<string>()).Select(o => "Option : " + o).ToArray());
         }
 
-        /// <summary>The customer's supporting documents: a PDF listing those recorded on the file.</summary>
+        /// <summary>
+        /// The customer's supporting documents in a zip archive, as the client saves them: a PDF listing those expected on
+        /// the file, and each identity document received for a party.
+        /// </summary>
         public Stream ObtenirJustificatifsClient(Credentials credentials, TarifIdentifiant tarifIdentifiant)
         {
             Appelant(credentials);
             var dossier = DossierExistant(tarifIdentifiant);
             string[] lignes;
+            Dictionary<int, byte[]> piecesIdentite;
             lock (_entrepot.Verrou)
             {
                 lignes = dossier.PiecesAttendues.Select(p => string.Format("{0} : {1}", p.Libelle, p.Statut)).ToArray();
+                piecesIdentite = new Dictionary<int, byte[]>(dossier.PiecesIdentite);
             }
-            return Document("Justificatifs client", dossier, lignes);
+            var flux = new MemoryStream();
+            using (var archive = new ZipArchive(flux, ZipArchiveMode.Create, true))
+            {
+                using (var entree = archive.CreateEntry("Justificatifs client.pdf").Open())
+                using (var liste = Document("Justificatifs client", dossier, lignes))
+                {
+                    liste.CopyTo(entree);
+                }
+                foreach (var piece in piecesIdentite)
+                {
+                    using (var entree = archive.CreateEntry(string.Format("Pièce d'identité {0}.pdf", piece.Key)).Open())
+                    {
+                        entree.Write(piece.Value, 0, piece.Value.Length);
+                    }
+                }
+            }
+            flux.Position = 0;
+            return flux;
         }
 
         #endregion

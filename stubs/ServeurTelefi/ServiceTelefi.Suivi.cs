@@ -716,7 +716,7 @@ namespace ServeurTelefi
             return resultat;
         }
 
-        /// <summary>Expected documents still missing on the file (status other than received/validated).</summary>
+        /// <summary>Expected documents still missing on the file (status other than received/validated), and the check's status.</summary>
         public ResultatControleContrat ControlerPiecesContractuelles(Credentials credentials, TarifIdentifiant tarifIdentifiant)
         {
             Appelant(credentials);
@@ -724,22 +724,23 @@ namespace ServeurTelefi
             lock (_entrepot.Verrou)
             {
                 Etape(dossier, "ControlePiecesContractuelles");
-                return new ResultatControleContrat { DocumentsManquants = PiecesManquantes(dossier) };
+                return ControleContrat(dossier);
             }
         }
 
+        /// <summary>A complete file is archived; one whose pieces are only awaited waits for the agent's validation; one with a wrong piece is refused.</summary>
         public ResultatControleContrat DemanderArchivage(Credentials credentials, TarifIdentifiant tarifIdentifiant)
         {
             Appelant(credentials);
             var dossier = DossierExistant(tarifIdentifiant);
             lock (_entrepot.Verrou)
             {
-                var manquants = PiecesManquantes(dossier);
-                if (manquants.Count == 0)
+                var controle = ControleContrat(dossier);
+                if (controle.Statut != ResultatControleContrat.StatutControle.KO)
                 {
                     Etape(dossier, "ArchivageDemande");
                 }
-                return new ResultatControleContrat { DocumentsManquants = manquants };
+                return controle;
             }
         }
 
@@ -840,10 +841,26 @@ namespace ServeurTelefi
             return new ResultatNecessiteQuestionnaireSante { Dossier = dossierQs };
         }
 
-        private static List<string> PiecesManquantes(DossierServeur dossier)
+        /// <summary>
+        /// The contract check as the client reads it: each piece not received is missing (still awaited) or incorrect
+        /// (judged illegible, incomplete or not conforming); OK when none, KO when one is incorrect, else VALIDATION.
+        /// </summary>
+        private static ResultatControleContrat ControleContrat(DossierServeur dossier)
         {
-            return dossier.PiecesAttendues.Where(p => p.Statut == null || (p.Statut != Constantes.STATUT_PIECE_CONFORME && p.Statut != Constantes.STATUT_PIECE_ABANDONNE))
-                          .Select(p => p.Libelle ?? p.Code?.ToString()).ToList();
+            var manquantes = dossier.PiecesAttendues.Where(p => p.Statut == null || (p.Statut != Constantes.STATUT_PIECE_CONFORME && p.Statut != Constantes.STATUT_PIECE_ABANDONNE)).ToList();
+            var etats = manquantes.Select(p => new EtatPieceContractuelle
+            {
+                TypeProvenance = Provenance.Apporteur,
+                LibelleDocument = p.Libelle ?? p.Code?.ToString(),
+                Etat = p.Statut == null || p.Statut == Constantes.STATUT_PIECE_EN_ATTENTE ? StatutPiece.Manquant : StatutPiece.Incorrect
+            }).ToList();
+            return new ResultatControleContrat
+            {
+                DocumentsManquants = etats.Select(e => e.LibelleDocument).ToList(),
+                EtatPiecesContractuelles = etats,
+                Statut = etats.Count == 0 ? ResultatControleContrat.StatutControle.OK
+                         : etats.Any(e => e.Etat == StatutPiece.Incorrect) ? ResultatControleContrat.StatutControle.KO : ResultatControleContrat.StatutControle.VALIDATION
+            };
         }
 
         private void Etape(DossierServeur dossier, string etape)

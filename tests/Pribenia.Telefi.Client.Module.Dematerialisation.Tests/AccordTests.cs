@@ -3,6 +3,8 @@ using System.ComponentModel;
 using System.IO;
 using System.Linq;
 using System.Threading.Tasks;
+using Pribenia.Telefi.Bo.Dematerialisation;
+using Pribenia.Telefi.Client.Interfaces.Modules.ServicesMetier.Services;
 using Pribenia.Telefi.Client.Module.Dematerialisation.Services;
 using Pribenia.Telefi.Client.Module.Dematerialisation.UI.ViewModels.GestionAccord;
 using Pribenia.Telefi.Client.Tests;
@@ -59,6 +61,27 @@ namespace Pribenia.Telefi.Client.Module.Dematerialisation.Tests
             Assert.Throws<Win32Exception>(() => contexte.ImprimerAccordFinancement(null));
             var document = File.ReadAllBytes(Directory.GetFiles(cache).Except(avant).Single());
             Assert.Equal("%PDF", System.Text.Encoding.ASCII.GetString(document, 0, 4));
+        }
+
+        [Fact]
+        public void LAccordListeLesPiecesAttenduesDuDossierSousLeRoleDuClient()
+        {
+            var poste = Poste.Connecte(Serveur, "jdupont");
+            var dossier = poste.NouveauDossier();
+            var referentiel = poste.Programme.Get<IReferentielRepository>();
+            // A piece asked on the file, as the documents screen asks it.
+            var gestionDoc = poste.Programme.Get<GestionDocContext>();
+            gestionDoc.DemarreGestionDoc(dossier);
+            gestionDoc.MiseAJourPieceAttenduePourTarificationEnCours(new GestionDocPieceAttendue
+            {
+                Code = 11, CategorieACQCode = 3, TypeACQCode = 1, Libelle = "Carte d'identité", RoleTiersCode = "CLIE", Statut = referentiel.StatutsPiece.EnAttente.Code
+            });
+
+            poste.Programme.Get<GestionAccordContext>().Demarrer(dossier);
+            poste.Programme.Shell.OpenScreen("Dematerialisation", "GestionAccord", "Accord");
+            var piece = Assert.Single(poste.Programme.AttendEcran<AccordViewModel>().Model.PiecesAttendues);
+            Assert.Equal("Carte d'identité", piece.Type);
+            Assert.Equal(referentiel.RolesTiers.Contractant.Code, piece.TiersCode);
         }
     }
 }
