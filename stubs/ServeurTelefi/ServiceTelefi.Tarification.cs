@@ -19,6 +19,9 @@ namespace ServeurTelefi
         /// <summary>File given up (sans suite).</summary>
         public const string StatutSansSuite = "T900";
 
+        /// <summary>File given up by the dealership while being built (the client's StatutContainer.SansSuiteConcession).</summary>
+        public const string StatutSansSuiteConcession = "T930";
+
         /// <summary>File transferred to the agency, under study.</summary>
         public const string StatutTransfereAgence = "A000";
 
@@ -31,7 +34,9 @@ namespace ServeurTelefi
         /// <summary>File sent to the management system (EKIP) with its business number.</summary>
         public const string StatutTransfereEkip = "A900";
 
-        private static bool EstEnMontage(DossierServeur d) => d.Tarif.Statut != null && d.Tarif.Statut.StartsWith("T", StringComparison.Ordinal) && d.Tarif.Statut != StatutSansSuite;
+        private static bool EstEnMontage(DossierServeur d) => d.Tarif.Statut != null && d.Tarif.Statut.StartsWith("T", StringComparison.Ordinal) && !EstSansSuite(d);
+
+        private static bool EstSansSuite(DossierServeur d) => d.Tarif.Statut == StatutSansSuite || d.Tarif.Statut == StatutSansSuiteConcession;
 
         private static bool EstTransfere(DossierServeur d) => d.Tarif.Statut != null && d.Tarif.Statut.StartsWith("A", StringComparison.Ordinal);
 
@@ -221,7 +226,7 @@ namespace ServeurTelefi
             var dossier = DossierExistant(idTarification);
             lock (_entrepot.Verrou)
             {
-                ChangerStatut(dossier, StatutSansSuite, utilisateur);
+                ChangerStatut(dossier, EstEnMontage(dossier) ? StatutSansSuiteConcession : StatutSansSuite, utilisateur);
                 return dossier.Tarif;
             }
         }
@@ -232,7 +237,7 @@ namespace ServeurTelefi
             var dossier = DossierExistant(idTarification);
             lock (_entrepot.Verrou)
             {
-                if (dossier.Tarif.Statut != StatutSansSuite)
+                if (!EstSansSuite(dossier))
                 {
                     throw ErreurMetier(CodeDossierInconnu, "Seul un dossier sans suite peut être réactivé.");
                 }
@@ -329,7 +334,7 @@ namespace ServeurTelefi
         public List<TarifList> FindTarificationEnCoursConcession(Credentials credentials, string statut, string contractant, DateTime? dateDebutTarification, DateTime? dateFinTarification, string idTarification, bool? affaireIntegreeParWeb, string orderProperty, bool orderAsc)
         {
             var u = Appelant(credentials);
-            return Rechercher(u, d => EstEnMontage(d) && DeLaConcession(d, u, null) && IntegreeParWeb(d, affaireIntegreeParWeb), statut, contractant, null, dateDebutTarification, dateFinTarification, idTarification, null, null, orderProperty, orderAsc);
+            return Rechercher(u, d => (EstEnMontage(d) || d.Tarif.Statut == StatutSansSuiteConcession) && DeLaConcession(d, u, null) && IntegreeParWeb(d, affaireIntegreeParWeb), statut, contractant, null, dateDebutTarification, dateFinTarification, idTarification, null, null, orderProperty, orderAsc);
         }
 
         public List<TarifList> FindTarificationTransfereeConcession(Credentials credentials, string statut, string contractant, DateTime? dateDebutTarification, DateTime? dateFinTarification, string idTarification, bool? affaireIntegreeParWeb, string orderProperty, bool orderAsc)
@@ -341,7 +346,7 @@ namespace ServeurTelefi
         public List<TarifList> FindTarificationEnCoursExterneMultiSite(Credentials credentials, string statut, string contractant, string codeConcession, string gestionnaireCode, List<string> lstCodeService, bool? affaireIntegreeParWeb, DateTime? dateDebutTarification, DateTime? dateFinTarification, string idTarification, string orderProperty, bool orderAsc)
         {
             var u = Appelant(credentials);
-            return Rechercher(u, d => EstEnMontage(d) && DeLaConcession(d, u, codeConcession) && DuGestionnaire(d, gestionnaireCode) && IntegreeParWeb(d, affaireIntegreeParWeb), statut, contractant, null, dateDebutTarification, dateFinTarification, idTarification, lstCodeService, null, orderProperty, orderAsc);
+            return Rechercher(u, d => (EstEnMontage(d) || d.Tarif.Statut == StatutSansSuiteConcession) && DeLaConcession(d, u, codeConcession) && DuGestionnaire(d, gestionnaireCode) && IntegreeParWeb(d, affaireIntegreeParWeb), statut, contractant, null, dateDebutTarification, dateFinTarification, idTarification, lstCodeService, null, orderProperty, orderAsc);
         }
 
         public List<TarifList> FindTarificationTransfereeExterneMultiSite(Credentials credentials, string statut, string contractant, string codeConcession, string gestionnaireCode, List<string> lstCodeService, bool? affaireIntegreeParWeb, DateTime? dateDebutTarification, DateTime? dateFinTarification, string idTarification, string orderProperty, bool orderAsc)
@@ -584,13 +589,17 @@ namespace ServeurTelefi
             return ligne;
         }
 
-        /// <summary>What may be done on the file, from its status; its electronic signature, by a user with the right to invalidate it.</summary>
+        /// <summary>
+        /// What may be done on the file, from its status; its electronic signature, by a user with the right to invalidate it;
+        /// the offer signed electronically while the agency studies it, unless refused; the beneficial owners validated under
+        /// study until the file's latest ones are validated.
+        /// </summary>
         private static ActionsPossibles ActionsPour(DossierServeur d, Utilisateur u)
         {
             var enMontage = EstEnMontage(d);
             var enEtude = EstEnEtude(d);
             var chezEkip = d.Tarif.Statut == StatutTransfereEkip;
-            var sansSuite = d.Tarif.Statut == StatutSansSuite;
+            var sansSuite = EstSansSuite(d);
             // The order form is for an accepted file: T200 before it has a business number, A200 (agency) with it.
             var commandable = string.IsNullOrEmpty(d.Tarif.NoAffaire) ? d.Tarif.Statut == "T200" : d.Tarif.Statut == StatutAccepte;
             return new ActionsPossibles
@@ -619,7 +628,9 @@ namespace ServeurTelefi
                 AccederAGestionDoc = enEtude || chezEkip,
                 ControleContrat = chezEkip,
                 DemanderArchivage = chezEkip,
-                InvaliderSE = d.SignatureElectronique != null && u.IsActif_InvaliderSE
+                InvaliderSE = d.SignatureElectronique != null && u.IsActif_InvaliderSE,
+                SignerElectroniquementOffre = enEtude && d.Tarif.Statut != StatutRefuse,
+                ValiderBeneficiairesEffectifs = enEtude && !(d.BeneficiairesEffectifs.LastOrDefault()?.EstValide ?? false)
             };
         }
 

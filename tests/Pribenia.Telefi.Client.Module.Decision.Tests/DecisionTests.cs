@@ -178,15 +178,17 @@ namespace Pribenia.Telefi.Client.Module.Decision.Tests
         {
             using var poste = new Poste();
             poste.OuvreDossier();
+            // The file under study has owners to validate: the decision offers the action.
+            Assert.True(poste.Ecran<DecisionMainViewModel>().PeutValiderBeneficiairesEffectifs);
             poste.Decision.DemarrerValidationBeneficiairesEffectifs(poste.Decision.SyntheseDecision.Tarif);
             var ecran = poste.Ecran<ValidationBeneficiairesEffectifsViewModel>();
             var associe = ecran.Model.BeneficiairesEffectifsAValider.Single();
             Assert.Equal("DURAND", associe.Nom);
             Assert.True(ecran.ValiderEnabled);
 
-            // Known owners that are neither validated nor rejected: refused on the screen.
+            // Known owners that are neither validated nor rejected: refused on the screen (the decision cleared the zone on opening).
             ecran.Valider();
-            Assert.Single(poste.ErreursAffichees());
+            Assert.Single(poste.ErreursAffichees(), e => e != null && e.Length > 0);
 
             associe.Validation = StatutBeneficiaireEffectif.Valide;
             ecran.Valider();
@@ -202,6 +204,7 @@ namespace Pribenia.Telefi.Client.Module.Decision.Tests
             Assert.True(relu.Model.DejaValides);
             Assert.Equal(StatutBeneficiaireEffectif.Valide, relu.Model.BeneficiairesEffectifsAValider.Single().Validation);
             Assert.False(relu.ValiderEnabled);
+            Assert.False(relecture.Ecran<DecisionMainViewModel>().PeutValiderBeneficiairesEffectifs);
         }
     }
 }

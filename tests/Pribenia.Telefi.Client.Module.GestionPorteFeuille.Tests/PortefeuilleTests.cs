@@ -6,13 +6,17 @@ using System.Runtime.Serialization;
 using System.Threading.Tasks;
 using Caliburn.PresentationFramework.Actions;
 using Pribenia.Telefi.Bo.Habilitation;
+using Pribenia.Telefi.Bo.Biens;
 using Pribenia.Telefi.Bo.Tarification;
+using Pribenia.Telefi.Bo.Tiers;
 using Pribenia.Telefi.Client.Infrastructure.ComponentsManagement;
 using Pribenia.Telefi.Client.Interfaces.Modules.Core.Services;
 using Pribenia.Telefi.Client.Interfaces.Modules.ServicesMetier.Services;
 using Pribenia.Telefi.Client.Module.Documents.Tests;
 using Pribenia.Telefi.Client.Module.GestionPorteFeuille.Services;
 using Pribenia.Telefi.Client.Module.GestionPorteFeuille.UI.ViewModels.PorteFeuille;
+using Pribenia.Telefi.Client.Module.SignatureElectronique.Services;
+using Pribenia.Telefi.Client.Module.SignatureElectronique.UI.ViewModels.ModeTunnel;
 using Pribenia.Telefi.Client.Tests;
 using ServeurTelefi;
 using Xunit;
@@ -126,6 +130,36 @@ namespace Pribenia.Telefi.Client.Module.GestionPorteFeuille.Tests
             var synthese = await Ouvre<Portefeuille02ViewModel>(programme, "Portefeuille02");
             Assert.Equal("90001", synthese.Model.NumeroTarification);
             Assert.Equal(48, synthese.Model.DureeFinancement);
+        }
+
+        /// <summary>
+        /// A salesman on the old e-signature route (the tunnel, whose identity-documents step opens under Mono) signs the
+        /// offer of his file under study from its synthesis.
+        /// </summary>
+        [Fact]
+        public async Task LaSignatureElectroniqueDeLOffreSeLanceDepuisLaSyntheseDuDossierALEtude()
+        {
+            var programme = Connexion.Connecte(Serveur, "mleroy");
+            var utilisateur = programme.Get<ITelefiGlobalContext>().UtilisateurEnCours;
+            var services = programme.Get<IServiceMetierTelefi>();
+            // His priced credit, saved and transferred to the agency.
+            var tarif = new Tarif
+            {
+                Contractant = new TiersTarification { Tiers = new TiersParticulier { Nom = "Roux", Prenom = "Léa" } },
+                Bien = new Bien(),
+                Apporteur = new TiersApporteur { Concession = utilisateur.Concession },
+                ProduitFinancement = new ProduitFinancement { TypeFinancement = new TypeFinancement { ProduitFinancier = "CRED" } },
+                EcheancierApparent = new Echeancier { Paliers = new List<Palier> { new Palier { NumeroOrdre = 1, NombreMois = 36, ValeurMensuelAvecPrestation = 250 } } }
+            };
+            var dossier = services.MontageDossierSauvegardeTarification(utilisateur, new TarifBOWrapper(tarif, utilisateur)).TarifIdentifiant;
+            services.MontageDossierDemarreTransfertVersAgenceOneWay(utilisateur, dossier);
+
+            programme.Get<PortefeuilleContext>().DemarreSyntheseTarification(Recherche(programme, dossier.Id).GetTarifIdentifiant(utilisateur));
+            var synthese = await Ouvre<Portefeuille02ViewModel>(programme, "Portefeuille02");
+            Assert.True(synthese.Model.ActionsPossibles.SignerElectroniquement.EstActive);
+            Assert.True(await new ActionExecutor(synthese).Execute("SignerElectroniquement"));
+            programme.AttendEcran<SEModeTunnelEtape2ViewModel>();
+            Assert.Equal(dossier.Id, programme.Get<SignatureElectroniqueContext>().TarifIdentifiantEnCours.Id);
         }
 
         [Fact]

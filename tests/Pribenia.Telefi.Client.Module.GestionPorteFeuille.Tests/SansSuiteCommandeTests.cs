@@ -11,6 +11,7 @@ using Pribenia.Telefi.Client.Interfaces.Modules.ServicesMetier.Services;
 using Pribenia.Telefi.Client.Module.Documents.Tests;
 using Pribenia.Telefi.Client.Module.GestionPorteFeuille.Services;
 using Pribenia.Telefi.Client.Module.GestionPorteFeuille.UI.ViewModels.Commande;
+using Pribenia.Telefi.Client.Module.GestionPorteFeuille.UI.ViewModels.PorteFeuille;
 using Pribenia.Telefi.Client.Tests;
 using ServeurTelefi;
 using Xunit;
@@ -59,7 +60,12 @@ namespace Pribenia.Telefi.Client.Module.GestionPorteFeuille.Tests
             var identifiant = ligne.GetTarifIdentifiant(programme.Get<ITelefiGlobalContext>().UtilisateurEnCours);
 
             contexte.PasserSansSuite(identifiant);
-            Assert.Equal(ServiceTelefi.StatutSansSuite, StatutServeur(90002));
+            Assert.Equal(ServiceTelefi.StatutSansSuiteConcession, StatutServeur(90002));
+            // Closed by the dealership, it stays in its in-progress list, where the portfolio puts it last, to be reactivated.
+            var conversion = new ActionPossibleModelConvertContext { EstEnModeConcession = true, Utilisateur = programme.Get<ITelefiGlobalContext>().UtilisateurEnCours };
+            var close = contexte.RechercheAffaires(CritereRechercheAffaires.RechercheConcession(enCours, null, null, null)).Resultat.Single(t => t.IdTarification == 90002).ToAffaireModel(conversion);
+            Assert.True(close.EstSansSuiteConcession);
+            Assert.True(close.ActionsPossibles.Reactiver.EstActive);
             contexte.DemarreSyntheseTarification(identifiant);
             var actions = contexte.GetActionsPossiblesEnSyntheseTarification();
             Assert.True(actions.Reactiver);
