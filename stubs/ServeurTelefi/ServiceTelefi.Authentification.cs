@@ -104,16 +104,12 @@ namespace ServeurTelefi
             return _entrepot.Liste<DocumentPribenia>(nameof(GetDocumentsPribeniaTelechargeable));
         }
 
+        /// <summary>The dealership of that code; none (null) for an unknown code, as the home's "pour le compte de" reads it.</summary>
         public Concession GetConcession(string CodeConcession)
         {
             lock (_entrepot.Verrou)
             {
-                var concession = _entrepot.Concessions.FirstOrDefault(c => string.Equals(c.CodeConcession, CodeConcession, StringComparison.OrdinalIgnoreCase));
-                if (concession == null)
-                {
-                    throw ErreurMetier(CodeDonneeInconnue, "Concession inconnue : " + CodeConcession);
-                }
-                return concession;
+                return _entrepot.Concessions.FirstOrDefault(c => string.Equals(c.CodeConcession, CodeConcession, StringComparison.OrdinalIgnoreCase));
             }
         }
 

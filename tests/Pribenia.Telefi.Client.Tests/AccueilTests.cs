@@ -56,5 +56,44 @@ namespace Pribenia.Telefi.Client.Tests
             Assert.Equal("MontageDossier", programme.Shell.ViewModelPathCurrent.ModuleName);
             Assert.False(programme.Shell.EcranAttenteEstVisible);
         }
+
+        [Fact]
+        public async Task PourLeCompteDe_UnCodeDeConcessionInconnuNeDonneAucuneConcession()
+        {
+            // The right to build files for another dealership (FOPV_COMPTEDE), given to the seller for this test.
+            Utilisateur utilisateur;
+            var droit = new DroitProfil { IdProfil = 10, Actif = true, Droit = new Droit { Code = "FOPV_COMPTEDE" } };
+            lock (Serveur.Hote.Entrepot.Verrou)
+            {
+                utilisateur = Serveur.Hote.Entrepot.Utilisateurs.Single(u => string.Equals(u.Login, "jdupont", StringComparison.OrdinalIgnoreCase));
+                utilisateur.Profil.ListDroits.Add(droit);
+            }
+            try
+            {
+                var programme = new Programme().Demarre();
+                var login = programme.AttendEcranApresAttente<SaisieLoginMotDePasseViewModel>();
+                login.Model.Login = utilisateur.Login;
+                login.Model.Password = utilisateur.MotDePasse;
+                Assert.True(await new ActionExecutor(login).Execute("Authentifier"));
+                var hote = programme.AttendEcran<AccueilHostViewModel>();
+                hote.OuvreAccueilPart();
+                var accueil = Assert.IsType<AccueilViewModel>(hote.CurrentPresenter);
+                var pourLeCompteDe = accueil.Model.MontageDossierEnModePourLeCompteDe;
+                Assert.True(pourLeCompteDe.EstModeActif);
+
+                accueil.MontageDossierEnModePourLeCompteDeRechercherConcession("C9999");
+                Assert.Equal("C9999", pourLeCompteDe.ConcessionCode);
+                Assert.Null(pourLeCompteDe.Concession);
+                Assert.False(pourLeCompteDe.PeutValiderMode);
+                Assert.Empty(programme.Shell.Model.Erreurs);
+            }
+            finally
+            {
+                lock (Serveur.Hote.Entrepot.Verrou)
+                {
+                    utilisateur.Profil.ListDroits.Remove(droit);
+                }
+            }
+        }
     }
 }
