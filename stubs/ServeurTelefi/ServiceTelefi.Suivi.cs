@@ -740,6 +740,10 @@ namespace ServeurTelefi
                 {
                     Etape(dossier, "ArchivageDemande");
                 }
+                if (controle.Statut == ResultatControleContrat.StatutControle.OK)
+                {
+                    controle.FicheTracabilite = FicheTracabilite(dossier, "Archivage automatique");
+                }
                 return controle;
             }
         }
@@ -759,7 +763,7 @@ namespace ServeurTelefi
                 {
                     dossier.MotifsRejetArchivage.Add("Archivage rejeté par " + (credentials.Login ?? string.Empty));
                 }
-                return new ResultatValidationArchivage();
+                return new ResultatValidationArchivage { FicheTracabilite = FicheTracabilite(dossier, isValid ? "Archivage validé" : "Archivage rejeté") };
             }
         }
 
@@ -861,6 +865,15 @@ namespace ServeurTelefi
                 Statut = etats.Count == 0 ? ResultatControleContrat.StatutControle.OK
                          : etats.Any(e => e.Etat == StatutPiece.Incorrect) ? ResultatControleContrat.StatutControle.KO : ResultatControleContrat.StatutControle.VALIDATION
             };
+        }
+
+        /// <summary>The traceability sheet of the archiving (its status left at Success, the sheet given).</summary>
+        private static byte[] FicheTracabilite(DossierServeur dossier, string resultat)
+        {
+            using (var fiche = (System.IO.MemoryStream)Document("Fiche de traçabilité", dossier, resultat))
+            {
+                return fiche.ToArray();
+            }
         }
 
         private void Etape(DossierServeur dossier, string etape)

@@ -62,6 +62,7 @@ namespace Pribenia.Telefi.Client.Module.Dematerialisation.Tests
             var archivage = contexte.DemanderArchivage(dossier);
             Assert.Empty(archivage.DocumentsManquants);
             Assert.Equal(ResultatControleContrat.StatutControle.Complet, archivage.Statut);
+            Assert.Equal("%PDF", System.Text.Encoding.ASCII.GetString(archivage.FicheTracabilite, 0, 4));
             contexte.ValiderArchivage(dossier, true);
             Assert.Contains(poste.SurLeServeur(dossier).EtapesSignature, e => e.Key == "ArchivageValide");
         }
