@@ -1,6 +1,7 @@
 using System;
 using System.ComponentModel;
 using System.Configuration;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 
@@ -16,6 +17,9 @@ namespace Pribenia.Telefi.Client.Tests
     {
         public static void Applique(params Assembly[] assemblees)
         {
+            // Test assemblies run side by side and the program's local store is one FileDB file: under Mono each test
+            // assembly keeps its store (the local application data folder) beside its own binaries.
+            Environment.SetEnvironmentVariable("XDG_DATA_HOME", Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "DonneesLocales"));
             var configuration = ConfigurationManager.OpenMappedExeConfiguration(
                 new ExeConfigurationFileMap { ExeConfigFilename = AppDomain.CurrentDomain.SetupInformation.ConfigurationFile },
                 ConfigurationUserLevel.None);
