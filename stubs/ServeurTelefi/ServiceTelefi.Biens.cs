@@ -117,7 +117,7 @@ namespace ServeurTelefi
             var date = critereRecherche?.DateEcoTaxe ?? DateTime.Today;
             return _entrepot.Liste<EcoTaxe>("FindAllEcoTaxe")
                             .Where(e => e.DateDebutValidite <= date && (!e.DateFinValidite.HasValue || e.DateFinValidite.Value >= date))
-                            .Where(e => !critereRecherche?.EmissionCO2.HasValue ?? true
+                            .Where(e => critereRecherche?.EmissionCO2 == null
                                         || (critereRecherche.EmissionCO2.Value >= e.TauxCO2Min && (!e.TauxCO2Max.HasValue || critereRecherche.EmissionCO2.Value <= e.TauxCO2Max.Value)))
                             .Where(e => string.IsNullOrEmpty(critereRecherche?.Energie) || string.IsNullOrEmpty(e.Energie) || e.Energie == critereRecherche.Energie)
                             .ToList();
