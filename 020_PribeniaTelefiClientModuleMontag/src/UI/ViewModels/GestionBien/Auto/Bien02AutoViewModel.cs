@@ -515,6 +515,12 @@ namespace Pribenia.Telefi.Client.Module.MontageDossier.UI.ViewModels.GestionBien
             montantPrixAchatHT = montantPrixAchatHTNullable.Value;
 
             nonTaxes = demande.Bien.FraisNonTaxes != null ? demande.Bien.FraisNonTaxes.Value : 0;
+            // A malus eco-tax (and a positive super-malus) bears no VAT either: 022 takes it out of
+            // the HT price, as BienArgus02Auto does here.
+            if (demande.Bien.MontantEcotaxe.HasValue && !demande.Bien.EstEcotaxeBonus)
+            {
+                nonTaxes += demande.Bien.MontantEcotaxe.Value + Math.Max(demande.Bien.MontantSuperMalus.GetValueOrDefault(), 0);
+            }
 
             // Logger.Info below records the rate that both the back-computation and the corrected
             // price use, so a logged value can be checked against what the user saw.
@@ -523,7 +529,7 @@ namespace Pribenia.Telefi.Client.Module.MontageDossier.UI.ViewModels.GestionBien
             // Works the stored TTC price back to HT at the current VAT rate, leaving the untaxed
             // fees and carteGrise outside the VAT factor. Example: TTC 12100, untaxed fees 100,
             // VAT 20 gives (12100 - 100) / 1.2 + 100 = 10100. carteGrise is always 0 here, so only
-            // FraisNonTaxes is ever taken out.
+            // FraisNonTaxes and the eco-tax are taken out.
             double montanPrixAchatHTCalculeARebours = (montantPrixAchatTTC.Value - nonTaxes - carteGrise) / (1 + tvaBien / 100) + nonTaxes + carteGrise;
             //Valeur à afficher dans le bandeau bleu à côté du prix d'achat
             PrixAchatTTCCorrige = Math.Round((montantPrixAchatHT - nonTaxes - carteGrise) * (1 + tvaBien / 100) + nonTaxes + carteGrise, 2);
