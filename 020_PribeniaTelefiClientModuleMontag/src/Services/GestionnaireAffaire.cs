@@ -844,6 +844,13 @@ namespace Pribenia.Telefi.Client.Module.MontageDossier.Services
             Orchestrateur.GestionBienModeleAjouterOption(option);
         }
 
+        public List<EcoTaxe> GestionBienModeleCalculerEcotaxe(EcotaxeRechercheCritere critere)
+        {
+            List<EcoTaxe> ecotaxes = GestionnaireRechercheBien.RechercherEcotaxe(Demande.Utilisateur, critere);
+            Orchestrateur.GestionBienModeleCalculerEcotaxe(ecotaxes);
+            return ecotaxes;
+        }
+
         public void GestionBienModeleConfigurationAnnuler()
         {
             Orchestrateur.GestionBienModeleAnnulerConfiguration();

@@ -683,6 +683,34 @@ namespace Pribenia.Telefi.Client.Module.MontageDossier.UI.ViewModels.GestionBien
         }
 
         /// <summary>
+        /// A new vehicle's eco-tax follows its CO2. When a catalogue model is chosen, or a change on
+        /// the file asks for it (DoitCalculerEcotaxe, raised by the CO2, energy, fiscal power or
+        /// typed model changers), the eco-tax search answers for the vehicle, the orchestrator
+        /// keeps its amount on the file and the screen lists the eco-taxes found. A used
+        /// vehicle's is settled by 022 from its registration date.
+        /// </summary>
+        protected override void OnModelPropertyChanged(string propertyName)
+        {
+            IDemande demande = GestionnaireAffaireEnCours.Demande;
+            IBien bien = demande.Bien;
+            if ((propertyName == "ModeleCode" || demande.MetaDonneesConfigurationBien.DoitCalculerEcotaxe) && bien.TauxCO2.HasValue && ReferentielRepository.EtatsVehicule.EstNeuf(bien.EtatVehicule)
+                && !ReferentielRepository.ParametreContainer.EstFonctionnaliteActive(Bo.Application.FonctionnaliteActiveeParBooleen.StopperUtilisationReferentielEcotaxe))
+            {
+                var critere = new Bo.Biens.EcotaxeRechercheCritere
+                {
+                    DateEcoTaxe = ApplicationDateTime.Today,
+                    EmissionCO2 = bien.TauxCO2,
+                    Energie = bien.Energie != null ? bien.Energie.StringCode : null,
+                    IsVehiculeNeuf = true,
+                    PuissanceChevauxFiscaux = bien.PuissanceFiscale,
+                    IsVul = ReferentielRepository.NatureBiens.EstVehiculeUtilitaireLeger(bien.Nature)
+                };
+                ListEcoTaxe = GestionnaireAffaireEnCours.GestionBienModeleCalculerEcotaxe(critere)
+                    .ToBindableCollection(e => new Pair<string, string>(e.CodeTypePribenia, e.Montant.ToString()));
+            }
+        }
+
+        /// <summary>
         /// Fills the choice lists and computes the display and entry flags from the file's goods.
         /// Several flags depend on ones set earlier in this method, so the order of the assignments
         /// matters.
@@ -925,6 +953,7 @@ namespace Pribenia.Telefi.Client.Module.MontageDossier.UI.ViewModels.GestionBien
             yield return MapProperty(m => m.ModeleCode, d => d.Bien.Modele.Code);
             yield return MapProperty(m => m.ModeleSaisie, d => d.Bien.ModeleSaisi);
             yield return MapProperty(m => m.MontantAccessoires, d => d.Bien.MontantAccessoireTTC);
+            yield return MapProperty(m => m.MontantEcotaxe, d => d.Bien.MontantEcotaxe);
             yield return MapProperty(m => m.MontantOptions, d => d.Bien.MontantOptionsTTC);
             yield return MapProperty(m => m.MontantPrixAchatTTC, d => d.Bien.MontantPrixAchatTTC);
             yield return MapProperty(m => m.NatureCode, d => d.Bien.Nature.Code);
