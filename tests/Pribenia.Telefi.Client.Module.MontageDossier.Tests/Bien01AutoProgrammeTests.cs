@@ -9,6 +9,7 @@ using Pribenia.Telefi.Client.Interfaces.Modules.MontageDossier.Services;
 using Pribenia.Telefi.Client.Module.Documents.Tests;
 using Pribenia.Telefi.Client.Module.MontageDossier.Services;
 using Pribenia.Telefi.Client.Module.MontageDossier.UI.ViewModels.GestionBien.Auto;
+using Pribenia.Telefi.Client.Module.MontageDossier.UI.ViewModels.GestionTarification;
 using Pribenia.Telefi.Client.Tests;
 using ServeurTelefi;
 using Xunit;
@@ -71,6 +72,26 @@ namespace Pribenia.Telefi.Client.Module.MontageDossier.Tests
             ecran.Model.GammeCode = gamme;
             ecran.Model.ModeleCode = modele;
             return (programme, ecran, montage.GestionnaireAffaireEnCours);
+        }
+
+        [Fact]
+        public void LeModeleChoisiApporteLEcotaxeDeSonCo2EtLEtapeDuVehiculePasse()
+        {
+            var (programme, ecran, affaire) = ModeleChoisi("CLIO", 1001);
+
+            // The stand-in's eco-tax band of the model's CO2 lands in the file and on the screen.
+            var co2 = Serveur.Entrepot.Liste<Modele>("Modeles").Single(m => m.Code == 1001).Co2;
+            var bande = Serveur.Entrepot.Liste<EcoTaxe>("FindAllEcoTaxe").Single(e => e.TauxCO2Min <= co2 && co2 <= e.TauxCO2Max);
+            Assert.Equal(bande.Montant, affaire.Demande.Bien.MontantEcotaxe);
+            Assert.Equal(bande.Montant, ecran.Model.MontantEcotaxe);
+            Assert.Equal(bande.CodeTypePribenia, Assert.Single(ecran.ListEcoTaxe).First);
+
+            // With the negotiated price, the untaxed fees and the warranty, Next leaves the vehicle step.
+            ecran.Model.MontantPrixAchatTTC = 18900d;
+            ecran.Model.FraisNonTaxes = 0d;
+            ecran.Model.GarantieConstructeur = 24;
+            programme.Shell.OpenNextScreen();
+            programme.AttendEcran<Tarification01ViewModel>();
         }
 
         [Fact]

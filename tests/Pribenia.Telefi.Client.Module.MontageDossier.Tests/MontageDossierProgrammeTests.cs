@@ -120,7 +120,6 @@ namespace Pribenia.Telefi.Client.Module.MontageDossier.Tests
             affaire.NotifyPropertyChange(x => x.Bien.ModeleSaisi, "Clio TCe 90 Evolution");
             affaire.NotifyPropertyChange(x => x.Bien.Energie.Code, "ESS");
             affaire.NotifyPropertyChange(x => x.Bien.PuissanceFiscale, 5);
-            affaire.NotifyPropertyChange(x => x.Bien.TauxCO2, 110);
             affaire.NotifyPropertyChange(x => x.Bien.AGarantieConstructeur, true);
             affaire.NotifyPropertyChange(x => x.Bien.FraisNonTaxes, 0d);
             affaire.NotifyPropertyChange(x => x.Bien.MontantPrixAchatTTC, 12000d);
@@ -146,8 +145,9 @@ namespace Pribenia.Telefi.Client.Module.MontageDossier.Tests
             affaire.NotifyPropertyChange(x => x.Contractant.DateDebutSituationPro, new DateTime(2010, 1, 1));
             affaire.NotifyPropertyChange(x => x.Contractant.RaisonSocialeEmployeur, "Acme");
             affaire.NotifyPropertyChange(x => x.Contractant.SituationFamiliale.Code, "CEL");
-            // Set on the file itself: nothing calls the orchestrator's ecotaxe calculation.
-            affaire.Demande.Bien.MontantEcotaxe = 0;
+            // The CO2 typed on the vehicle screen brings its eco-tax.
+            programme.Shell.OpenScreen("MontageDossier", "Bien");
+            programme.AttendEcran<Bien01AutoViewModel>().Model.CO2 = 110;
 
             Assert.True(affaire.GestionValidationEstTiersValide());
             Assert.True(affaire.GestionValidationEstSignatureElectroniqueValide());
