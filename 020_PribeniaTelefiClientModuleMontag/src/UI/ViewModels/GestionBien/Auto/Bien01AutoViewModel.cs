@@ -868,6 +868,12 @@ namespace Pribenia.Telefi.Client.Module.MontageDossier.UI.ViewModels.GestionBien
                     prixAchatHT = demande.Bien.MontantPrixAchatHT.Value;
                     // Missing untaxed fees count as 0.
                     fraisNonTaxesCGA = demande.Bien.FraisNonTaxes.HasValue ? demande.Bien.FraisNonTaxes.Value : 0;
+                    // A malus eco-tax (and a positive super-malus) bears no VAT either, as 022
+                    // takes it out of the HT price.
+                    if (demande.Bien.MontantEcotaxe.HasValue && !demande.Bien.EstEcotaxeBonus)
+                    {
+                        fraisNonTaxesCGA += demande.Bien.MontantEcotaxe.Value + Math.Max(demande.Bien.MontantSuperMalus.GetValueOrDefault(), 0);
+                    }
                     // Options are summed only when the list is non-empty and its first entry is
                     // set. Otherwise both option totals stay 0 and drop out of the formulas.
                     if (demande.Bien.Options != null && demande.Bien.Options.Count > 0 && demande.Bien.Options.First() != null)
