@@ -145,6 +145,8 @@ namespace Pribenia.Telefi.Client.Module.MontageDossier.Tests
             affaire.NotifyPropertyChange(x => x.Contractant.DateDebutSituationPro, new DateTime(2010, 1, 1));
             affaire.NotifyPropertyChange(x => x.Contractant.RaisonSocialeEmployeur, "Acme");
             affaire.NotifyPropertyChange(x => x.Contractant.SituationFamiliale.Code, "CEL");
+            // IBAN/BIC entry is on (_STOP_RIB OUI): the client's BIC, as Tiers08 hands it on to the file.
+            affaire.NotifyPropertyChange(x => x.Contractant.CoordonneesBancaires.Bic, "BNORFRPPXXX");
             // The CO2 typed on the vehicle screen brings its eco-tax.
             programme.Shell.OpenScreen("MontageDossier", "Bien");
             programme.AttendEcran<Bien01AutoViewModel>().Model.CO2 = 110;
