@@ -680,8 +680,19 @@ namespace Pribenia.Tortetec.Tarification {
             }
 
             TL3SimuEcheancierLigne Ligne;
+            // Each line keeps the index of the tarification tier it belongs to (-1 for the first
+            // rent of a lease), so that the optimisation never merges two tiers.
+            int indexPalier = -1;
+            int finPalier = tarification.Demande.ProduitFinancier == EProduitFinancier.Credit ? 0 : 1;
+            int nbPeriode = 0;
             foreach (TL2Palier Pal in echeancier.Paliers) {
                 Ligne = new TL3SimuEcheancierLigne(tarification.Demande.MtPrixAchat, (Pal.Montant).Round(2), Pal.NbPeriode);
+                nbPeriode += Pal.NbPeriode;
+                while (nbPeriode > finPalier && indexPalier + 1 < tarification.UniteTarification.Paliers.Count) {
+                    indexPalier++;
+                    finPalier += tarification.UniteTarification.Paliers[indexPalier].NbPeriode;
+                }
+                Ligne.IndexPalier = indexPalier;
                 paliersFinanciers.Add(Ligne);
             }
             return paliersFinanciers;
@@ -694,6 +705,7 @@ namespace Pribenia.Tortetec.Tarification {
             TL3SimuEcheancierLigne ligneTmp;
             foreach (TL3SimuEcheancierLigne ligne in ListPaliersFinanciers.Echeancier) {
                 ligneTmp = new TL3SimuEcheancierLigne(ligne.MntPrixAchat, ligne.Montant, ligne.NbPeriode);
+                ligneTmp.IndexPalier = ligne.IndexPalier;
                 ListPaliersFinanciersCorriges.Echeancier.Add(ligneTmp);
             }
             /**
@@ -761,6 +773,7 @@ namespace Pribenia.Tortetec.Tarification {
                 ligneTmp.MtCRDInitial = ligne.MtCRDInitial;
                 ligneTmp.MtCRDFinal = ligne.MtCRDFinal;
                 ligneTmp.TauxPeriode = ligne.TauxPeriode;
+                ligneTmp.IndexPalier = ligne.IndexPalier;
                 ListPaliersNus.Echeancier.Add(ligneTmp);
             }
             //Intégration des frais
@@ -789,6 +802,7 @@ namespace Pribenia.Tortetec.Tarification {
                 ligneTmp.MtCRDInitial = ligne.MtCRDInitial;
                 ligneTmp.MtCRDFinal = ligne.MtCRDFinal;
                 ligneTmp.TauxPeriode = ligne.TauxPeriode;
+                ligneTmp.IndexPalier = ligne.IndexPalier;
                 ListPaliersApparents.Echeancier.Add(ligneTmp);
             }
         }
@@ -809,6 +823,7 @@ namespace Pribenia.Tortetec.Tarification {
                         break;
                     case 2:
                         ligne = new TL3SimuEcheancierLigne(ligneCorrigee.MntPrixAchat, ligneCorrigee.Montant, ligneCorrigee.NbPeriode - NbLoyerOffert);
+                        ligne.IndexPalier = ligneCorrigee.IndexPalier;
                         echeancierCorrigeLoyerOffert.Add(ligne);
                         MntTotalLoyerOffert = Math.Round(NbLoyerOffert * ligneCorrigee.Montant * (1 + TauxTVALoyer), 2);
                         break;

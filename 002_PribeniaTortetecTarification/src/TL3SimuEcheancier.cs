@@ -15,7 +15,8 @@ namespace Pribenia.Tortetec.Tarification
         }
 
         /// <summary>
-        /// Regroupe les lignes consécutives de même montant et retire les lignes sans période.
+        /// Regroupe les lignes consécutives de même montant d'un même palier de la tarification et
+        /// retire les lignes sans période.
         /// </summary>
         public void OptimiserEcheancier()
         {
@@ -36,7 +37,7 @@ namespace Pribenia.Tortetec.Tarification
             {
                 TL3SimuEcheancierLigne precedente = Echeancier[i - 1];
                 TL3SimuEcheancierLigne ligne = Echeancier[i];
-                if (ligne.Montant == precedente.Montant && i != indFD && i - 1 != indFD)
+                if (ligne.Montant == precedente.Montant && ligne.IndexPalier == precedente.IndexPalier && i != indFD && i - 1 != indFD)
                 {
                     precedente.NbPeriode += ligne.NbPeriode;
                     precedente.MtCRDFinal = ligne.MtCRDFinal;

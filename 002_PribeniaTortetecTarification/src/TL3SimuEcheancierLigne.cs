@@ -15,6 +15,11 @@ namespace Pribenia.Tortetec.Tarification
         public double TauxPeriode { get; set; }
 
         /// <summary>
+        /// Index du palier de la tarification dont la ligne fait partie (-1 pour le premier loyer d'une location).
+        /// </summary>
+        public int IndexPalier { get; set; }
+
+        /// <summary>
         /// Échéance rapportée au prix d'achat, à 6 décimales (1500 / 30000 donne 0,05).
         /// </summary>
         public double PerEch
