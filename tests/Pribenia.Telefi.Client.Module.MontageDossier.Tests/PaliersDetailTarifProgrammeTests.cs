@@ -1,0 +1,68 @@
+using System.Linq;
+using System.Threading.Tasks;
+using Caliburn.PresentationFramework.Actions;
+using Pribenia.Telefi.Client.Interfaces.Modules.MontageDossier.Services;
+using Pribenia.Telefi.Client.Module.Documents.Tests;
+using Pribenia.Telefi.Client.Module.MontageDossier.Services;
+using Pribenia.Telefi.Client.Module.MontageDossier.UI.ViewModels.GestionTarification;
+using Pribenia.Telefi.Client.Tests;
+using ServeurTelefi;
+using Xunit;
+
+namespace Pribenia.Telefi.Client.Module.MontageDossier.Tests
+{
+    /// <summary>
+    /// The tiers of the pricing detail screen (Tarification02): a tier panel's split and merge actions on a priced credit.
+    /// </summary>
+    [Collection("Programme")]
+    public class PaliersDetailTarifProgrammeTests
+    {
+        private readonly HoteServeurTelefi Serveur;
+
+        public PaliersDetailTarifProgrammeTests(ServeurFixture serveur)
+        {
+            Serveur = serveur.Hote;
+        }
+
+        [Fact]
+        public async Task UnPalierScindeEnDeuxSeFusionneEnUn()
+        {
+            var programme = Connexion.Connecte(Serveur, "jdupont");
+            var montage = (MontageDossierContext)programme.Get<IMontageDossierContext>();
+            montage.DemarreNouvelleAffaire();
+            var affaire = montage.GestionnaireAffaireEnCours;
+            var demande = affaire.Demande;
+            affaire.NotifyPropertyChange(x => x.Bien.Nature.Code, "VP");
+            affaire.NotifyPropertyChange(x => x.Bien.Marque.Code, "REN");
+            affaire.NotifyPropertyChange(x => x.Bien.ModeleSaisi, "Clio TCe 90 Evolution");
+            affaire.NotifyPropertyChange(x => x.Bien.MontantPrixAchatTTC, 12000d);
+            affaire.NotifyPropertyChange(x => x.Contractant.Nom, "Martin");
+            affaire.NotifyPropertyChange(x => x.Contractant.Prenom, "Claire");
+            affaire.NotifyPropertyChange(x => x.Tarif.ProduitCommercial.Code, "CRED");
+            affaire.NotifyPropertyChange(x => x.TypeApprocheFinancement.Code, "D");
+            affaire.NotifyPropertyChange(x => x.DureeSouhaitee, 36);
+            affaire.NotifyPropertyChange(x => x.Tarif.MontantApportTTC, "2000");
+            var echeance = Assert.Single(demande.Tarif.Paliers).Montant;
+            var taux = demande.Tarif.TauxTAEG;
+
+            programme.Shell.OpenScreen<Tarification02ViewModel>();
+            var ecran = programme.AttendEcran<Tarification02ViewModel>();
+            var panneau = (Tarification02PalierViewModel)Assert.Single(ecran.PalierListViewModel.Presenters);
+
+            // The tier's split: two tiers of half the duration, with the same payment and rate, on the file and the screen.
+            Assert.True(await new ActionExecutor(panneau).Execute("Scinder"));
+            Assert.Equal(new[] { 18, 18 }, demande.Tarif.Paliers.Select(p => p.Duree));
+            Assert.All(demande.Tarif.Paliers, p => Assert.Equal(echeance, p.Montant, 2));
+            Assert.Equal(taux.Value, demande.Tarif.TauxTAEG.Value, 2);
+            Assert.Equal(2, ecran.PalierListViewModel.Presenters.Count);
+
+            // The second panel's tier merges into the first: the single tier again.
+            panneau = (Tarification02PalierViewModel)ecran.PalierListViewModel.Presenters.Last();
+            Assert.True(await new ActionExecutor(panneau).Execute("Fusionner"));
+            var palier = Assert.Single(demande.Tarif.Paliers);
+            Assert.Equal(36, palier.Duree);
+            Assert.Equal(echeance, palier.Montant, 2);
+            Assert.Single(ecran.PalierListViewModel.Presenters);
+        }
+    }
+}
