@@ -40,7 +40,7 @@ namespace Pribenia.Telefi.Client.Module.Dematerialisation.Tests
             // A piece is asked on the file (pending), then read back with the file's categories.
             var piece = contexte.MiseAJourPieceAttenduePourTarificationEnCours(new GestionDocPieceAttendue
             {
-                Code = 11, CategorieACQCode = 3, TypeACQCode = 1, Libelle = "Carte d'identité", RoleTiersCode = "CONT", Statut = statuts.EnAttente.Code
+                Code = 11, CategorieACQCode = 3, TypeACQCode = 1, Libelle = "Carte d'identité", RoleTiersCode = "CLIE", Statut = statuts.EnAttente.Code
             });
             var attendue = contexte.ObtenirDossierDematPourTarificationEnCours(true, false, false, false, false)
                                    .GestionDocCategories.Single(c => c.Code == 3).PiecesAttendues.Single();
