@@ -153,6 +153,8 @@ namespace Pribenia.Telefi.Client.Module.MontageDossier.Tests
 
             Assert.True(affaire.GestionValidationEstTiersValide());
             Assert.True(affaire.GestionValidationEstSignatureElectroniqueValide());
+            // Its parties' dates (born 1980, housed since 2015, employed since 2010) are not too old: the save is offered.
+            Assert.True(affaire.PeutSauvegarderTarificationEnCours(), string.Join(" | ", affaire.Demande.MetaDonneesValidation.GetErreurs()));
 
             // From the last screen of the parties step, the next screen is the first of the transfer wizard.
             programme.Shell.OpenScreen<Tiers08ViewModel>();

@@ -9,7 +9,7 @@ namespace Pribenia.Telefi.Client.Module.OrchestrationTarification.Services
 {
     /// <summary>
     /// Classe de base pour les règles métier vérifiant que la date retournée par <see cref="GetDate"/> 
-    /// n'est pas "ancienne", c'est à dire qu'elle n'est pas éloignée de X jours ou plus de la date de référence, 
+    /// n'est pas "ancienne", c'est à dire qu'elle n'est pas éloignée de X ans ou plus de la date de référence, 
     /// avec X = 100
     /// </summary>
     public abstract class DateTropAncienneRegleMetierTiersBase : RegleMetierTiersBase
@@ -73,20 +73,20 @@ namespace Pribenia.Telefi.Client.Module.OrchestrationTarification.Services
         /// <inheritdoc cref="RegleMetierTiersBase.EstValide(IDemande, IRoleTiers, ITiers)" />
         protected sealed override bool EstValide(IDemande demande, IRoleTiers roleTiers, ITiers tiers)
         {
-            int nbJours = 0;
-            // Difference in days between the party's date and its reference, narrowed to int; the
-            // TryCast result is ignored and only nbJours is tested. GetDate is evaluated again
+            int nbAnnees = 0;
+            // Difference in years between the party's date and its reference, narrowed to int; the
+            // TryCast result is ignored and only nbAnnees is tested. GetDate is evaluated again
             // here, so it must give the same answer for the same arguments as in EstApplicable.
             _ = (GetDate(demande, roleTiers, tiers).GetValueOrDefault()
-                .DifferenceFrom(GetDateDeReference(demande, roleTiers, tiers), DateInterval.Day))
-                    .TryCast(out nbJours);
-            // Exclusive bound shared with the non-party base: 99 days is valid, 100 days or more
-            // is not.
-            return nbJours < 100;
+                .DifferenceFrom(GetDateDeReference(demande, roleTiers, tiers), DateInterval.Year))
+                    .TryCast(out nbAnnees);
+            // Exclusive bound: 99 years is valid, 100 years or more is not (a party's birth,
+            // housing, job or bank date).
+            return nbAnnees < 100;
         }
 
         /// <summary>
-        /// Retourne la date par rapport à laquelle on compte X jours.
+        /// Retourne la date par rapport à laquelle on compte X ans.
         /// Par défaut, retourne <see cref="IApplicationDateTime.Today"/>
         /// A surcharger pour choisir une autre date
         /// </summary>
