@@ -131,7 +131,9 @@ namespace Pribenia.Telefi.Client.Module.Decision.Tests
             Assert.Same(types.Refusee, liste.ListeDecisions.First().Model.CodDecision);
             Assert.Equal(3, liste.ListeDecisions.Distinct().Count());
             Assert.Equal("OUI", poste.Referentiel.ParametreContainer.Get("OBLI_TR_EKIP").Value);
-            Assert.True(ecran.NeedToAskQuestion(versSynthese));
+            // The shell asks it as the screen it leaves, through ITelefiSupportCustomShutdown.
+            var quitte = ecran as Interfaces.Infrastructure.ITelefiSupportCustomShutdown;
+            Assert.True(quitte != null && quitte.NeedToAskQuestion(versSynthese));
             Assert.False(ecran.CanRetourSynthese);
 
             // Two enquêtes, each listed with its own type and text.

@@ -35,7 +35,7 @@ namespace Pribenia.Telefi.Client.Module.Decision.UI.ViewModels.Decision
    /// Le ViewModel de la gestion des décisions.
    /// </summary>
    [InversionOfControlComponent]
-   public class GestionDecisionsViewModel : DecisionViewModelBase<GestionDecisionsModel>, ITelefiCanvasShellView
+   public class GestionDecisionsViewModel : DecisionViewModelBase<GestionDecisionsModel>, ITelefiCanvasShellView, ITelefiSupportCustomShutdown
    {
       #region Fields
       private readonly IGestionDocContext GestionDocContext;
@@ -312,6 +312,15 @@ namespace Pribenia.Telefi.Client.Module.Decision.UI.ViewModels.Decision
       public string GetQuestionText()
       {
          return DecisionMainResource.TransfertAutomatique;
+      }
+
+      /// <summary>
+      /// Retourne le titre de la question : l'écran n'en donne pas, la question suffit.
+      /// </summary>
+      /// <returns></returns>
+      public string GetDialogTitre()
+      {
+         return string.Empty;
       }
 
       /// <summary>
