@@ -60,10 +60,10 @@ namespace Pribenia.Telefi.Client.Module.MontageDossier.Tests
         }
 
         /// <summary>A new file whose vehicle, a new car of the catalogue, is chosen on Bien01Auto by brand, range and model.</summary>
-        private (Programme, Bien01AutoViewModel, GestionnaireAffaire) ModeleChoisi(string gamme, int modele)
+        private (Programme, Bien01AutoViewModel, GestionnaireAffaire) ModeleChoisi(string gamme, int modele, string login = "jdupont")
         {
             CultureInfo.CurrentCulture = CultureInfo.CurrentUICulture = new CultureInfo("fr-FR");
-            var programme = Connexion.Connecte(Serveur, "jdupont");
+            var programme = Connexion.Connecte(Serveur, login);
             var montage = (MontageDossierContext)programme.Get<IMontageDossierContext>();
             montage.DemarreNouvelleAffaire();
             programme.Shell.OpenScreen("MontageDossier", "Bien");
@@ -97,19 +97,23 @@ namespace Pribenia.Telefi.Client.Module.MontageDossier.Tests
         [Fact]
         public async Task LeVehiculeDuCatalogueSeConfigureEtUnAccessoireAjouteChangeLePrix()
         {
-            var (programme, ecran, affaire) = ModeleChoisi("CLIO", 1001);
+            // The confirmed seller holds vehicle configuration (FOPV_CFGVEHOPTACC): the screen offers it.
+            var (programme, ecran, affaire) = ModeleChoisi("CLIO", 1001, "hrenard");
             var bien = affaire.Demande.Bien;
+            Assert.True(ecran.BoutonContextuelConfigurerBienEstVisible);
 
             // Configuring the catalogue's vehicle opens its options and accessories screen.
             Assert.True(await new ActionExecutor(ecran).Execute("ConfigurerBien"));
             var configuration = programme.AttendEcran<Bien02AutoViewModel>();
             var prix = bien.MontantPrixAchatTTC.Value;
 
-            configuration.Model.AccessoireLibelle = "Attelage";
-            configuration.Model.AccessoireMontant = 600d;
+            // With the right, accessories may pass the ceiling of the price (MAX_OPTEQ, 10 %) without TEL_053.
+            configuration.Model.AccessoireLibelle = "Jantes et attelage";
+            configuration.Model.AccessoireMontant = 4000d;
             Assert.True(await new ActionExecutor(configuration).Execute("AjouterAccessoire"));
-            Assert.Equal(600d, bien.MontantAccessoireTTC);
-            Assert.Equal(prix + 600d, bien.MontantPrixAchatTTC.Value, 2);
+            Assert.Equal(4000d, bien.MontantAccessoireTTC);
+            Assert.Equal(prix + 4000d, bien.MontantPrixAchatTTC.Value, 2);
+            Assert.Empty(affaire.Demande.MetaDonneesValidation.GetErreurs());
         }
     }
 }

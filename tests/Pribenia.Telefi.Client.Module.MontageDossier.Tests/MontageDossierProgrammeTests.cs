@@ -13,7 +13,9 @@ using Pribenia.Telefi.Client.Interfaces.Modules.MontageDossier.Services;
 using Pribenia.Telefi.Client.Interfaces.Modules.ServicesMetier.Services;
 using Pribenia.Telefi.Client.Module.Documents.Tests;
 using Pribenia.Telefi.Client.Module.MontageDossier.Services;
+using Pribenia.Telefi.Client.Module.MontageDossier.UI.ViewModels.Commun;
 using Pribenia.Telefi.Client.Module.MontageDossier.UI.ViewModels.GestionBien.Auto;
+using Pribenia.Telefi.Client.Module.MontageDossier.UI.ViewModels.GestionTarification;
 using Pribenia.Telefi.Client.Module.MontageDossier.UI.ViewModels.GestionTiers.Client;
 using Pribenia.Telefi.Client.Module.MontageDossier.UI.ViewModels.GestionTiers.CoContractant;
 using Pribenia.Telefi.Client.Module.MontageDossier.UI.ViewModels.GestionTiers.InformationsFinancieres;
@@ -200,6 +202,70 @@ namespace Pribenia.Telefi.Client.Module.MontageDossier.Tests
             tiers04.Model.TelMobile = "0612345679";
             programme.Shell.OpenNextScreen();
             programme.AttendEcran<Tiers05ViewModel>();
+        }
+
+        [Fact]
+        public void LeVendeurQuiPeutPermuterEchangeEmprunteurEtCoEmprunteurSurTiers08()
+        {
+            // The confirmed seller holds the swap of borrower and co-borrower (FOPV_PERM).
+            var programme = Connexion.Connecte(Serveur, "hrenard");
+            var montage = (MontageDossierContext)programme.Get<IMontageDossierContext>();
+            montage.DemarreNouvelleAffaire();
+            var affaire = montage.GestionnaireAffaireEnCours;
+            affaire.NotifyPropertyChange(x => x.Contractant.Nom, "Martin");
+            affaire.NotifyPropertyChange(x => x.Contractant.Prenom, "Claire");
+            affaire.NotifyPropertyChange(x => x.Contractant.SituationFamiliale.Code, "MAR");
+            programme.Shell.OpenScreen<Tiers03ViewModel>();
+            var tiers03 = programme.AttendEcran<Tiers03ViewModel>();
+            tiers03.Model.EstActifCoContractant = true;
+            tiers03.Model.TypeRelationTiersCodeCoContractant = "CONJ";
+            tiers03.Model.TypeTiersCodeCoContractant = "PART-PART";
+            tiers03.Model.CiviliteCodeCoContractant = "M";
+            tiers03.Model.NomCoContractant = "Martin";
+            tiers03.Model.PrenomCoContractant = "Paul";
+
+            // Two private persons: Tiers08 offers the swap, which makes the co-borrower the client.
+            programme.Shell.OpenScreen<Tiers08ViewModel>();
+            var tiers08 = programme.AttendEcran<Tiers08ViewModel>();
+            Assert.True(tiers08.EstPermutationPossible);
+            tiers08.PermuterTiers();
+            Assert.Equal("Paul", affaire.Demande.Contractant.Prenom);
+            Assert.Equal("Claire", affaire.Demande.CoContractant.Prenom);
+        }
+
+        [Fact]
+        public void LePortePrixDuDossierTarifeSImprimeDepuisLEcranDImpression()
+        {
+            // The confirmed seller holds the price tag (FOPV_EPP); a catalogue car and its financing.
+            var programme = Connexion.Connecte(Serveur, "hrenard");
+            var montage = (MontageDossierContext)programme.Get<IMontageDossierContext>();
+            montage.DemarreNouvelleAffaire();
+            var affaire = montage.GestionnaireAffaireEnCours;
+            affaire.NotifyPropertyChange(x => x.Bien.Nature.Code, "VP");
+            programme.Shell.OpenScreen("MontageDossier", "Bien");
+            var bien = programme.AttendEcran<Bien01AutoViewModel>();
+            bien.Model.MarqueCode = "REN";
+            bien.Model.GammeCode = "CLIO";
+            bien.Model.ModeleCode = 1001;
+            bien.Model.MontantPrixAchatTTC = 18900d;
+            bien.Model.FraisNonTaxes = 0d;
+            bien.Model.GarantieConstructeur = 24;
+            affaire.NotifyPropertyChange(x => x.Contractant.Nom, "Martin");
+            affaire.NotifyPropertyChange(x => x.Contractant.Prenom, "Claire");
+            affaire.NotifyPropertyChange(x => x.TypeApprocheFinancement.Code, "D");
+            affaire.NotifyPropertyChange(x => x.DureeSouhaitee, 36);
+
+            // The pricing screen's print opens the printing screen, which offers the price tag.
+            programme.Shell.OpenScreen<Tarification02ViewModel>();
+            programme.AttendEcran<Tarification02ViewModel>().ImprimerTarification();
+            var impression = programme.AttendEcran<ImpressionViewModel>();
+            Assert.True(impression.PeutEditerPortePrix);
+
+            // The price tag, a PDF of the file, is written in the client's cache, then handed to the system (absent here).
+            var avant = FichiersDuCache();
+            Assert.Throws<Win32Exception>(() => impression.ImprimerPrix());
+            var portePrix = Assert.Single(FichiersDuCache().Except(avant));
+            Assert.StartsWith("Porte-prix - dossier", PdfReader.Open(portePrix, PdfDocumentOpenMode.ReadOnly).Info.Title);
         }
 
         [Fact]

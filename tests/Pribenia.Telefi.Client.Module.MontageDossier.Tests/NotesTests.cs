@@ -30,7 +30,8 @@ namespace Pribenia.Telefi.Client.Module.MontageDossier.Tests
         [Fact]
         public void UneNoteSaisieAuMontagePartAvecLeDossierEtEstRelisteeUneFois()
         {
-            var programme = Connexion.Connecte(Serveur, "jdupont");
+            // The confirmed seller holds detailed comments (FOPV_COMMENTDET), which offer the notes button.
+            var programme = Connexion.Connecte(Serveur, "hrenard");
             var montage = (MontageDossierContext)programme.Get<IMontageDossierContext>();
             montage.DemarreNouvelleAffaire();
             var affaire = montage.GestionnaireAffaireEnCours;
@@ -41,10 +42,13 @@ namespace Pribenia.Telefi.Client.Module.MontageDossier.Tests
             affaire.NotifyPropertyChange(x => x.Contractant.Nom, "Martin");
             affaire.NotifyPropertyChange(x => x.TypeApprocheFinancement.Code, "D");
             affaire.NotifyPropertyChange(x => x.DureeSouhaitee, 36);
+            affaire.NotifyPropertyChange(x => x.Tarif.MontantApportTTC, "2000");
 
             // The vehicle screen's notes button opens the notes screen on a blank note; saved, it is listed back read-only.
             programme.Shell.OpenScreen("MontageDossier", "Bien");
-            programme.AttendEcran<Bien01AutoViewModel>().GererNotes();
+            var bien = programme.AttendEcran<Bien01AutoViewModel>();
+            Assert.True(bien.BoutonContextuelGererNotesEstVisible);
+            bien.GererNotes();
             var ecran = programme.AttendEcran<GestionNotesViewModel>();
             ecran.NoteListViewModel.ListeNotes.Single().Model.NoteText = "Client à rappeler pour l'apport";
             ecran.Save();

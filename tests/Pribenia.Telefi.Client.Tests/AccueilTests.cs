@@ -44,6 +44,8 @@ namespace Pribenia.Telefi.Client.Tests
             hote.OuvreAccueilPart();
             var accueil = Assert.IsType<AccueilViewModel>(hote.CurrentPresenter);
             Assert.True(programme.Get<IReferentielRepository>().MontageDossierModes.EstModeConcession(accueil.Model.MontageDossierModeEnCours));
+            // The seller has no access to the news (FOPV_ACCESACTUALITE): the home shows none.
+            Assert.False(accueil.AfficheInformationNouveaute);
 
             var montage = (MontageDossierContext)programme.Get<IMontageDossierContext>();
             var enCours = new List<bool>();
@@ -55,6 +57,20 @@ namespace Pribenia.Telefi.Client.Tests
             Assert.Equal(new[] { true }, enCours);
             Assert.Equal("MontageDossier", programme.Shell.ViewModelPathCurrent.ModuleName);
             Assert.False(programme.Shell.EcranAttenteEstVisible);
+        }
+
+        [Fact]
+        public async Task LesActualitesSAffichentALAccueilDuVendeurQuiYAAcces()
+        {
+            // The confirmed seller holds the news access (FOPV_ACCESACTUALITE) and the news are on (ACTUALITE_ACTIV OUI).
+            var programme = new Programme().Demarre();
+            var login = programme.AttendEcranApresAttente<SaisieLoginMotDePasseViewModel>();
+            login.Model.Login = "hrenard";
+            login.Model.Password = "Renard123";
+            Assert.True(await new ActionExecutor(login).Execute("Authentifier"));
+            var hote = programme.AttendEcran<AccueilHostViewModel>();
+            hote.OuvreAccueilPart();
+            Assert.True(Assert.IsType<AccueilViewModel>(hote.CurrentPresenter).AfficheInformationNouveaute);
         }
 
         [Fact]
