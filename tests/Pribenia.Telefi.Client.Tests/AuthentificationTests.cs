@@ -1,7 +1,4 @@
-using System.IO;
 using System.Linq;
-using System.Runtime.Serialization;
-using System.Security.Principal;
 using System.Threading.Tasks;
 using Caliburn.PresentationFramework.Actions;
 using Pribenia.Telefi.Bo.Habilitation;
@@ -68,7 +65,6 @@ namespace Pribenia.Telefi.Client.Tests
         [Fact]
         public void EnInterneLeCompteWindowsInconnuMeneAuMessagePourLeServiceInformatique_ConnuDuServeurIlArriveALAccueil()
         {
-            var loginWindows = WindowsIdentity.GetCurrent().Name;
             var programme = new Programme("-a", "Interne").Demarre();
             var message = programme.AttendEcranApresAttente<MessageServiceInformatiqueViewModel>();
             Assert.Equal("Identifiant inconnu.", message.Model.MessageErreur);
@@ -76,32 +72,12 @@ namespace Pribenia.Telefi.Client.Tests
             Assert.False(programme.Get<ITelefiGlobalContext>().AUtilisateurEnCours);
 
             // The agency analyst of the server, copied under the current Windows account's login.
-            Utilisateur compte;
-            using (var flux = new MemoryStream())
-            {
-                var serialiseur = new DataContractSerializer(typeof(Utilisateur));
-                serialiseur.WriteObject(flux, UtilisateurDuServeur(@"DOMAINE\pmartin"));
-                flux.Position = 0;
-                compte = (Utilisateur)serialiseur.ReadObject(flux);
-            }
-            compte.Login = loginWindows;
-            lock (Serveur.Entrepot.Verrou)
-            {
-                Serveur.Entrepot.Utilisateurs.Add(compte);
-            }
-            try
+            using (var compte = new CompteWindows(Serveur, @"DOMAINE\pmartin"))
             {
                 programme = new Programme("-a", "Interne").Demarre();
                 programme.AttendEcranApresAttente<AccueilHostViewModel>();
-                Assert.Equal(compte.Login, programme.Get<ITelefiGlobalContext>().UtilisateurEnCours.Login);
+                Assert.Equal(compte.Utilisateur.Login, programme.Get<ITelefiGlobalContext>().UtilisateurEnCours.Login);
                 Assert.True(programme.Get<ITelefiGlobalContext>().EstEnModeAgence);
-            }
-            finally
-            {
-                lock (Serveur.Entrepot.Verrou)
-                {
-                    Serveur.Entrepot.Utilisateurs.Remove(compte);
-                }
             }
         }
 

@@ -1,12 +1,16 @@
 using System;
 using System.Configuration;
 using System.Diagnostics;
+using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Runtime.Serialization;
+using System.Security.Principal;
 using System.ServiceModel.Configuration;
 using System.Threading;
 using Caliburn.PresentationFramework.ApplicationModel;
 using CommandLine;
+using Pribenia.Telefi.Bo.Habilitation;
 using Pribenia.Telefi.Client.Infrastructure.Communication;
 using Pribenia.Telefi.Client.Infrastructure.ComponentsManagement;
 using Pribenia.Telefi.Client.Infrastructure.DataAccess;
@@ -222,6 +226,45 @@ namespace Pribenia.Telefi.Client.Tests
         public void Dispose()
         {
             Hote.Dispose();
+        }
+    }
+
+    /// <summary>
+    /// A user of the server's data copied under the current Windows account's login, as an internal (agency) user logs
+    /// in with it; the copy leaves the server on Dispose.
+    /// </summary>
+    public sealed class CompteWindows : IDisposable
+    {
+        private readonly HoteServeurTelefi Serveur;
+
+        public CompteWindows(HoteServeurTelefi serveur, string login)
+        {
+            Serveur = serveur;
+            var serialiseur = new DataContractSerializer(typeof(Utilisateur));
+            using (var flux = new MemoryStream())
+            {
+                lock (Serveur.Entrepot.Verrou)
+                {
+                    serialiseur.WriteObject(flux, Serveur.Entrepot.Utilisateurs.Single(u => string.Equals(u.Login, login, StringComparison.OrdinalIgnoreCase)));
+                }
+                flux.Position = 0;
+                Utilisateur = (Utilisateur)serialiseur.ReadObject(flux);
+            }
+            Utilisateur.Login = WindowsIdentity.GetCurrent().Name;
+            lock (Serveur.Entrepot.Verrou)
+            {
+                Serveur.Entrepot.Utilisateurs.Add(Utilisateur);
+            }
+        }
+
+        public Utilisateur Utilisateur { get; }
+
+        public void Dispose()
+        {
+            lock (Serveur.Entrepot.Verrou)
+            {
+                Serveur.Entrepot.Utilisateurs.Remove(Utilisateur);
+            }
         }
     }
 
