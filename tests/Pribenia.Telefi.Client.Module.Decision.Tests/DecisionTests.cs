@@ -254,5 +254,30 @@ namespace Pribenia.Telefi.Client.Module.Decision.Tests
             Assert.False(relu.ValiderEnabled);
             Assert.False(relecture.Ecran<DecisionMainViewModel>().PeutValiderBeneficiairesEffectifs);
         }
+
+        [Fact]
+        public void EntrepriseAvecBeneficiairesEffectifsAValider_LaSyntheseOffreLaValidation_QuiParvientAuServeur()
+        {
+            // 90004: a private company's file under study, whose two proposed owners are to validate.
+            using var poste = new Poste();
+            poste.OuvreDossier(90004);
+            var synthese = poste.Ecran<DecisionMainViewModel>();
+            Assert.True(synthese.ABeneficiairesEffectifsAValider);
+            Assert.True(synthese.PeutValiderBeneficiairesEffectifs);
+
+            synthese.OuvrirBeneficiairesEffectifs();
+            var ecran = poste.Ecran<ValidationBeneficiairesEffectifsViewModel>();
+            var proposes = ecran.Model.BeneficiairesEffectifsAValider;
+            Assert.Equal(new[] { "Henri", "Louise" }, proposes.Select(b => b.Prenom));
+            foreach (var beneficiaire in proposes)
+            {
+                beneficiaire.Validation = StatutBeneficiaireEffectif.Valide;
+            }
+            ecran.Valider();
+
+            // The file reloaded from the server: its owners are validated, nothing is left to validate.
+            Assert.Empty(poste.ErreursAffichees().Where(e => e != null).SelectMany(e => e));
+            Assert.False(poste.Ecran<DecisionMainViewModel>().PeutValiderBeneficiairesEffectifs);
+        }
     }
 }

@@ -95,9 +95,9 @@ namespace Pribenia.Telefi.Client.Module.Decision.Tests
         public DecisionService Decision => Conteneur.Resolve<DecisionService>();
 
         /// <summary>Opens the file in decision, as the portfolio does before opening a screen of the module.</summary>
-        public void OuvreDossier()
+        public void OuvreDossier(long idDossier = IdDossier)
         {
-            Decision.DemarreDecision(new Bo.Tarification.Tarif { IdTarification = IdDossier }.GetTarifIdentifiant(Utilisateur));
+            Decision.DemarreDecision(new Bo.Tarification.Tarif { IdTarification = idDossier }.GetTarifIdentifiant(Utilisateur));
         }
 
         /// <summary>The screen as the shell opens it: resolved, initialised, activated.</summary>
