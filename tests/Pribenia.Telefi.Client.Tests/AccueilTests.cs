@@ -58,26 +58,16 @@ namespace Pribenia.Telefi.Client.Tests
         }
 
         [Fact]
-        public async Task PourLeCompteDe_UnCodeDeConcessionInconnuNeDonneAucuneConcession()
+        public void PourLeCompteDe_UnCodeDeConcessionInconnuNeDonneAucuneConcession_UneConcessionConnueValideLeMode()
         {
-            // The right to build files for another dealership (FOPV_COMPTEDE), given to the seller for this test.
-            Utilisateur utilisateur;
-            var droit = new DroitProfil { IdProfil = 10, Actif = true, Droit = new Droit { Code = "FOPV_COMPTEDE" } };
-            lock (Serveur.Hote.Entrepot.Verrou)
+            // The agency analyst, who holds the right to build files for a dealership (FOPV_COMPTEDE).
+            using (new CompteWindows(Serveur.Hote, @"DOMAINE\pmartin"))
             {
-                utilisateur = Serveur.Hote.Entrepot.Utilisateurs.Single(u => string.Equals(u.Login, "jdupont", StringComparison.OrdinalIgnoreCase));
-                utilisateur.Profil.ListDroits.Add(droit);
-            }
-            try
-            {
-                var programme = new Programme().Demarre();
-                var login = programme.AttendEcranApresAttente<SaisieLoginMotDePasseViewModel>();
-                login.Model.Login = utilisateur.Login;
-                login.Model.Password = utilisateur.MotDePasse;
-                Assert.True(await new ActionExecutor(login).Execute("Authentifier"));
-                var hote = programme.AttendEcran<AccueilHostViewModel>();
+                var programme = new Programme("-a", "Interne").Demarre();
+                var hote = programme.AttendEcranApresAttente<AccueilHostViewModel>();
                 hote.OuvreAccueilPart();
-                var accueil = Assert.IsType<AccueilViewModel>(hote.CurrentPresenter);
+                // The analyst may also work for an acquisition channel: the channel home, which offers both.
+                var accueil = Assert.IsType<AccueilModeCanalViewModel>(hote.CurrentPresenter);
                 var pourLeCompteDe = accueil.Model.MontageDossierEnModePourLeCompteDe;
                 Assert.True(pourLeCompteDe.EstModeActif);
 
@@ -86,13 +76,63 @@ namespace Pribenia.Telefi.Client.Tests
                 Assert.Null(pourLeCompteDe.Concession);
                 Assert.False(pourLeCompteDe.PeutValiderMode);
                 Assert.Empty(programme.Shell.Model.Erreurs);
+
+                // A dealership of the server with its address and one market: found, and the mode validated at once.
+                accueil.MontageDossierEnModePourLeCompteDeRechercherConcession("C0002");
+                Assert.Equal("Auto Sud", pourLeCompteDe.Concession.RaisonSociale1);
+                Assert.True(pourLeCompteDe.PeutValiderMode);
+                var contexte = programme.Get<ITelefiGlobalContext>();
+                Assert.True(contexte.EstEnModePourLeCompteDe);
+                Assert.Equal("C0002", contexte.ConcessionEnCours.CodeConcession);
+                Assert.Empty(programme.Shell.Model.Erreurs);
             }
-            finally
+        }
+
+        [Fact]
+        public void PourLeCompteDUnCanalAcquisitionInterne_LAnalysteChoisitOrigineEtCampagne_LaNouvelleAffaireEstConfieeAuMontage()
+        {
+            // The agency analyst holds the pricing for an internal acquisition channel (FOPV_TARCANACQ).
+            using (new CompteWindows(Serveur.Hote, @"DOMAINE\pmartin"))
             {
-                lock (Serveur.Hote.Entrepot.Verrou)
-                {
-                    utilisateur.Profil.ListDroits.Remove(droit);
-                }
+                var programme = new Programme("-a", "Interne").Demarre();
+                var hote = programme.AttendEcranApresAttente<AccueilHostViewModel>();
+                hote.OuvreAccueilPart();
+                var accueil = Assert.IsType<AccueilModeCanalViewModel>(hote.CurrentPresenter);
+                var canal = accueil.Model.MontageDossierEnModePourLeCompteDUnCanalAcquisition;
+                Assert.True(canal.EstModeActif);
+
+                // The client, then the origin, campaign and description of a channel of the server's referential. The
+                // home reads each entry on its model's change; the stand-in ModelBase doesn't carry a change of a sub-model
+                // to its parent, so the entry is told to the parent as the binding's change would reach it.
+                Action saisit = () => accueil.Model.NotifyOfPropertyChange(nameof(accueil.Model.MontageDossierEnModePourLeCompteDUnCanalAcquisition));
+                canal.Contractant.TypeContractantCode = canal.Contractant.TypesContractant.Single(t => t.Second == "Particulier").First;
+                canal.Contractant.CiviliteCode = "MME";
+                canal.Contractant.Nom = "BERGER";
+                canal.Contractant.Prenom = "Alice";
+                saisit();
+                canal.OrigineCode = Assert.Single(canal.Origines).First;
+                saisit();
+                canal.CampagneCode = Assert.Single(canal.Campagnes).First;
+                saisit();
+                canal.DescriptifCampagneCode = Assert.Single(canal.DescriptifsCampagne).First;
+                saisit();
+                Assert.NotNull(canal.Canal);
+                Assert.True(canal.PeutValiderMode);
+
+                accueil.MontageDossierEnModePourLeCompteDUnCanalAcquisitionValider();
+                var contexte = programme.Get<ITelefiGlobalContext>();
+                Assert.True(contexte.EstEnModePourLeCompteDUnCanalAcquisitionInterne);
+                Assert.Same(canal.Canal, contexte.CanalEnCours);
+
+                var montage = (MontageDossierContext)programme.Get<IMontageDossierContext>();
+                accueil.DemarreNouvelleAffaire("MontageDossier", "Bien");
+                Assert.True(montage.AGestionnaireAffaireEnCours);
+                // The file is the channel's: its default dealership brings it, for the client typed on the home.
+                var demande = montage.GestionnaireAffaireEnCours.Demande;
+                Assert.Equal("C0001", demande.Apporteur.CodeConcession);
+                Assert.Equal("BERGER", demande.Contractant.Nom);
+                Assert.Equal("MontageDossier", programme.Shell.ViewModelPathCurrent.ModuleName);
+                Assert.Empty(programme.Shell.Model.Erreurs);
             }
         }
     }
