@@ -71,5 +71,23 @@ namespace Pribenia.Telefi.Client.Module.GestionPorteFeuille.Tests
             Assert.Equal(36, copie.Tarif.Duree);
             Assert.Equal(mensualite, copie.Tarif.Paliers[0].Montant, 2);
         }
+
+        [Fact]
+        public void UnDossierDuFichierDeDonneesEstReprisAvecSesDonnees()
+        {
+            // 90002, built by jdupont's dealership (C0001) and stored by the stand-in's data file, not saved in this run.
+            var programme = Connexion.Connecte(Serveur, "jdupont");
+            var montage = (MontageDossierContext)programme.Get<IMontageDossierContext>();
+            var portefeuille = programme.Get<PortefeuilleContext>();
+            var enCours = CritereRechercheAffaires.RechercheConcession(programme.Get<IReferentielRepository>().TypePhases.EnCours, null, null, null);
+            var identifiant = portefeuille.RechercheAffaires(enCours).Resultat.Single(t => t.IdTarification == 90002)
+                .GetTarifIdentifiant(programme.Get<ITelefiGlobalContext>().UtilisateurEnCours);
+            portefeuille.ModifierAffaire(identifiant);
+            var repris = montage.GestionnaireAffaireEnCours.Demande;
+            Assert.Equal(90002, repris.Tarif.Identifiants.Id);
+            Assert.Equal("LEROY", repris.Contractant.Nom);
+            Assert.Equal(11000d, repris.Bien.MontantPrixAchatTTC);
+            Assert.Equal(36, repris.Tarif.Duree);
+        }
     }
 }
