@@ -88,6 +88,7 @@ namespace Pribenia.Telefi.Client.Module.GestionPorteFeuille.Tests
             Assert.Equal("LEROY", repris.Contractant.Nom);
             Assert.Equal(11000d, repris.Bien.MontantPrixAchatTTC);
             Assert.Equal(36, repris.Tarif.Duree);
+            Assert.Empty(repris.MetaDonneesValidation.GetErreurs());
         }
     }
 }
