@@ -117,21 +117,15 @@ namespace Pribenia.Telefi.Client.Tests
                 var canal = accueil.Model.MontageDossierEnModePourLeCompteDUnCanalAcquisition;
                 Assert.True(canal.EstModeActif);
 
-                // The client, then the origin, campaign and description of a channel of the server's referential. The
-                // home reads each entry on its model's change; the stand-in ModelBase doesn't carry a change of a sub-model
-                // to its parent, so the entry is told to the parent as the binding's change would reach it.
-                Action saisit = () => accueil.Model.NotifyOfPropertyChange(nameof(accueil.Model.MontageDossierEnModePourLeCompteDUnCanalAcquisition));
+                // The client, then the origin, campaign and description of a channel of the server's referential: the
+                // home reads each entry on its model's change, handed on from the channel's sub-models.
                 canal.Contractant.TypeContractantCode = canal.Contractant.TypesContractant.Single(t => t.Second == "Particulier").First;
                 canal.Contractant.CiviliteCode = "MME";
                 canal.Contractant.Nom = "BERGER";
                 canal.Contractant.Prenom = "Alice";
-                saisit();
                 canal.OrigineCode = Assert.Single(canal.Origines).First;
-                saisit();
                 canal.CampagneCode = Assert.Single(canal.Campagnes).First;
-                saisit();
                 canal.DescriptifCampagneCode = Assert.Single(canal.DescriptifsCampagne).First;
-                saisit();
                 Assert.NotNull(canal.Canal);
                 Assert.True(canal.PeutValiderMode);
 

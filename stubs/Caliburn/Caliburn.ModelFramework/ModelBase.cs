@@ -1,6 +1,7 @@
 // Stand-in for Caliburn 1.x (Caliburn.ModelFramework), written from the project's callers.
 using System;
 using System.Collections.Generic;
+using System.ComponentModel;
 using System.Linq;
 using System.Linq.Expressions;
 using System.Runtime.CompilerServices;
@@ -16,6 +17,10 @@ namespace Caliburn.ModelFramework
     /// default(T). BeginEdit keeps a copy of the values, CancelEdit puts it back, EndEdit commits;
     /// "IsEditing" is raised when editing starts or ends, "IsDirty" and "IsValid" when they flip.
     /// The copy is shallow: a collection keeps its content, only the property's value comes back.
+    /// A value that is itself a ModelBase (set, restored or created by the default factory) hands
+    /// its changes on as "Property.Change" (deeper levels bubble on in turn); a replaced value is
+    /// let go, and a change that already passed through a model (one holding itself or its
+    /// parent) stops there.
     /// </summary>
     public class ModelBase : PropertyChangedBase, IPropertyMetadataSource
     {
@@ -25,7 +30,9 @@ namespace Caliburn.ModelFramework
         private readonly object sync = new object();
         private readonly Dictionary<IPropertyDefinitionEntry, object> values = new Dictionary<IPropertyDefinitionEntry, object>();
         private readonly Dictionary<IPropertyDefinitionEntry, IPropertyNode> nodes = new Dictionary<IPropertyDefinitionEntry, IPropertyNode>();
+        private readonly Dictionary<IPropertyDefinitionEntry, PropertyChangedEventHandler> relays = new Dictionary<IPropertyDefinitionEntry, PropertyChangedEventHandler>();
         private Dictionary<IPropertyDefinitionEntry, object> editCopy;
+        private HashSet<ModelBase> handingOn;
         private bool lastValid = true;
 
         #region Definitions
@@ -97,6 +104,7 @@ namespace Caliburn.ModelFramework
                 // items) stay; it is part of the edit copy, so it doesn't count as a change.
                 var created = definition.DefaultValue();
                 values[definition] = created;
+                Follow(definition, null, created);
                 if (editCopy != null && !editCopy.ContainsKey(definition))
                     editCopy[definition] = created;
                 return created;
@@ -107,6 +115,7 @@ namespace Caliburn.ModelFramework
         {
             var definition = Of(property);
             bool wasDirty, isDirty;
+            object before;
             lock (sync)
             {
                 // Setting the value the property already reads as changes nothing and raises nothing.
@@ -118,10 +127,12 @@ namespace Caliburn.ModelFramework
                     return;
 
                 wasDirty = DirtyUnlocked();
+                before = stored;
                 values[definition] = value;
                 isDirty = DirtyUnlocked();
             }
 
+            Follow(definition, before, value);
             NotifyOfPropertyChange(definition.Name);
             AfterChange(new[] { (IPropertyDefinitionEntry)definition }, wasDirty, isDirty);
         }
@@ -140,6 +151,41 @@ namespace Caliburn.ModelFramework
             {
                 lastValid = valid;
                 NotifyOfPropertyChange("IsValid");
+            }
+        }
+
+        /// <summary>Lets go of the sub-model a property held and hands on the changes of the one it now holds.</summary>
+        private void Follow(IPropertyDefinitionEntry definition, object before, object after)
+        {
+            lock (sync)
+            {
+                PropertyChangedEventHandler relay;
+                if (!relays.TryGetValue(definition, out relay))
+                    relays[definition] = relay = (sender, e) => HandOn(definition.Name, (ModelBase)sender, e);
+                var old = before as ModelBase;
+                if (old != null)
+                    old.PropertyChanged -= relay;
+                var sub = after as ModelBase;
+                if (sub != null)
+                    sub.PropertyChanged += relay;
+            }
+        }
+
+        /// <summary>Raises a sub-model's change under "Property.Change", unless it already passed through this model.</summary>
+        private void HandOn(string propertyName, ModelBase sub, PropertyChangedEventArgs e)
+        {
+            var passed = sub.handingOn ?? new HashSet<ModelBase> { sub };
+            if (passed.Contains(this))
+                return;
+            var previous = handingOn;
+            handingOn = new HashSet<ModelBase>(passed) { this };
+            try
+            {
+                NotifyOfPropertyChange(propertyName + "." + e.PropertyName);
+            }
+            finally
+            {
+                handingOn = previous;
             }
         }
 
@@ -206,11 +252,13 @@ namespace Caliburn.ModelFramework
                 restored = ChangedSinceBeginEdit();
                 foreach (var definition in restored)
                 {
-                    object before;
+                    object before, now;
+                    values.TryGetValue(definition, out now);
                     if (editCopy.TryGetValue(definition, out before))
                         values[definition] = before;
                     else
                         values.Remove(definition);
+                    Follow(definition, now, before);
                 }
                 editCopy = null;
             }
