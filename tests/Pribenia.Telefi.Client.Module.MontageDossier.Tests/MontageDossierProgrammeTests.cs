@@ -165,33 +165,42 @@ namespace Pribenia.Telefi.Client.Module.MontageDossier.Tests
             programme.AttendEcran<TransfertDossier01ViewModel>();
         }
 
-        [Fact]
-        public void UnCoEmprunteurCocheSurTiers03EstActifSaRelationSeChoisitEtSesEcransSOuvrent()
+        /// <summary>
+        /// A new file of the seller for a married private client, whose husband the seller ticks as co-borrower on Tiers03,
+        /// in the spouse relation.
+        /// </summary>
+        private (Programme, GestionnaireAffaire, Tiers03ViewModel) CoEmprunteurCoche(string login)
         {
-            var programme = Connexion.Connecte(Serveur, "jdupont");
+            var programme = Connexion.Connecte(Serveur, login);
             var montage = (MontageDossierContext)programme.Get<IMontageDossierContext>();
             montage.DemarreNouvelleAffaire();
             var affaire = montage.GestionnaireAffaireEnCours;
-            var demande = affaire.Demande;
             affaire.NotifyPropertyChange(x => x.Contractant.Nom, "Martin");
             affaire.NotifyPropertyChange(x => x.Contractant.Prenom, "Claire");
             affaire.NotifyPropertyChange(x => x.Contractant.SituationFamiliale.Code, "MAR");
-
-            // Tiers03: the seller ticks the co-borrower; he is active, the guarantor is not.
             programme.Shell.OpenScreen<Tiers03ViewModel>();
             var tiers03 = programme.AttendEcran<Tiers03ViewModel>();
             tiers03.Model.EstActifCoContractant = true;
-            Assert.True(demande.CoContractant.EstActive);
-            Assert.False(demande.Caution.EstActive);
-
-            // A married private client's co-borrower is offered the spouse relation, and it is chosen.
-            Assert.Equal(new[] { "CONJ" }, tiers03.ListTypeRelationTiersCoContractant.Select(r => r.First));
             tiers03.Model.TypeRelationTiersCodeCoContractant = "CONJ";
             tiers03.Model.TypeTiersCodeCoContractant = "PART-PART";
             tiers03.Model.CiviliteCodeCoContractant = "M";
             tiers03.Model.NomCoContractant = "Martin";
             tiers03.Model.PrenomCoContractant = "Paul";
             tiers03.Model.SituationFamilialeCodeCoContractant = "MAR";
+            return (programme, affaire, tiers03);
+        }
+
+        [Fact]
+        public void UnCoEmprunteurCocheSurTiers03EstActifSaRelationSeChoisitEtSesEcransSOuvrent()
+        {
+            var (programme, affaire, tiers03) = CoEmprunteurCoche("jdupont");
+            var demande = affaire.Demande;
+
+            // Tiers03: the ticked co-borrower is active, the guarantor is not; a married private client's co-borrower is
+            // offered the spouse relation only, and it is the file's.
+            Assert.True(demande.CoContractant.EstActive);
+            Assert.False(demande.Caution.EstActive);
+            Assert.Equal(new[] { "CONJ" }, tiers03.ListTypeRelationTiersCoContractant.Select(r => r.First));
             Assert.Equal("CONJ", demande.CoContractant.TypeRelationTiers.Code);
 
             // The wizard opens the co-borrower's screens next: Tiers04 (address, contact), then Tiers05.
@@ -210,21 +219,7 @@ namespace Pribenia.Telefi.Client.Module.MontageDossier.Tests
         public void LeVendeurQuiPeutPermuterEchangeEmprunteurEtCoEmprunteurSurTiers08()
         {
             // The confirmed seller holds the swap of borrower and co-borrower (FOPV_PERM).
-            var programme = Connexion.Connecte(Serveur, "hrenard");
-            var montage = (MontageDossierContext)programme.Get<IMontageDossierContext>();
-            montage.DemarreNouvelleAffaire();
-            var affaire = montage.GestionnaireAffaireEnCours;
-            affaire.NotifyPropertyChange(x => x.Contractant.Nom, "Martin");
-            affaire.NotifyPropertyChange(x => x.Contractant.Prenom, "Claire");
-            affaire.NotifyPropertyChange(x => x.Contractant.SituationFamiliale.Code, "MAR");
-            programme.Shell.OpenScreen<Tiers03ViewModel>();
-            var tiers03 = programme.AttendEcran<Tiers03ViewModel>();
-            tiers03.Model.EstActifCoContractant = true;
-            tiers03.Model.TypeRelationTiersCodeCoContractant = "CONJ";
-            tiers03.Model.TypeTiersCodeCoContractant = "PART-PART";
-            tiers03.Model.CiviliteCodeCoContractant = "M";
-            tiers03.Model.NomCoContractant = "Martin";
-            tiers03.Model.PrenomCoContractant = "Paul";
+            var (programme, affaire, _) = CoEmprunteurCoche("hrenard");
 
             // Two private persons: Tiers08 offers the swap, which makes the co-borrower the client.
             programme.Shell.OpenScreen<Tiers08ViewModel>();
