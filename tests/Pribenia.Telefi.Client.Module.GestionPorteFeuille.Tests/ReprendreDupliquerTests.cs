@@ -5,6 +5,7 @@ using Pribenia.Telefi.Client.Interfaces.Modules.ServicesMetier.Services;
 using Pribenia.Telefi.Client.Module.Documents.Tests;
 using Pribenia.Telefi.Client.Module.GestionPorteFeuille.Services;
 using Pribenia.Telefi.Client.Module.MontageDossier.Services;
+using Pribenia.Telefi.Client.Module.MontageDossier.Tests;
 using Pribenia.Telefi.Client.Tests;
 using ServeurTelefi;
 using Xunit;
@@ -29,17 +30,8 @@ namespace Pribenia.Telefi.Client.Module.GestionPorteFeuille.Tests
         public void UnDossierSauvegardeEstReprisAvecSesDonneesPuisDuplique()
         {
             var programme = Connexion.Connecte(Serveur, "jdupont");
+            var affaire = Montage.NouvelleAffaire(programme, null, 12000d, 2000d, 36);
             var montage = (MontageDossierContext)programme.Get<IMontageDossierContext>();
-            montage.DemarreNouvelleAffaire();
-            var affaire = montage.GestionnaireAffaireEnCours;
-            affaire.NotifyPropertyChange(x => x.Bien.Nature.Code, "VP");
-            affaire.NotifyPropertyChange(x => x.Bien.Marque.Code, "REN");
-            affaire.NotifyPropertyChange(x => x.Bien.ModeleSaisi, "Clio TCe 90 Evolution");
-            affaire.NotifyPropertyChange(x => x.Bien.MontantPrixAchatTTC, 12000d);
-            affaire.NotifyPropertyChange(x => x.Contractant.Nom, "Martin");
-            affaire.NotifyPropertyChange(x => x.TypeApprocheFinancement.Code, "D");
-            affaire.NotifyPropertyChange(x => x.DureeSouhaitee, 36);
-            affaire.NotifyPropertyChange(x => x.Tarif.MontantApportTTC, "2000");
             affaire.SauvegarderTarification();
             var sauve = affaire.Demande;
             var id = sauve.Tarif.Identifiants.Id;

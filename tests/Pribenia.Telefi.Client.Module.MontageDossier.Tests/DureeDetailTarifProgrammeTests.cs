@@ -2,9 +2,7 @@ using System;
 using System.Linq;
 using Pribenia.Telefi.Bo.PolPrix;
 using Pribenia.Telefi.Bo.Tarification;
-using Pribenia.Telefi.Client.Interfaces.Modules.MontageDossier.Services;
 using Pribenia.Telefi.Client.Module.Documents.Tests;
-using Pribenia.Telefi.Client.Module.MontageDossier.Services;
 using Pribenia.Telefi.Client.Tests;
 using ServeurTelefi;
 using Xunit;
@@ -29,17 +27,8 @@ namespace Pribenia.Telefi.Client.Module.MontageDossier.Tests
         public void LaDureeDuDetailDuTarifRetarifeEtLaPolitiqueLaBorne()
         {
             var programme = Connexion.Connecte(Serveur, "jdupont");
-            var montage = (MontageDossierContext)programme.Get<IMontageDossierContext>();
-            montage.DemarreNouvelleAffaire();
-            var affaire = montage.GestionnaireAffaireEnCours;
+            var affaire = Montage.NouvelleAffaire(programme, null, 12000d, 2000d, 36);
             var demande = affaire.Demande;
-            affaire.NotifyPropertyChange(x => x.Bien.Nature.Code, "VP");
-            affaire.NotifyPropertyChange(x => x.Bien.Marque.Code, "REN");
-            affaire.NotifyPropertyChange(x => x.Bien.ModeleSaisi, "Clio TCe 90 Evolution");
-            affaire.NotifyPropertyChange(x => x.Bien.MontantPrixAchatTTC, 12000d);
-            affaire.NotifyPropertyChange(x => x.TypeApprocheFinancement.Code, "D");
-            affaire.NotifyPropertyChange(x => x.DureeSouhaitee, 36);
-            affaire.NotifyPropertyChange(x => x.Tarif.MontantApportTTC, "2000");
             var politique = Serveur.Entrepot.Liste<PolitiquePrix>("PolitiquesPrix").Single(p => p.IdPolitiquePrix == demande.MetaDonneesPolitiquePrix.PolitiquePrixCode);
             var i = (Serveur.Entrepot.Liste<TauxMarche>("FindAllTauxReferenceMarche").Single(t => t.CodeMarche == "A").Taux + politique.DeltaValide) / 100 / 12;
 

@@ -59,22 +59,10 @@ namespace Pribenia.Telefi.Client.Module.MontageDossier.Tests
             var programme = Connexion.Connecte(Serveur, "jdupont");
             Assert.True(programme.Get<ITelefiGlobalContext>().EstEnModeConcession);
 
-            // The home screen's "new file".
-            var montage = (MontageDossierContext)programme.Get<IMontageDossierContext>();
-            montage.DemarreNouvelleAffaire();
-            var affaire = montage.GestionnaireAffaireEnCours;
+            // The home screen's "new file"; vehicle, client and financing as the screens' models map them onto the file
+            // (Bien, Tiers01, Tarification01).
+            var affaire = Montage.NouvelleAffaire(programme, null, 12000d, 2000d, 36);
             var demande = affaire.Demande;
-
-            // Vehicle, client and financing as the screens' models map them onto the file (Bien, Tiers01, Tarification01).
-            affaire.NotifyPropertyChange(x => x.Bien.Nature.Code, "VP");
-            affaire.NotifyPropertyChange(x => x.Bien.Marque.Code, "REN");
-            affaire.NotifyPropertyChange(x => x.Bien.ModeleSaisi, "Clio TCe 90 Evolution");
-            affaire.NotifyPropertyChange(x => x.Bien.MontantPrixAchatTTC, 12000d);
-            affaire.NotifyPropertyChange(x => x.Contractant.Nom, "Martin");
-            affaire.NotifyPropertyChange(x => x.Contractant.Prenom, "Claire");
-            affaire.NotifyPropertyChange(x => x.TypeApprocheFinancement.Code, "D");
-            affaire.NotifyPropertyChange(x => x.DureeSouhaitee, 36);
-            affaire.NotifyPropertyChange(x => x.Tarif.MontantApportTTC, "2000");
 
             // The rate: the market's reference rate plus the delta of the policy the orchestrator applied.
             var politique = Serveur.Entrepot.Liste<PolitiquePrix>("PolitiquesPrix").Single(p => p.IdPolitiquePrix == demande.MetaDonneesPolitiquePrix.PolitiquePrixCode);

@@ -2,9 +2,7 @@ using System;
 using System.Linq;
 using Pribenia.Telefi.Bo.Habilitation;
 using Pribenia.Telefi.Client.Interfaces.Modules.Core.Services;
-using Pribenia.Telefi.Client.Interfaces.Modules.MontageDossier.Services;
 using Pribenia.Telefi.Client.Module.Documents.Tests;
-using Pribenia.Telefi.Client.Module.MontageDossier.Services;
 using Pribenia.Telefi.Client.Module.MontageDossier.UI.ViewModels.Commun;
 using Pribenia.Telefi.Client.Module.MontageDossier.UI.ViewModels.GestionBien.Auto;
 using Pribenia.Telefi.Client.Tests;
@@ -32,17 +30,7 @@ namespace Pribenia.Telefi.Client.Module.MontageDossier.Tests
         {
             // The confirmed seller holds detailed comments (FOPV_COMMENTDET), which offer the notes button.
             var programme = Connexion.Connecte(Serveur, "hrenard");
-            var montage = (MontageDossierContext)programme.Get<IMontageDossierContext>();
-            montage.DemarreNouvelleAffaire();
-            var affaire = montage.GestionnaireAffaireEnCours;
-            affaire.NotifyPropertyChange(x => x.Bien.Nature.Code, "VP");
-            affaire.NotifyPropertyChange(x => x.Bien.Marque.Code, "REN");
-            affaire.NotifyPropertyChange(x => x.Bien.ModeleSaisi, "Clio TCe 90 Evolution");
-            affaire.NotifyPropertyChange(x => x.Bien.MontantPrixAchatTTC, 12000d);
-            affaire.NotifyPropertyChange(x => x.Contractant.Nom, "Martin");
-            affaire.NotifyPropertyChange(x => x.TypeApprocheFinancement.Code, "D");
-            affaire.NotifyPropertyChange(x => x.DureeSouhaitee, 36);
-            affaire.NotifyPropertyChange(x => x.Tarif.MontantApportTTC, "2000");
+            var affaire = Montage.NouvelleAffaire(programme, null, 12000d, 2000d, 36);
 
             // The vehicle screen's notes button opens the notes screen on a blank note; saved, it is listed back read-only.
             programme.Shell.OpenScreen("MontageDossier", "Bien");

@@ -1,9 +1,7 @@
 using System.Linq;
 using System.Threading.Tasks;
 using Caliburn.PresentationFramework.Actions;
-using Pribenia.Telefi.Client.Interfaces.Modules.MontageDossier.Services;
 using Pribenia.Telefi.Client.Module.Documents.Tests;
-using Pribenia.Telefi.Client.Module.MontageDossier.Services;
 using Pribenia.Telefi.Client.Module.MontageDossier.UI.ViewModels.GestionTarification;
 using Pribenia.Telefi.Client.Tests;
 using ServeurTelefi;
@@ -28,20 +26,8 @@ namespace Pribenia.Telefi.Client.Module.MontageDossier.Tests
         public async Task UnPalierScindeEnDeuxSeFusionneEnUn()
         {
             var programme = Connexion.Connecte(Serveur, "jdupont");
-            var montage = (MontageDossierContext)programme.Get<IMontageDossierContext>();
-            montage.DemarreNouvelleAffaire();
-            var affaire = montage.GestionnaireAffaireEnCours;
+            var affaire = Montage.NouvelleAffaire(programme, "CRED", 12000d, 2000d, 36);
             var demande = affaire.Demande;
-            affaire.NotifyPropertyChange(x => x.Bien.Nature.Code, "VP");
-            affaire.NotifyPropertyChange(x => x.Bien.Marque.Code, "REN");
-            affaire.NotifyPropertyChange(x => x.Bien.ModeleSaisi, "Clio TCe 90 Evolution");
-            affaire.NotifyPropertyChange(x => x.Bien.MontantPrixAchatTTC, 12000d);
-            affaire.NotifyPropertyChange(x => x.Contractant.Nom, "Martin");
-            affaire.NotifyPropertyChange(x => x.Contractant.Prenom, "Claire");
-            affaire.NotifyPropertyChange(x => x.Tarif.ProduitCommercial.Code, "CRED");
-            affaire.NotifyPropertyChange(x => x.TypeApprocheFinancement.Code, "D");
-            affaire.NotifyPropertyChange(x => x.DureeSouhaitee, 36);
-            affaire.NotifyPropertyChange(x => x.Tarif.MontantApportTTC, "2000");
             var echeance = Assert.Single(demande.Tarif.Paliers).Montant;
             var taux = demande.Tarif.TauxTAEG;
 

@@ -5,7 +5,6 @@ using System.Threading;
 using System.Xml.Linq;
 using Pribenia.Telefi.Client.Infrastructure.Extensions;
 using Pribenia.Telefi.Client.Interfaces.Modules.Core.Services;
-using Pribenia.Telefi.Client.Interfaces.Modules.MontageDossier.Services;
 using Pribenia.Telefi.Client.Module.Documents.Tests;
 using Pribenia.Telefi.Client.Module.MontageDossier.Services;
 using Pribenia.Telefi.Client.Tests;
@@ -33,16 +32,7 @@ namespace Pribenia.Telefi.Client.Module.MontageDossier.Tests
         {
             var programme = Connexion.Connecte(Serveur, "afaure");
 
-            var montage = (MontageDossierContext)programme.Get<IMontageDossierContext>();
-            montage.DemarreNouvelleAffaire();
-            var affaire = montage.GestionnaireAffaireEnCours;
-            affaire.NotifyPropertyChange(x => x.Bien.Nature.Code, "VP");
-            affaire.NotifyPropertyChange(x => x.Bien.Marque.Code, "REN");
-            affaire.NotifyPropertyChange(x => x.Bien.MontantPrixAchatTTC, 12000d);
-            affaire.NotifyPropertyChange(x => x.Contractant.Nom, "Martin");
-            affaire.NotifyPropertyChange(x => x.TypeApprocheFinancement.Code, "D");
-            affaire.NotifyPropertyChange(x => x.DureeSouhaitee, 36);
-            affaire.NotifyPropertyChange(x => x.Tarif.MontantApportTTC, "2000");
+            var affaire = Montage.NouvelleAffaire(programme, null, 12000d, 2000d, 36);
             affaire.SauvegarderTarification();
             var id = affaire.Demande.Tarif.Identifiants.Id;
 

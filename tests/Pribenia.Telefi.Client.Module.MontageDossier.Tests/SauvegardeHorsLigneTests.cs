@@ -57,19 +57,8 @@ namespace Pribenia.Telefi.Client.Module.MontageDossier.Tests
             Programme.Attend(depotLu);
             Assert.False(depot.ATarif);
 
-            var montage = (MontageDossierContext)programme.Get<IMontageDossierContext>();
-            montage.DemarreNouvelleAffaire();
-            var affaire = montage.GestionnaireAffaireEnCours;
+            var affaire = Montage.NouvelleAffaire(programme, null, 12000d, 2000d, 36, "Hors-Ligne", "Paul");
             var demande = affaire.Demande;
-            affaire.NotifyPropertyChange(x => x.Bien.Nature.Code, "VP");
-            affaire.NotifyPropertyChange(x => x.Bien.Marque.Code, "REN");
-            affaire.NotifyPropertyChange(x => x.Bien.ModeleSaisi, "Clio TCe 90 Evolution");
-            affaire.NotifyPropertyChange(x => x.Bien.MontantPrixAchatTTC, 12000d);
-            affaire.NotifyPropertyChange(x => x.Contractant.Nom, "Hors-Ligne");
-            affaire.NotifyPropertyChange(x => x.Contractant.Prenom, "Paul");
-            affaire.NotifyPropertyChange(x => x.TypeApprocheFinancement.Code, "D");
-            affaire.NotifyPropertyChange(x => x.DureeSouhaitee, 36);
-            affaire.NotifyPropertyChange(x => x.Tarif.MontantApportTTC, "2000");
             var mensualite = demande.Tarif.Paliers[0].Montant;
             Assert.True(mensualite > 0);
 

@@ -5,7 +5,6 @@ using Pribenia.Telefi.Bo.PolPresta;
 using Pribenia.Telefi.Bo.PolPrix;
 using Pribenia.Telefi.Bo.Tarification;
 using Pribenia.Telefi.Client.Interfaces.Modules.Core.Services;
-using Pribenia.Telefi.Client.Interfaces.Modules.MontageDossier.Services;
 using Pribenia.Telefi.Client.Interfaces.Modules.OrchestrationTarification.Objects;
 using Pribenia.Telefi.Client.Module.Documents.Tests;
 using Pribenia.Telefi.Client.Module.MontageDossier.Services;
@@ -34,21 +33,7 @@ namespace Pribenia.Telefi.Client.Module.MontageDossier.Tests
         /// <summary>The seller's new file: vehicle, client, product, duration and down payment as the screens enter them.</summary>
         private GestionnaireAffaire NouvelleAffaire(string produitCommercial, int duree)
         {
-            var programme = Connexion.Connecte(Serveur, "jdupont");
-            var montage = (MontageDossierContext)programme.Get<IMontageDossierContext>();
-            montage.DemarreNouvelleAffaire();
-            var affaire = montage.GestionnaireAffaireEnCours;
-            affaire.NotifyPropertyChange(x => x.Bien.Nature.Code, "VP");
-            affaire.NotifyPropertyChange(x => x.Bien.Marque.Code, "REN");
-            affaire.NotifyPropertyChange(x => x.Bien.ModeleSaisi, "Clio TCe 90 Evolution");
-            affaire.NotifyPropertyChange(x => x.Bien.MontantPrixAchatTTC, Prix);
-            affaire.NotifyPropertyChange(x => x.Contractant.Nom, "Martin");
-            affaire.NotifyPropertyChange(x => x.Contractant.Prenom, "Claire");
-            affaire.NotifyPropertyChange(x => x.Tarif.ProduitCommercial.Code, produitCommercial);
-            affaire.NotifyPropertyChange(x => x.TypeApprocheFinancement.Code, "D");
-            affaire.NotifyPropertyChange(x => x.DureeSouhaitee, duree);
-            affaire.NotifyPropertyChange(x => x.Tarif.MontantApportTTC, Apport.ToString());
-            return affaire;
+            return Montage.NouvelleAffaire(Connexion.Connecte(Serveur, "jdupont"), produitCommercial, Prix, Apport, duree);
         }
 
         /// <summary>Monthly rate: the market's reference rate plus the delta of the policy the orchestrator applied.</summary>

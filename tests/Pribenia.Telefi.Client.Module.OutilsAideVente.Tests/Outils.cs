@@ -3,9 +3,9 @@ using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
 using Pribenia.Telefi.Bo.Application;
-using Pribenia.Telefi.Client.Interfaces.Modules.MontageDossier.Services;
 using Pribenia.Telefi.Client.Module.Documents.Tests;
 using Pribenia.Telefi.Client.Module.MontageDossier.Services;
+using Pribenia.Telefi.Client.Module.MontageDossier.Tests;
 using Pribenia.Telefi.Client.Tests;
 using ServeurTelefi;
 
@@ -28,22 +28,7 @@ namespace Pribenia.Telefi.Client.Module.OutilsAideVente.Tests
 
         /// <summary>A new file: a passenger car of the given price, financed by the given product over the duration.</summary>
         public static GestionnaireAffaire NouvelleAffaire(Programme programme, string produitCommercial = "CRED", double prix = 20000, double apport = 0, int duree = 48)
-        {
-            var montage = (MontageDossierContext)programme.Get<IMontageDossierContext>();
-            montage.DemarreNouvelleAffaire();
-            var affaire = montage.GestionnaireAffaireEnCours;
-            affaire.NotifyPropertyChange(x => x.Bien.Nature.Code, "VP");
-            affaire.NotifyPropertyChange(x => x.Bien.Marque.Code, "REN");
-            affaire.NotifyPropertyChange(x => x.Bien.ModeleSaisi, "Clio TCe 90 Evolution");
-            affaire.NotifyPropertyChange(x => x.Bien.MontantPrixAchatTTC, prix);
-            affaire.NotifyPropertyChange(x => x.Contractant.Nom, "Martin");
-            affaire.NotifyPropertyChange(x => x.Contractant.Prenom, "Claire");
-            affaire.NotifyPropertyChange(x => x.Tarif.ProduitCommercial.Code, produitCommercial);
-            affaire.NotifyPropertyChange(x => x.TypeApprocheFinancement.Code, "D");
-            affaire.NotifyPropertyChange(x => x.DureeSouhaitee, duree);
-            affaire.NotifyPropertyChange(x => x.Tarif.MontantApportTTC, apport.ToString());
-            return affaire;
-        }
+            => Montage.NouvelleAffaire(programme, produitCommercial, prix, apport, duree);
 
         public static T Ouvre<T>(Programme programme, string domaine, string ecran) where T : class
         {
