@@ -269,7 +269,7 @@ namespace Pribenia.Tortetec.Financier
             {
                 throw new DivideByZeroException("Cannot Divide By Zero");
             }
-            double num2 = cashFlow.GetUpperBound(0);
+            double num2 = cashFlow.GetUpperBound(0) + 1;
             // Inflows are compounded to the last period at the reinvestment rate. Outflows are
             // discounted to the start at the finance rate, with an extra (1 + financeRate) because
             // InternalPresentValue discounts the first flow too.
@@ -278,7 +278,7 @@ namespace Pribenia.Tortetec.Financier
             {
                 throw new ArgumentException("Argument Invalid Value");
             }
-            // The root index is num2 - 1, which is the number of flows minus 2.
+            // The root index is num2 - 1, which is the number of flows minus 1.
             return ((Math.Pow(num3, 1.0 / (num2 - 1.0)) - 1.0));
         }
 
