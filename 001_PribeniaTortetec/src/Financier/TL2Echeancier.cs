@@ -37,10 +37,10 @@ namespace Pribenia.Tortetec.Financier
         /// <param name="produitFinancier"></param>
         public TL2Echeancier(List<TL2Palier> paliers, int periodicite, EProduitFinancier produitFinancier)
         {
-            // produitFinancier is not stored, so ProduitFinancier keeps its default until it is
-            // set.
+            // produitFinancier is stored in ProduitFinancier.
             this.Paliers = paliers;
             this.Periodicite = periodicite;
+            this.ProduitFinancier = produitFinancier;
         }
 
         #endregion
