@@ -211,6 +211,8 @@ namespace Pribenia.Tortetec.Metier.Financier
                     else
                         _CI = FD * (1 - Puissance(1 + _Etal, -f)) / (f * _Etal * Puissance(1 + _Etal, j + df)) - DG - A0;
                 }
+                else
+                    _CI = -DG - A0;
             }
 
             if (p > 0)
@@ -644,9 +646,9 @@ namespace Pribenia.Tortetec.Metier.Financier
 
         public static double F_PRIBENIALin(int TypeFi, int NbPer, double Taux, double KPA, int p, double FD)
         {
-            // Single-tier rent with no deferral, deposit or residual value; f = 0 leaves the fees
-            // outside the spreading branch.
-            return (double)P_MF2PAA_A(1, TypeFi, NbPer, Taux, KPA, FD, 0, 0, 0, 0, 0, 0, p, 0, 0, 0);
+            // Single-tier rent with no deferral, deposit or residual value; f = 1 takes the fees
+            // over a single period.
+            return (double)P_MF2PAA_A(1, TypeFi, NbPer, Taux, KPA, FD, 1, 0, 0, 0, 0, 0, p, 0, 0, 0);
         }
 
 
@@ -654,7 +656,7 @@ namespace Pribenia.Tortetec.Metier.Financier
         {
             // NbPer is passed as p, the first-tier period count, while the periods per year are
             // fixed at 12.
-            return (int)P_MF2PAA_DUREE(1, TypeFi, 12, Taux, KPA, FD, 0, 0, 0, 0, 0, 0, NbPer, A1, 0, 0);
+            return (int)P_MF2PAA_DUREE(1, TypeFi, 12, Taux, KPA, FD, 1, 0, 0, 0, 0, 0, NbPer, A1, 0, 0);
         }
         #endregion
 
