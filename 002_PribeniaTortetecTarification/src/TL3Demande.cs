@@ -83,8 +83,8 @@ namespace Pribenia.Tortetec.Tarification
 		}
 
 		/// <summary>
-		/// Any _tauxLimite passed in replaces the default limits, including null. Clone walks
-		/// TauxLimite without a null check.
+		/// Any _tauxLimite passed in replaces the default limits, including null. Clone gives
+		/// an empty TauxLimite list when it is null.
 		/// </summary>
 		public 	TL3Demande(		EProduitFinancier _produitFinancier, EStructureFinancier _structureFinancier,
 								int _periodicite, IList<TL3PlageTaux> _plageTaux, IList<TL3Taux> _tauxLimite) 	
@@ -212,9 +212,12 @@ namespace Pribenia.Tortetec.Tarification
 				}
 			}
 			aDemandeClone.TauxLimite	= new List<TL3Taux>();
-			foreach (TL3Taux leTauxLimite in this.TauxLimite)
+			if (this.TauxLimite != null)
 			{
-				aDemandeClone.TauxLimite.Add(leTauxLimite);
+				foreach (TL3Taux leTauxLimite in this.TauxLimite)
+				{
+					aDemandeClone.TauxLimite.Add(leTauxLimite);
+				}
 			}
 			aDemandeClone.EstScrivener	= this.EstScrivener;
 			aDemandeClone.AgeBien		= this.AgeBien;
