@@ -163,7 +163,7 @@ namespace Pribenia.Tortetec.Tarification {
             // set to include the first line too. In a waiting structure the first rent is left as
             // is.
             if (MntaReintegrer != 0) {
-                if (MyTarif.Demande.StructureFinancier != EStructureFinancier.Attente) {
+                if (MyTarif.Demande.StructureFinancier != EStructureFinancier.Attente && !PremierLoyerNonCorrige) {
                     MyTarif.Demande.MtPremierLoyer -= MntaReintegrer;
                 }
                 // Resets the interest abatement on palier 0 so that MyTarif recomputes its paliers
@@ -181,6 +181,7 @@ namespace Pribenia.Tortetec.Tarification {
             // the corrected schedule itself. Only otherwise is the plain copy made here.
             if (DeltaTaux > 0) {
                 AjouterDeltaTaux_To_PaliersFinanciersCorriges(DeltaTaux);
+                DeltaTaux = 0;
             }
             else {
                 TransformPalierFinancierTOFinancierCorrige();
@@ -285,9 +286,7 @@ namespace Pribenia.Tortetec.Tarification {
             if (fraisGage.MtForfaitaire == 0) {
                 return MyTarif;
             }
-            if (MyTarif.Demande.ProduitFinancier != EProduitFinancier.Credit) {
-                tl3Dup = new TL3Simu(MyTarif, 0, 0);
-            }
+            tl3Dup = new TL3Simu(MyTarif, 0, 0);
 
             tl3Dup.AjouterFraisGage(fraisGage);
             MyTarif.Taux.TauxCible = tl3Dup.TauxTicaMajore;
@@ -924,9 +923,8 @@ namespace Pribenia.Tortetec.Tarification {
 
             // 2 ===================================Ajout à ListPaliersNusCorrigesTAEA
             ListPaliersNusCorrigesTAEA.Echeancier[indPalier].NbPeriode -= nbPeriode; //enlève la période à l?actuelle
-            // The net and TAEA schedules receive the same line instance, so a later change to one
-            // is seen in both.
-            ListPaliersNusCorrigesTAEA.Echeancier.Insert(indPalier, ligneNew);
+            // The TAEA schedule receives its own copy of the net line.
+            ListPaliersNusCorrigesTAEA.Echeancier.Insert(indPalier, new TL3SimuEcheancierLigne(ligneNew.MntPrixAchat, ligneNew.Montant, ligneNew.NbPeriode));
 
             // 3 ===================================Ajout à ListPaliersApparents
             ligneNew = new TL3SimuEcheancierLigne(MyTarif.Demande.MtPrixAchat, mntFrais + ListPaliersApparents.Echeancier[indPalier].Montant, nbPeriode);
