@@ -217,6 +217,9 @@ namespace Pribenia.Tortetec.Tarification
                     // The first rate band's maximum is set to the requested duration while the
                     // down payment is searched, and is restored after the search.
                     int DmaxiTmp = Demande.PlageTaux[0].DureeMaxi;
+                    Double apportTmp = Demande.MtApport;
+                    try
+                    {
                     Demande.PlageTaux[0].DureeMaxi = Demande.Duree;
                     Demande.MtApport = 0;
                     InitRechercheMontant(Demande.Duree);
@@ -272,6 +275,13 @@ namespace Pribenia.Tortetec.Tarification
                         i++;
                     }
                     Demande.PlageTaux[0].DureeMaxi = DmaxiTmp;
+                    }
+                    catch
+                    {
+                        Demande.PlageTaux[0].DureeMaxi = DmaxiTmp;
+                        Demande.MtApport = apportTmp;
+                        throw;
+                    }
 
                     InitRechercheMontant(Demande.Duree);
                     this.SetDonneePalier(0, EDonneePalier.NbPeriode, (int)GetDonneePalier(0, EDonneePalier.NbPeriode), 0, EDonneePalier.Montant );
@@ -338,7 +348,7 @@ namespace Pribenia.Tortetec.Tarification
                     Boolean continuer = true;
                     while (continuer)
                     {
-                        plist[plist.Count - 1].NbPal += bo ? 1 : 1;
+                        plist[plist.Count - 1].NbPal += bo ? 1 : -1;
                         mensu = MathExt.Round(CalculerEcheancePalierProportionnel(Taux.TauxNominal / 100, 12, Demande.MtPrixAchat - Demande.MtApport, 0, plist), PrecisionArrondiMnt);
                         continuer = bo ? (Double)value < mensu : (Double)value > mensu;
                     }
@@ -743,8 +753,12 @@ namespace Pribenia.Tortetec.Tarification
                     throw fe2;
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                if (ex != fe2)
+                {
+                    throw;
+                }
             }
             // Held errors are raised before the final checks, so those checks only see a plan that
             // passed the limits.
@@ -1934,7 +1948,7 @@ namespace Pribenia.Tortetec.Tarification
                     tarClone.Taux.TypeTaux = Demande.TauxLimite[1].TypeTaux;
                     tarClone.Taux.TauxCible = Demande.TauxLimite[1].TauxCible - 0.01; ;
                     tarClone.Demande.PlageTaux = new List<TL3PlageTaux>() { new TL3PlageTaux(12, 120, tarClone.Taux.TauxCible) };
-                    tarClone.Demande.TypeTaux = Demande.TauxLimite[0].TypeTaux;
+                    tarClone.Demande.TypeTaux = Demande.TauxLimite[1].TypeTaux;
                     tarClone.SetDonneePalier(0, EDonneePalier.SANS_CONTROLE, 0, 0, EDonneePalier.Montant);
                     return tarClone.GetDonneePalier(numPalier, EDonneePalier.Montant);
 
@@ -2564,7 +2578,7 @@ namespace Pribenia.Tortetec.Tarification
                         this.FraisDossier.EtalerDefaut();
                         // Once the plan exists, its opening balance is refreshed so the new
                         // contract's fees are included.
-                        if (this.Taux != null)
+                        if (this.Taux != null && this.UniteTarification != null)
                         {
                             this.UniteTarification.Paliers[0].MtCRDInitial = this.GetCrdInitial(Taux.TxPeriodique);
                             UniteTarification.SetPropagationCrdInitial(0);
