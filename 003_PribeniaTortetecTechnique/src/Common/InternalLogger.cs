@@ -26,6 +26,8 @@ namespace Pribenia.Tortetec.Technique.Common
         {
 
             _Mutex.WaitOne();
+            try
+            {
             string callingMethod = String.Empty;
             // The 1 skips the frame for Write itself. Each frame becomes "Type - Method(paramNames
             // )".
@@ -41,12 +43,17 @@ namespace Pribenia.Tortetec.Technique.Common
                 callingMethod += ")" + Environment.NewLine;
             }
 
-            StreamWriter w = File.AppendText(FilePath);
+            using (StreamWriter w = File.AppendText(FilePath))
+            {
             w.WriteLine("{0} - {1}" + Environment.NewLine + "{2}",
             DateTime.Now.ToString(), message, callingMethod);
             w.Close();
-
+            }
+            }
+            finally
+            {
             _Mutex.ReleaseMutex();
+            }
 
         }
 
