@@ -24,7 +24,7 @@ namespace Pribenia.Tortetec.Technique.Common
                     // exists, assembly stays null and the catch returns null.
                     if (provider.assemblyName == string.Empty) assembly = Assembly.GetCallingAssembly();
                     else if (File.Exists(provider.assemblyName))
-                        assembly = Assembly.LoadFile(provider.assemblyName);
+                        assembly = Assembly.LoadFile(Path.GetFullPath(provider.assemblyName));
                     else if (File.Exists(Environment.CurrentDirectory + "/" + provider.assemblyName))
                         assembly = Assembly.LoadFile(Environment.CurrentDirectory + "/" + provider.assemblyName);
 
