@@ -105,8 +105,10 @@ namespace Pribenia.Tortetec.Technique.Log.ExceptionLogProviders
         private static string ToXmlValue(string value)
         {
             // Only &, < and double quote are rewritten, and quotes become single quotes, so Read
-            // gets back apostrophes, not the first text. A null value throws here, and Write then
-            // logs it through InternalLogger.
+            // gets back apostrophes, not the first text. A null value is written as an empty
+            // string.
+            if (value == null)
+                return string.Empty;
             return value.Replace("&", "&amp;").Replace("<", "&lt;").Replace("\"", "'");
         }
         #endregion
@@ -200,7 +202,7 @@ namespace Pribenia.Tortetec.Technique.Log.ExceptionLogProviders
                     {
                        
                         // lecture du fichier pour toute la période entre dtStart et dtEnd   
-                        for (DateTime dt = dtStart; dt <= dtEnd; dt = dt.AddDays(1))
+                        for (DateTime dt = dtStart.Date; dt <= dtEnd.Date; dt = dt.AddDays(1))
                         {
                             string Modefile = connection.path + ApplicationName + "_" + dt.ToString("ddMMyyyy") + ".txt";
                             if (File.Exists(Modefile))
@@ -242,7 +244,8 @@ namespace Pribenia.Tortetec.Technique.Log.ExceptionLogProviders
                                         // Records of other applications or other versions in the
                                         // same folder are left out, so after a version change
                                         // older entries are not returned.
-                                        if (item.AppName == ApplicationName && item.Version == ApplicationVersion)
+                                        if (item.AppName == ApplicationName && item.Version == ApplicationVersion
+                                            && item.Date >= dtStart && item.Date <= dtEnd)
                                             lst.Add(item);
                                     }
                                 }
