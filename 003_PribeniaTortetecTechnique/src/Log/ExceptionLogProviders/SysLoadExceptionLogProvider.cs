@@ -5,6 +5,7 @@ using System.IO;
 using Pribenia.Tortetec.Technique.Log.ReadItems;
 using Pribenia.Tortetec.Technique.Common;
 using System.Threading;
+using System.Globalization;
 
 namespace Pribenia.Tortetec.Technique.Log.ExceptionLogProviders
 {
@@ -149,10 +150,9 @@ namespace Pribenia.Tortetec.Technique.Log.ExceptionLogProviders
 
                 try
                 {
-                    // Tab-separated line: time, IdApplicatif, login, code, message. hh is a
-                    // 12-hour clock with no AM/PM, so 02:00 and 14:00 are written the same.
+                    // Tab-separated line: time (24-hour clock), IdApplicatif, login, code, message.
                     file.WriteLine(String.Format("{0}\t{1}\t{2}\t{3}\t{4}"
-                        , DateTime.Now.ToString("dd/MM/yy hh:mm:ss"), idApplicatif.Replace("\t"," "), login.Replace("\"", "'"), errCode.ToString(), message.Replace("\"", "'").Replace("\t"," ")));
+                        , DateTime.Now.ToString("dd/MM/yy HH:mm:ss"), idApplicatif.Replace("\t"," "), login.Replace("\"", "'"), errCode.ToString(), message.Replace("\"", "'").Replace("\t"," ")));
                 }
                 finally
                 {
@@ -183,9 +183,9 @@ namespace Pribenia.Tortetec.Technique.Log.ExceptionLogProviders
                 {
                     // Same first four columns as the header, then message, source and stack trace
                     // in one fifth column joined by " -- ". Line breaks are flattened in the
-                    // source and the stack trace only.
+                    // message, the source and the stack trace.
                     file.WriteLine(String.Format("{0}\t{1}\t{2}\t{3}\t{4} -- {5} -- {6}"
-                        , DateTime.Now.ToString("dd/MM/yy hh:mm:ss"), idApplicatif.Replace("\t", " "), login.Replace("\"", "'"), errCode.ToString(), message.Replace("\"", "'").Replace("\t", " "), source.Replace("\"", "'").Replace("\t", " ").Replace(Environment.NewLine, " "), stackTrace.Replace("\"", "'").Replace("\t", " ").Replace(Environment.NewLine, " ")));
+                        , DateTime.Now.ToString("dd/MM/yy HH:mm:ss"), idApplicatif.Replace("\t", " "), login.Replace("\"", "'"), errCode.ToString(), message.Replace("\"", "'").Replace("\t", " ").Replace("\r", " ").Replace("\n", " "), source.Replace("\"", "'").Replace("\t", " ").Replace(Environment.NewLine, " "), stackTrace.Replace("\"", "'").Replace("\t", " ").Replace(Environment.NewLine, " ")));
                 }
                 finally
                 {
@@ -217,7 +217,7 @@ namespace Pribenia.Tortetec.Technique.Log.ExceptionLogProviders
 
                 // Only today can be read, because older records are wiped at the first write of
                 // each day. A range without today returns an empty list.
-                if (dtStart <= DateTime.Today && dtEnd >= DateTime.Today)
+                if (dtStart < DateTime.Today.AddDays(1) && dtEnd >= DateTime.Today)
                 {
                     string file = PathDetail;
                     if (File.Exists(file))
@@ -239,11 +239,9 @@ namespace Pribenia.Tortetec.Technique.Log.ExceptionLogProviders
                                     // rajouter la ligne à la liste en appliquant les valeurs par défaut
                                     ExceptionLogItem item = new ExceptionLogItem();
                                     item.AppName = Config.Settings.Application.Name;
-                                    // The "dd/MM/yy hh:mm:ss" text is parsed in the current
-                                    // culture, so the day and month may be swapped or the parse
-                                    // may fail (the line is then skipped). Afternoon times read
-                                    // back as morning.
-                                    item.Date = DateTime.Parse(stringValues[0]);
+                                    // The "dd/MM/yy HH:mm:ss" text is parsed with the culture
+                                    // Write used; if the parse fails the line is skipped.
+                                    item.Date = DateTime.ParseExact(stringValues[0], "dd/MM/yy HH:mm:ss", CultureInfo.CurrentCulture);
                                     item.ErrorCode = int.Parse(stringValues[3]);
                                     item.HostName = Config.Settings.Application.HostName;
                                     item.Version = Config.Settings.Application.Version;
@@ -267,7 +265,8 @@ namespace Pribenia.Tortetec.Technique.Log.ExceptionLogProviders
                                     item.LoginUser = stringValues[2];
                                     item.IdApplicatif = stringValues[1];
 
-                                    lst.Add(item);
+                                    if (item.Date >= dtStart && item.Date <= dtEnd)
+                                        lst.Add(item);
                                 }
                             }
                             catch { }
