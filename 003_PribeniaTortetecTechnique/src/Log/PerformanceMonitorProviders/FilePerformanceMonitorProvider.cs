@@ -163,7 +163,7 @@ namespace Pribenia.Tortetec.Technique.Log.PerformanceMonitorProviders
 
                 //écriture de l'item dans le fichier (sans le tag fermant </Event>
                 tw.WriteLine(tabulation + "<Event Date=\"{0}\" Time=\"{1}\" Message=\"{2}\" Id=\"{3}\" ParentId=\"{4}\" AppName=\"{5}\" Version=\"{6}\" HostName=\"{7}\">",
-                                            DateTime.Now, item.Duration.ToString(), item.Message.Replace('"', '\''), newGuid.ToString(), parentId,
+                                            DateTime.Now, item.Duration.ToString(), item.Message.Replace('"', '\'').Replace("&", "&amp;").Replace("<", "&lt;"), newGuid.ToString(), parentId,
                                             Config.Settings.Application.Name, Config.Settings.Application.Version, Config.Settings.Application.HostName);
 
                 //écriture des items fils
@@ -266,7 +266,7 @@ namespace Pribenia.Tortetec.Technique.Log.PerformanceMonitorProviders
                 {
 
                     //Parcours de la période (une fois par jour)
-                    for (DateTime dt = dtStart; dt <= dtEnd; dt = dt.AddDays(1))
+                    for (DateTime dt = dtStart.Date; dt <= dtEnd; dt = dt.AddDays(1))
                     {
                         string filePath = connectionElement.path + ApplicationName + "_" + dt.ToString("ddMMyyyy") + ".txt";
 
