@@ -436,7 +436,7 @@ namespace Pribenia.Telefi.Bo.Application
         public List<ParametreApplicationXMLLimiteCondition> GetConditionsApplicables(int cylindree, bool etatBienNeuf)
         {
             return this.ListParametreLimiteCondition.FindAll(delegate(ParametreApplicationXMLLimiteCondition condition)
-           { if (condition.CylindreeMini == null || (condition.CylindreeMini <= cylindree && cylindree <= condition.CylindreeMaxi)) return true; return false; })
+           { if ((condition.CylindreeMini == null || condition.CylindreeMini <= cylindree) && (condition.CylindreeMaxi == null || cylindree <= condition.CylindreeMaxi)) return true; return false; })
            .FindAll(delegate(ParametreApplicationXMLLimiteCondition condition)
            { if (!etatBienNeuf && condition.AgeBienMaxi == 0) return false; return true; });
         }
@@ -463,8 +463,8 @@ namespace Pribenia.Telefi.Bo.Application
            }).
            FindAll(delegate(ParametreApplicationXMLLimiteCondition condition)
            {
-               if (condition.CylindreeMini == null
-                   || (condition.CylindreeMini <= cylindree && cylindree <= condition.CylindreeMaxi))
+               if ((condition.CylindreeMini == null || condition.CylindreeMini <= cylindree)
+                   && (condition.CylindreeMaxi == null || cylindree <= condition.CylindreeMaxi))
                    return true;
                return false;
            })
