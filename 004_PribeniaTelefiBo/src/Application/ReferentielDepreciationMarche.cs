@@ -108,7 +108,7 @@ namespace Pribenia.Telefi.Bo.Application
             {
                 foreach (DepreciationMarche depre in ListDepreciationMarche.FindAll(delegate(DepreciationMarche depre)
                 {
-                    if (depre.CodeMarche == "A")
+                    if (depre.CodeMarche == CodeMarche)
                     {
                         if (depre.Duree.Value == ageDuBien)
                             return true;
@@ -127,7 +127,7 @@ namespace Pribenia.Telefi.Bo.Application
                 int? borneSup = ageDuBien + (12 - reste);
                 foreach (DepreciationMarche depre in _listDepreciationMarche.FindAll(delegate(DepreciationMarche depre)
                 {
-                    if (depre.CodeMarche == "A")
+                    if (depre.CodeMarche == CodeMarche)
                     {
                         if (borneMin <= depre.Duree
                             && depre.Duree <= borneSup)
