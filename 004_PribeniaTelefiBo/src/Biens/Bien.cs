@@ -447,7 +447,7 @@ namespace Pribenia.Telefi.Bo.Biens
         public virtual int? AgeDebutFinancement()
         {
             // New biens always return 0. Otherwise the result is the month count computed below,
-            // so null is never returned here.
+            // or null when the date of first registration is missing.
             int? retour = 0;
 
             if (EtatNeuf)
@@ -456,9 +456,11 @@ namespace Pribenia.Telefi.Bo.Biens
             }
             else if (!EtatNeuf)
             {
-                // For a bien that is not new this throws InvalidOperationException when
+                // For a bien that is not new this returns null when
                 // DateMiseEnCirculation is null. An empty or null CodeEtatBien makes EtatNeuf
                 // false, so such a bien takes this path too.
+                if (!DateMiseEnCirculation.HasValue)
+                    return null;
                 var dateCirculation = DateMiseEnCirculation.Value;
                 // Whole months between the two calendar months, ignoring days. Example: first
                 // registered on the 10th, today is the 20th of the month two months later, four
