@@ -22,8 +22,8 @@ namespace Pribenia.Telefi.Bo.Dematerialisation
 			string contractantMail = tarifContractantEstDefini ? tiers.AdresseEmail : null;
 			string contractantTel = tarifContractantEstDefini ? tiers.NumTelephonePortable : null;
 			bool aCoContractant = tarif.CoContractant != null;
-			string coContractantMail = aCoContractant ? tarif.CoContractant.Tiers.AdresseEmail : string.Empty;
-			string coContractantTel = aCoContractant ? tarif.CoContractant.Tiers.NumTelephonePortable : string.Empty;
+			string coContractantMail = aCoContractant ? tarif.CoContractant.Tiers?.AdresseEmail : string.Empty;
+			string coContractantTel = aCoContractant ? tarif.CoContractant.Tiers?.NumTelephonePortable : string.Empty;
 			bool dirigeantAssure = false;
 			bool dirigeantCaution = false;
 			string dirigeantMail = null;
