@@ -67,7 +67,7 @@ namespace Pribenia.Telefi.Bo.Habilitation.Authentification
 								}
 								cryptoStream.FlushFinalBlock();
 							}
-							ret = Convert.ToBase64String(memoryStream.GetBuffer());
+							ret = Convert.ToBase64String(memoryStream.ToArray());
 						}
 					}
 				}
