@@ -120,7 +120,7 @@ namespace Pribenia.Telefi.Bo
             }
 
             var sb = new StringBuilder(128);
-            // The null test applies to rootAlias itself, not to rootAlias.propertyName.
+            // The null test applies to rootAlias.propertyName.
             if (nullAutorise)
             {
                 // When a value test follows, the null test is opened in a group so the " or "
@@ -132,11 +132,11 @@ namespace Pribenia.Telefi.Bo
 
                 if (AutoriseNull.Value)
                 {
-                    sb.AppendFormat("{0} is null", rootAlias);
+                    sb.AppendFormat("{0}.{1} is null", rootAlias, propertyName);
                 }
                 else
                 {
-                    sb.AppendFormat("{0} is not null", rootAlias);
+                    sb.AppendFormat("{0}.{1} is not null", rootAlias, propertyName);
                 }
 
                 if (both)
