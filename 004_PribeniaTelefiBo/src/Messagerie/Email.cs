@@ -11,7 +11,7 @@ namespace Pribenia.Telefi.Bo.Messagerie
     [DataContract]
     public class Email : EmailBase
     {
-        private const string REGEX_EMAIL = @"^[-a-zA-Z0-9!#&'*+=?^_{}~]+(\.[-a-zA-Z0-9!#&'*+=?^_{}~]+)*@(([a-zA-Z0-9]([-a-zA-Z0-9]*[a-zA-Z0-9]+)?)+\.)+[a-zA-Z0-9]{2,63}$";
+        private const string REGEX_EMAIL = @"^[-a-zA-Z0-9!#&'*+=?^_{}~]+(\.[-a-zA-Z0-9!#&'*+=?^_{}~]+)*@([a-zA-Z0-9]([-a-zA-Z0-9]*[a-zA-Z0-9])?\.)+[a-zA-Z0-9]{2,63}$";
 
         public Email()
         {
