@@ -183,8 +183,8 @@ namespace Pribenia.Telefi.Bo.Messagerie
                 throw new ArgumentNullException("key");
             }
 
-            // GetOrAddEmailMetadata does not insert a new entry into Metadatas; a key that was
-            // absent is not kept after this call.
+            // GetOrAddEmailMetadata inserts a new entry into Metadatas when the key was
+            // absent.
             EmailMetadata metadata = GetOrAddEmailMetadata(key);
 
             metadata.ValueText = value;
@@ -359,6 +359,8 @@ namespace Pribenia.Telefi.Bo.Messagerie
                     ValueNumeric = null,
                     ValueText = null,
                 };
+
+                Metadatas.Add(metadata);
             }
 
             return metadata;
