@@ -54,9 +54,9 @@ namespace Pribenia.Telefi.Bo
         /// </returns>
         public override int GetHashCode()
         {
-            // Both keys must be non-null when hashed. XOR is symmetric, so (a, b) and (b, a) hash
+            // A null key hashes as 0. XOR is symmetric, so (a, b) and (b, a) hash
             // alike.
-            return Key1.GetHashCode() ^ Key2.GetHashCode();
+            return (Key1 == null ? 0 : Key1.GetHashCode()) ^ (Key2 == null ? 0 : Key2.GetHashCode());
         }
 
         /// <summary>
