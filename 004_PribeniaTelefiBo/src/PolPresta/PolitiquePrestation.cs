@@ -290,8 +290,21 @@ namespace Pribenia.Telefi.Bo.PolPresta
                 return false;
             }
 
-            // ListReseau, ListRegroupement and ListOrigine are never compared, so they can differ
-            // between equal policies.
+            if (!Equals(ListReseau.Count, other.ListReseau.Count))
+            {
+                return false;
+            }
+
+            if (!Equals(ListRegroupement.Count, other.ListRegroupement.Count))
+            {
+                return false;
+            }
+
+            if (!Equals(ListOrigine.Count, other.ListOrigine.Count))
+            {
+                return false;
+            }
+
             return true;
         }
     }
