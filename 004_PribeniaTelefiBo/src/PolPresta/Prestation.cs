@@ -262,20 +262,7 @@ namespace Pribenia.Telefi.Bo.PolPresta
                 }
                 else
                 {
-                    // For a prestation whose commercial label contains "Prestige", any brand
-                    // exclusion condition fails outright without being evaluated, so such a
-                    // prestation is rejected whenever a brand exclusion is present, stored or
-                    // added for the EN or GLD families.
-                    if (conditionPrestation is ConditionExclusionMarque 
-                        && LibelleCommercial != null 
-                        && LibelleCommercial.Contains("Prestige"))
-                    {
-                        resultatTestRetourne = false;
-                    }
-                    else
-                    {
-                        resultatTestRetourne = conditionPrestation.Tester(context);
-                    }
+                    resultatTestRetourne = conditionPrestation.Tester(context);
                     
                     if (log.IsDebugEnabled)
                     {
