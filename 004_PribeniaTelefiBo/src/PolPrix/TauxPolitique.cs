@@ -39,11 +39,11 @@ namespace Pribenia.Telefi.Bo.PolPrix
             get
             {
                 // With no history list loaded the getter returns the -999.00 marker instead of
-                // throwing. A list with no entry in force makes Find return null and Valeur then
-                // throws.
+                // throwing. A list with no entry in force also yields the -999.00 marker.
                 if (ListTaux != null)
                 {
-                    return ListTaux.Find(t => (t.DateDebutValidite <= DateTime.Today) && ((t.DateFinValidite == null) || t.DateFinValidite > DateTime.Today)).Valeur;
+                    var taux = ListTaux.Find(t => (t.DateDebutValidite <= DateTime.Today) && ((t.DateFinValidite == null) || t.DateFinValidite > DateTime.Today));
+                    return taux != null ? taux.Valeur : -999.00;
                 }
                 else
                     return -999.00;
