@@ -235,6 +235,7 @@ namespace Pribenia.Telefi.Bo.PolPrix
                 }
 
                 _type = value;
+                _evaluator = null;
             }
         }
 
@@ -253,8 +254,8 @@ namespace Pribenia.Telefi.Bo.PolPrix
         {
             get
             {
-                // The evaluator is resolved from Type on the first access and then kept for the
-                // lifetime of the instance.
+                // The evaluator is resolved from Type on the first access and then kept until
+                // Type changes.
                 if (_evaluator == null)
                 {
                     _evaluator = GetEvaluator(Type);
