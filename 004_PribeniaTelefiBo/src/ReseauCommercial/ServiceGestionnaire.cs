@@ -134,10 +134,10 @@ namespace Pribenia.Telefi.Bo.ReseauCommercial
         public override int GetHashCode()
         {
             int hashcode = 7;
-            hashcode = 31 * hashcode + (object.Equals(this.CODESERVICE, null) ? 0 : CODESERVICE.GetHashCode());
-            hashcode = 31 * hashcode + (object.Equals(this.CODEUTILISATEUR, null) ? 0 : CODEUTILISATEUR.GetHashCode());
-            hashcode = 31 * hashcode + (object.Equals(this.EMAILALERTE, null) ? 0 : EMAILALERTE.GetHashCode());
-            hashcode = 31 * hashcode + (object.Equals(this.EMAILALERTEEXCEPTION, null) ? 0 : EMAILALERTEEXCEPTION.GetHashCode());
+            hashcode = 31 * hashcode + (string.IsNullOrEmpty(this.CODESERVICE) ? 0 : CODESERVICE.GetHashCode());
+            hashcode = 31 * hashcode + (string.IsNullOrEmpty(this.CODEUTILISATEUR) ? 0 : CODEUTILISATEUR.GetHashCode());
+            hashcode = 31 * hashcode + (string.IsNullOrEmpty(this.EMAILALERTE) ? 0 : EMAILALERTE.GetHashCode());
+            hashcode = 31 * hashcode + (string.IsNullOrEmpty(this.EMAILALERTEEXCEPTION) ? 0 : EMAILALERTEEXCEPTION.GetHashCode());
             return hashcode;
         }
     }
