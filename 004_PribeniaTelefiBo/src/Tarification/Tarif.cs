@@ -1923,8 +1923,9 @@ namespace Pribenia.Telefi.Bo.Tarification {
                 {
                     if (tarificationFraisGage == null)
                     {
-                        // When the list is empty the value is added as is. Its Tarif is not set on
-                        // this path, unlike the copy path below.
+                        // When the list is empty the value is added as is. Its Tarif is set on
+                        // this path, as on the copy path below.
+                        value.Tarif = this;
                         ListeTarificationFraisGage.Add(value);
                     }
                     else
