@@ -388,9 +388,9 @@ namespace Pribenia.Telefi.Bo.Tarification
 
 			// Compare sur le numéro d'affaire
 			int result;
-			// NumeroAffaire is compared only when this side has one. Otherwise ordering falls back
-			// to Id alone, even if the other side has a number.
-			if (ANumeroAffaire)
+			// NumeroAffaire is compared when either side has one. Otherwise ordering falls back
+			// to Id alone.
+			if (ANumeroAffaire || other.ANumeroAffaire)
 			{
 				result = string.Compare(NumeroAffaire, other.NumeroAffaire);
 				if (result != 0)
