@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
+using System.Globalization;
 using System.Runtime.Serialization;
 using System.Text;
 using Pribenia.Telefi.Bo.Habilitation;
@@ -374,8 +375,8 @@ namespace Pribenia.Telefi.Bo.Tarification
 			double? result = null;
 			if (!string.IsNullOrEmpty(number))
 			{
-				number = number.Replace(".", ",");
-				result = Convert.ToDouble(number);
+				number = number.Replace(",", ".");
+				result = Convert.ToDouble(number, CultureInfo.InvariantCulture);
 			}
 			return result;
 		}
