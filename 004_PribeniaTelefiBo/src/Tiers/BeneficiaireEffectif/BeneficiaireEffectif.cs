@@ -169,10 +169,9 @@ namespace Pribenia.Telefi.Bo.Tiers.BeneficiaireEffectif
         {
             unchecked
             {
-                // 397 spreads the fields. No list, CodeTiers 5, others hashing to 0: (0 * 397) ^ 5
-                // = 5, then 5 * 397 = 1985 feeds the next step.
-                var hashCode = (_beneficiaireEffectifPersonnePhysiques != null ? _beneficiaireEffectifPersonnePhysiques.GetHashCode() : 0);
-                hashCode = (hashCode * 397) ^ CodeTiers;
+                // 397 spreads the fields. The list feeds in only its size, since Equals compares
+                // its items by content; CodeTiers is left out, since Equals lets 0 match any code.
+                var hashCode = (_beneficiaireEffectifPersonnePhysiques != null ? _beneficiaireEffectifPersonnePhysiques.Count : 0);
                 hashCode = (hashCode * 397) ^ Type.GetHashCode();
                 hashCode = (hashCode * 397) ^ (BeneficiaireEffectifPersonneMorale != null ? BeneficiaireEffectifPersonneMorale.GetHashCode() : 0);
                 hashCode = (hashCode * 397) ^ EstValide.GetHashCode();
