@@ -43,8 +43,8 @@ namespace Pribenia.Telefi.Bo.Tiers.BeneficiaireEffectif
             var hashProductName = obj.Identification != null ? obj.Identification.GetHashCode() : 0;
 
             //Calculate the hash code for the beneficiaire.
-            return (((((obj.Id * 397) ^ hashProductName)
-                      * 397) ^ obj.PourcentageDetention.GetHashCode()) * 397 ^ obj.Source.GetHashCode()) * 397 ^ obj.Statut.GetHashCode();
+            return (((hashProductName * 397)
+                      ^ obj.PourcentageDetention.GetHashCode()) * 397 ^ obj.Source.GetHashCode()) * 397 ^ obj.Statut.GetHashCode();
         }
     }
 }
