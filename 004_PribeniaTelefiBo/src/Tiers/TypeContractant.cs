@@ -33,6 +33,7 @@ namespace Pribenia.Telefi.Bo.Tiers
             // Example: CodeTypeTiers PPNS and a null sub-type give "PPNS-", since concatenation
             // turns null into an empty string.
             get { return CodeTypeTiers + "-" + CodeSousTypeTiers; }
+            set { }
         }
     }
 }
