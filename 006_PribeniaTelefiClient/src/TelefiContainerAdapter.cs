@@ -121,7 +121,7 @@ namespace Pribenia.Telefi.Client
                         // Custom takes the lifestyle manager type as a generic argument, known
                         // here only at run time, so the generic method is built by reflection from
                         // CustomLifetimeType.
-                        var method = typeof(LifestyleGroup<object>).GetMethod("Custom", new Type[] { typeof(ILifestyleManager) });
+                        var method = typeof(LifestyleGroup<object>).GetMethod("Custom", Type.EmptyTypes);
                         var genericMethod = method.MakeGenericMethod(component.CustomLifetimeType);
                         var life = Component
                             .For(component.Service)
