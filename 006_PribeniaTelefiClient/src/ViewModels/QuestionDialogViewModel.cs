@@ -420,7 +420,10 @@ namespace Pribenia.Telefi.Client.ViewModels
             }
             else
             {
-                ExitQuestionDialog();
+                Execute.OnUIThread(() =>
+                {
+                    ExitQuestionDialog();
+                });
             }
         }
 
