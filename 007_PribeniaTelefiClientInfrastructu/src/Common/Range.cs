@@ -325,7 +325,7 @@ namespace Pribenia.Telefi.Client.Infrastructure.Common
         /// <returns><c>true</c>Si la valeur est dans l'intervalle spécifié, sinon <c>false</c>.</returns>
         public bool IsInRange(T value)
         {
-            return this.IsGreaterOrEqualThanMin(value) && this.IsLessOrEqualThanMax(value);
+            return !this.IsEmpty && this.IsGreaterOrEqualThanMin(value) && this.IsLessOrEqualThanMax(value);
         }
 
         /// <summary>
@@ -340,10 +340,10 @@ namespace Pribenia.Telefi.Client.Infrastructure.Common
                 return false;
             }
 
-            // An empty range returns true here for any non-null value.
+            // An empty range contains no value.
             if (this.IsEmpty)
             {
-                return true;
+                return false;
             }
 
             return this.IsInRange(value.Value);
