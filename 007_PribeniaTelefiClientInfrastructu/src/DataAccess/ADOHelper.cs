@@ -390,7 +390,15 @@ namespace Pribenia.Telefi.Client.Infrastructure.DataAccess
 				// CloseConnection ties the connection opened above to the returned reader, so the
 				// caller must close or dispose the reader to release it; a using block on the
 				// connection here would close it before any row is read.
-				return cmd.ExecuteReader(CommandBehavior.CloseConnection);
+				try
+				{
+					return cmd.ExecuteReader(CommandBehavior.CloseConnection);
+				}
+				catch
+				{
+					conn.Dispose();
+					throw;
+				}
 			}
 		}
 
