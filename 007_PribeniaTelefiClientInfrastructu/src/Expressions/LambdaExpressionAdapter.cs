@@ -70,7 +70,11 @@ namespace Pribenia.Telefi.Client.Infrastructure.Expressions
             {
                 return 0;
             }
-            return Expression.GetHashCode();
+            unchecked
+            {
+                return (Expression.GetType().GetHashCode() * 397)
+                    ^ (PathWithoutParameter != null ? PathWithoutParameter.GetHashCode() : 0);
+            }
         }
     }
 }
