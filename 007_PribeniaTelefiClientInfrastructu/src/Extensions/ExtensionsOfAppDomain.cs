@@ -146,9 +146,18 @@ namespace Pribenia.Telefi.Client.Infrastructure.Extensions
             foreach (var dllInfo in GetFiles(curDir, "*.dll|*.exe", '|'))
             {
                 // Each file is loaded into this domain. A file that is not a managed assembly
-                // makes LoadFile throw, which ends the enumeration. No exclusion filter applies
+                // makes LoadFile throw, and it is logged and skipped. No exclusion filter applies
                 // here.
-                var assembly = Assembly.LoadFile(dllInfo.FullName);
+                Assembly assembly = null;
+                try
+                {
+                    assembly = Assembly.LoadFile(dllInfo.FullName);
+                }
+                catch (Exception exp)
+                {
+                    Logger.Warn(m => m("Une erreur est survenue lors du chargement de l'assembly pour le fichier '{0}'", dllInfo.FullName), exp);
+                    continue;
+                }
                 yield return assembly;
             }
         }
