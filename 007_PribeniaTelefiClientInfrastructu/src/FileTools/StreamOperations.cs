@@ -37,6 +37,7 @@ namespace Pribenia.Telefi.Client.Infrastructure.FileTools
                     if(pdfStream != null)
                     {
                         pdfStream.CopyTo(memoryStream);
+                        memoryStream.Position = 0;
                         pdfStreams.Add(memoryStream);
                         pdfStream.Close();
                     }
