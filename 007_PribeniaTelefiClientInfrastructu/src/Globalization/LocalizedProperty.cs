@@ -101,7 +101,7 @@ namespace Pribenia.Telefi.Client.Infrastructure.Globalization
         public S GetLocalizedDataOrDefault<S>(CultureInfo cultureInfo, S defaultValue)
         {
             object localized = GetLocalizedData(cultureInfo);
-            return localized == null ? default(S) : localized.CastOrDefault(defaultValue);
+            return localized == null ? defaultValue : localized.CastOrDefault(defaultValue);
         }
 
         public string GetLocalizedString()
