@@ -384,13 +384,13 @@ namespace Pribenia.Telefi.Client.Infrastructure.IO
             if (value < 0L || value > Int32.MaxValue)
                 throw new ArgumentOutOfRangeException();
 
-            // A value of zero gives the pool item back.
+            // A value of zero gives the pool item back and takes an empty one in its place.
             if (value == 0L)
             {
                 if (_bufferPoolItem != null)
                 {
                     _bufferPoolItem.Dispose();
-                    _bufferPoolItem = null;
+                    _bufferPoolItem = BufferPool.Take(0);
                 }
             }
             else if (value > Capacity)
