@@ -149,7 +149,7 @@ namespace Pribenia.Telefi.Client.Infrastructure.RefObjects
         /// <returns>the input list converted to an other list</returns>
         protected static IList<S> ConstructList<S>(List<T> lst, Predicate<T> predicate, IComparer<T> comparer, Comparison<T> comparison, Converter<T, S> converter)
         {
-            List<T> source = predicate != null ? lst.FindAll(predicate) : lst;
+            List<T> source = predicate != null ? lst.FindAll(predicate) : new List<T>(lst);
             var allConverted = new List<S>();
             if (comparer != null)
             {
@@ -357,7 +357,7 @@ namespace Pribenia.Telefi.Client.Infrastructure.RefObjects
         /// </summary>
         public void Dispose()
         {
-            return;
+            Refresher.RefreshContainer -= this.Refresher_RefreshContainer;
         }
 
         /// <summary>
