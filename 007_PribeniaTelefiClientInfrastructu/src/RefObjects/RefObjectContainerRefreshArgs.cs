@@ -60,9 +60,12 @@ namespace Pribenia.Telefi.Client.Infrastructure.RefObjects
         /// </summary>
         internal void AddRefreshDone(Type type)
         {
-            if (!this.TypeRefreshed.ContainsKey(type))
+            lock (this.TypeRefreshed)
             {
-                this.TypeRefreshed.Add(type, type);
+                if (!this.TypeRefreshed.ContainsKey(type))
+                {
+                    this.TypeRefreshed.Add(type, type);
+                }
             }
         }
 
@@ -71,9 +74,12 @@ namespace Pribenia.Telefi.Client.Infrastructure.RefObjects
         /// </summary>
         internal void AddRefreshInError(Type type, Exception exception)
         {
-            if (!this.TypeRefreshInError.ContainsKey(type))
+            lock (this.TypeRefreshInError)
             {
-                this.TypeRefreshInError.Add(type, exception);
+                if (!this.TypeRefreshInError.ContainsKey(type))
+                {
+                    this.TypeRefreshInError.Add(type, exception);
+                }
             }
         }
 
