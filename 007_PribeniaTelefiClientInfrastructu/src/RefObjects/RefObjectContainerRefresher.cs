@@ -77,6 +77,7 @@ namespace Pribenia.Telefi.Client.Infrastructure.RefObjects
             // worker has finished or found the queue empty.
             var countDown = new CountdownEvent(processorNumber);
             var partitions = Partition(containerRefreshDelegates, partitionSize);
+            Exception workerError = null;
 
             for (var loop = 0; loop < Environment.ProcessorCount; loop++)
             {
@@ -92,6 +93,10 @@ namespace Pribenia.Telefi.Client.Infrastructure.RefObjects
                         // partitions go to whichever worker finishes first.
                         this.RefreshFunc(Pull(first, partitions), e);
                     }
+                    catch (Exception ex)
+                    {
+                        Interlocked.CompareExchange(ref workerError, ex, null);
+                    }
                     finally
                     {
                         countDown.Signal();
@@ -103,6 +108,11 @@ namespace Pribenia.Telefi.Client.Infrastructure.RefObjects
             // Released only after all workers have signalled, reopening the handle for the next
             // refresh.
             this.EventWaitHandle.Set();
+
+            if (workerError != null)
+            {
+                throw new Exception("Refresh of RefObjects has some errors", workerError);
+            }
         }
 
         /// <summary>
