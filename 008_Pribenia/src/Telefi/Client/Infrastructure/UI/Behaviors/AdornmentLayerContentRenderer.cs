@@ -10,8 +10,8 @@ using Pribenia.Telefi.Client.Infrastructure.UI.Adorners;
 namespace Pribenia.Telefi.Client.Infrastructure.UI.Behaviors;
 
 /// <summary>
-/// Holds only the adorner from the latest Show; Hide and the fade-out completion both act on that
-/// one.
+/// Holds only the adorner from the latest Show; Hide acts on that one, and the fade-out completion
+/// removes the adorner that Hide faded.
 /// </summary>
 class AdornmentLayerContentRenderer : IContentRenderer {
     private WindowAdorner _adorner;
@@ -64,15 +64,16 @@ class AdornmentLayerContentRenderer : IContentRenderer {
         var animation = new DoubleAnimation(0, overlayedGridBehavior.FadeInOutDuration);
         // The adorner is removed only after the fade-out ends, so the overlay stays visible while
         // fading.
-        animation.Completed += (sender, args) => OnFadeOutCompleted(overlayedGridBehavior);
+        var fadingAdorner = _adorner;
+        animation.Completed += (sender, args) => OnFadeOutCompleted(overlayedGridBehavior, fadingAdorner);
         _adorner.Child.BeginAnimation(UIElement.OpacityProperty, animation);
     }
-    private void OnFadeOutCompleted(OverlayedGridBehavior overlayedGridBehavior) {
+    private void OnFadeOutCompleted(OverlayedGridBehavior overlayedGridBehavior, WindowAdorner adorner) {
         var adornerLayer = AdornerLayer.GetAdornerLayer(overlayedGridBehavior.AttachedObject);
         if (adornerLayer == null) {
             return;
         }
-        adornerLayer.Remove(_adorner);
-        _adorner.DisconnectChild();
+        adornerLayer.Remove(adorner);
+        adorner.DisconnectChild();
     }
 }
