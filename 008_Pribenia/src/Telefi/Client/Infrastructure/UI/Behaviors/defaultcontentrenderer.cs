@@ -1,3 +1,4 @@
+using System;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Media;
@@ -25,11 +26,11 @@ namespace Pribenia.Telefi.Client.Infrastructure.UI.Behaviors
             // The unique name is how Hide finds this root again.
             root.Name = overlayedGridBehavior.OverlayName;
 
-            // Spans come from the definition counts so the overlay covers the whole grid; the
-            // attached grid must declare at least one row and column, because WPF rejects a span
-            // of zero.
-            root.SetValue(Grid.ColumnSpanProperty, overlayedGridBehavior.AttachedObject.ColumnDefinitions.Count);
-            root.SetValue(Grid.RowSpanProperty, overlayedGridBehavior.AttachedObject.RowDefinitions.Count);
+            // Spans come from the definition counts so the overlay covers the whole grid; a grid
+            // that declares no rows or columns has one implicit cell, so a span is at least 1
+            // (WPF rejects a span of zero).
+            root.SetValue(Grid.ColumnSpanProperty, Math.Max(1, overlayedGridBehavior.AttachedObject.ColumnDefinitions.Count));
+            root.SetValue(Grid.RowSpanProperty, Math.Max(1, overlayedGridBehavior.AttachedObject.RowDefinitions.Count));
 
             var overlay = new Rectangle();
             // The transparent rectangle takes mouse input only when modal; otherwise clicks pass
