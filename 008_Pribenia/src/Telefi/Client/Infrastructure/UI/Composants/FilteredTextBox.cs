@@ -65,7 +65,7 @@ namespace Pribenia.Telefi.Client.Infrastructure.UI.Composants
             }
 
             // Mise à jour du flag permettant de savoir si le montant du label contient déjà une ponctuation.
-            if (Type == FilteredTextBoxType.Double)
+            if (Type == FilteredTextBoxType.Double || Type == FilteredTextBoxType.DoubleNullable)
             {
                 // Only '.' and ',' count as a decimal mark here, although any punctuation
                 // character passes the typing filter.
@@ -112,7 +112,7 @@ namespace Pribenia.Telefi.Client.Infrastructure.UI.Composants
         protected override void OnPreviewTextInput(TextCompositionEventArgs e)
         {
             base.OnPreviewTextInput(e);
-            var car = Convert.ToChar(e.Text);
+            foreach (var car in e.Text)
             switch (Type)
             {
                 case FilteredTextBoxType.Numeric:
