@@ -412,7 +412,7 @@ namespace Pribenia.Telefi.Client.Infrastructure.UI.Composants
                     pattern = @"^[\w-\.@]*$";
                     break;
                 case TelefiRadMaskedTextBoxType.TelephoneFrançais:
-                    this.MaskType = MaskType.DatePlaceholder;
+                    this.MaskType = MaskType.Standard;
                     this.Mask = "## ## ## ## ##";
                     // This pattern has no anchors and allows zero digits, so it matches any text.
                     // The mask alone shapes the input.
