@@ -1,3 +1,4 @@
+using System.Globalization;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Media;
@@ -28,7 +29,7 @@ public class TelefiSIRET : Control {
         if (string.IsNullOrEmpty((sender as TelefiSIRET).SIREN) || (sender as TelefiSIRET).SIREN.Length != 9) {
             estValide = false;
         }
-        else if (!long.TryParse((sender as TelefiSIRET).SIREN, out valeur)) {
+        else if (!long.TryParse((sender as TelefiSIRET).SIREN, NumberStyles.None, CultureInfo.InvariantCulture, out valeur)) {
             estValide = false;
         }
         if (estValide) {
