@@ -344,6 +344,9 @@ namespace Pribenia.Telefi.Client.Infrastructure.UI.Composants
 
         private Telerik.Windows.Controls.RadChart GetTelerikChart()
         {
+            if (Template == null)
+                return null;
+
             return Template.FindName("radChart1", this) as Telerik.Windows.Controls.RadChart;
         }
     }
