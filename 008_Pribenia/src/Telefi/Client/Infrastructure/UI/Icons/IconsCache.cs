@@ -100,6 +100,7 @@ namespace Pribenia.Telefi.Client.Infrastructure.UI.Icons
 					{
 						var memoryStream = new MemoryStream();
 						iconBitmap.Save(memoryStream, System.Drawing.Imaging.ImageFormat.Png);
+						memoryStream.Position = 0;
 
 						return BitmapFrame.Create(memoryStream);
 					}
