@@ -79,7 +79,7 @@ namespace Pribenia.Telefi.Client.Infrastructure.UI.InversionOfControl
 
                         // Reflection closes LifeStyle.Custom<T>() over a manager type known only
                         // at run time.
-                        var method = typeof(LifestyleGroup<object>).GetMethod("Custom", new[] { typeof(Castle.MicroKernel.ILifestyleManager) }).MakeGenericMethod(new[] { component.CustomLifetimeType });
+                        var method = typeof(LifestyleGroup<object>).GetMethod("Custom", Type.EmptyTypes).MakeGenericMethod(new[] { component.CustomLifetimeType });
                         var group = Component.For(component.Service).ImplementedBy(component.Implementation).LifeStyle;
 
                         Container.Register((ComponentRegistration<object>)method.Invoke(group, new object[0]));
