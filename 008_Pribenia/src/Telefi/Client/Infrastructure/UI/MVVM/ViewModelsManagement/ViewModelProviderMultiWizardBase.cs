@@ -134,7 +134,7 @@ namespace Pribenia.Telefi.Client.Infrastructure.UI.MVVM.ViewModelsManagement
 			if (!TryGetWizardIndex(viewModelPath, out var indexWizard))
 				return false;
 
-			if (Wizards[indexWizard].TryGetViewModel(moduleName, domainName, context, out viewModel))
+			if (Wizards[indexWizard].TryGetViewModel(moduleName, domainName, viewModelName, context, out viewModel))
 				return true;
 
 			return TryGetNextViewModel(indexWizard, context, out viewModel);
