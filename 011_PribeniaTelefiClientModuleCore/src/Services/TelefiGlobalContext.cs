@@ -113,8 +113,8 @@ namespace Pribenia.Telefi.Client.Module.Core.Services
                         estEnModeAnonyme,
                         estEnModePourLeCompteDe,
                         estEnModePourLeCompteDUnCanalAcquisitionInterne,
-                        estEnModePourLeCompteDUnCanalAcquisitionInterne,
                         estEnModePourLeCompteDUnCanalAcquisitionWebIndirect,
+                        estEnModePourLeCompteDUnCanalAcquisitionWebDirect,
                         estEnModePourLeCompteDUnCanalAcquisitionDerogatoire));
             }
         }
@@ -448,17 +448,17 @@ namespace Pribenia.Telefi.Client.Module.Core.Services
             if (marche == null)
                 throw new ArgumentNullException(nameof(marche));
 
-            // Societe, reseau and canal are cleared before the early return. A repeated call with
-            // the same concession and market still drops any acquisition channel, yet raises no
-            // event.
+            // Nothing is cleared and no event is raised when the same concession and market are
+            // already set with no societe, reseau or canal.
+            // Concessions are compared by CodeConcession, so two instances with the same code
+            // count as the same one. The market is compared by reference.
+            if (this.AConcessionEnCours && this.AMarcheEnCours && this.ConcessionEnCours.CodeConcession == concession.CodeConcession && this.MarcheEnCours == marche
+                && this.ASocieteGestionEnCours == false && this.AReseauEnCours == false && this.ACanalEnCours == false)
+                return;
+
             this.SocieteGestionEnCours = null;
             this.ReseauEnCours = null;
             this.CanalEnCours = null;
-
-            // Concessions are compared by CodeConcession, so two instances with the same code
-            // count as the same one. The market is compared by reference.
-            if (this.AConcessionEnCours && this.AMarcheEnCours && this.ConcessionEnCours.CodeConcession == concession.CodeConcession && this.MarcheEnCours == marche)
-                return;
 
             this.ConcessionEnCours = concession;
             this.MarcheEnCours = marche;
