@@ -1498,7 +1498,10 @@ namespace Pribenia.Telefi.Client.Module.Core.UI.ViewModels.Accueil
             {
                 model.Concession = this.TelefiGlobalContext.ConcessionEnCours;
                 model.ConcessionCode = this.TelefiGlobalContext.ConcessionEnCours.CodeConcession;
-                model.PaysConcession = this.ReferentielRepository.Pays.GetPaysByCodeIso(this.TelefiGlobalContext.ConcessionEnCours.Coordonnees.CodePays);
+                if (this.TelefiGlobalContext.ConcessionEnCours.Coordonnees != null)
+                {
+                    model.PaysConcession = this.ReferentielRepository.Pays.GetPaysByCodeIso(this.TelefiGlobalContext.ConcessionEnCours.Coordonnees.CodePays);
+                }
             }
 
             // The user's own market takes precedence over the current global market.
@@ -1563,7 +1566,7 @@ namespace Pribenia.Telefi.Client.Module.Core.UI.ViewModels.Accueil
         /// </summary>
         private void DefinirPersonnalisationRectoVerso(PropertyChangedEventArgs e)
         {
-            if (e.PropertyName == "EstRectoVerso")
+            if (e.PropertyName == "EstRectoVerso" && this.TelefiGlobalContext.PersonnalisationUtilisateur != null)
             {
                 Personnalisation personnalisationUtilisateur = this.TelefiGlobalContext.PersonnalisationUtilisateur;
                 personnalisationUtilisateur.IsImpressionRectoVerso = this.Model.EstRectoVerso;
