@@ -155,12 +155,13 @@ namespace Pribenia.Telefi.Client.Module.Core.UI.ViewModels.Authentification
             try
             {
                 ShellViewModel.EcranAttenteDemarrer();
-                // If the call throws, LastAuthentificationResult keeps its earlier value, which
-                // AuthentifiePhase2 then routes on.
+                // If the call throws, LastAuthentificationResult is cleared, so AuthentifiePhase2
+                // routes to the service error screen.
                 LastAuthentificationResult = AuthentificationService.Authentifier(Model.Login, Model.Password, login);
             }
             catch (BusinessException ex)
             {
+                LastAuthentificationResult = null;
                 Logger.Fatal("Erreur AuthentificationService.Authentifier", ex);
             }
             finally
@@ -209,6 +210,7 @@ namespace Pribenia.Telefi.Client.Module.Core.UI.ViewModels.Authentification
             }
             catch (BusinessException ex)
             {
+                LastAuthentificationResult = null;
                 Logger.Fatal("Erreur AuthentificationService.Authentifier", ex);
             }
             finally
