@@ -39,7 +39,7 @@ namespace Pribenia.Telefi.Client.Module.Decision.UI.ViewModels.Decision
         public void RafraichirAnteriorite(IList<TiersModel> Tiers, TiersModel SelectedTier)
         {
             // The dictionary is built once and reused; the setter, where Zindex and Index are set,
-            // runs only on that first call, while the dictionary is still empty.
+            // runs again once the dictionary has been filled.
             if (AnterioriteParRoleTiers == null)
             {
                 AnterioriteParRoleTiers = new Dictionary<string, AnterioriteViewModel>();
@@ -84,6 +84,8 @@ namespace Pribenia.Telefi.Client.Module.Decision.UI.ViewModels.Decision
                     SelectedAnterioriteViewModel = presenter;
                 }
             }
+
+            AnterioriteParRoleTiers = AnterioriteParRoleTiers;
         }
 
         public Dictionary<string, AnterioriteViewModel> AnterioriteParRoleTiers
