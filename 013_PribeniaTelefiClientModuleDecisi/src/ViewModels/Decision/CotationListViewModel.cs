@@ -57,6 +57,7 @@ namespace Pribenia.Telefi.Client.Module.Decision.UI.ViewModels.Decision
             // Cards are numbered forward from 0 while zindex counts down from 1000, so the first
             // party is drawn on top of the ones after it.
             int zindex = 1000;
+            bool tiersTrouve = false;
 
             foreach (TiersModel t in Tiers)
             {
@@ -83,9 +84,14 @@ namespace Pribenia.Telefi.Client.Module.Decision.UI.ViewModels.Decision
                 this.ListeCotation.Add(model);
                 index++;
                 zindex--;
-                // Matching is by role code only, so with two guarantors sharing "CAUT" the last
-                // one listed wins the selection.
-                if(SelectedTier.Role == t.Role)
+                // The selected party itself wins the selection; matching by role code is kept only
+                // while that party has not been met in the list.
+                if (Equals(SelectedTier, t))
+                {
+                    SelectedCotationViewModel = model;
+                    tiersTrouve = true;
+                }
+                else if(!tiersTrouve && SelectedTier.Role == t.Role)
                 {
                     SelectedCotationViewModel = model;
                 }
