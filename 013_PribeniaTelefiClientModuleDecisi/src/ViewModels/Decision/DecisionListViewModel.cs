@@ -93,11 +93,11 @@ namespace Pribenia.Telefi.Client.Module.Decision.UI.ViewModels.Decision
         }
 
         /// <summary>
-        /// Returns the models of the screens whose IsReadOnly is true.
+        /// Returns the models of the screens under edit, whose IsReadOnly is false.
         /// </summary>
         public IEnumerable<DecisionModel> FindEdit()
         {
-            return ListeDecisions.Where(T => T.IsReadOnly).Select(T => T.Model);
+            return ListeDecisions.Where(T => !T.IsReadOnly).Select(T => T.Model);
         }
 
         /// <summary>
@@ -116,7 +116,7 @@ namespace Pribenia.Telefi.Client.Module.Decision.UI.ViewModels.Decision
 
         public void Edit(DecisionModel Decision)
         {
-            ListeDecisions.First(T => T.Model.Equals(Decision)).IsReadOnly = true;
+            ListeDecisions.First(T => T.Model.Equals(Decision)).IsReadOnly = false;
            
         }
 
