@@ -394,6 +394,9 @@ namespace Pribenia.Telefi.Client.Module.Decision.UI.ViewModels.Decision
                         ServiceDecision.SelectTiersAnteriorite(DecisionService.SelectionTiers.Caution2);
                     }
                     break;
+                case cRoleDirigeant:
+                    ServiceDecision.SelectTiersAnteriorite(DecisionService.SelectionTiers.Dirigeant);
+                    break;
             }
             ShellViewModel.OpenScreen<DecisionDetailsAnterioriteViewModel>();
         }
