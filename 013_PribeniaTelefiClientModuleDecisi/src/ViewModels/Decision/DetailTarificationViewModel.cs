@@ -535,18 +535,17 @@ namespace Pribenia.Telefi.Client.Module.Decision.UI.ViewModels.Decision
                 }
             }
 
-            // Services are sorted by service code before grouping, so the label kept for a group
-            // is the one from the lowest code. Before sorting, they are collected in this order:
+            // Services are sorted by service code before grouping, so the lines follow code
+            // order. Before sorting, they are collected in this order:
             // holder, co-holder, guarantor, insured person.
-            listPrestaTelefi = listPrestaTelefi.OrderBy(x => x.Prestation.CodePrestation).ToList();
+            listPrestaTelefi = listPrestaTelefi.OrderBy(x => x.Prestation?.CodePrestation).ToList();
 
             // Only main services are kept, meaning those with no parent code. They are grouped by
-            // that empty parent code, so null and "" form separate groups. Each group becomes one
-            // line, "label (count)"; for example, three main services sharing one group give
-            // "Label (3)".
+            // service code. Each group becomes one line, "label (count)"; for example, three main
+            // services sharing one code give "Label (3)".
             var groupPrepoUnique = listPrestaTelefi
                 .Where(x => String.IsNullOrEmpty(x.CodePrestationPrincipale) && x.Prestation != null)
-                .GroupBy(x => x.CodePrestationPrincipale)
+                .GroupBy(x => x.Prestation.CodePrestation)
                 .Select(grp => new Tuple<string, int>(grp.Select(x => x.Prestation.LibelleCommercial).Distinct().FirstOrDefault(),
                     grp.Select(x => x.CodePrestationPrincipale).Count()))
                 .ToList();
