@@ -90,9 +90,8 @@ namespace Pribenia.Telefi.Client.Module.Decision.UI.ViewModels.Decision
         /// <returns></returns>
         public IEnumerable<EnqueteModel> FindEdit()
         {
-            // Selects the models whose view model has IsReadOnly set, whatever the summary above
-            // says.
-            return ListeEnquetes.Where(T => T.IsReadOnly).Select(T => T.Model);
+            // Selects the models whose view model has IsReadOnly cleared.
+            return ListeEnquetes.Where(T => !T.IsReadOnly).Select(T => T.Model);
         }
         public void EndEdit(EnqueteModel Enquete)
         {
@@ -107,8 +106,8 @@ namespace Pribenia.Telefi.Client.Module.Decision.UI.ViewModels.Decision
         }
         public void Edit(EnqueteModel Enquete)
         {
-            // Sets IsReadOnly to true, the same as EndEdit.
-            ListeEnquetes.First(T => T.Model.Equals(Enquete)).IsReadOnly = true;
+            // Sets IsReadOnly to false, the opposite of EndEdit.
+            ListeEnquetes.First(T => T.Model.Equals(Enquete)).IsReadOnly = false;
         }
 
         /// <summary>
