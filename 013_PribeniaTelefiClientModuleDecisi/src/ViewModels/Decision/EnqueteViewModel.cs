@@ -77,7 +77,7 @@ namespace Pribenia.Telefi.Client.Module.Decision.UI.ViewModels.Decision
 
         /// <summary>
         /// IsEditable is computed from this flag, so both notifications are raised here.
-        /// IsEnqueteReadOnly is not notified here.
+        /// IsEnqueteReadOnly also depends on this flag and is notified here.
         /// </summary>
         public bool IsReadOnly
         {
@@ -87,6 +87,7 @@ namespace Pribenia.Telefi.Client.Module.Decision.UI.ViewModels.Decision
                 _isReadOnly = value;
                 NotifyOfPropertyChange(() => IsReadOnly);
                 NotifyOfPropertyChange(() => IsEditable);
+                NotifyOfPropertyChange(() => IsEnqueteReadOnly);
             }
         }
 
