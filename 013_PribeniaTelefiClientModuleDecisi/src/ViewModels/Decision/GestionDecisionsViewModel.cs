@@ -931,8 +931,11 @@ namespace Pribenia.Telefi.Client.Module.Decision.UI.ViewModels.Decision
                modelDecision.TypePouvoirUtilise = ServiceDecision.SyntheseDecision.PrecoComplete.ComplementPreconisation.TypePouvoirUtilise;
             }
          }
-         // This line dereferences PrecoComplete without the null checks used just above.
-         modelDecision.IdentifiantSpot = ServiceDecision.SyntheseDecision.PrecoComplete.IdentifiantSpot;
+         // The SPOT identifier is copied only when a complete recommendation is present.
+         if (ServiceDecision.SyntheseDecision.PrecoComplete != null)
+         {
+            modelDecision.IdentifiantSpot = ServiceDecision.SyntheseDecision.PrecoComplete.IdentifiantSpot;
+         }
 
          modelDecision.CodServiceDecideur = ServiceDecision.SyntheseDecision.Tarif.AffectationAffaire.CodeServiceGestion;
 
