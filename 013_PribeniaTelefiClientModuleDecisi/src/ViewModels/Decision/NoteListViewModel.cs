@@ -107,8 +107,8 @@ namespace Pribenia.Telefi.Client.Module.Decision.UI.ViewModels.Decision
         /// </summary>
         public IEnumerable<NoteModel> FindEdit()
         {
-            // Returns the read-only rows' models.
-            return this.ListeNotes.Where(T => T.IsReadOnly).Select(T => T.Model);
+            // Returns the models of the rows under edit.
+            return this.ListeNotes.Where(T => !T.IsReadOnly).Select(T => T.Model);
         }
 
         /// <summary>
@@ -135,7 +135,7 @@ namespace Pribenia.Telefi.Client.Module.Decision.UI.ViewModels.Decision
         /// </summary>
         public void Edit(NoteModel Note)
         {
-            this.ListeNotes.First(T => T.Model.Equals(Note)).IsReadOnly = true;
+            this.ListeNotes.First(T => T.Model.Equals(Note)).IsReadOnly = false;
         }
 
         /// <summary>
