@@ -9,10 +9,10 @@ using Pribenia.Telefi.Client.Module.Decision.UI.Models.Decision;
 namespace Pribenia.Telefi.Client.Module.Decision.UI.ViewModels.Decision
 {
     /// <summary>
-    /// Registered as a singleton, so every note screen resolved from the container shares this one
-    /// instance and its read-only state.
+    /// Registered as transient, so every note screen resolved from the container gets its own
+    /// instance and its own read-only state.
     /// </summary>
-    [InversionOfControlComponent(ComponentLifeCycle.Singleton, ComponentServiceType.Implementation)]
+    [InversionOfControlComponent(ComponentLifeCycle.Transient, ComponentServiceType.Implementation)]
     public class NoteViewModel : TelefiViewModelBase<NoteModel>
     {
         /// <summary>
