@@ -116,6 +116,8 @@ namespace Pribenia.Telefi.Client.Module.Decision.UI.ViewModels.Decision
                 new Pair<TypeBeneficiairesEffectifs, string>(TypeBeneficiairesEffectifs.AucunBeneficiaireSuperieur25Pourcents, "Aucune personne physique ne détient au moins 25% de la société"),
                 new Pair<TypeBeneficiairesEffectifs, string>(TypeBeneficiairesEffectifs.SocieteeCotee, "Société cotée (identification des bénéficiaires effectifs non requise)")
             };
+
+            BeneficiaireEffectifListViewModel = beneficiaireEffectifListViewModel;
         }
 
         #region Public Methods
@@ -354,7 +356,11 @@ namespace Pribenia.Telefi.Client.Module.Decision.UI.ViewModels.Decision
             model.Nom = beneficiaireEffectifBO.Identification?.Nom;
             model.NomJeuneFille = beneficiaireEffectifBO.Identification?.NomJeuneFille;
             model.Prenom = beneficiaireEffectifBO.Identification?.Prenom;
-            model.Nom = beneficiaireEffectifBO.Identification?.Nom;
+            if (beneficiaireEffectifBO.Identification != null)
+            {
+                model.CiviliteCode = beneficiaireEffectifBO.Identification.Civilite;
+                model.EstDirigeant = beneficiaireEffectifBO.Identification.EstDirigeant;
+            }
             model.DateNaissance = beneficiaireEffectifBO.Identification?.DateNaissance;
             // The BO stores the percentage as a decimal and the model as a double, and Prepare
             // converts it back to decimal. Values may lose precision on the round trip.
