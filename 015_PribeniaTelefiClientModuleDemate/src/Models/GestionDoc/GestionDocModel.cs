@@ -143,6 +143,7 @@ namespace Pribenia.Telefi.Client.Module.Dematerialisation.UI.Models.GestionDoc
                 // Stored first, so the getters called by the notifications below already see the
                 // new index.
                 SetValue(TabIndexCourantProperty, value);
+                NotifyOfPropertyChange(() => OngletControleActif);
                 NotifyOfPropertyChange(() => OngletDemandeDocumentGestionListeActif);
                 NotifyOfPropertyChange(() => OngletAccordActif);
                 NotifyOfPropertyChange(() => OngletDemandeDocumentLectureListeActif);
