@@ -148,7 +148,6 @@ namespace Pribenia.Telefi.Client.Module.Dematerialisation.UI.ViewModels.GestionD
                                        && model.PeutVisualiserListePiecesAbandonnees 
                                        && model.PeutModifierListePieces
                                        && !groupe.Abandonnees.IsNullOrEmpty();
-        groupe.AbandonneesEstVisible = false;
         if(groupe.AbandonneesEstVisible)
         {
           groupe.Abandonnees.ForEach(p =>
@@ -238,7 +237,8 @@ namespace Pribenia.Telefi.Client.Module.Dematerialisation.UI.ViewModels.GestionD
           });
         //NB : permet de savoir un onglet a été rafraichie plus de lien avec l'onglet a rafraichir.
         //     Exemple Assurance dans le dem doc ce rafraichie
-        Model.DoitRafrichirOngletsLorsDUnChangementDOnglet = true;
+        if(Model != null)
+          Model.DoitRafrichirOngletsLorsDUnChangementDOnglet = true;
       }
       finally
       {
