@@ -331,13 +331,13 @@ namespace Pribenia.Telefi.Client.Module.Dematerialisation.UI.ViewModels.GestionD
         {
             var possedeDroitModifierPieces = TelefiGlobalContext.AUtilisateurEnCours && TelefiGlobalContext.UtilisateurEnCours.IsActif_GestionDocModificationPieces;
             model.EstVisible = possedeDroitModifierPieces;
-            // The dematerialised flag reads TarifBO only after ATarifBO is checked, whereas the
-            // line below reads TarifBO without that check.
+            // The dematerialised flag reads TarifBO only after ATarifBO is checked, as does the
+            // unblock setting below.
             model.EstAffaireDematerialisee = dossierDematTelefi.TarifBOWrapper.ATarifBO && dossierDematTelefi.TarifBOWrapper.TarifBO.IsAffaireDematerialisee;
             // Null here means the transfer state is unknown: no file, no wrapper or no tarif.
             model.EstTarificationTransfereeEkip = EstTarificationTransfereeEkip(dossierDematTelefi);
             // A null unblock setting counts as false.
-            model.SEEstDebloquePI = dossierDematTelefi.TarifBOWrapper.TarifBO.TarificationAlertesManipulateur.SEDeblocagePIActif.GetValueOrDefault();
+            model.SEEstDebloquePI = dossierDematTelefi.TarifBOWrapper.ATarifBO && dossierDematTelefi.TarifBOWrapper.TarifBO.TarificationAlertesManipulateur.SEDeblocagePIActif.GetValueOrDefault();
 
             var possedeDroitModificationPieces = TelefiGlobalContext.AUtilisateurEnCours && TelefiGlobalContext.UtilisateurEnCours.IsActif_GestionDocModificationPieces;
             model.PiecesJustificatives = DemandeDocumentPiecesJustificativesGetInitialModel(dossierDematTelefi, possedeDroitModificationPieces);
@@ -397,6 +397,7 @@ namespace Pribenia.Telefi.Client.Module.Dematerialisation.UI.ViewModels.GestionD
                  && (TelefiGlobalContext.UtilisateurEnCours.EstConcession() 
                      || TelefiGlobalContext.UtilisateurEnCours.EstConcessionMultiSite())
                  && TelefiGlobalContext.UtilisateurEnCours.IsActif_DematClient
+                 && dossierDematTelefi.TarifBOWrapper.ATarifBO
                  && dossierDematTelefi.TarifBOWrapper.TarifBO.TarificationAlertesManipulateur.DematEspaceDepotClientAEteOuvertAuMoinsUneFoisEstActive;
             model.BoutonTelechargerJustificatifs.EstActif =
                  TelefiGlobalContext.AUtilisateurEnCours
