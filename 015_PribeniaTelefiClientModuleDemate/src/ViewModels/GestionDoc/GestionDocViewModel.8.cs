@@ -92,13 +92,13 @@ namespace Pribenia.Telefi.Client.Module.Dematerialisation.UI.ViewModels.GestionD
             demandeDocumentPieceJustificative.CheckboxStatut.EstActif = model.ModeCheckboxStatutVisible && model.PeutModifierListePieces;
             demandeDocumentPieceJustificative.EstSelectionnee = false;
             demandeDocumentPieceJustificative.Commentaire = gestionDocPieceAttendue.Commentaire;
-            // Only Commentaire is cut to its first 60 characters; CommentaireAbrege, set just
-            // below, keeps the full text from the expected piece. For example, a 75-character
-            // comment stays whole in CommentaireAbrege and loses its last 15 characters here. Null
-            // and empty comments pass through unchanged.
-            if (!string.IsNullOrEmpty(demandeDocumentPieceJustificative.Commentaire) && demandeDocumentPieceJustificative.Commentaire.Length > 60)
-                demandeDocumentPieceJustificative.Commentaire = demandeDocumentPieceJustificative.Commentaire.Substring(0, 60);
             demandeDocumentPieceJustificative.CommentaireAbrege = gestionDocPieceAttendue.Commentaire;
+            // Only CommentaireAbrege is cut to its first 60 characters; Commentaire, set just
+            // above, keeps the full text from the expected piece. For example, a 75-character
+            // comment stays whole in Commentaire and loses its last 15 characters here. Null
+            // and empty comments pass through unchanged.
+            if (!string.IsNullOrEmpty(demandeDocumentPieceJustificative.CommentaireAbrege) && demandeDocumentPieceJustificative.CommentaireAbrege.Length > 60)
+                demandeDocumentPieceJustificative.CommentaireAbrege = demandeDocumentPieceJustificative.CommentaireAbrege.Substring(0, 60);
             demandeDocumentPieceJustificative.CommentairePeutModifier = false;
             demandeDocumentPieceJustificative.TiersCode = roleTiers.Code;
             demandeDocumentPieceJustificative.PeutValiderInvalider = model.PeutModifierListePieces;
