@@ -225,9 +225,9 @@ namespace Pribenia.Telefi.Client.Module.GestionPorteFeuille.UI.Models.PorteFeuil
             {
                 BindableCollection<AlerteModel> alertes = this.GetValue(AlertesProperty);
 
-                // With the flag on, the stored instance itself is returned, so changes made
-                // through it change the model's own list. The null check above does not apply on
-                // this path: a stored null is returned as null.
+                // A stored null is returned as null. With the flag on, the stored instance itself
+                // is returned, so changes made through it change the model's own list.
+                if (alertes == null) { return null; }
                 if (AfficherToutesLesAlertes) { return alertes; }
 
                 // When the flag is off, this builds a new collection on every read, holding only
@@ -237,7 +237,7 @@ namespace Pribenia.Telefi.Client.Module.GestionPorteFeuille.UI.Models.PorteFeuil
                 // contains null. Items added to or removed from the returned collection are not
                 // written back to the stored list. Handlers attached to one returned instance do
                 // not see later reads, so bind to the property rather than keeping a copy. If the
-                // stored value is null, the LINQ Where call throws ArgumentNullException.
+                // stored value is null, null is returned by the check above.
                 return new BindableCollection<AlerteModel>(alertes.Where(x => !_alertesExclues.Contains(x.Code))); ;
             }
             // The setter always stores the full, unfiltered list. Filtering happens only on read,
