@@ -1293,7 +1293,7 @@ namespace Pribenia.Telefi.Client.Module.GestionPorteFeuille.Services
                 // while the method returns null.
                 aRafraichis = true;
                 var currentTarifListCacheList = new List<TarifList>();
-                foreach (long idTarification in currentTarifListCache.ListIdTarification)
+                foreach (long idTarification in currentTarifListCache.ListIdTarification.ToList())
                 {
                     TarifList currentTarification;
                     DateTime recentLastModifiedDateTime;
