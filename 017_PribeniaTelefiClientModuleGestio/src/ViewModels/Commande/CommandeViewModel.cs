@@ -156,7 +156,7 @@ namespace Pribenia.Telefi.Client.Module.GestionPorteFeuille.UI.ViewModels.Comman
                     // Any other property change reuses the accepted flag computed when editing
                     // started and only rechecks the input, so each keystroke costs no context
                     // lookup.
-                    PeutImprimerBonDeCommande = IsTarificationAcceptee && IsSaisieValide();
+                    PeutImprimerBonDeCommande = IsSaisieValide() && IsTarificationAcceptee;
                 }
 
                 // Bouton Fournisseur 
