@@ -333,8 +333,7 @@ namespace Pribenia.Telefi.Client.Module.GestionPorteFeuille.UI.ViewModels.PorteF
 			var now = ApplicationDateTime.Now;
 
 			// First() throws if no tarification is in quote management, so the screen expects at
-			// least one. The later null checks on tarif do not protect the CodeReseau read at 337,
-			// which dereferences tarif.TarifBO directly.
+			// least one. The later null checks on tarif also cover the CodeReseau read.
 			var tarif = PortefeuilleContext.GetGestionDevisTarification(model.ListeAffaires.First().TarifIdentifiant);
 			var tarifs  = new List<TarifBOWrapper>();
 			tarifs.Add(tarif);
@@ -362,7 +361,7 @@ namespace Pribenia.Telefi.Client.Module.GestionPorteFeuille.UI.ViewModels.PorteF
 
             // The "1SG" network defaults to the simplified justification mode, and all other
             // networks default to standard.
-            if (String.Equals(tarif.TarifBO.CodeReseau, "1SG"))
+            if (tarif != null && tarif.TarifBO != null && String.Equals(tarif.TarifBO.CodeReseau, "1SG"))
             {
                 model.DemandeJustificatifSimplifieeSelectionnee = true;
             } else {
