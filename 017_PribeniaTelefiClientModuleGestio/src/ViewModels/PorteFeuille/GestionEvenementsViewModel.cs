@@ -360,7 +360,10 @@ namespace Pribenia.Telefi.Client.Module.GestionPorteFeuille.UI.ViewModels.PorteF
 						// The subject gets a commercial brand prefix only when the quote has a
 						// brand code; the prefix looks like "Brand : ".
 						this.ReferentielRepository.MarquesCommerciales.TryGet(tarif.TarifBO.CodeMarqueCommerciale, out marqueCommerciale);
-						code = marqueCommerciale.Libelle + " : ";
+						if (marqueCommerciale != null)
+						{
+							code = marqueCommerciale.Libelle + " : ";
+						}
 					}
 
 					// Example subject: "Brand : Evènement concernant Dupont Jean, N° d'affaire X",
