@@ -677,9 +677,13 @@ namespace Pribenia.Telefi.Client.Module.GestionPorteFeuille.UI.ViewModels.PorteF
                 DateFin = data.DateFin ?? this.ApplicationDateTime.Today,
                 EstTransfereeEkip = this.EstAffaireTransfereeEkip,
                 CodeLoginSignature = data.CodeLoginSignature,
-                DernierStatut = data.ListMandatsHisto.OrderByDescending(m => m.DateCreation).First().CodeStatut,
                 DateCreationDernierMandat = dateCreationDernierMandat
             };
+
+            if (data.ListMandatsHisto != null && data.ListMandatsHisto.Count > 0 && data.ListMandatsHisto.First() != null)
+            {
+                mandat.DernierStatut = data.ListMandatsHisto.OrderByDescending(m => m.DateCreation).First().CodeStatut;
+            }
 
             if (data.DateSignature.HasValue)
             {
