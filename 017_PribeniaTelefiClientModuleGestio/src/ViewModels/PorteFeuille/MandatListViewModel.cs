@@ -85,19 +85,19 @@ namespace Pribenia.Telefi.Client.Module.GestionPorteFeuille.UI.ViewModels.PorteF
         public void Delete( MandatModel mandat )
         {
             // First throws InvalidOperationException when no entry matches.
-            MandatViewModel mandatViewModel = ListeMandats.First( mvm => mvm.Equals( mandat ) );
+            MandatViewModel mandatViewModel = ListeMandats.First( mvm => object.Equals( mvm.Model, mandat ) );
             ListeMandats.Remove( mandatViewModel );
         }
 
         public void Edit( MandatModel mandat )
         {
-            MandatViewModel mandatViewModel = ListeMandats.First( mvm => mvm.Equals( mandat ) );
-            mandatViewModel.IsReadOnly = true;
+            MandatViewModel mandatViewModel = ListeMandats.First( mvm => object.Equals( mvm.Model, mandat ) );
+            mandatViewModel.IsReadOnly = false;
         }
 
         public void EndEdit( MandatModel mandat )
         {
-            MandatViewModel mandatViewModel = ListeMandats.First( mvm => mvm.Equals( mandat ) );
+            MandatViewModel mandatViewModel = ListeMandats.First( mvm => object.Equals( mvm.Model, mandat ) );
             mandatViewModel.IsReadOnly = true;
         }
 
@@ -105,7 +105,7 @@ namespace Pribenia.Telefi.Client.Module.GestionPorteFeuille.UI.ViewModels.PorteF
         {
             // Evaluated lazily: the result reflects the list at enumeration time, not at call
             // time.
-            return ListeMandats.Where( ( T ) => T.IsReadOnly ).Select( ( T ) => T.Model );
+            return ListeMandats.Where( ( T ) => !T.IsReadOnly ).Select( ( T ) => T.Model );
         }
 
         /// <summary>
