@@ -142,9 +142,9 @@ namespace Pribenia.Telefi.Client.Module.GestionPorteFeuille.UI.ViewModels.PorteF
 
         public void Edit(NoteModel Note)
         {
-            // Like EndEdit, this sets IsReadOnly to true.
+            // Unlike EndEdit, this sets IsReadOnly to false.
             var savedNote = ListeNotes.First(T => T.Model.Equals(Note));
-            savedNote.IsReadOnly = true;
+            savedNote.IsReadOnly = false;
 
         }
     }
