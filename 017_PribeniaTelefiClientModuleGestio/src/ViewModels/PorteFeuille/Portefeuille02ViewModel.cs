@@ -133,10 +133,7 @@ namespace Pribenia.Telefi.Client.Module.GestionPorteFeuille.UI.ViewModels.PorteF
                 return;
             }
 
-            // The wait screen is started again inside the try; only the call in the try is
-            // balanced by the stop in finally.
-            this.ShellViewModel.EcranAttenteDemarrer();
-
+            // The wait screen is started inside the try and balanced by the stop in finally.
             TarifBOWrapper theTarifBOWrapper = this.TarifBOWrapper;
             try
             {
@@ -286,7 +283,10 @@ namespace Pribenia.Telefi.Client.Module.GestionPorteFeuille.UI.ViewModels.PorteF
 
                 // Remembers which deal the current user is editing, for the case-building screen
                 // opened next.
-                Extensions.Of.VuesGlobales.UtilisateurCourant.IdTarifEnCoursModif = this.TarifBOWrapper.TarifBO.IdTarification;
+                if (this.TarifBOWrapper.TarifBO != null)
+                {
+                    Extensions.Of.VuesGlobales.UtilisateurCourant.IdTarifEnCoursModif = this.TarifBOWrapper.TarifBO.IdTarification;
+                }
 
                 this.ShellViewModel.OpenScreen("MontageDossier");
             }
