@@ -199,13 +199,13 @@ namespace Pribenia.Telefi.Client.Module.MontageDossier.Services.GestionValidatio
 
             // TTC amount, HT amount and TTC rate must all be strictly positive; any one at 0
             // fails.
-            if (demande.Tarif.MontantRepriseTTC <= 0 || demande.Tarif.MontantRepriseHT <= 0 || demande.Tarif.TauxRepriseTTC <= 0)
+            if (demande.Tarif.MontantRepriseTTC == null || demande.Tarif.MontantRepriseTTC <= 0 || demande.Tarif.MontantRepriseHT <= 0 || demande.Tarif.TauxRepriseTTC <= 0)
             {
                 ServiceLoggerMetier.LoggerMontageDossier.Error("[CRED COOL]demande.tarif.montantRepriseTTC OU demande.tarif.montantRepriseHT OU demande.tarif.tauxRepriseTTC <= 0");
                 return false;
             }
 
-            if (demande.Tarif.EngagementDeReprise.KilometragePrevisionnel <= 0)
+            if (demande.Tarif.EngagementDeReprise.KilometragePrevisionnel == null || demande.Tarif.EngagementDeReprise.KilometragePrevisionnel <= 0)
             {
                 ServiceLoggerMetier.LoggerMontageDossier.Error("[CRED COOL]demande.tarif.engagementDeReprise.KMPrevisionnel <=0");
                 return false;
