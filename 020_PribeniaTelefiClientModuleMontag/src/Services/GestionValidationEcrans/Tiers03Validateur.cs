@@ -51,7 +51,7 @@ namespace Pribenia.Telefi.Client.Module.MontageDossier.Services.GestionValidatio
         protected override bool EstEcranValide(IDemande demande)
         {
             //Si le co-contractant est choisi
-            if (demande.CoContractant.EstActive == true)
+            if (demande.CoContractant == null || demande.CoContractant.EstActive == true)
             {
                 if (demande.CoContractant == null)
                 {
@@ -100,7 +100,7 @@ namespace Pribenia.Telefi.Client.Module.MontageDossier.Services.GestionValidatio
             }
 
             // si la caution est active
-            if (demande.Caution.EstActive)
+            if (demande.Caution == null || demande.Caution.EstActive)
             {
                 if (demande.Caution == null)
                 {
