@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using Pribenia.Telefi.Bo.Habilitation;
 using Pribenia.Telefi.Client.Infrastructure.InversionOfControl;
 using Pribenia.Telefi.Client.Interfaces.Modules.Core.Services;
@@ -193,9 +194,9 @@ namespace Pribenia.Telefi.Client.Module.MontageDossier.Services.GestionValidatio
             }
 
             int value = 0;
-            // TryParse accepts a leading sign, so the per-digit parse below can still throw on a
-            // sign character.
-            if (!int.TryParse(sirenCode, out value))
+            // Only plain digits are accepted, with no sign or whitespace, so the per-digit parse
+            // below cannot throw.
+            if (!int.TryParse(sirenCode, NumberStyles.None, CultureInfo.InvariantCulture, out value))
             {
                 ServiceLoggerMetier.LoggerMontageDossier.Error("Siren : non numérique");
                 return false;
