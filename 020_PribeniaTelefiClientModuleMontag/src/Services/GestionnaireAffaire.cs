@@ -394,7 +394,8 @@ namespace Pribenia.Telefi.Client.Module.MontageDossier.Services
                                     NotifyPropertyChange(d => d.Contractant.CoordonneesBancaires.Banque, banqueResultat);
                                 }
                             }
-                            else if(doitChargerToutesLesBanques || ReferentielRepository.RolesTiers.EstCoContractant(roleTiers))
+                            if((doitChargerToutesLesBanques || ReferentielRepository.RolesTiers.EstCoContractant(roleTiers))
+                                && demande.CoContractant != null && demande.CoContractant.CoordonneesBancaires != null)
                             {
                                 if(string.Equals(demande.CoContractant.CoordonneesBancaires.Iban, controle.IBAN))
                                 {
@@ -402,7 +403,8 @@ namespace Pribenia.Telefi.Client.Module.MontageDossier.Services
                                     NotifyPropertyChange(d => d.CoContractant.CoordonneesBancaires.Banque, banqueResultat);
                                 }
                             }
-                            else if(doitChargerToutesLesBanques || ReferentielRepository.RolesTiers.EstCaution(roleTiers))
+                            if((doitChargerToutesLesBanques || ReferentielRepository.RolesTiers.EstCaution(roleTiers))
+                                && demande.Caution != null && demande.Caution.CoordonneesBancaires != null)
                             {
                                 if(string.Equals(demande.Caution.CoordonneesBancaires.Iban, controle.IBAN))
                                 {
@@ -419,12 +421,14 @@ namespace Pribenia.Telefi.Client.Module.MontageDossier.Services
                             demande.Contractant.CoordonneesBancaires.Banque = null;
                             NotifyPropertyChange(d => d.Contractant.CoordonneesBancaires.Banque, null);
                         }
-                        else if(doitChargerToutesLesBanques || ReferentielRepository.RolesTiers.EstCoContractant(roleTiers))
+                        if((doitChargerToutesLesBanques || ReferentielRepository.RolesTiers.EstCoContractant(roleTiers))
+                            && demande.CoContractant != null && demande.CoContractant.CoordonneesBancaires != null)
                         {
                             demande.CoContractant.CoordonneesBancaires.Banque = null;
                             NotifyPropertyChange(d => d.CoContractant.CoordonneesBancaires.Banque, null);
                         }
-                        else if(doitChargerToutesLesBanques || ReferentielRepository.RolesTiers.EstCaution(roleTiers))
+                        if((doitChargerToutesLesBanques || ReferentielRepository.RolesTiers.EstCaution(roleTiers))
+                            && demande.Caution != null && demande.Caution.CoordonneesBancaires != null)
                         {
                             demande.Caution.CoordonneesBancaires.Banque = null;
                             NotifyPropertyChange(d => d.Caution.CoordonneesBancaires.Banque, null);
