@@ -360,6 +360,9 @@ namespace Pribenia.Telefi.Client.Module.MontageDossier.Services
             if (Logger.IsTraceEnabled)
                 stopwatchGestionnaireAffaireCreateInstance.Start();
 
+            if (this.AGestionnaireAffaireEnCours)
+                this.ServiceLocator.Release(this.GestionnaireAffaireEnCours);
+
             // Setting the property raises MontageDossierEnCoursChanged(true) before Initialisation
             // runs. Subscribers therefore see a manager that is not yet initialised.
             this.GestionnaireAffaireEnCours = this.ServiceLocator.GetInstance<GestionnaireAffaire>();
