@@ -181,8 +181,8 @@ namespace Pribenia.Telefi.Client.Module.MontageDossier.Services
                 Logger.Trace(m => m("La préconisation pour la tarification n°{0} est prête suite à la sauvegarde de la tarification avant le transfert", tarifIdentifiantApresSauvegarde.Id));
 
                 LastTransfertResult = ServiceMetierTelefiGetTransfertTarificationVersAgenceStatut();
-                Logger.Trace(m => m("La préconisation pour la tarification n°{0} est {1}", tarifIdentifiantApresSauvegarde.Id, LastTransfertResult.RetourPreconisation.LibellePreconisation ?? "<null>"));
-                var eventArgs = new TransfertVersAgenceTermineEventArgs(affaireTransferee: true, estEnErreur: false, retourPreconisation: LastTransfertResult.RetourPreconisation, message: LastTransfertResult.Message);
+                Logger.Trace(m => m("La préconisation pour la tarification n°{0} est {1}", tarifIdentifiantApresSauvegarde.Id, LastTransfertResult.RetourPreconisation != null ? LastTransfertResult.RetourPreconisation.LibellePreconisation ?? "<null>" : "<null>"));
+                var eventArgs = new TransfertVersAgenceTermineEventArgs(affaireTransferee: LastTransfertResult.EstPreconisationPrete, estEnErreur: !LastTransfertResult.EstPreconisationPrete, retourPreconisation: LastTransfertResult.RetourPreconisation, message: LastTransfertResult.Message);
                 OnTransfertVersAgenceTermine(eventArgs);
             }
             else
