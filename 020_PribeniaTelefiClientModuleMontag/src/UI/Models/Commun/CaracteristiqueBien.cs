@@ -41,6 +41,10 @@ namespace Pribenia.Telefi.Client.Module.MontageDossier.UI.Models.Commun
 		/// </summary>
 		public static List<DetailCaracteristiqueBien> GetCaracteristiqueBien(IDemande demande, bool estModeleArgus, bool estNeuf)
 		{
+			if (demande == null || demande.Bien == null)
+			{
+				return listDetailCaracteristiqueBien;
+			}
 			// In this branch the values come from ModeleComplet. When it is null, every field is
 			// empty except the code, which falls back to CleArgus.
 			if (estModeleArgus)
