@@ -10,16 +10,16 @@ namespace Pribenia.Telefi.Client.Module.MontageDossier.UI.Models.Commun
 	public class ImpressionModel : ModelAbstractBase
 	{
 		/// <summary>
-		/// These definitions are declared from SauvegardeModel property expressions, and the
+		/// These definitions are declared from ImpressionModel property expressions, and the
 		/// accessors of this class read and write through them.
 		/// </summary>
-		public static readonly IPropertyDefinition<string> NomContractantProperty = Property((SauvegardeModel x) => x.NomContractant);
+		public static readonly IPropertyDefinition<string> NomContractantProperty = Property((ImpressionModel x) => x.NomContractant);
 
-		public static readonly IPropertyDefinition<string> PrenomContractantProperty = Property((SauvegardeModel x) => x.PrenomContractant);
+		public static readonly IPropertyDefinition<string> PrenomContractantProperty = Property((ImpressionModel x) => x.PrenomContractant);
 
-		public static readonly IPropertyDefinition<string> RaisonSocialeProperty = Property((SauvegardeModel x) => x.RaisonSociale);
+		public static readonly IPropertyDefinition<string> RaisonSocialeProperty = Property((ImpressionModel x) => x.RaisonSociale);
 
-		public static readonly IPropertyDefinition<int> DureeValiditeProperty = Property((SauvegardeModel x) => x.DureeValidite);
+		public static readonly IPropertyDefinition<int> DureeValiditeProperty = Property((ImpressionModel x) => x.DureeValidite);
 
 		public string NomContractant
 		{
