@@ -381,7 +381,7 @@ namespace Pribenia.Telefi.Client.Module.MontageDossier.UI.Models.GestionBien.Aut
       }
 
       public static readonly IPropertyDefinition<double?> PTACProperty =
-         Property<Bien01AutoModel, double?>(x => x.PTAC);
+         Property<Bien02AutoModel, double?>(x => x.PTAC);
 
       public double? PTAC
       {
@@ -390,7 +390,7 @@ namespace Pribenia.Telefi.Client.Module.MontageDossier.UI.Models.GestionBien.Aut
       }
 
       public static readonly IPropertyDefinition<bool> SuperBonusProperty =
-         Property<Bien01AutoModel, bool>(x => x.SuperBonus);
+         Property<Bien02AutoModel, bool>(x => x.SuperBonus);
 
       public bool SuperBonus
       {
