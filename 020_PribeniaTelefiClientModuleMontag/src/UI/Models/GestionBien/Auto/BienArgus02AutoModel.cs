@@ -588,12 +588,12 @@ namespace Pribenia.Telefi.Client.Module.MontageDossier.UI.Models.GestionBien.Aut
         /// <summary>
         /// PropertyDefinition : P.T.A.C.
         /// </summary>
-        public static readonly IPropertyDefinition<double?> PTACProperty = Property<BienArgus01AutoModel, double?>(x => x.PTAC);
+        public static readonly IPropertyDefinition<double?> PTACProperty = Property<BienArgus02AutoModel, double?>(x => x.PTAC);
 
         /// <summary>
         /// PropertyDefinition : Super-bonus
         /// </summary>
-        public static readonly IPropertyDefinition<bool> SuperBonusProperty = Property<BienArgus01AutoModel, bool>(x => x.SuperBonus);
+        public static readonly IPropertyDefinition<bool> SuperBonusProperty = Property<BienArgus02AutoModel, bool>(x => x.SuperBonus);
 
         /// <summary>
         /// PropertyDefinition : Taux de remise
