@@ -31,11 +31,11 @@ namespace Pribenia.Telefi.Client.Module.MontageDossier.UI.Models.GestionBien.Aut
         /// <summary>
         /// PropertyDefinition : Code
         /// </summary>
-        public static readonly IPropertyDefinition<long?> CodeProperty = Property<BienOptionModel, long?>(x => x.Code);
+        public static readonly IPropertyDefinition<long?> CodeProperty = Property<BienEquipementModel, long?>(x => x.Code);
 
         /// <summary>
         /// PropertyDefinition : Libelle
         /// </summary>
-        public static readonly IPropertyDefinition<string> LibelleProperty = Property<BienOptionModel, string>(x => x.Libelle);
+        public static readonly IPropertyDefinition<string> LibelleProperty = Property<BienEquipementModel, string>(x => x.Libelle);
     }
 }
