@@ -294,7 +294,7 @@ namespace Pribenia.Telefi.Client.Module.MontageDossier.UI.Models.GestionTransfer
         }
 
         public static readonly IPropertyDefinition<bool> EstTarificationSauvegardeeProperty =
-            ModelBase.Property<TransfertDossier02Etape1Model, bool>(m => m.EstTarificationSauvegardee);
+            ModelBase.Property<TransfertDossier02Etape0Model, bool>(m => m.EstTarificationSauvegardee);
 
         public bool EstTarificationSauvegardee
         {
