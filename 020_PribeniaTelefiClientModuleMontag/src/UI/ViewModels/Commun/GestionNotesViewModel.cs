@@ -372,7 +372,7 @@ namespace Pribenia.Telefi.Client.Module.MontageDossier.UI.ViewModels.Commun
                 note =
                     note.Where(
                         n =>
-                        n.Tarification.IdTarification != this.GestionnaireAffaireEnCours.Demande.Tarif.Identifiants.Id)
+                        n.Tarification == null || n.Tarification.IdTarification != this.GestionnaireAffaireEnCours.Demande.Tarif.Identifiants.Id)
                         .ToList();
             }
 
