@@ -119,7 +119,7 @@ namespace Pribenia.Telefi.Client.Module.MontageDossier.UI.ViewModels.Commun
 
         public IEnumerable<NoteModel> FindEdit()
         {
-            return this.ListeNotes.Where(T => T.IsReadOnly).Select(T => T.Model);
+            return this.ListeNotes.Where(T => !T.IsReadOnly).Select(T => T.Model);
         }
 
         /// <summary>
@@ -151,7 +151,7 @@ namespace Pribenia.Telefi.Client.Module.MontageDossier.UI.ViewModels.Commun
 
         public void Edit(NoteModel Note)
         {
-            this.ListeNotes.First(T => T.Model.Equals(Note)).IsReadOnly = true;
+            this.ListeNotes.First(T => T.Model.Equals(Note)).IsReadOnly = false;
         }
 
         #endregion
