@@ -477,9 +477,9 @@ namespace Pribenia.Telefi.Client.Module.MontageDossier.UI.ViewModels.GestionBien
                 // write could raise Model changes that land back in this handler during the same
                 // edit. If NotifyPropertyChange throws, they stay off.
                 Model.EnablePropertyChangedNotification = false;
-                // PrixAchatTTCCorrige is sent whenever editing flips, whether or not the user took
-                // the corrected price.
-                GestionnaireAffaireEnCours.NotifyPropertyChange(d => d.Bien.MontantPrixAchatTTC, PrixAchatTTCCorrige);
+                // The total TTC currently on screen is sent whenever editing flips, whether or not
+                // the user took the corrected price.
+                GestionnaireAffaireEnCours.NotifyPropertyChange(d => d.Bien.MontantPrixAchatTTC, Model.MontantPrixTotalTTC);
                 Model.EnablePropertyChangedNotification = true;
             }
         }
