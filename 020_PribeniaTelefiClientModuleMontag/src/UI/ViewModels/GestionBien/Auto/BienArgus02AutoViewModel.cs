@@ -56,7 +56,7 @@ public class BienArgus02AutoViewModel : MontageDossierViewModelBase<BienArgus02A
         set
         {
             _equipements = value;
-            NotifyOfPropertyChange(() => _equipements);
+            NotifyOfPropertyChange(() => Equipements);
         }
     }
 
@@ -81,7 +81,9 @@ public class BienArgus02AutoViewModel : MontageDossierViewModelBase<BienArgus02A
         {
             _filtreRechercheOption = value;
             // Setting the filter rebuilds the selectable list from the current file at once.
-            AlimenterOptionSelectionnables(GestionnaireAffaireEnCours.Demande);
+            var bien = GestionnaireAffaireEnCours.Demande.Bien;
+            if ((_EstModeleArgus ? bien.ModeleComplet : bien.Modele) != null)
+                AlimenterOptionSelectionnables(GestionnaireAffaireEnCours.Demande);
             NotifyOfPropertyChange(() => OptionsSelectionnables);
         }
     }
