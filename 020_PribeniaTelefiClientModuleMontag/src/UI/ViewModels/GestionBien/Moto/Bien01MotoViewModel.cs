@@ -301,12 +301,12 @@ namespace Pribenia.Telefi.Client.Module.MontageDossier.UI.ViewModels.GestionBien
                 || !ModeleTrouver;
 
             // Picking from the model list needs the same three conditions as PeutChoisirGamme,
-            // plus DoitSaisirModele. This line must therefore stay after DoitSaisirModele is
+            // plus a false DoitSaisirModele. This line must therefore stay after DoitSaisirModele is
             // computed, or it reads the previous value.
             PeutChoisirModele = ReferentielRepository.Marches.EstAutomobile(demande.Marche)
                 && EstEnModeConnecteAuServiceMetierTelefi
                 && ReferentielRepository.EtatsVehicule.EstNeuf(demande.Bien.EtatVehicule)
-                && DoitSaisirModele;
+                && !DoitSaisirModele;
         }
 
         /// <summary>
