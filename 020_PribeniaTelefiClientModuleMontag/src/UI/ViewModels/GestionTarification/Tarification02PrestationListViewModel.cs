@@ -90,9 +90,9 @@ namespace Pribenia.Telefi.Client.Module.MontageDossier.UI.ViewModels.GestionTari
                 lastValuePrestationAssuranceDePersonne = Tarification02PrestationAssuranceDePersonneViewModel.CurrentValue;
             }
 
-            // The previous personal-insurance panel is released before a new one is resolved. Its
-            // value was read first, because it cannot be read after the release.
-            ServiceLocator.Release(Tarification02PrestationAssuranceDePersonneViewModel);
+            // The previous personal-insurance panel is released once its open state has been read and
+            // it has been closed. Its value was read first, because it cannot be read after the release.
+            var ancienTarification02PrestationAssuranceDePersonneViewModel = Tarification02PrestationAssuranceDePersonneViewModel;
 
             Tarification02PrestationAssuranceDePersonneViewModel = ServiceLocator.GetInstance<Tarification02PrestationAssuranceDePersonneViewModel>();
 
@@ -113,6 +113,8 @@ namespace Pribenia.Telefi.Client.Module.MontageDossier.UI.ViewModels.GestionTari
                 Tarification02PrestationAssuranceDePersonneViewModel.EstOuvert = presenter.EstOuvert;
                 presenter.Close(); // On supprime tous les élèments de type Tarification02PrestationAssuranceDePersonneViewModel
             }
+
+            ServiceLocator.Release(ancienTarification02PrestationAssuranceDePersonneViewModel);
 
             Tarification02PrestationAssuranceDePersonneViewModel.Initialize();
             Open(Tarification02PrestationAssuranceDePersonneViewModel, (param) => { });
