@@ -156,11 +156,11 @@ namespace Pribenia.Telefi.Client.Module.MontageDossier.UI.ViewModels.GestionTari
             // the add-on together with its own code.
             if (model.EstSelectionnee)
             {
-                ExecuteGestionnaireAffaireAction(g => g.GestionPrestationPrestationOptionnelleSelectionne(Model.Code, model.TypeApplicationPrestationCode, model.Code));
+                ExecuteGestionnaireAffaireAction(g => g.GestionPrestationPrestationOptionnelleSelectionne(Model.Code, Model.TypeApplicationPrestationCode, model.Code));
             }
             else
             {
-                ExecuteGestionnaireAffaireAction(g => g.GestionPrestationPrestationOptionnelleDeselectionne(Model.Code, model.TypeApplicationPrestationCode, model.Code));
+                ExecuteGestionnaireAffaireAction(g => g.GestionPrestationPrestationOptionnelleDeselectionne(Model.Code, Model.TypeApplicationPrestationCode, model.Code));
             }
         }
 
@@ -258,7 +258,7 @@ namespace Pribenia.Telefi.Client.Module.MontageDossier.UI.ViewModels.GestionTari
             // Find returns null.
             return prestationsEnCours.Find(
                 p => p.Metadata.Code == prestationCode
-                    && p.Metadata.TypeApplicationPrestation.Code == typeApplicationPrestationCode );
+                    && p.Metadata.TypeApplicationPrestation?.Code == typeApplicationPrestationCode );
         }
 
         protected override IEnumerable<PropertyMapping> GetMapping()
