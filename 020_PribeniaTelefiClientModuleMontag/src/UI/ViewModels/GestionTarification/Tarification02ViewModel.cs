@@ -1197,7 +1197,7 @@ namespace Pribenia.Telefi.Client.Module.MontageDossier.UI.ViewModels.GestionTari
                 }
             }
 
-            var gestionGageAvecGage = false;
+            var gestionGageAvecGage = demande.MetaDonneesGage.AvecGage;
             var gestionGageEstActif = false;
 
             GestionGageAvecGage = demande.MetaDonneesGage.AvecGage;
@@ -1249,15 +1249,15 @@ namespace Pribenia.Telefi.Client.Module.MontageDossier.UI.ViewModels.GestionTari
             // Entry by code is for non-expert users, and entry by percentage is for expert users.
             // Both require authorised price levels and exclude Atout or LOA Plus products, free
             // rents and TL3 adjustments.
-            _peutSaisirTauxCode = !gestionnaireAffaire.PeutUtiliserFonctionsExpertes && hasNiveauxPrixAutorises &&
+            PeutSaisirTauxCode = !gestionnaireAffaire.PeutUtiliserFonctionsExpertes && hasNiveauxPrixAutorises &&
                                   !isProduitCommercialAtout && !isLoyerOfert && !estTL3SimuMontantAReIntegrer &&
                                   !estTL3SimuDeltaTaux && (estAgence || estApporteur);
 
-            _peutSaisirTauxPourcentage = gestionnaireAffaire.PeutUtiliserFonctionsExpertes && hasNiveauxPrixAutorises &&
+            PeutSaisirTauxPourcentage = gestionnaireAffaire.PeutUtiliserFonctionsExpertes && hasNiveauxPrixAutorises &&
                                          !isProduitCommercialAtout && !isLoyerOfert && !estTL3SimuMontantAReIntegrer &&
                                          !estTL3SimuDeltaTaux && (estAgence || estMandataire);
 
-            _peutAfficherTaux = gestionnaireAffaire.PeutUtiliserFonctionsExpertes && (estAgence || estMandataire);
+            PeutAfficherTaux = gestionnaireAffaire.PeutUtiliserFonctionsExpertes && (estAgence || estMandataire);
 
             GerePeutAfficherInformationCachees(demande, gestionnaireAffaire);
             GereLoyersOfferts(demande, model);
