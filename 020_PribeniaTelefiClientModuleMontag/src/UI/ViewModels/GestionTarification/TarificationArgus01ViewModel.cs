@@ -1367,14 +1367,13 @@ namespace Pribenia.Telefi.Client.Module.MontageDossier.UI.ViewModels.GestionTari
                               !ModeleTrouver ||
                               (ListGammes != null && ListGammes.Count == 0);
 
-            // This requires DoitSaisirModele together with the connected, new-automobile
-            // conditions, so it is true only when typed entry is forced by an unfound model or an
-            // empty gamme list.
+            // This requires DoitSaisirModele to be false together with the connected, new-automobile
+            // conditions, so it is true only when the model can be chosen from the catalogue.
             PeutChoisirModele = ReferentielRepository.Marches.EstAutomobile(demande.Marche) &&
                                 this.EstEnModeConnecteAuServiceMetierTelefi &&
                                 ReferentielRepository.EtatsVehicule.EstNeuf(demande.Bien.EtatVehicule) &&
                                 (ListGammes == null || ListGammes.Count > 0) &&
-                                DoitSaisirModele;
+                                !DoitSaisirModele;
 
             EstSaisieMontantRepriseVisible = demande.MetaDonneesEngagementReprise.DoitSaisirInformationsReprise &&
                                              this.ReferentielRepository.TypesEngagementRepriseRepository.EstAvecReprise(demande.Tarif.TypeEngagementReprise);
