@@ -120,14 +120,14 @@ namespace Pribenia.Telefi.Client.Module.MontageDossier.UI.ViewModels.GestionTier
                 ShellViewModel.EcranAttenteDemarrer();
 
 
-                // Unlike the visibility rule, this test uses the contracting-party flag
-                // EstDeclarationEtatSanteRequiseContractant rather than the guarantor flag.
+                // Like the visibility rule, this test uses the guarantor flag
+                // EstDeclarationEtatSanteRequiseCaution.
                 if (this.GestionnaireAffaireEnCours.Demande.Utilisateur.IsActif_DeclarationEtatDeSante
                     &&
                     this.GestionnaireAffaireEnCours.Demande.Caution != null
                     &&
                     this.GestionnaireAffaireEnCours.Demande.MetaDonneesQuestionnaireSante.
-                        EstDeclarationEtatSanteRequiseContractant)
+                        EstDeclarationEtatSanteRequiseCaution)
                 {
                     List<string> informations = new List<string>();
 
