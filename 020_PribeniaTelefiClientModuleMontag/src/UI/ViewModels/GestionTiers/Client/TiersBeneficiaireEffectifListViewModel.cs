@@ -16,6 +16,8 @@ namespace Pribenia.Telefi.Client.Module.MontageDossier.UI.ViewModels.GestionTier
     {
         private readonly IServiceLocator _serviceLocator;
 
+        private List<int> _indexesAffiches = new List<int>();
+
         public TiersBeneficiaireEffectifListViewModel(IServiceLocator serviceLocator)
         {
             _serviceLocator = serviceLocator;
@@ -33,20 +35,22 @@ namespace Pribenia.Telefi.Client.Module.MontageDossier.UI.ViewModels.GestionTier
         }
 
         /// <summary>
-        /// The count is compared with the whole list, while a rebuild opens entries only for items
-        /// flagged EstSourceClient.
+        /// The Index values of the items flagged EstSourceClient are compared with those shown, and a
+        /// rebuild opens entries only for items flagged EstSourceClient.
         /// </summary>
         public void RafraichirItems(IList<IBeneficiaireEffectifPersonnePhysique> beneficiairesEffectifs)
         {
             // En première intention, les items sont mis à jour individulement s'ils existent tous déjà
             // Dans un second temps, s'ils ne sont pas déjà existants, ils sont recrées
-            if (Presenters.Count == beneficiairesEffectifs.Count)
+            var indexesSourceClient = beneficiairesEffectifs.Where(b => b.EstSourceClient).Select(b => b.Index).ToList();
+            if (Presenters.Count == indexesSourceClient.Count && indexesSourceClient.SequenceEqual(_indexesAffiches))
             {
                 UpdateAll();
             }
             else
             {
                 RecreateAll(beneficiairesEffectifs);
+                _indexesAffiches = indexesSourceClient;
             }
         }
 
