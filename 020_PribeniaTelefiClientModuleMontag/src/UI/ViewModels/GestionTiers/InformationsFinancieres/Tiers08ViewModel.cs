@@ -201,7 +201,7 @@ namespace Pribenia.Telefi.Client.Module.MontageDossier.UI.ViewModels.GestionTier
 
                         if (String.IsNullOrEmpty(Model.ContractantCodeBICSaisi))
                         {
-                            erreursControle.Add("Le code BIC saisi est invalide");
+                            erreursIBANinvalides.Add("Le code BIC saisi est invalide");
                         }
                     }
 
