@@ -1534,14 +1534,14 @@ namespace Pribenia.Telefi.Client.Module.MontageDossier.UI.ViewModels.GestionTier
 		/// </summary>
 		private void GestionRechercheCodeAPELostFocusEntreprise()
 		{
-			if (null != GestionRechercheCodeAPEEntrepriseListeResultat && 1 == GestionRechercheCodeAPEEntrepriseListeResultat.Count)
+			if (!string.IsNullOrEmpty(GestionRechercheCodeAPEEntrepriseTexteRecherche) && null != GestionRechercheCodeAPEEntrepriseListeResultat && 1 == GestionRechercheCodeAPEEntrepriseListeResultat.Count)
 			{
 				GestionRechercheCodeAPEEntrepriseResultatSelectionne = GestionRechercheCodeAPEEntrepriseListeResultat[0];
 			}
 
 			Model.CodeAPECode = GestionRechercheCodeAPEEntrepriseResultatSelectionne.First;
 
-			if (string.IsNullOrEmpty(Model.CodeAPECode) || null == GestionRechercheCodeAPEEntrepriseResultatSelectionne.Second || !GestionRechercheCodeAPEEntrepriseResultatSelectionne.Second.Contains(GestionRechercheCodeAPEEntrepriseTexteRecherche))
+			if (string.IsNullOrEmpty(GestionRechercheCodeAPEEntrepriseTexteRecherche) || string.IsNullOrEmpty(Model.CodeAPECode) || null == GestionRechercheCodeAPEEntrepriseResultatSelectionne.Second || !GestionRechercheCodeAPEEntrepriseResultatSelectionne.Second.Contains(GestionRechercheCodeAPEEntrepriseTexteRecherche))
 			{
 				Model.CodeAPECode = string.Empty;
 				// Going through the setter calls the search with an empty string. That call does
