@@ -993,11 +993,10 @@ namespace Pribenia.Telefi.Client.Module.MontageDossier.UI.ViewModels.GestionTran
             {
                 var estActiv = (AActionsPossibles && ActionsPossibles.EspaceDepotClientActiver);
                 var estClosed = (AActionsPossibles && ActionsPossibles.EspaceDepotClientRenouveler);
-                // Visible when the space can be either activated or renewed, but active only for
-                // activation.
+                // Visible and active when the space can be either activated or renewed.
                 var estVisible = (estActiv || estClosed);
                 etape.DematClientBouton.EstVisible = estVisible;
-                etape.DematClientBouton.EstActif = estActiv ;
+                etape.DematClientBouton.EstActif = estVisible ;
             }
             else
             {
