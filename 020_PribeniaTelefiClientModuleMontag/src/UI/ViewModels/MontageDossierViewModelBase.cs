@@ -922,9 +922,13 @@ namespace Pribenia.Telefi.Client.Module.MontageDossier.UI.ViewModels
 
         private void GereTypeEngagementRepriseInterditEnModeDeconnecte()
         {
-            // GetContextForExtraction returns null without a business manager, so this dereference
-            // assumes one is loaded when the connection drops.
+            // GetContextForExtraction returns null without a business manager: there is then no
+            // type to check and nothing to refresh.
             IDemande demande = GetContextForExtraction();
+            if (demande == null)
+            {
+                return;
+            }
 
             // When the type must change, the manager change is relied on to refresh the screen and
             // the explicit refresh below is skipped; otherwise the screen is refreshed directly.
