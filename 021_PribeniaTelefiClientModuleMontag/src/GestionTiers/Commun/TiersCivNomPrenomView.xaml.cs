@@ -25,7 +25,7 @@ namespace Pribenia.Telefi.Client.Module.MontageDossier.UI.Views.GestionTiers.Com
         /// <summary>
         /// The est madame property
         /// </summary>
-        public static readonly DependencyProperty EstMadameProperty = DependencyProperty.Register("EstMadame", typeof(bool), typeof(TiersCivNomPrenomView), new PropertyMetadata(null));
+        public static readonly DependencyProperty EstMadameProperty = DependencyProperty.Register("EstMadame", typeof(bool), typeof(TiersCivNomPrenomView), new PropertyMetadata(false));
 
         /// <summary>
         /// The model property
@@ -65,7 +65,7 @@ namespace Pribenia.Telefi.Client.Module.MontageDossier.UI.Views.GestionTiers.Com
         /// <summary>
         /// The validation effectuee property
         /// </summary>
-        public static readonly DependencyProperty ValidationEffectueeProperty = DependencyProperty.Register("ValidationEffectuee", typeof(object), typeof(TiersCivNomPrenomView), new PropertyMetadata(null));
+        public static readonly DependencyProperty ValidationEffectueeProperty = DependencyProperty.Register("ValidationEffectuee", typeof(object), typeof(TiersCivNomPrenomView), new PropertyMetadata(false));
 
         /// <summary>
         /// Code-behind for the title, surname, given name and maiden name section. The values and
