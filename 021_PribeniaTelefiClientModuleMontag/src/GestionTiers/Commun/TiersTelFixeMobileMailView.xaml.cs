@@ -139,6 +139,6 @@ namespace Pribenia.Telefi.Client.Module.MontageDossier.UI.Views.GestionTiers.Com
         /// run.
         /// </summary>
         public static readonly DependencyProperty ValidationEffectueeProperty =
-            DependencyProperty.Register("ValidationEffectuee", typeof(bool), typeof(TiersTelFixeMobileMailView), new PropertyMetadata(null));
+            DependencyProperty.Register("ValidationEffectuee", typeof(bool), typeof(TiersTelFixeMobileMailView), new PropertyMetadata(false));
     }
 }
