@@ -56,11 +56,10 @@ namespace Pribenia.Telefi.Client.Module.OrchestrationTarification.Objects
                 // under one year old.
                 if (!DateNaissance.HasValue) return 0;
 
-                int age;
-                // If the cast fails, age keeps the default TryCast leaves in it. Unlike AgeEnMois,
-                // this age does not pass through ApplicationDateTime.
-                DateNaissance.Value.Age().TryCast(out age);
-                return age;
+                // Completed years, like AgeEnMois measured against ApplicationDateTime.
+                DateTime aujourdhui = ApplicationDateTime.Now.Date;
+                int age = aujourdhui.Year - DateNaissance.Value.Year;
+                return DateNaissance.Value.Date > aujourdhui.AddYears(-age) ? age - 1 : age;
             }
         }
 
