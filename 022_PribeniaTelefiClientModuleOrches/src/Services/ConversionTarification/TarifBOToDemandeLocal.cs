@@ -695,7 +695,7 @@ namespace Pribenia.Telefi.Client.Module.OrchestrationTarification.Services.Conve
             //On ne fait ça que si on n'a pas appeler le SIV pour chercher des modèles en fonction de l'immatriculation
             if (!Demande.Bien.AModeleReferentiel || ReferentielRepository.Modeles.EstModeleNonTrouver(Demande.Bien.Marque, Demande.Bien.Gamme, Demande.Bien.Modele))
             {
-                if (!Demande.DoitChargerModeleSiv)
+                if (!Demande.DoitChargerModeleSiv && bienBO.Modele != null)
                 {
                     Demande.Bien.ModeleSaisi = bienBO.Modele.Libelle;
                     Demande.Bien.EstModeleSaisi = true;
