@@ -147,8 +147,7 @@ namespace Pribenia.Telefi.Client.Module.OrchestrationTarification.Services.Conve
 		tarif.CodeNiveauPrixCourant = ((tarifLocal.NiveauPrix != null) ? tarifLocal.NiveauPrix.Code : string.Empty);
 		// When no service policy is in force, both codes are empty strings. When one is, the
 		// current policy is sent only if it differs from the normal one; otherwise the normal
-		// policy is sent. The else branch reads PolitiquePrestationNormaleEnCours without a null
-		// check, so when the current policy is set and the normal one is null, this throws.
+		// policy is sent. When the normal policy is null, the current policy is sent instead.
 		if (metaDonneesPolitiquePrestation.APolitiquePrestationEnCours)
 		{
 			if (metaDonneesPolitiquePrestation.PolitiquePrestationNormaleEnCours != null && metaDonneesPolitiquePrestation.PolitiquePrestationEnCours != null && !string.Equals(metaDonneesPolitiquePrestation.PolitiquePrestationNormaleEnCours.IdPolitiquePrestation, metaDonneesPolitiquePrestation.PolitiquePrestationEnCours.IdPolitiquePrestation))
@@ -157,7 +156,7 @@ namespace Pribenia.Telefi.Client.Module.OrchestrationTarification.Services.Conve
 			}
 			else
 			{
-				tarif.CodePolitiquePrestation = metaDonneesPolitiquePrestation.PolitiquePrestationNormaleEnCours.IdPolitiquePrestation;
+				tarif.CodePolitiquePrestation = (metaDonneesPolitiquePrestation.PolitiquePrestationNormaleEnCours ?? metaDonneesPolitiquePrestation.PolitiquePrestationEnCours).IdPolitiquePrestation;
 			}
 			// The promotional policy code is filled in only when a promotional service policy is
 			// in force; otherwise it is an empty string.
@@ -532,9 +531,9 @@ namespace Pribenia.Telefi.Client.Module.OrchestrationTarification.Services.Conve
 		bien.ListAccessoire = bienLocal.Accessoires;
 		bien.CouleurExterieure = bienLocal.CouleurExterieure;
 		bien.CouleurInterieure = bienLocal.CouleurInterieure;
-		// Unlike the null-checked test at the top, this test dereferences Nature directly. The
+		// Like the test at the top, this test checks Nature for null first. The
 		// cast holds because a vehicle nature always produced a BienVehiculeMotorise above.
-		if (bienLocal.Nature.EstNatureBienPourVehiculeMotorise())
+		if (bienLocal.Nature != null && bienLocal.Nature.EstNatureBienPourVehiculeMotorise())
 		{
 			((BienVehiculeMotorise)bien).Cylindree = bienLocal.Cylindree;
 			if (bienLocal.Energie != null)
@@ -755,9 +754,9 @@ namespace Pribenia.Telefi.Client.Module.OrchestrationTarification.Services.Conve
 		if (ReferentielRepository.TypesTiers.EstPersonnePhysiqueNonSalarie(contractant.TypeContractant.CodeTypeTiers))
 		{
 			contractantBO.Tiers = GetTiersPPNSBO(contractant);
-			// Unlike the other branches, this does not check that
+			// Like the other branches, this checks that
 			// ResultatNecessiteQuestionnaireSante is non-null before reading the CLIE entry.
-			if (((TiersParticulier)contractantBO.Tiers).QuestionnaireDeSanteRequis.GetValueOrDefault())
+			if (((TiersParticulier)contractantBO.Tiers).QuestionnaireDeSanteRequis.GetValueOrDefault() && demande.MetaDonneesQuestionnaireSante.ResultatNecessiteQuestionnaireSante != null)
 			{
 				TiersQuestionnaireSante tiersQuestionnaireSantePPNS = demande.MetaDonneesQuestionnaireSante.ResultatNecessiteQuestionnaireSante.Dossier.Tiers.FirstOrDefault((TiersQuestionnaireSante t) => t.Role == "CLIE");
 				contractantBO.LibelleMotifs = tiersQuestionnaireSantePPNS.DetailRegleKO.Select((DetailRegleKO r) => r.Libelle).ToList();
