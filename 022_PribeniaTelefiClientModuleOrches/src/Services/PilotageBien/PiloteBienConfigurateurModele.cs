@@ -606,7 +606,7 @@ namespace Pribenia.Telefi.Client.Module.OrchestrationTarification.Services.Pilot
                 input.AddPropertyChange(d => d.Bien.EtatVehicule.Code, ReferentielRepository.EtatsVehicule.Neuf.Code);
 
             input.AddPropertyChange(d => d.Bien.DateMiseEnCirculation, bien.DateMiseEnCirculation);
-            input.AddPropertyChange(d => d.Bien.BaseExterne.Code, ReferentielRepository.BaseModeleContainer.BaseModeleArgus);
+            input.AddPropertyChange(d => d.Bien.BaseExterne.Code, ReferentielRepository.BaseModeleContainer.BaseModeleArgus.Code);
             input.AddPropertyChange(d => d.Bien.Marque.Code, bien.MarqueCode);
             if (bien.IdentificationBien != null)
                 input.AddPropertyChange(d => d.MetaDonneesConfigurationBien.IdentificationBien.Code, bien.IdentificationBien.Code);
