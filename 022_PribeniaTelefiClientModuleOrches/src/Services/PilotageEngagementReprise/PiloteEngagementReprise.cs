@@ -580,7 +580,7 @@ namespace Pribenia.Telefi.Client.Module.OrchestrationTarification.Services.Pilot
 
                 montantPrixAvecTauxDecoteApplique = Arrondisseur.ArrondisParDefaut(montantPrixAvecTauxDecoteApplique);
 
-                if (result.ChangePropertyWithNotificationIfNecessary(d => d.MetaDonneesEngagementReprise.MontantRepriseTTCMaximum, demande, montantRepriseTTCMaximum) ||
+                if (result.ChangePropertyWithNotificationIfNecessary(d => d.MetaDonneesEngagementReprise.MontantRepriseTTCMaximum, demande, montantRepriseTTCMaximum) |
                     result.ChangePropertyWithNotificationIfNecessary(d => d.MetaDonneesEngagementReprise.MontantRepriseHTMaximum, demande, montantPrixAvecTauxDecoteApplique))
                 {
                     result.ChangePropertyWithNotificationIfNecessary(d => d.MetaDonneesEngagementReprise.TauxRepriseMaximum, demande, tauxDecoteAppliquable);
@@ -596,7 +596,7 @@ namespace Pribenia.Telefi.Client.Module.OrchestrationTarification.Services.Pilot
                 var montantPrixAvecTauxMinimumApplique = Arrondisseur.ArrondisParDefaut(demande.Bien.MontantPrixAchatHT * tauxMinium / 100);
                 var montantRepriseTTCMinimum = Arrondisseur.ArrondisParDefaut(TaxeCalculateur.GetMontantTTCWithTvaLoyer(montantPrixAvecTauxMinimumApplique));
 
-                if (result.ChangePropertyWithNotificationIfNecessary(d => d.MetaDonneesEngagementReprise.MontantRepriseTTCMinimum, demande, montantRepriseTTCMinimum) ||
+                if (result.ChangePropertyWithNotificationIfNecessary(d => d.MetaDonneesEngagementReprise.MontantRepriseTTCMinimum, demande, montantRepriseTTCMinimum) |
                     result.ChangePropertyWithNotificationIfNecessary(d => d.MetaDonneesEngagementReprise.MontantRepriseHTMinimum, demande, montantPrixAvecTauxMinimumApplique))
                 {
                     result.ChangePropertyWithNotificationIfNecessary(d => d.MetaDonneesEngagementReprise.TauxRepriseMinimum, demande, tauxMinium);
@@ -688,7 +688,7 @@ namespace Pribenia.Telefi.Client.Module.OrchestrationTarification.Services.Pilot
                     tauxDecoteAppliquable = TauxCalculateur.GetTaux(montantPrixAvecTauxDecoteApplique, demande.Bien.MontantPrixAchatHT);
                 }
 
-                if (result.ChangePropertyWithNotificationIfNecessary(d => d.MetaDonneesEngagementReprise.MontantRepriseTTCMaximum, demande, montantRepriseTTCMaximum) ||
+                if (result.ChangePropertyWithNotificationIfNecessary(d => d.MetaDonneesEngagementReprise.MontantRepriseTTCMaximum, demande, montantRepriseTTCMaximum) |
                     result.ChangePropertyWithNotificationIfNecessary(d => d.MetaDonneesEngagementReprise.MontantRepriseHTMaximum, demande, montantPrixAvecTauxDecoteApplique))
                 {
                     result.ChangePropertyWithNotificationIfNecessary(d => d.MetaDonneesEngagementReprise.TauxRepriseMaximum, demande, tauxDecoteAppliquable);
@@ -701,7 +701,7 @@ namespace Pribenia.Telefi.Client.Module.OrchestrationTarification.Services.Pilot
                 var montantPrixAvecTauxMinimumApplique = Arrondisseur.ArrondisParDefaut((demande.Bien.MontantPrixAchatHT * tauxMinium) / 100);
                 var montantRepriseTTCMinimum = Arrondisseur.ArrondisParDefaut(TaxeCalculateur.GetMontantTTCWithTvaLoyer(montantPrixAvecTauxMinimumApplique));
 
-                if (result.ChangePropertyWithNotificationIfNecessary(d => d.MetaDonneesEngagementReprise.MontantRepriseTTCMinimum, demande, montantRepriseTTCMinimum) ||
+                if (result.ChangePropertyWithNotificationIfNecessary(d => d.MetaDonneesEngagementReprise.MontantRepriseTTCMinimum, demande, montantRepriseTTCMinimum) |
                     result.ChangePropertyWithNotificationIfNecessary(d => d.MetaDonneesEngagementReprise.MontantRepriseHTMinimum, demande, montantPrixAvecTauxMinimumApplique))
                 {
                     result.ChangePropertyWithNotificationIfNecessary(d => d.MetaDonneesEngagementReprise.TauxRepriseMinimum, demande, tauxMinium);
@@ -926,7 +926,7 @@ namespace Pribenia.Telefi.Client.Module.OrchestrationTarification.Services.Pilot
                         if (montantRepriseArrondiParDefaut == montantPrixAchatHTArrondiParDefaut)
                         {
                             // The default multiplier here is 1 when there is no minoration.
-                            var montantPrixAchatHTArrondiParDefautAvecTauxMinoration = Arrondisseur.ArrondisParDefaut(demande.Tarif.EngagementDeReprise.MontantRepriseCYSATIX * (demande.MetaDonneesEngagementReprise.TauxMinoration ?? 1));
+                            var montantPrixAchatHTArrondiParDefautAvecTauxMinoration = Arrondisseur.ArrondisParDefaut(demande.Tarif.EngagementDeReprise.MontantRepriseCYSATIX * ((demande.MetaDonneesEngagementReprise.TauxMinoration / 100) ?? 1));
 
                             if (estLocationMaintenanceModel && montantRepriseArrondiParDefaut != montantPrixAchatHTArrondiParDefautAvecTauxMinoration)
                             {
