@@ -83,7 +83,12 @@ namespace Pribenia.Telefi.Client.Module.OrchestrationTarification.Services.Pilot
             {
                 // The account counts as changed only when the current IBAN differs from the value
                 // before the edit. String.Equals treats two nulls as equal.
-                if (!String.Equals(demande.Contractant.CoordonneesBancaires.IbanAvantModif, demande.Contractant.CoordonneesBancaires.Iban))
+                var coordonneesTiersPayeur = ReferentielRepository.RolesTiers.EstContractant(demande.Tarif.TiersPayeur.Code)
+                    ? demande.Contractant.CoordonneesBancaires
+                    : ReferentielRepository.RolesTiers.EstCoContractant(demande.Tarif.TiersPayeur.Code)
+                        ? demande.CoContractant.CoordonneesBancaires
+                        : demande.Caution.CoordonneesBancaires;
+                if (!String.Equals(coordonneesTiersPayeur.IbanAvantModif, coordonneesTiersPayeur.Iban))
                 {
                     if (demande.MetaDonneesMandat != null && demande.MetaDonneesMandat.ListeMandats != null
                         && demande.MetaDonneesMandat.ListeMandats.Count > 0 && demande.MetaDonneesMandat.ListeMandats.First() != null)
