@@ -79,7 +79,9 @@ namespace Pribenia.Telefi.Client.Module.OrchestrationTarification.Services.Pilot
             // path.
             if (result.ChangePropertyWithNotificationIfNecessary(d => d.Tarif.MontantOptionAchatTTC, demande, montantOptionAchatTTC))
             {
-                double? montantOptionAchatHT = Arrondisseur.ArrondisParDefaut(TaxeCalculateur.GetMontantHTWithTvaLoyer(montantOptionAchatTTC.Value));
+                double? montantOptionAchatHT = montantOptionAchatTTC.HasValue
+                    ? Arrondisseur.ArrondisParDefaut(TaxeCalculateur.GetMontantHTWithTvaLoyer(montantOptionAchatTTC.Value))
+                    : (double?)null;
 
                 result.ChangePropertyWithNotificationIfNecessary(d => d.Tarif.MontantOptionAchatHT, demande, montantOptionAchatHT);
             }
