@@ -39,7 +39,17 @@ public static class ExtensionsSynchronise
 
         tl3Tarification.FraisDossier.Synchronise(demande, metaDonneesManipulateur);
 
-        tl3Tarification.ListeFrais.OfType<TL3FraisDossier>().ToList().Synchronise(demande, metaDonneesManipulateur);
+        foreach (TL3FraisDossier ancienFrais in tl3Tarification.ListeFrais.OfType<TL3FraisDossier>().ToList())
+        {
+            tl3Tarification.ListeFrais.Remove(ancienFrais);
+        }
+
+        var listeFraisDossier = new List<TL3FraisDossier>();
+        listeFraisDossier.Synchronise(demande, metaDonneesManipulateur);
+        foreach (TL3FraisDossier nouveauFrais in listeFraisDossier)
+        {
+            tl3Tarification.ListeFrais.Add(nouveauFrais);
+        }
 
         tl3Tarification.ControlProgressif.Synchronise(demande);
     }
@@ -207,7 +217,8 @@ public static class ExtensionsSynchronise
         }
 
         var politiquePrix = new List<FraisDossier>();
-        if (demande.MetaDonneesPolitiquePrix.APolitiquePrixEnCours)
+        if (demande.MetaDonneesPolitiquePrix.APolitiquePrixEnCours
+            && demande.MetaDonneesPolitiquePrix.PolitiquePrixEnCours.ListPolitiquePrixFraisDossier != null)
         {
             politiquePrix = demande.MetaDonneesPolitiquePrix.PolitiquePrixEnCours.ListPolitiquePrixFraisDossier.Select(a => a.FraisDossier).ToList();
         }
