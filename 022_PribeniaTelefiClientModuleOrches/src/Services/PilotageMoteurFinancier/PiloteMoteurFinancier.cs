@@ -427,8 +427,8 @@ namespace Pribenia.Telefi.Client.Module.OrchestrationTarification.Services.Pilot
                 tl3Demande.MtValeurRachat = montantRepriseHT;
             }
             
-            // Any loader failure is only logged, so tl3Tarification stays null and is still
-            // assigned below; the calls that follow then run against a null engine tarification.
+            // Any loader failure is logged and the method returns, leaving the request without an
+            // engine tarification.
             try
             {
                 tl3Tarification = new TL3Loader().LoadTarificationEchFinancier(tl3Demande, tl3FraisDossier, tl3Paliers, nombreDeJoursFacturationGratuit);
@@ -436,6 +436,7 @@ namespace Pribenia.Telefi.Client.Module.OrchestrationTarification.Services.Pilot
             catch (Exception ex)
             {
                 _logger.Warn("Une erreur s'est produit lors du rechargement de la tarification de niveau 3", ex);
+                return;
             }
 
             // Read here so that the closure passed below and the surcharge use the same rate.
@@ -444,7 +445,7 @@ namespace Pribenia.Telefi.Client.Module.OrchestrationTarification.Services.Pilot
             // Création de la tarification de niveau 3.
             metaDonneesManipulateur.MoteurFinancierTarification = tl3Tarification;
 
-            // Null when the load failed or the request is absent, in which case 0 is passed as the
+            // Null when the request is absent, in which case 0 is passed as the
             // first rent.
             var montantPremierLoyerSansMajoration = tl3Tarification?.Demande?.MtPremierLoyer;
 
@@ -602,7 +603,7 @@ namespace Pribenia.Telefi.Client.Module.OrchestrationTarification.Services.Pilot
 
                 // Only reached in the asynchronous trade-in path or when creation returned false;
                 // the earlier branch returns before this point.
-                _logger.Trace(m => m("Détails de la tarification de niveau 3 après l'appel à la méthode création de tarification:\n{0}", metaDonneesManipulateur.MoteurFinancierTarification.ToDetailsString()));
+                _logger.Trace(m => m("Détails de la tarification de niveau 3 après l'appel à la méthode création de tarification:\n{0}", metaDonneesManipulateur.MoteurFinancierTarification != null ? metaDonneesManipulateur.MoteurFinancierTarification.ToDetailsString() : "<null>"));
 
             }
             else
