@@ -253,8 +253,7 @@ namespace Pribenia.Telefi.Client.Module.OrchestrationTarification.Services.Pilot
             foreach (var prestaEtat in demande.MetaDonneesPolitiquePrestation
                                       .EtatEnCours.Where(p => !p.EstUnPackage))
             {
-                // Package rows are skipped. Their selection follows from their services and is not
-                // reset here.
+                // Package rows are skipped in this loop and reset separately below.
                 PrestationEtatAnnuleMiseAJourUtilisateur(prestaEtat);
 
                 // Optional services are reset along with their parent so that no user choice
@@ -266,6 +265,13 @@ namespace Pribenia.Telefi.Client.Module.OrchestrationTarification.Services.Pilot
                         PrestationEtatAnnuleMiseAJourUtilisateur(prestationOptionnelEtat);
                     }
                 }
+            }
+
+            // Package rows carry the user's selection too and are reset as well.
+            foreach (var packageEtat in demande.MetaDonneesPolitiquePrestation
+                                      .EtatEnCours.Where(p => p.EstUnPackage))
+            {
+                PrestationEtatAnnuleMiseAJourUtilisateur(packageEtat);
             }
 
             // This is cleared only after every state has been reset.
