@@ -241,14 +241,14 @@ namespace Pribenia.Telefi.Client.Module.OrchestrationTarification.Services.Pilot
                         if (listePrestaPackageParCategorie.Any(pe => pe.Metadata.ListMarques != null && pe.Metadata.ListMarques.Any() && pe.Metadata.ListMarques.First() != null))
                         {
                             //Si une marque de la liste réseaux validée est différente de l'éat en cours, désélectionner la pressta présente dans l'éat en cours 
-                            if (listePrestaParMarque.Any(pe => pe.Metadata.ListMarques.Contains(demande.Bien.Marque)
-                                                               && pe.Metadata.ListReseaux.Any(r => string.Equals(r.Code, reseauConcerne))))
+                            if (listePrestaParMarque.Any(pe => pe.Metadata.ListMarques != null && pe.Metadata.ListMarques.Contains(demande.Bien.Marque)
+                                                               && pe.Metadata.ListReseaux != null && pe.Metadata.ListReseaux.Any(r => string.Equals(r.Code, reseauConcerne))))
                             {
                                 // The first service listing both the asset's brand and the
                                 // dealer's network is kept. The existence check above guarantees
                                 // one is found.
-                                var prestationParPackageSelectionne = listePrestaParMarque.First(pe => pe.Metadata.ListMarques.Contains(demande.Bien.Marque)
-                                                                                                       && pe.Metadata.ListReseaux.Any(r => string.Equals(r.Code, reseauConcerne)));
+                                var prestationParPackageSelectionne = listePrestaParMarque.First(pe => pe.Metadata.ListMarques != null && pe.Metadata.ListMarques.Contains(demande.Bien.Marque)
+                                                                                                       && pe.Metadata.ListReseaux != null && pe.Metadata.ListReseaux.Any(r => string.Equals(r.Code, reseauConcerne)));
                                 foreach (var prestaParPackage in listePrestaPackageParCategorie)
                                 {
                                     // Every other package-bearing service, restricted or not,
