@@ -38,6 +38,7 @@ namespace Pribenia.Telefi.Client.Module.OrchestrationTarification.Services.Pilot
                 if (demande.MetaDonneesPolitiquePrestation.EstAffaireLa11SansEntretien)
                 {
                     metaDonneesManipulateur.EstAffaireLa11SansEntretien = false;
+                    result.AddPropertyChange(d => d.MetaDonneesPolitiquePrestation.EstAffaireLa11SansEntretien);
                     return true;
                 }
 
@@ -91,12 +92,13 @@ namespace Pribenia.Telefi.Client.Module.OrchestrationTarification.Services.Pilot
                                                       !aGarantieConstructeurMoinsMaintenance)) == false;
 
             // The flag is written only when the computed value differs from the current one, so
-            // the method returns true only for a real change. Unlike the other flag updates, this
-            // path does not record the property in result.
+            // the method returns true only for a real change. Like the other flag updates, this
+            // path records the property in result.
             if (demande.MetaDonneesPolitiquePrestation.EstAffaireLa11SansEntretien !=
                 conditionAffaireLA11SansEntretien)
             {
                 metaDonneesManipulateur.EstAffaireLa11SansEntretien = conditionAffaireLA11SansEntretien;
+                result.AddPropertyChange(d => d.MetaDonneesPolitiquePrestation.EstAffaireLa11SansEntretien);
                 return true;
             }
 
@@ -120,8 +122,7 @@ namespace Pribenia.Telefi.Client.Module.OrchestrationTarification.Services.Pilot
             if (!ReferentielRepository.CategoriesAffaire.EstAssocieeALa11(
                 demande.MetaDonneesPolitiquePrestation.CategorieAffaire))
             {
-                // This mirrors the clearing done for LA11 without maintenance, but here the change
-                // is also recorded in result.
+                // This mirrors the clearing done for LA11 without maintenance.
                 if (demande.MetaDonneesPolitiquePrestation.EstAffaireLa11EntretienObligatoire)
                 {
                     metaDonneesManipulateur.EstAffaireLa11EntretienObligatoire = false;
