@@ -174,18 +174,19 @@ namespace Pribenia.Telefi.Client.Module.OrchestrationTarification.Services.Pilot
                         {
                             // Calcul Montant Maintenance de la demande d'achat à mettre à jour
                             var montantPrestationMaintenance = false;
+                            var montantRistourneEtatHT = 0.0;
 
                             foreach (var prestationApplicable in demandePrestationEtat
                                                                 .PrestationsApplicables)
                             {
-                                // The rebate total is shared by every selected state in the loop.
+                                // The rebate of this state is summed here, then added to the total.
                                 // Codes starting "MA" with a positive HT amount add to it and
                                 // codes starting "FM" subtract from it. For example, MA 30 + MA 10
                                 // − FM 25 gives 15 per period.
                                 if (prestationApplicable.PrestationApplicable.CodePrestation.Substring(0, 2) == "MA"
                                     && prestationApplicable.MontantPrestationHT > 0d)
                                 {
-                                    montantPrestationRistournePeriodeHT +=
+                                    montantRistourneEtatHT +=
                                         prestationApplicable.MontantPrestationHT;
                                 }
 
@@ -193,17 +194,15 @@ namespace Pribenia.Telefi.Client.Module.OrchestrationTarification.Services.Pilot
                                     && prestationApplicable.MontantPrestationHT > 0d)
                                 {
                                     montantPrestationMaintenance = true;
-                                    montantPrestationRistournePeriodeHT -= prestationApplicable.MontantPrestationHT;
+                                    montantRistourneEtatHT -= prestationApplicable.MontantPrestationHT;
                                 }
                             }
 
-                            // If this state has no positive "FM" line, the whole running rebate
-                            // goes back to 0, including amounts added by states handled earlier in
-                            // the loop. So the final rebate depends on the order of the states and
-                            // mostly on the last maintenance state reached.
-                            if (!montantPrestationMaintenance)
+                            // If this state has no positive "FM" line, it adds nothing to the
+                            // rebate; amounts from other states are kept.
+                            if (montantPrestationMaintenance)
                             {
-                                montantPrestationRistournePeriodeHT = 0;
+                                montantPrestationRistournePeriodeHT += montantRistourneEtatHT;
                             }
                         }
                     }
