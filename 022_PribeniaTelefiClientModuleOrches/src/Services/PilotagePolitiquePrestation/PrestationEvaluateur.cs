@@ -1167,11 +1167,10 @@ namespace Pribenia.Telefi.Client.Module.OrchestrationTarification.Services.Pilot
             }
 
             List<string> niveauxPrixCodeApplicables = Evaluees.Values.Where(e => e.EstApplicable() || (e.CorrespondPourContexte && !e.CorrespondPourNiveauPrix)).Select(e => e.Entree.Prestation.CodeNiveauPrix).Distinct().ToList();
-            // The price level code of the service is compared with the metadata Libelle, not with
-            // its Code. CorrespondPourNiveauPrix compares Code. Both comparisons only line up when
-            // Libelle and Code hold the same value.
+            // The price level code of the service is compared with the metadata Code, as in
+            // CorrespondPourNiveauPrix.
             return prestationEtat.Metadata.NiveauPrix.SelectMany(niveauPrix => niveauxPrixCodeApplicables, (niveauPrix, niveauPrixCode) => new { niveauPrix, niveauPrixCode })
-                .Where(a => a.niveauPrix.Libelle == a.niveauPrixCode).Select(a => a.niveauPrix).Distinct().ToList();
+                .Where(a => a.niveauPrix.Code == a.niveauPrixCode).Select(a => a.niveauPrix).Distinct().ToList();
         }
 
         /// <summary>
@@ -1422,9 +1421,9 @@ namespace Pribenia.Telefi.Client.Module.OrchestrationTarification.Services.Pilot
                 return null;
             }
 
-            // Here too the metadata Libelle is matched against the service's CodeNiveauPrix.
+            // Here too the metadata Code is matched against the service's CodeNiveauPrix.
             var niveauPrixParDefaut = prestationEtat.Metadata.NiveauPrix.SelectMany(niveauPrix => prestationsRacinesApplicables, (niveauPrix, prestationRacineApplicable) => new { niveauPrix, prestationRacineApplicable })
-                .Where(a => a.niveauPrix.Libelle == a.prestationRacineApplicable.PrestationApplicable.CodeNiveauPrix).Select(a => a.niveauPrix).Distinct().FirstOrDefault();
+                .Where(a => a.niveauPrix.Code == a.prestationRacineApplicable.PrestationApplicable.CodeNiveauPrix).Select(a => a.niveauPrix).Distinct().FirstOrDefault();
             if (niveauPrixParDefaut != null)
             {
                 return niveauPrixParDefaut;
@@ -1517,14 +1516,13 @@ namespace Pribenia.Telefi.Client.Module.OrchestrationTarification.Services.Pilot
                 List<IPrestationApplicableDetail> listADPDUO = new List<IPrestationApplicableDetail>();
                 List<IPrestationApplicableDetail> listADPDUOExclus = new List<IPrestationApplicableDetail>();
                 // A service counts as DUO when the first three characters of its TypeAssurance, or
-                // of its parent's TypeAssurance, are "DUO". Substring(0, 3) throws
-                // ArgumentOutOfRangeException when the value is shorter than three characters.
-                listADPDUO.AddRange(prestationsApplicablesDetails.Where(x => x.PrestationApplicable.TypeAssurance != null && x.PrestationApplicable.TypeAssurance.Substring(0, 3) == "DUO"));
-                listADPDUO.AddRange(prestationsApplicablesDetails.Where(x => x.PrestationParente != null && x.PrestationParente.TypeAssurance != null && x.PrestationParente.TypeAssurance.Substring(0, 3) == "DUO"));
+                // of its parent's TypeAssurance, are "DUO". A shorter value is not DUO.
+                listADPDUO.AddRange(prestationsApplicablesDetails.Where(x => x.PrestationApplicable.TypeAssurance != null && x.PrestationApplicable.TypeAssurance.StartsWith("DUO", StringComparison.Ordinal)));
+                listADPDUO.AddRange(prestationsApplicablesDetails.Where(x => x.PrestationParente != null && x.PrestationParente.TypeAssurance != null && x.PrestationParente.TypeAssurance.StartsWith("DUO", StringComparison.Ordinal)));
                 // Because && binds tighter than ||, this reads as (own type not DUO and no parent)
                 // or (the parent's type is not DUO). A child whose parent has a null TypeAssurance
                 // falls in neither list.
-                listADPDUOExclus.AddRange(prestationsApplicablesDetails.Where(x => (x.PrestationApplicable.TypeAssurance != null && x.PrestationApplicable.TypeAssurance.Substring(0, 3) != "DUO") && (x.PrestationParente == null) || ((x.PrestationParente != null) && ((x.PrestationParente.TypeAssurance != null) && (x.PrestationParente.TypeAssurance.Substring(0, 3) != "DUO")))));
+                listADPDUOExclus.AddRange(prestationsApplicablesDetails.Where(x => (x.PrestationApplicable.TypeAssurance != null && !x.PrestationApplicable.TypeAssurance.StartsWith("DUO", StringComparison.Ordinal)) && (x.PrestationParente == null) || ((x.PrestationParente != null) && ((x.PrestationParente.TypeAssurance != null) && (!x.PrestationParente.TypeAssurance.StartsWith("DUO", StringComparison.Ordinal))))));
 
                 // The DUO split applies only when at least one DUO service is applicable and the
                 // StartADPDUO parameter is true (false if not set). Otherwise every DUO root and
@@ -1581,8 +1579,8 @@ namespace Pribenia.Telefi.Client.Module.OrchestrationTarification.Services.Pilot
                 }
                 else
                 {
-                    prestationsApplicablesDetails.RemoveAll(p => p.PrestationApplicable.TypeAssurance != null && p.PrestationApplicable.TypeAssurance.Substring(0, 3) == "DUO" && p.PrestationParente == null);
-                    prestationsApplicablesDetails.RemoveAll(x => x.PrestationParente != null && x.PrestationParente.TypeAssurance != null && x.PrestationParente.TypeAssurance.Substring(0, 3) == "DUO");
+                    prestationsApplicablesDetails.RemoveAll(p => p.PrestationApplicable.TypeAssurance != null && p.PrestationApplicable.TypeAssurance.StartsWith("DUO", StringComparison.Ordinal) && p.PrestationParente == null);
+                    prestationsApplicablesDetails.RemoveAll(x => x.PrestationParente != null && x.PrestationParente.TypeAssurance != null && x.PrestationParente.TypeAssurance.StartsWith("DUO", StringComparison.Ordinal));
                 }
             }
             return prestationsApplicablesDetails;
