@@ -89,7 +89,10 @@ namespace Pribenia.Telefi.Client.Module.OrchestrationTarification.Services.Pilot
 			{
 				var prestationEtatMontants = GetMontantsPrestation(prestationEtat, demande);
 
-				prestationsEtatMontants.Add(prestationEtat, prestationEtatMontants);
+				if (!prestationsEtatMontants.ContainsKey(prestationEtat))
+				{
+					prestationsEtatMontants.Add(prestationEtat, prestationEtatMontants);
+				}
 
 				if (prestationEtat.Metadata.APrestationOptionnelle)
 				{
