@@ -209,14 +209,14 @@ namespace Pribenia.Telefi.Client.Module.OrchestrationTarification.Services.Pilot
                 // against the lower bound of the previously kept band.
                 var tauxJonction = isPremierNiveauPrix ? demande.MetaDonneesPolitiquePrix.TauxUsure : tauxMaxPrecedent;
 
-                // Exceeding the ceiling takes precedence; the junction check applies only when the
-                // ceiling is not exceeded. For example, with a ceiling of 5.00 and a computed
+                // The ceiling is applied first, then the junction check applies to the result.
+                // For example, with a ceiling of 5.00 and a computed
                 // maximum of 5.20, the maximum becomes 4.99.
                 if (tauxMax > demande.MetaDonneesPolitiquePrix.TauxUsure)
                 {
                     tauxMax = demande.MetaDonneesPolitiquePrix.TauxUsure - 0.01;
                 }
-                else if (tauxMax > tauxJonction)
+                if (tauxMax > tauxJonction)
                 {
                     tauxMax = tauxJonction - 0.01;
                 }
