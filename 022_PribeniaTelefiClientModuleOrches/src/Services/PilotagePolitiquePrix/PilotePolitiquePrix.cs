@@ -664,9 +664,8 @@ namespace Pribenia.Telefi.Client.Module.OrchestrationTarification.Services.Pilot
         {
             string produitFinancierCode = demande.Tarif.ProduitFinancier != null ? demande.Tarif.ProduitFinancier.Code : string.Empty;
 
-            // Assumes a current policy is set; with a null policy this call is made on a null
-            // reference.
-            var politiquePrixFraisDossier = demande.MetaDonneesPolitiquePrix.PolitiquePrixEnCours.GetPolitiquePrixFraisDossier(produitFinancierCode, demande.Tarif.MontantValeurPreteeTTC, demande.DureeSouhaitee);
+            // Without a current policy there is no file fee.
+            var politiquePrixFraisDossier = demande.MetaDonneesPolitiquePrix.PolitiquePrixEnCours?.GetPolitiquePrixFraisDossier(produitFinancierCode, demande.Tarif.MontantValeurPreteeTTC, demande.DureeSouhaitee);
 
             bool changementFraisDossier;
             // Without a file fee, the spread bounds are reset to 0 while the minimum and maximum
