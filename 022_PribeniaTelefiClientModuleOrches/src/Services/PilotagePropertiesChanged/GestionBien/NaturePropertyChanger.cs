@@ -82,15 +82,11 @@ namespace Pribenia.Telefi.Client.Module.OrchestrationTarification.Services.Pilot
                 result.ChangePropertyWithNotificationIfNecessary(d => d.Bien.Immatriculable, demande, this.ReferentielRepository.NatureBiens.EstImmatriculable(demande.Bien.Nature));
                 if (this.ReferentielRepository.NatureBiens.EstVehiculeUtilitaireLeger(demande.Bien.Nature))
                 {
-                    // Each nested step runs only when the previous property actually changed. The
-                    // net price is recomputed only if both eco-tax and super-malus were non-null
-                    // before, since clearing either affects the net amount.
-                    if (result.ChangePropertyWithNotificationIfNecessary(d => d.Bien.MontantEcotaxe, demande, null))
+                    // Both amounts are cleared. The net price is recomputed if either eco-tax or
+                    // super-malus was non-null before, since clearing either affects the net amount.
+                    if (result.ChangePropertyWithNotificationIfNecessary(d => d.Bien.MontantEcotaxe, demande, null) | result.ChangePropertyWithNotificationIfNecessary(d => d.Bien.MontantSuperMalus, demande, null))
                     {
-                        if (result.ChangePropertyWithNotificationIfNecessary(d => d.Bien.MontantSuperMalus, demande, null))
-                        {
-                            this.CommonCheckAndChange.CalculMontantPrixAchatHT(ref result, demande);
-                        }
+                        this.CommonCheckAndChange.CalculMontantPrixAchatHT(ref result, demande);
                     }
                 }
 
