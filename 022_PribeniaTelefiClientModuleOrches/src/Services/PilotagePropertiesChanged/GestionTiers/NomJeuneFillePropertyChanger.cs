@@ -13,7 +13,7 @@ namespace Pribenia.Telefi.Client.Module.OrchestrationTarification.Services.Pilot
     /// <summary>
     /// Maiden name changer with no follow-up change; only the field itself is set.
     /// </summary>
-    [InversionOfControlComponent(ComponentLifeCycle.TRANSIENT, ComponentServiceType.INTERFACE, typeof(IPropertyChanger))]
+    [InversionOfControlComponent(ComponentLifeCycle.Transient, ComponentServiceType.Interfaces, typeof(IPropertyChanger))]
     public class NomJeuneFillePropertyChanger : PropertyChangerTiersUniquePropertyBase<string>
     {
         #region INTERNAL
