@@ -118,9 +118,10 @@ namespace Pribenia.Telefi.Client.Module.OrchestrationTarification.Services.Pilot
                 }
 
                 // Runs after the usage rules above, so for a non-salaried natural person the usage
-                // always ends up null. This overrides the professional value set just before under
-                // TEP.
-                if (ReferentielRepository.TypesTiers.EstPersonnePhysiqueNonSalarie(demande.Contractant.TypeContractant.CodeTypeTiers))
+                // ends up null, except under a TEP management company where the professional value
+                // set just before is kept.
+                if (ReferentielRepository.TypesTiers.EstPersonnePhysiqueNonSalarie(demande.Contractant.TypeContractant.CodeTypeTiers)
+                    && !(demande.MetaDonneesSocieteGestion.ASocieteGestion && ReferentielRepository.SocietesGestion.EstTEP(demande.MetaDonneesSocieteGestion.SocieteGestion)))
                 {
                     result.ChangePropertyWithNotificationIfNecessary(d => d.Bien.TypeUsage, demande, null);
                 }
