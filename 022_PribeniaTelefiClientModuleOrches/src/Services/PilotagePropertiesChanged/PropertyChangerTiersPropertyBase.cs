@@ -122,8 +122,8 @@ namespace Pribenia.Telefi.Client.Module.OrchestrationTarification.Services.Pilot
             }
             if (this.ReferentielRepository.RolesTiers.EstCaution(roleTiers))
             {
-                // A Caution role returns the Contractant party, the same as a Contractant role.
-                return demande.Contractant;
+                // A Caution role returns the Caution party.
+                return demande.Caution;
             }
             // Any other role, or none matched, gives null, which callers must handle.
             return null;
