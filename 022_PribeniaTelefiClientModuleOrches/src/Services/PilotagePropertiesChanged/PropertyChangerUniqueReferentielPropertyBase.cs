@@ -89,12 +89,12 @@ namespace Pribenia.Telefi.Client.Module.OrchestrationTarification.Services.Pilot
         /// <param name="value">La nouvelle valeur à attribuer à la propriété.</param>
         protected override void TryChanging(ref PropertyChangerResult result, Expression<Func<IDemande, object>> propertyExpression, IDemande demande, object value)
         {
-            // The incoming value must cast to the key type TKey. This holds even when the change
-            // came through the value expression, so an object of type T that is not also a TKey
-            // falls back to the default. The conversion runs only if the cast succeeds.
+            // An object of type T is used as is; otherwise the incoming value must cast to the key
+            // type TKey. The conversion runs only if the cast succeeds.
             if (
-                !value.TryCast(out TKey code)
-                || !this.TryConvertValue(demande, code, out T convertedValue)
+                !(value is T convertedValue)
+                && (!value.TryCast(out TKey code)
+                || !this.TryConvertValue(demande, code, out convertedValue))
                 )
             {
                 // Both a wrong type and an unknown code lead to the same default, so the two cases
