@@ -52,9 +52,9 @@ namespace Pribenia.Telefi.Client.Module.OrchestrationTarification.Services.Pilot
 
             if (contractant && entrepriseTypeTiers)
             {
-                // Unlike the NIC rule, BeneficiairesEffectifs is read without a null check, so a
-                // missing block throws here.
-                applicable = demande.Contractant.BeneficiairesEffectifs.Type == TypeBeneficiairesEffectifs.PersonneMorale
+                // Like the NIC rule, a missing BeneficiairesEffectifs block makes the rule not applicable.
+                applicable = demande.Contractant.BeneficiairesEffectifs != null
+                 && demande.Contractant.BeneficiairesEffectifs.Type == TypeBeneficiairesEffectifs.PersonneMorale
                  && !string.IsNullOrEmpty(demande.Contractant.BeneficiairesEffectifs.BeneficiaireEffectifPersonneMorale.Siren);
 
 
