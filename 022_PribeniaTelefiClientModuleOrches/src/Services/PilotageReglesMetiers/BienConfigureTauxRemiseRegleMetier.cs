@@ -11,8 +11,7 @@ namespace Pribenia.Telefi.Client.Module.OrchestrationTarification.Services.Pilot
     public class BienConfigureTauxRemiseRegleMetier : RegleMetierBase
     {
         /// <summary>
-        /// Fallback maximum of 100 is kept only if the TryGetValue call leaves the field unchanged
-        /// when no parameter exists.
+        /// Fallback maximum of 100 is kept when no parameter exists.
         /// </summary>
         private double _tauxRemise = 100;
 
@@ -20,7 +19,9 @@ namespace Pribenia.Telefi.Client.Module.OrchestrationTarification.Services.Pilot
         {
             // The maximum is read once at construction, so later parameter changes are not seen by
             // this instance.
-            ReferentielRepository.ParametreContainer.TauxRemiseMaximum.TryGetValue(out _tauxRemise);
+            double tauxRemise;
+            if (ReferentielRepository.ParametreContainer.TauxRemiseMaximum.TryGetValue(out tauxRemise))
+                _tauxRemise = tauxRemise;
         }
 
         protected override bool EstApplicable(IDemande demande)
