@@ -44,7 +44,7 @@ namespace Pribenia.Telefi.Client.Module.OrchestrationTarification.Services.Pilot
             // The plate is one to four digits with no leading zero, then a letter group, then a
             // two-character suffix from a fixed list. There are no separators, so "123 AB 45"
             // fails.
-            string patternsAnciennePlaque = "^([1-9][0-9]{1,3})(([A-V][A-Z]{1,2})|([X-Z][A-Z]{1,2})|" +
+            string patternsAnciennePlaque = "^([1-9][0-9]{0,3})(([A-V][A-Z]{1,2})|([X-Z][A-Z]{1,2})|" +
                 "(W([A-V]|[X-Z])[A-Z]?)|(W[A-Z]?([A-V]|[X-Z])))(0[1-9]|1[0-9]|2[1-9]|2[AB]|[3-8][0-9]|9[0-5])$";
 
             if (!Regex.IsMatch(immat, patternsAnciennePlaque))
@@ -83,7 +83,7 @@ namespace Pribenia.Telefi.Client.Module.OrchestrationTarification.Services.Pilot
             // This rule also needs a motorcycle market and a known engine size below 50. A missing
             // size falls to the 50 cm3-and-over rule instead.
             return !string.IsNullOrEmpty(demande.Bien.Immatriculation) && ReferentielRepository.Marches.EstMoto(demande.Marche)
-                && demande.Bien.Cylindree != null && demande.Bien.Cylindree < 50;
+                && demande.Bien.Cylindree != null && demande.Bien.Cylindree != 0 && demande.Bien.Cylindree < 50;
         }
 
         protected override bool EstValide(IDemande demande)
