@@ -18,7 +18,9 @@ namespace Pribenia.Telefi.Client.Module.OrchestrationTarification.Services.Pilot
         public BienNombreMaximalOptionEtAccessoiresRegleMetier(IReferentielRepository referentielRepository) : base(referentielRepository, (r) => r.Erreurs.TEL_112)
         {
             // Read once at construction, like the discount maximum.
-            ReferentielRepository.ParametreContainer.PlafondNombreOptionEtAccessoire.TryGetValue(out _nombreMaximal);
+            double nombreMaximal;
+            if (ReferentielRepository.ParametreContainer.PlafondNombreOptionEtAccessoire.TryGetValue(out nombreMaximal))
+                _nombreMaximal = nombreMaximal;
         }
 
         protected override bool EstApplicable(IDemande demande)
