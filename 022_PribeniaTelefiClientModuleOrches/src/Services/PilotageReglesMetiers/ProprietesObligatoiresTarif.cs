@@ -304,7 +304,8 @@ namespace Pribenia.Telefi.Client.Module.OrchestrationTarification.Services.Pilot
             yield return NonNull(d => d.Tarif.MontantRepriseTTC);
             yield return NonNull(d => d.Tarif.MontantRepriseHT);
             yield return NonNull(d => d.Tarif.TauxRepriseTTC);
-            // In this list the planned mileage follows straight after TauxRepriseTTC.
+            yield return NonNull(d => d.Tarif.TauxRepriseHT);
+            // In this list the planned mileage follows straight after TauxRepriseHT.
             yield return NonNull(d => d.Tarif.EngagementDeReprise.KilometragePrevisionnel);
             yield return NonNull(d => d.Tarif.MontantDepotDeGarantie);
             yield return NonNull(d => d.Tarif.MontantPremierLoyerTTC);
