@@ -163,14 +163,14 @@ namespace Pribenia.Telefi.Client.Module.OrchestrationTarification.Services.Pilot
                 // is null.
                 if (demande.Tarif.Duree != null)
                 {
-                    // Integer division truncates whole years first: 30 months at 40,000 km gives
-                    // 30 / 12 = 2, so 80,000 km, not 100,000.
-                    kmparannee = demande.Tarif.Duree / 12 * demande.Tarif.EngagementDeReprise.KilometragePrevisionnel;
+                    // Multiplying before dividing keeps partial years: 30 months at 40,000 km
+                    // gives 100,000 km.
+                    kmparannee = demande.Tarif.Duree * demande.Tarif.EngagementDeReprise.KilometragePrevisionnel / 12;
                     isCondition = kmparannee < 1000000;
                 }
                 else
                 {
-                    km = demande.DureeSouhaitee / 12 * demande.Tarif.EngagementDeReprise.KilometragePrevisionnel;
+                    km = demande.DureeSouhaitee * demande.Tarif.EngagementDeReprise.KilometragePrevisionnel / 12;
                     // If DureeSouhaitee is null here, km is null and the comparison is false, so
                     // the rule fails.
                     isCondition = km < 1000000;
@@ -187,12 +187,13 @@ namespace Pribenia.Telefi.Client.Module.OrchestrationTarification.Services.Pilot
                 int? kmCalcul = new int?(0);
                 if (demande.Tarif.Duree != null)
                 {
-                    kmCalcul = demande.Tarif.Duree / 12 * demande.Tarif.EngagementDeReprise.KilometragePrevisionnel;
+                    kmCalcul = demande.Tarif.Duree * demande.Tarif.EngagementDeReprise.KilometragePrevisionnel / 12;
                 }
                 else
                 {
-                    int? km = demande.DureeSouhaitee / 12;
+                    int? km = demande.DureeSouhaitee;
                     km *= demande.Tarif.EngagementDeReprise.KilometragePrevisionnel;
+                    km /= 12;
                     kmCalcul = km;
                 }
                 return new object[] { kmCalcul.HasValue ? kmCalcul.Value.ToString("N0") : String.Empty };
