@@ -1,3 +1,4 @@
+using System.Globalization;
 using Pribenia.Telefi.Client.Interfaces.Modules.OrchestrationTarification.Objects;
 using Pribenia.Telefi.Client.Interfaces.Modules.ServicesMetier.Services;
 
@@ -32,7 +33,7 @@ namespace Pribenia.Telefi.Client.Module.OrchestrationTarification.Services.Pilot
 
             int sirenInt = 0;
             // Parsing rejects non-numeric input; nine digits always fit in an int.
-            if (!int.TryParse(siren, out sirenInt))
+            if (!int.TryParse(siren, NumberStyles.None, CultureInfo.InvariantCulture, out sirenInt))
                 return false;
 
             int multiple = 0, somme = 0;
