@@ -15,7 +15,7 @@ namespace Pribenia.Telefi.Client.Module.OrchestrationTarification.Services.Pilot
     [InversionOfControlComponent(ComponentLifeCycle.Transient, ComponentServiceType.Specific, typeof(IRegleMetier))]
     public class TiersAdresseMailTelefiValideRegleMetier : RegleMetierTiersBase
     {
-        private const string REGEX_EMAIL = @"^[-a-zA-Z0-9!#&'*+=?^_{}~]+(\.[-a-zA-Z0-9!#&'*+=?^_{}~]+)*@(([a-zA-Z0-9]([-a-zA-Z0-9]*[a-zA-Z0-9]+)?)+\.)+[a-zA-Z0-9]{2,63}$";
+        private const string REGEX_EMAIL = @"^[-a-zA-Z0-9!#&'*+=?^_{}~]+(\.[-a-zA-Z0-9!#&'*+=?^_{}~]+)*@([a-zA-Z0-9]([-a-zA-Z0-9]*[a-zA-Z0-9])?\.)+[a-zA-Z0-9]{2,63}$";
 
         public TiersAdresseMailTelefiValideRegleMetier(IReferentielRepository referentielRepository)
             : base(referentielRepository)
