@@ -13,7 +13,7 @@ namespace Pribenia.Telefi.Client.Module.OrchestrationTarification.Services.Pilot
         /// <summary>
         /// Patterns representant une adresse mail valide
         /// </summary>
-        private const string REGEX_EMAIL = @"^[-a-zA-Z0-9!#&'*+=?^_{}~]+(\.[-a-zA-Z0-9!#&'*+=?^_{}~]+)*@(([a-zA-Z0-9]([-a-zA-Z0-9]*[a-zA-Z0-9]+)?)+\.)+[a-zA-Z0-9]{2,63}$";
+        private const string REGEX_EMAIL = @"^[-a-zA-Z0-9!#&'*+=?^_{}~]+(\.[-a-zA-Z0-9!#&'*+=?^_{}~]+)*@([a-zA-Z0-9]([-a-zA-Z0-9]*[a-zA-Z0-9])?\.)+[a-zA-Z0-9]{2,63}$";
 
         #endregion Constantes - Attributs privés
 
