@@ -49,7 +49,13 @@ namespace Pribenia.Telefi.Client.Module.OrchestrationTarification.Services.Pilot
 		/// <param name="demande">La demande de tarification.</param>
         public void DetermineTiersPayeurSiNecessaire(IDemande demande)
         {
-            DetermineTiersPayeurSiNecessaire(demande, new PropertyChangerResult());
+            if (demande == null)
+            {
+                throw new ArgumentNullException("demande");
+            }
+
+            IRoleTiers roleVoulu = DetermineTiersPayeur(demande);
+            new PropertyChangerResult().ChangePropertyWithNotificationIfNecessary(d => d.Tarif.TiersPayeur, demande, roleVoulu);
         }
 
         /// <summary>
