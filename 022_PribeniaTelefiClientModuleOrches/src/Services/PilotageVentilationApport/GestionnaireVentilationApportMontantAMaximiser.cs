@@ -151,10 +151,10 @@ namespace Pribenia.Telefi.Client.Module.OrchestrationTarification.Services.Pilot
             {
                 // On a une marge
                 // On regarde si le montant à maximiser peut absorber la marge sans atteindre son maximum
-                if (marge + montantMinimumPourMontantAMaximiser < montantMaximumPourMontantAMaximiser)
+                if (montantMaximumPourMontantAMaximiser == null || marge + montantMinimumPourMontantAMaximiser.GetValueOrDefault(0) < montantMaximumPourMontantAMaximiser)
                 {
                     // Le premier montant peut accepter la marge
-                    montantAMaximiser = marge + montantMinimumPourMontantAMaximiser;
+                    montantAMaximiser = marge + montantMinimumPourMontantAMaximiser.GetValueOrDefault(0);
                     montantAutre = montantMinimumPourAutreMontant;
                 }
                 else
