@@ -312,12 +312,12 @@ namespace Pribenia.Telefi.Client.Module.OutilsAideVente.Services
                 // Passenger vehicles only: the share of the price above the depreciation cap is
                 // added back pro rata to the usage period. Example: price 40000, cap 30000, usage
                 // 36, depreciation 60 gives Truncate(10000 * 36 / 60) = 6000.
-                montantReintegrationCash = montantReintegrationCredit = Math.Truncate((MontantPrixAchat - MontantPlafondAmortissement) * DureeUtilisation / DureeAmortissement);
+                montantReintegrationCash = montantReintegrationCredit = Math.Truncate(Math.Max(0, MontantPrixAchat - MontantPlafondAmortissement) * Math.Min(DureeUtilisation, DureeAmortissement) / DureeAmortissement);
 
                 // The lease add-back always spreads the excess over 60 months, whatever
                 // DureeAmortissement the user entered, so it can differ from the cash and loan
                 // add-back.
-                montantReintegrationLoa = Math.Truncate((MontantPrixAchat - MontantPlafondAmortissement) * DureeUtilisation / 60);
+                montantReintegrationLoa = Math.Truncate(Math.Max(0, MontantPrixAchat - MontantPlafondAmortissement) * DureeUtilisation / 60);
             }
 
             return new ComparatifEconomieImpotItemModel
