@@ -104,8 +104,8 @@ namespace Pribenia.Telefi.Client.Module.OutilsAideVente.Services
                 tlEvenementDeArret = EEvenement.Echeance;
                 // The échéance limits include the per-period service amount (added in
                 // CreationTableauValeurRachat) while the engine works without it. Only this branch
-                // removes it before the range check and the calculation; durée and mensualité
-                // amounts are used as entered.
+                // removes it before the calculation, the range check using the amount as entered;
+                // durée and mensualité amounts are used as entered.
                 montant = montant - this.MoteurFinancierContextProvider.Demande.MetaDonneesPolitiquePrestation.MontantPrestationParPeriodeTTC;
                 // The dictionary indexer throws KeyNotFoundException when the number has no entry
                 // or the limit dictionaries were never filled because the schedule table was
@@ -143,7 +143,7 @@ namespace Pribenia.Telefi.Client.Module.OutilsAideVente.Services
                 }
             }
 
-            if (!plageCohérente.IsInRange(montant))
+            if (!plageCohérente.IsInRange(this.montantAvecPresta))
             {
                 return;
             }
