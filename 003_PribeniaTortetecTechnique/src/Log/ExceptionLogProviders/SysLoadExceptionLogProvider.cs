@@ -121,6 +121,11 @@ namespace Pribenia.Tortetec.Technique.Log.ExceptionLogProviders
         /// <param name="idApplicatif">Identifiant applicatif</param>
         public void Write(Criticity criticity, int errCode, string message, string source, string stackTrace, string login, string idApplicatif)
         {
+            // A null login, application id, source or stack trace is written as an empty string.
+            login = login ?? string.Empty;
+            idApplicatif = idApplicatif ?? string.Empty;
+            source = source ?? string.Empty;
+            stackTrace = stackTrace ?? string.Empty;
             // vider Entete si date différente de la date du jour
             try
             {
