@@ -110,8 +110,8 @@ namespace Pribenia.Tortetec.Technique.Log.ActivityLogProviders
                             _Version.Replace("\"", "'"),
                             _HostName.Replace("\"", "'"),
                             UserId.ToString(),
-                            objStr.Replace("\"", "'"),
-                            action.Replace("\"", "'"),
+                            objStr.Replace("\"", "'").Replace("&", "&amp;").Replace("<", "&lt;"),
+                            action.Replace("\"", "'").Replace("&", "&amp;").Replace("<", "&lt;"),
                             IdApplicatif.Replace("\"", "'")
                             )
                         );
