@@ -135,6 +135,40 @@ namespace Pribenia.Tortetec.Tarification.Tests
         }
 
         [Fact]
+        public void LocationMontantAReintegrerPuisLoyerOffert_LePremierLoyerNEstReduitQuUneFois()
+        {
+            // Lease of 20000 over 36 months with a first rent of 3000 and 50 to re-integrate per rent.
+            TL3Demande demande = Credit(20000, 0, 6.0, 84);
+            demande.ProduitFinancier = EProduitFinancier.LOA;
+            demande.MtPremierLoyer = 3000;
+            TL3Tarification tarification = new TL3Loader().LoadTarification(
+                demande, Frais(20000, 0, 12), new List<TL3Palier> { Palier(36, 0) });
+            var simu = new TL3Simu(tarification, 0, 50);
+            double premierLoyer = simu.ListPaliersFinanciersCorriges.Echeancier[0].Montant;
+
+            simu.AjouterNbLoyerOffert(1);
+
+            Assert.Equal(2950, tarification.Demande.MtPremierLoyer);
+            Assert.Equal(premierLoyer, simu.ListPaliersFinanciersCorriges.Echeancier[0].Montant);
+        }
+
+        [Fact]
+        public void ApprochePrixAchatRefusee_LaDemandeGardeSaPlageEtSonApport()
+        {
+            TL3Demande demande = Credit(12000, 2000, 6.0, 84);
+            demande.Duree = 36;
+            TL3Tarification tarification = new TL3Loader().LoadTarification(
+                demande, Frais(10000, 0, 12), new List<TL3Palier> { Palier(36, 0) });
+
+            // A wished instalment of 5000 is above the minimum one: refused.
+            var refus = Assert.Throws<FinancierException>(() => tarification.CreerTarification(ETypeApproche.MntPrixAchat, 5000.0));
+
+            Assert.Equal("TAR_204", refus.RegleGestionCode);
+            Assert.Equal(84, tarification.Demande.PlageTaux[0].DureeMaxi);
+            Assert.Equal(2000, tarification.Demande.MtApport);
+        }
+
+        [Fact]
         public void ControleProgressif_RefuseUnPremierPalierQuiLaisseLeCrdAuDessusDeLaCote()
         {
             var cotes = new List<DepreciationMarche>
