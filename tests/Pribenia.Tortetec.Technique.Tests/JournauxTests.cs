@@ -108,6 +108,32 @@ namespace Pribenia.Tortetec.Technique.Tests
                          LireBasePerformance("ReadChilds", Debut, Fin, racineBase.Id).Select(i => i.Message).OrderBy(m => m).ToArray());
         }
 
+        [Fact]
+        public void PerformanceMonitor_relit_une_mesure_dont_le_message_porte_esperluette_et_chevron()
+        {
+            string marque = Guid.NewGuid().ToString("N");
+            string message = "Frais & remise <" + marque + ">";
+
+            using (PerformanceMonitor.Monitor(message))
+            {
+            }
+
+            var racine = Assert.Single(PerformanceMonitor.Read(Debut, Fin), i => i.Message.Contains(marque));
+            Assert.Equal(message, racine.Message);
+        }
+
+        [Fact]
+        public void ExceptionLog_ecrit_par_fichier_une_erreur_sans_login_ni_identifiant_applicatif()
+        {
+            string marque = Guid.NewGuid().ToString("N");
+
+            ExceptionLog.Write(Criticity.LOW, 4243, "Relance " + marque, "Tarif.cs", "pile d'appel", null, null);
+
+            var fichier = ExceptionLog.Read(Debut, Fin).Single(i => i.Message.Contains(marque));
+            Assert.Equal(4243, fichier.ErrorCode);
+            Assert.Equal("", fichier.LoginUser);
+        }
+
         private static List<LuPerformance> LireBasePerformance(string methode, params object[] arguments)
         {
             Type type = typeof(PerformanceMonitor).Assembly.GetType("Pribenia.Tortetec.Technique.Log.PerformanceMonitorProviders.DataBasePerformanceMonitorProvider", true);
