@@ -48,11 +48,11 @@ namespace Pribenia.Telefi.Bo
         /// </returns>
         public override int GetHashCode()
         {
-            // Factor-29 polynomial hash; Key1 to Key3 must be non-null, and overflow wraps
+            // Factor-29 polynomial hash; a null key hashes as 0, and overflow wraps
             // silently.
-            var hc = Key1.GetHashCode();
-            hc = 29 * hc + Key2.GetHashCode();
-            hc = 29 * hc + Key3.GetHashCode();
+            var hc = Key1 == null ? 0 : Key1.GetHashCode();
+            hc = 29 * hc + (Key2 == null ? 0 : Key2.GetHashCode());
+            hc = 29 * hc + (Key3 == null ? 0 : Key3.GetHashCode());
             return hc;
         }
 
