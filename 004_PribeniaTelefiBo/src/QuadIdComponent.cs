@@ -83,12 +83,12 @@ namespace Pribenia.Telefi.Bo
         public override int GetHashCode()
         {
             // Polynomial hash with factor 29, so key order matters, unlike the XOR in
-            // PairIdComponent; all four keys must be non-null. Integer overflow wraps silently in
+            // PairIdComponent; a null key hashes as 0. Integer overflow wraps silently in
             // the default unchecked context.
-            var hc = Key1.GetHashCode();
-            hc = 29 * hc + Key2.GetHashCode();
-            hc = 29 * hc + Key3.GetHashCode();
-            hc = 29 * hc + Key4.GetHashCode();
+            var hc = Key1 == null ? 0 : Key1.GetHashCode();
+            hc = 29 * hc + (Key2 == null ? 0 : Key2.GetHashCode());
+            hc = 29 * hc + (Key3 == null ? 0 : Key3.GetHashCode());
+            hc = 29 * hc + (Key4 == null ? 0 : Key4.GetHashCode());
             return hc;
         }
         #endregion
