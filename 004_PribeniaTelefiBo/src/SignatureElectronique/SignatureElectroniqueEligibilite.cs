@@ -8,7 +8,7 @@ namespace Pribenia.Telefi.Bo.SignatureElectronique
     {
         /// <summary>
         /// A missing contractant gives a null mail, so the contractant is rejected rather than
-        /// throwing; a co-contractant whose Tiers is null throws.
+        /// throwing; so is a co-contractant whose Tiers is null.
         /// </summary>
         public static bool EstEligible(Tarif tarif)
         {
@@ -18,8 +18,8 @@ namespace Pribenia.Telefi.Bo.SignatureElectronique
             var contractantTel = contractantExists ? contractant.NumTelephonePortable : null;
 
             var aCoContractant = tarif.CoContractant != null;
-            var coContractantMail = aCoContractant ? tarif.CoContractant.Tiers.AdresseEmail : string.Empty;
-            var coContractantTel = aCoContractant ? tarif.CoContractant.Tiers.NumTelephonePortable : string.Empty;
+            var coContractantMail = aCoContractant ? tarif.CoContractant.Tiers?.AdresseEmail : string.Empty;
+            var coContractantTel = aCoContractant ? tarif.CoContractant.Tiers?.NumTelephonePortable : string.Empty;
 
             var aCaution = tarif.Caution != null;
 
