@@ -4,6 +4,7 @@ using System.Linq;
 using System.Threading.Tasks;
 using Caliburn.PresentationFramework.Actions;
 using Pribenia.Telefi.Bo.Habilitation;
+using Pribenia.Telefi.Client.Interfaces.Modules.Core.Events;
 using Pribenia.Telefi.Client.Interfaces.Modules.Core.Services;
 using Pribenia.Telefi.Client.Interfaces.Modules.MontageDossier.Services;
 using Pribenia.Telefi.Client.Interfaces.Modules.ServicesMetier.Services;
@@ -143,6 +144,42 @@ namespace Pribenia.Telefi.Client.Tests
                 Assert.Equal("BERGER", demande.Contractant.Nom);
                 Assert.Equal("MontageDossier", programme.Shell.ViewModelPathCurrent.ModuleName);
                 Assert.Empty(programme.Shell.Model.Erreurs);
+            }
+        }
+
+        [Fact]
+        public void EnModeCanalInterneLAnalystePassePourLeCompteDeLApporteurDuCanal_ChaqueModeEstAnnonceAvecSesSeulsIndicateurs()
+        {
+            using (new CompteWindows(Serveur.Hote, @"DOMAINE\pmartin"))
+            {
+                var programme = new Programme("-a", "Interne").Demarre();
+                var hote = programme.AttendEcranApresAttente<AccueilHostViewModel>();
+                hote.OuvreAccueilPart();
+                var accueil = Assert.IsType<AccueilModeCanalViewModel>(hote.CurrentPresenter);
+                var contexte = programme.Get<ITelefiGlobalContext>();
+                var modes = new List<MontageDossierModeChangedEventArgs>();
+                contexte.MontageDossierModeChanged += (sender, e) => modes.Add(e);
+
+                var canal = accueil.Model.MontageDossierEnModePourLeCompteDUnCanalAcquisition;
+                canal.Contractant.TypeContractantCode = canal.Contractant.TypesContractant.Single(t => t.Second == "Particulier").First;
+                canal.OrigineCode = Assert.Single(canal.Origines).First;
+                canal.CampagneCode = Assert.Single(canal.Campagnes).First;
+                canal.DescriptifCampagneCode = Assert.Single(canal.DescriptifsCampagne).First;
+                accueil.MontageDossierEnModePourLeCompteDUnCanalAcquisitionValider();
+                var modeCanal = Assert.Single(modes);
+                Assert.True(modeCanal.EstEnModePourLeCompteDUnCanalAcquisitionInterne);
+                Assert.False(modeCanal.EstEnModePourLeCompteDUnCanalAcquisitionWebIndirect);
+                Assert.Equal("C0001", contexte.ConcessionEnCours.CodeConcession);
+
+                // The channel panel closed, the channel's own dealership on the channel's market: the channel is left, and the
+                // new mode is told.
+                accueil.MontageDossierEnModePourLeCompteDUnCanalAcquisitionAnnuler();
+                accueil.MontageDossierEnModePourLeCompteDeRechercherConcession("C0001");
+                Assert.True(contexte.EstEnModePourLeCompteDe);
+                Assert.Null(contexte.CanalEnCours);
+                Assert.Equal(2, modes.Count);
+                Assert.True(modes[1].EstEnModePourLeCompteDe);
+                Assert.False(modes[1].EstEnModePourLeCompteDUnCanalAcquisitionInterne);
             }
         }
     }
