@@ -357,9 +357,7 @@ namespace Pribenia.Telefi.Client.Module.Decision.UI.ViewModels.Decision
         })]
         public void GererNotes()
         {
-            // The wait screen is started twice, and this first call happens outside the try block.
-            // If GetTarifIdentifiant throws, the finally block does not run to stop it.
-            ShellViewModel.EcranAttenteDemarrer();
+            // The wait screen is started inside the try and balanced by the stop in finally.
             TarifIdentifiant tarifIdentifiant = ServiceDecision.SyntheseDecision.Tarif.GetTarifIdentifiant(ch.UtilisateurEnCours);
             try
             {
