@@ -66,8 +66,8 @@ namespace Pribenia.Telefi.Client.Module.Decision.UI.ViewModels.Decision
         /// </summary>
         public bool IsReadOnly
         {
-            // Setting this value also raises a change for IsEditable, because that property is
-            // computed from this one and has no notification of its own.
+            // Setting this value also raises a change for IsEditable and IsNoteReadOnly, because
+            // they are computed from this one and have no notification of their own.
             get
             {
                 return _isReadOnly;
@@ -77,6 +77,7 @@ namespace Pribenia.Telefi.Client.Module.Decision.UI.ViewModels.Decision
                 _isReadOnly = value;
                 NotifyOfPropertyChange(() => IsReadOnly);
                 NotifyOfPropertyChange(() => IsEditable);
+                NotifyOfPropertyChange(() => IsNoteReadOnly);
             }
         }
 
