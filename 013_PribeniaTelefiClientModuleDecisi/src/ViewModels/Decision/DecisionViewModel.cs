@@ -139,6 +139,7 @@ namespace Pribenia.Telefi.Client.Module.Decision.UI.ViewModels.Decision
                 NotifyOfPropertyChange(() => IsMotifVisibleReadOnly);
                 NotifyOfPropertyChange(() => IsMotifVisibleEditable);
                 NotifyOfPropertyChange(() => IsMotifVisible);
+                NotifyOfPropertyChange(() => IsNumeroAffaireEkipCompenseeVisible);
             }
         }
 
