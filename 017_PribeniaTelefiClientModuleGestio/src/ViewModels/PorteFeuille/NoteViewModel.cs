@@ -64,9 +64,10 @@ namespace Pribenia.Telefi.Client.Module.GestionPorteFeuille.UI.ViewModels.PorteF
             {
                 _isReadOnly = value;
                 NotifyOfPropertyChange(() => IsReadOnly);
-                // IsEditable is derived from IsReadOnly, so it is notified here as well, or
-                // bindings on it would go stale.
+                // IsEditable and IsNoteReadOnly are derived from IsReadOnly, so they are notified
+                // here as well, or bindings on them would go stale.
                 NotifyOfPropertyChange(() => IsEditable);
+                NotifyOfPropertyChange(() => IsNoteReadOnly);
             }
         }
 
