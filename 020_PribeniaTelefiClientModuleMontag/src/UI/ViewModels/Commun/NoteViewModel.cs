@@ -71,8 +71,8 @@ namespace Pribenia.Telefi.Client.Module.MontageDossier.UI.ViewModels.Commun
         private bool _isReadOnly;
 
         /// <summary>
-        /// IsEditable is derived from this, so both are notified together to keep the bindings in
-        /// step.
+        /// IsEditable and IsNoteReadOnly are derived from this, so they are notified together to
+        /// keep the bindings in step.
         /// </summary>
         public bool IsReadOnly
         {
@@ -86,6 +86,7 @@ namespace Pribenia.Telefi.Client.Module.MontageDossier.UI.ViewModels.Commun
 
                 this.NotifyOfPropertyChange(() => this.IsReadOnly);
                 this.NotifyOfPropertyChange(() => this.IsEditable);
+                this.NotifyOfPropertyChange(() => this.IsNoteReadOnly);
             }
         }
 
