@@ -84,7 +84,7 @@ namespace Pribenia.Telefi.Client.Module.GestionPorteFeuille.UI.ViewModels.PorteF
                 }
             }
 
-            allPrestationSubscribed = allPrestationSubscribed.OrderBy(x => x.Prestation.CodePrestation).ToList();
+            allPrestationSubscribed = allPrestationSubscribed.OrderBy(x => x.Prestation?.CodePrestation).ToList();
 
             var groupedPrestationPrinciple = allPrestationSubscribed
                 .Where(x => string.IsNullOrEmpty(x.CodePrestationPrincipale) && x.Prestation != null)
