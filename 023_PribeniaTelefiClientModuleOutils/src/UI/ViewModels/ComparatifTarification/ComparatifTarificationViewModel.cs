@@ -261,7 +261,7 @@ namespace Pribenia.Telefi.Client.Module.OutilsAideVente.UI.ViewModels.Comparatif
             toutesPrestations = toutesPrestations.OrderBy(x => x.Prestation != null ? x.Prestation.CodePrestation : null).ToList();
 
             // Boucle sur les prestations principales
-            foreach (var item in toutesPrestations.Where(x => string.IsNullOrEmpty(x.CodePrestationPrincipale) && x.Prestation != null).GroupBy(x => x.CodePrestationPrincipale).Select(grp => new
+            foreach (var item in toutesPrestations.Where(x => string.IsNullOrEmpty(x.CodePrestationPrincipale) && x.Prestation != null).GroupBy(x => x.Prestation.CodePrestation).Select(grp => new
             {
                 Libelle = grp.Select(x => x.Prestation.LibelleCommercial).Distinct().FirstOrDefault(),
                 Count = grp.Select(x => x.CodePrestationPrincipale).Count()
