@@ -47,10 +47,12 @@ namespace Pribenia.Telefi.Client.Infrastructure.UI.Tests
     public class ViewModelManagerTests : IClassFixture<ConteneurFixture>
     {
         private readonly ViewModelManager Manager;
+        private readonly IServiceLocator Locator;
 
         public ViewModelManagerTests(ConteneurFixture fixture)
         {
             Manager = fixture.Locator.GetInstance<ViewModelManager>();
+            Locator = fixture.Locator;
         }
 
         [Fact]
@@ -95,6 +97,16 @@ namespace Pribenia.Telefi.Client.Infrastructure.UI.Tests
             Assert.IsType<Etape2ViewModel>(suivant);
             Assert.True(Manager.TryGetPreviousViewModel(CreeEtape3(contexte), out var retour));
             Assert.IsType<Etape2ViewModel>(retour);
+        }
+
+        [Fact]
+        public void UnMultiWizardRendLEcranDemandeParSonNom()
+        {
+            IViewModelProvider multiWizard = new SaisieTestViewModelProviderMultiWizard(Locator);
+            multiWizard.Initialize("ModuleTest");
+
+            Assert.True(multiWizard.TryGetViewModel("ModuleTest", "Saisie", "Etape3", new ContexteSaisie(), out var etape3));
+            Assert.IsType<Etape3ViewModel>(etape3);
         }
 
         private IViewModel CreeEtape3(ContexteSaisie contexte)

@@ -157,6 +157,17 @@ namespace Pribenia.Telefi.Client.Infrastructure.UI.Tests
         }
     }
 
+    /// <summary>The input wizard chained in a multi-wizard, as a module chains its wizards.</summary>
+    public class SaisieTestViewModelProviderMultiWizard : ViewModelProviderMultiWizardBase
+    {
+        public SaisieTestViewModelProviderMultiWizard(IServiceLocator serviceLocator) : base(serviceLocator) { }
+
+        protected override IEnumerable<ViewModelProviderWizardBase> GetWizards()
+        {
+            yield return new SaisieTestViewModelProviderWizard(ServiceLocator);
+        }
+    }
+
     [InversionOfControlComponent(ComponentLifeCycle.SingleInstance, ComponentServiceType.Specified, typeof(IViewModelManagementContributor))]
     public class ModuleTestViewModelManagementContributor : ViewModelManagementContributorBase
     {
