@@ -66,6 +66,44 @@ namespace Pribenia.Telefi.Client.Module.Decision.Tests
         }
 
         [Fact]
+        public void Notes_DeuxNotesSontListeesChacuneAvecSonTexte_LAttenteSArrete()
+        {
+            using var poste = new Poste();
+            poste.OuvreDossier();
+            var shell = Faux.De(poste.Shell);
+
+            // The synthesis opens the notes: the wait screen it shows is gone once they are open.
+            poste.Ecran<DecisionMainViewModel>().GererNotes();
+            Assert.Equal(shell.AppelsDe("EcranAttenteDemarrer").Count(), shell.AppelsDe("EcranAttenteArreter").Count());
+
+            // Two notes written one after the other: each row keeps its own note.
+            var ecran = poste.Ecran<GestionNotesViewModel>();
+            ecran.NoteListViewModel.ListeNotes.Single().Model.NoteText = "Client rappelé";
+            ecran.Save();
+            ecran.Add();
+            ecran.NoteListViewModel.ListeNotes.First(n => !n.IsReadOnly).Model.NoteText = "Pièces reçues";
+            ecran.Save();
+            Assert.Equal(new[] { "Client rappelé", "Pièces reçues" }, ecran.NoteListViewModel.ListeNotes.Select(n => n.Model.NoteText).OrderBy(t => t));
+        }
+
+        [Fact]
+        public void Entreprise_LAnterioriteOuverteSurLeDirigeantMontreLeDirigeant()
+        {
+            // 90004: a private company's file; its executive has a row of his own on the synthesis.
+            using var poste = new Poste();
+            poste.OuvreDossier(90004);
+            var synthese = poste.Ecran<DecisionMainViewModel>();
+            synthese.Anteriorite(synthese.Model.Tiers.Single(t => t.Role == DecisionMainViewModel.cRoleContractant));
+            var dirigeant = synthese.Model.Tiers.Single(t => t.Role == DecisionMainViewModel.cRoleDirigeant);
+            Assert.Equal("BLANC Henri", dirigeant.NomEtPrenom);
+
+            synthese.Anteriorite(dirigeant);
+            var historique = poste.Ecran<DecisionDetailsAnterioriteViewModel>();
+            Assert.Equal(DecisionMainViewModel.cRoleDirigeant, historique.Model.CurrentSelection.Role);
+            Assert.Equal("BLANC Henri", historique.Model.CurrentSelection.NomEtPrenom);
+        }
+
+        [Fact]
         public void Decision_RefusAvecSonMotifEstEnregistreEtRelisteEtRefuseLeDossier()
         {
             using var poste = new Poste();
