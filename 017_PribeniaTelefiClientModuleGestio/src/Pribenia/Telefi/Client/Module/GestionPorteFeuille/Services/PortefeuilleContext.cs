@@ -751,7 +751,7 @@ namespace Pribenia.Telefi.Client.Module.GestionPorteFeuille.Services
         {
             ZoneInformationContenu zoneInformationContenu = new ZoneInformationContenu();
 
-            if (tarif != null)
+            if (tarif != null && tarif.TarifBO != null)
             {
                 zoneInformationContenu.Normal("Identifiant : {0}", tarif.TarifBO.IdTarification);
 
