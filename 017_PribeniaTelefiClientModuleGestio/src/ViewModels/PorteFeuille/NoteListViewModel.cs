@@ -117,11 +117,11 @@ namespace Pribenia.Telefi.Client.Module.GestionPorteFeuille.UI.ViewModels.PorteF
             }
         }
         /// <summary>
-        /// Despite its name, this returns the models of read-only notes, not the ones being edited.
+        /// Returns the models of the notes being edited.
         /// </summary>
         public IEnumerable<NoteModel> FindEdit()
         {
-            return ListeNotes.Where(T => T.IsReadOnly == true).Select(T => T.Model);
+            return ListeNotes.Where(T => T.IsReadOnly == false).Select(T => T.Model);
         }
 
         public void EndEdit(NoteModel Note)
