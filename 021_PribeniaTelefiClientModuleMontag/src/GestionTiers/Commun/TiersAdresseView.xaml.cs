@@ -51,17 +51,17 @@ namespace Pribenia.Telefi.Client.Module.MontageDossier.UI.Views.GestionTiers.Com
         /// <summary>
         /// The est pays etranger property
         /// </summary>
-        public static readonly DependencyProperty EstPaysEtrangerProperty = DependencyProperty.Register("EstPaysEtranger", typeof(bool), typeof(TiersAdresseView), new PropertyMetadata(null));
+        public static readonly DependencyProperty EstPaysEtrangerProperty = DependencyProperty.Register("EstPaysEtranger", typeof(bool), typeof(TiersAdresseView), new PropertyMetadata(false));
 
         /// <summary>
         /// The gestion recherche ville a resultat property
         /// </summary>
-        public static readonly DependencyProperty GestionRechercheVilleAResultatProperty = DependencyProperty.Register("GestionRechercheVilleAResultat", typeof(bool), typeof(TiersAdresseView), new PropertyMetadata(null));
+        public static readonly DependencyProperty GestionRechercheVilleAResultatProperty = DependencyProperty.Register("GestionRechercheVilleAResultat", typeof(bool), typeof(TiersAdresseView), new PropertyMetadata(false));
 
         /// <summary>
         /// The gestion recherche ville est recherche accessible property
         /// </summary>
-        public static readonly DependencyProperty GestionRechercheVilleEstRechercheAccessibleProperty = DependencyProperty.Register("GestionRechercheVilleEstRechercheAccessible", typeof(bool), typeof(TiersAdresseView), new PropertyMetadata(null));
+        public static readonly DependencyProperty GestionRechercheVilleEstRechercheAccessibleProperty = DependencyProperty.Register("GestionRechercheVilleEstRechercheAccessible", typeof(bool), typeof(TiersAdresseView), new PropertyMetadata(false));
 
         /// <summary>
         /// The gestion recherche ville liste resultat property
@@ -126,12 +126,12 @@ namespace Pribenia.Telefi.Client.Module.MontageDossier.UI.Views.GestionTiers.Com
         /// <summary>
         /// The est particulier property
         /// </summary>
-        public static readonly DependencyProperty EstParticulierProperty = DependencyProperty.Register("EstParticulier", typeof(bool), typeof(TiersAdresseView), new PropertyMetadata(null));
+        public static readonly DependencyProperty EstParticulierProperty = DependencyProperty.Register("EstParticulier", typeof(bool), typeof(TiersAdresseView), new PropertyMetadata(false));
 
         /// <summary>
         /// The validation effectuee property
         /// </summary>
-        public static readonly DependencyProperty ValidationEffectueeProperty = DependencyProperty.Register("ValidationEffectuee", typeof(bool), typeof(TiersAdresseView), new PropertyMetadata(null));
+        public static readonly DependencyProperty ValidationEffectueeProperty = DependencyProperty.Register("ValidationEffectuee", typeof(bool), typeof(TiersAdresseView), new PropertyMetadata(false));
 
         /// <summary>
         /// The ville auto complete lost focus event
