@@ -1708,12 +1708,12 @@ namespace Pribenia.Telefi.Client.Module.GestionPorteFeuille.UI.ViewModels.PorteF
                     {
                         Mandat mandat = tarif.ListMandats.Where(m => m.CodeTiers == tiers.Tiers.CodeTiers).OrderByDescending(m => m.DateCreation).First();
 
-                        MandatHisto histo = mandat.ListMandatsHisto.OrderByDescending(mh => mh.DateCreation).First();
+                        MandatHisto histo = mandat.ListMandatsHisto != null ? mandat.ListMandatsHisto.OrderByDescending(mh => mh.DateCreation).FirstOrDefault() : null;
 
                         var stringBuilder = new StringBuilder();
                         stringBuilder.Append(mandat.NoRum);
 
-                        if (mandat.DateCreation != null)
+                        if (mandat.DateCreation != null && histo != null)
                         {
                             if (ReferentielRepository.StatutsMandat.EstAnnule(histo.CodeStatut))
                             {
