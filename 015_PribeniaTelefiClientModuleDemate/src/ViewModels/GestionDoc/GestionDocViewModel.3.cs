@@ -459,12 +459,12 @@ namespace Pribenia.Telefi.Client.Module.Dematerialisation.UI.ViewModels.GestionD
 				Action<DemandeDocumentPiecesJustificativesGroupeModel> renouvelantPremiumChangedAction = (o) => { };
 				if (groupeDePiecesDefinition.Nom == "Contractant")
 				{
-					estRenouvelantPremium = TarificationEnCours.TarifBO.TarificationAlertesManipulateur.EstRenouvelantPremium;
+					estRenouvelantPremium = TarificationEnCours.ATarifBO && TarificationEnCours.TarifBO.TarificationAlertesManipulateur.EstRenouvelantPremium;
 					renouvelantPremiumChangedAction = this.ChangeRenouvelantPremium;
 				}
 				if (groupeDePiecesDefinition.Nom == "CoContractant")
 				{
-					estRenouvelantPremium = TarificationEnCours.TarifBO.TarificationAlertesManipulateur.EstRenouvelantPremiumCoEmprunteur;
+					estRenouvelantPremium = TarificationEnCours.ATarifBO && TarificationEnCours.TarifBO.TarificationAlertesManipulateur.EstRenouvelantPremiumCoEmprunteur;
 					renouvelantPremiumChangedAction = this.ChangeRenouvelantPremiumCoEmprunteur;
 				}
 				// Column definitions are copied into new instances, so each group has its own
@@ -513,7 +513,7 @@ namespace Pribenia.Telefi.Client.Module.Dematerialisation.UI.ViewModels.GestionD
 					EstRenouvelantPremium = estRenouvelantPremium,
 					RenouvelantPremiumChangedAction = renouvelantPremiumChangedAction,
 					EstRenouvelantPremiumVisible = TelefiGlobalContext.UtilisateurEnCours.IsActif_RenouvelantPremium,
-					EstRenouvelantPremiumModifiable = string.IsNullOrEmpty(TarificationEnCours.TarifBO.NoAffaire)
+					EstRenouvelantPremiumModifiable = TarificationEnCours.ATarifBO && string.IsNullOrEmpty(TarificationEnCours.TarifBO.NoAffaire)
 				};
 				
 				// Groups keep the order given by EnumerateGroupeDePiecesDefinitions.
