@@ -85,8 +85,9 @@ namespace Pribenia.Telefi.Client.Module.Dematerialisation.UI.ViewModels.GestionD
             // actions and the "complete client file" alert is not active.
             model.PeutGenererEspaceClient = (dossierDematTelefi.ActionsPossibles.EspaceDepotClientActiver ||
                                              dossierDematTelefi.ActionsPossibles.EspaceDepotClientRenouveler)
+                                             && dossierDematTelefi.TarifBOWrapper.ATarifBO
                                              && !dossierDematTelefi.TarifBOWrapper.TarifBO.TarificationAlertesManipulateur.DematDossierClientCompletEstActive/*Un mail envoyé et un dossier client encore actif*/;
-            model.PeutEnvoyerMailRelance = dossierDematTelefi.TarifBOWrapper.TarifBO.TarificationAlertesManipulateur.DematClientEligibleEstActive &&
+            model.PeutEnvoyerMailRelance = dossierDematTelefi.TarifBOWrapper.ATarifBO && dossierDematTelefi.TarifBOWrapper.TarifBO.TarificationAlertesManipulateur.DematClientEligibleEstActive &&
                                            dossierDematTelefi.TarifBOWrapper.TarifBO.TarificationAlertesManipulateur.DematClientEspaceDepotOuvertEstActive &&
                                            !dossierDematTelefi.TarifBOWrapper.TarifBO.TarificationAlertesManipulateur.DematDossierClientCompletEstActive/*Un mail envoyé et un dossier client encore actif*/;
             // If a reminder can no longer be sent, any preview that is open is closed, so the
