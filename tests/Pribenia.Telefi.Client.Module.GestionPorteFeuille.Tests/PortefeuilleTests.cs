@@ -10,6 +10,7 @@ using Pribenia.Telefi.Bo.Biens;
 using Pribenia.Telefi.Bo.Tarification;
 using Pribenia.Telefi.Bo.Tiers;
 using Pribenia.Telefi.Client.Infrastructure.ComponentsManagement;
+using Pribenia.Telefi.Client.Infrastructure.DateTimeTools;
 using Pribenia.Telefi.Client.Interfaces.Modules.Core.Services;
 using Pribenia.Telefi.Client.Interfaces.Modules.ServicesMetier.Services;
 using Pribenia.Telefi.Client.Module.Documents.Tests;
@@ -179,6 +180,25 @@ namespace Pribenia.Telefi.Client.Module.GestionPorteFeuille.Tests
         }
 
         [Fact]
+        public void LePortefeuilleRecentDeLAgenceOublieLesDossiersExpires()
+        {
+            var programme = ConnecteAgence(Serveur);
+            var contexte = programme.Get<PortefeuilleContext>();
+            var enEtude = programme.Get<IReferentielRepository>().TypePhases.EnEtude;
+            var ligne = contexte.RechercheAffaires(CritereRechercheAffaires.RechercheAgence(enEtude, null, null, null, null, null, false, false, null)).Resultat.Single(t => t.IdTarification == Dossier);
+            Assert.True(contexte.PortefeuilleRecentAddToCache(ligne));
+
+            // Read back with an expiration date after today: the file kept today has expired, it leaves the cache.
+            var aujourdhui = programme.Get<IApplicationDateTime>().Today;
+            bool aRafraichis;
+            var recents = contexte.PortefeuilleRecentGetCacheWithExpiration(aujourdhui.AddDays(1), aujourdhui, false, out aRafraichis);
+            Assert.True(aRafraichis);
+            Assert.NotNull(recents);
+            Assert.DoesNotContain(recents, t => t.IdTarification == Dossier);
+            Assert.DoesNotContain(contexte.PortefeuilleRecentGetCacheDelta(), t => t.IdTarification == Dossier);
+        }
+
+        [Fact]
         public async Task LaSyntheseMontreLeDossierDuServeur()
         {
             var programme = Connexion.Connecte(Serveur, "jdupont");
@@ -187,6 +207,20 @@ namespace Pribenia.Telefi.Client.Module.GestionPorteFeuille.Tests
             var synthese = await Ouvre<Portefeuille02ViewModel>(programme, "Portefeuille02");
             Assert.Equal("90001", synthese.Model.NumeroTarification);
             Assert.Equal(48, synthese.Model.DureeFinancement);
+        }
+
+        [Fact]
+        public async Task LesNotesOuvertesDepuisLaSyntheseLiberentLEcranDAttente()
+        {
+            var programme = Connexion.Connecte(Serveur, "jdupont");
+            var contexte = programme.Get<PortefeuilleContext>();
+            contexte.DemarreSyntheseTarification(Recherche(programme, Dossier).GetTarifIdentifiant(programme.Get<ITelefiGlobalContext>().UtilisateurEnCours));
+            var synthese = await Ouvre<Portefeuille02ViewModel>(programme, "Portefeuille02");
+            Assert.True(synthese.Model.ActionsPossibles.GererNotes.EstActive);
+
+            Assert.True(await new ActionExecutor(synthese).Execute("GererNotes"));
+            programme.AttendEcran<GestionNotesViewModel>();
+            Assert.False(programme.Shell.EcranAttenteEstVisible);
         }
 
         /// <summary>
