@@ -94,5 +94,28 @@ namespace Pribenia.Telefi.Client.Module.OutilsAideVente.Tests
             Assert.Equal(Math.Truncate((sortieLoa - depot - reintegration) * 0.25), economie.MontantLoa);
             Assert.Equal(Math.Truncate(apport + mensualite * 36), vm.Model.EconomieImpotItems[0].MontantCredit);
         }
+
+        [Fact]
+        public void ComparatifEconomieImpot_UneVoitureSousLePlafondNAAucuneReintegration()
+        {
+            // Voiture particulière de 15 000 TTC en LOA de 36 mois, sous le second plafond d'amortissement du serveur : rien
+            // n'est réintégré, tout l'amortissement est toléré.
+            var programme = Outils.Connecte(Serveur);
+            Outils.NouvelleAffaire(programme, "LOA", 15000, 0, 36);
+            Assert.True(15000 < (double)Outils.Parametre(Serveur, "SIM_ECPLA2"));
+            var vm = Outils.Ouvre<ComparatifEconomieImpotViewModel>(programme, "ComparatifEconomieImpot", "ComparatifEconomieImpot");
+            vm.Model.DureeUtilisationBien = 36;
+            vm.Model.DureeAmortissement = 60;
+            vm.Model.TauxImposition = 25;
+            vm.Model.TauxCredit = 6;
+
+            vm.Calculer();
+
+            double amortissement = Math.Truncate(15000 * 36 / 60.0);
+            var reintegration = vm.Model.EconomieImpotItems[2];
+            Assert.Equal(new double[] { 0, 0, 0 }, new[] { reintegration.MontantCash, reintegration.MontantCredit, reintegration.MontantLoa });
+            Assert.Equal(amortissement, vm.Model.EconomieImpotItems[3].MontantCash);
+            Assert.Equal(Math.Truncate(amortissement * 0.25), vm.Model.EconomieImpotItems.Last().MontantCash);
+        }
     }
 }
