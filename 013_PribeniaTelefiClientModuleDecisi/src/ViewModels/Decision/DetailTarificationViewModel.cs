@@ -614,16 +614,16 @@ namespace Pribenia.Telefi.Client.Module.Decision.UI.ViewModels.Decision
                         && tarif.ListMandats.Any(m => m.CodeTiers == tiers.Tiers.CodeTiers))
                     {
                         // The most recent mandate for this party is chosen by creation date. Its
-                        // most recent history entry then gives the status shown. First requires
-                        // that mandate to have at least one history entry.
+                        // most recent history entry then gives the status shown.
                         var lastMandat = tarif.ListMandats.Where(m => m.CodeTiers == tiers.Tiers.CodeTiers).OrderByDescending(m => m.DateCreation).First();
-                        var lastMandatHisto = lastMandat.ListMandatsHisto.OrderByDescending(mh => mh.DateCreation).First();
+                        var lastMandatHisto = lastMandat.ListMandatsHisto != null ? lastMandat.ListMandatsHisto.OrderByDescending(mh => mh.DateCreation).FirstOrDefault() : null;
                         var rum = new StringBuilder();
                         rum.Append(lastMandat.NoRum);
                         // The text is built as "<RUM> <status verb> <date> par <login> (<status
-                        // code>)". Only the RUM is shown when the mandate has no creation date. An
-                        // unknown status adds no verb, so the date follows the RUM directly.
-                        if (lastMandat.DateCreation.HasValue)
+                        // code>)". Only the RUM is shown when the mandate has no creation date or
+                        // no history entry. An unknown status adds no verb, so the date follows the
+                        // RUM directly.
+                        if (lastMandat.DateCreation.HasValue && lastMandatHisto != null)
                         {
                             if (ReferentielRepository.StatutsMandat.EstAnnule(lastMandatHisto.CodeStatut))
                             {
