@@ -118,7 +118,7 @@ public class BienArgus02AutoViewModel : MontageDossierViewModelBase<BienArgus02A
         set
         {
             _optionSelectionnees = value;
-            NotifyOfPropertyChange(() => _optionSelectionnees);
+            NotifyOfPropertyChange(() => OptionSelectionnees);
         }
     }
 
@@ -129,7 +129,7 @@ public class BienArgus02AutoViewModel : MontageDossierViewModelBase<BienArgus02A
         set
         {
             _optionsSelectionnables = value;
-            NotifyOfPropertyChange(() => _optionsSelectionnables);
+            NotifyOfPropertyChange(() => OptionsSelectionnables);
         }
     }
 
@@ -426,14 +426,14 @@ public class BienArgus02AutoViewModel : MontageDossierViewModelBase<BienArgus02A
     {
         switch (propertyName)
         {
-            // When the model reports an "IsEditing" change, the corrected TTC purchase price is
-            // pushed to the file.
+            // When the model reports an "IsEditing" change, the total TTC currently on screen is
+            // pushed to the file as the purchase price.
             case "IsEditing":
                 this.Model.EnablePropertyChangedNotification = false;
                 // Change notification on the model is switched off while the file is told about
-                // the corrected TTC price. It is switched back on afterwards, so the push does not
+                // the total TTC price. It is switched back on afterwards, so the push does not
                 // set off further model change handling while it runs.
-                GestionnaireAffaireEnCours.NotifyPropertyChange(d => d.Bien.MontantPrixAchatTTC, PrixAchatTTCCorrige);
+                GestionnaireAffaireEnCours.NotifyPropertyChange(d => d.Bien.MontantPrixAchatTTC, Model.MontantPrixTotalTTC);
                 this.Model.EnablePropertyChangedNotification = true;
                 break;
             default:
