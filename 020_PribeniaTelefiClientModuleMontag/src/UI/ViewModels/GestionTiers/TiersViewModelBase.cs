@@ -1554,14 +1554,14 @@ namespace Pribenia.Telefi.Client.Module.MontageDossier.UI.ViewModels.GestionTier
 
 		private void GestionRechercheCodeAPELostFocusPPNS()
 		{
-			if (null != GestionRechercheCodeAPEPPNSListeResultat && 1 == GestionRechercheCodeAPEPPNSListeResultat.Count)
+			if (!string.IsNullOrEmpty(GestionRechercheCodeAPEPPNSTexteRecherche) && null != GestionRechercheCodeAPEPPNSListeResultat && 1 == GestionRechercheCodeAPEPPNSListeResultat.Count)
 			{
 				GestionRechercheCodeAPEPPNSResultatSelectionne = GestionRechercheCodeAPEPPNSListeResultat[0];
 			}
 
 			Model.CodeAPECode = GestionRechercheCodeAPEPPNSResultatSelectionne.First;
 
-			if (string.IsNullOrEmpty(Model.CodeAPECode) || null == GestionRechercheCodeAPEPPNSResultatSelectionne.Second || !GestionRechercheCodeAPEPPNSResultatSelectionne.Second.Contains(GestionRechercheCodeAPEPPNSTexteRecherche))
+			if (string.IsNullOrEmpty(GestionRechercheCodeAPEPPNSTexteRecherche) || string.IsNullOrEmpty(Model.CodeAPECode) || null == GestionRechercheCodeAPEPPNSResultatSelectionne.Second || !GestionRechercheCodeAPEPPNSResultatSelectionne.Second.Contains(GestionRechercheCodeAPEPPNSTexteRecherche))
 			{
 				Model.CodeAPECode = string.Empty;
 				GestionRechercheCodeAPEPPNSTexteRecherche = string.Empty;
