@@ -821,7 +821,7 @@ namespace Pribenia.Telefi.Client.Module.MontageDossier.UI.ViewModels.GestionBien
             DoitSaisirModele = !ReferentielRepository.Marches.EstAutomobile(demande.Marche) || EstEnModeDeconnecteAuServiceMetierTelefi || ReferentielRepository.EtatsVehicule.EstOccassion(biendemande.EtatVehicule) || !ModeleTrouver || (biendemande.Marque != null && biendemande.Marque.NombreGammes == 0);
             // This uses DoitSaisirModele computed on the previous line, so the two lines must keep
             // this order.
-            PeutChoisirModele = ReferentielRepository.Marches.EstAutomobile(demande.Marche) && EstEnModeConnecteAuServiceMetierTelefi && ReferentielRepository.EtatsVehicule.EstNeuf(biendemande.EtatVehicule) && (biendemande.Marque == null || biendemande.Marque.NombreGammes > 0) && DoitSaisirModele;
+            PeutChoisirModele = ReferentielRepository.Marches.EstAutomobile(demande.Marche) && EstEnModeConnecteAuServiceMetierTelefi && ReferentielRepository.EtatsVehicule.EstNeuf(biendemande.EtatVehicule) && (biendemande.Marque == null || biendemande.Marque.NombreGammes > 0) && !DoitSaisirModele;
             this.PeutAfficherFiltrage = demande.Utilisateur.IsActif_UtilisationBaseCompleteCYSATIX && ReferentielRepository.EtatsVehicule.EstNeuf(biendemande.EtatVehicule);
 
             // When neither branch applies, PeutAfficherCodeModeleCYSATIX keeps its previous value.
