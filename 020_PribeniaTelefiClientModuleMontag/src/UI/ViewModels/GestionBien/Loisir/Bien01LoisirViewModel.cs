@@ -395,12 +395,12 @@ namespace Pribenia.Telefi.Client.Module.MontageDossier.UI.ViewModels.GestionBien
                                || !ModeleTrouver;
 
             // The model can only be picked when the same conditions that allow choosing a range
-            // hold and DoitSaisirModele is also true. This means it depends on the value computed
+            // hold and DoitSaisirModele is false. This means it depends on the value computed
             // just above and must stay after it.
             PeutChoisirModele = ReferentielRepository.Marches.EstAutomobile(demande.Marche)
                                 && EstEnModeConnecteAuServiceMetierTelefi
                                 && ReferentielRepository.EtatsVehicule.EstNeuf(demande.Bien.EtatVehicule)
-                                && DoitSaisirModele;
+                                && !DoitSaisirModele;
             // The public price is always hidden on this screen, whatever the market or vehicle
             // kind.
             PeutAfficherPrixPublic = false;
