@@ -1212,10 +1212,9 @@ namespace Pribenia.Telefi.Client.Module.MontageDossier.UI.ViewModels.GestionTari
             // market, no connection to the business service, a used vehicle, no model found, or a
             // search that returned an empty range list.
             DoitSaisirModele = !ReferentielRepository.Marches.EstAutomobile(demande.Marche) || EstEnModeDeconnecteAuServiceMetierTelefi || ReferentielRepository.EtatsVehicule.EstOccassion(demande.Bien.EtatVehicule)  || !ModeleTrouver || (ListGammes != null && ListGammes.Count == 0);
-            // This repeats the PeutChoisirGamme conditions and adds DoitSaisirModele. Model
-            // selection is therefore offered only when manual entry is also required, never
-            // instead of it.
-            PeutChoisirModele = ReferentielRepository.Marches.EstAutomobile(demande.Marche) && EstEnModeConnecteAuServiceMetierTelefi && ReferentielRepository.EtatsVehicule.EstNeuf(demande.Bien.EtatVehicule) && (ListGammes == null || ListGammes.Count > 0) && DoitSaisirModele;
+            // This repeats the PeutChoisirGamme conditions and adds a false DoitSaisirModele. Model
+            // selection is therefore offered only when manual entry is not required.
+            PeutChoisirModele = ReferentielRepository.Marches.EstAutomobile(demande.Marche) && EstEnModeConnecteAuServiceMetierTelefi && ReferentielRepository.EtatsVehicule.EstNeuf(demande.Bien.EtatVehicule) && (ListGammes == null || ListGammes.Count > 0) && !DoitSaisirModele;
 
             // The buy-back amount can be entered only when buy-back details are required and the
             // selected buy-back type includes a buy-back.
