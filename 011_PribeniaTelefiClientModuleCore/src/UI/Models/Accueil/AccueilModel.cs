@@ -38,7 +38,7 @@ namespace Pribenia.Telefi.Client.Module.Core.UI.Models.Accueil
 
         /// <summary>Défini la propriété "MontageDossierEnModePourLeCompteDUnCanalAcquisition".</summary>
         private static readonly IPropertyDefinition<MontageDossierEnModePourLeCompteDUnCanalAcquisitionModel> MontageDossierEnModePourLeCompteDUnCanalAcquisitionProperty =
-            ModelBase.Property<AccueilModeCanalModel, MontageDossierEnModePourLeCompteDUnCanalAcquisitionModel>((x) => x.MontageDossierEnModePourLeCompteDUnCanalAcquisition);
+            ModelBase.Property<AccueilModel, MontageDossierEnModePourLeCompteDUnCanalAcquisitionModel>((x) => x.MontageDossierEnModePourLeCompteDUnCanalAcquisition);
 
         /// <summary>Défini la propriété "MontageDossierModeEnCours".</summary>
         private static readonly IPropertyDefinition<IMontageDossierMode> MontageDossierModeEnCoursProperty =
