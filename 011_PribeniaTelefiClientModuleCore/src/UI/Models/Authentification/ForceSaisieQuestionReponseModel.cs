@@ -11,11 +11,11 @@ namespace Pribenia.Telefi.Client.Module.Core.UI.Models.Authentification
 
         /// <summary>Défini la propriété "QuestionMDP".</summary>
         private static readonly IPropertyDefinition<string> QuestionMDPProperty =
-            ModelBase.Property<SaisieQuestionReponseModel, string>((x) => x.QuestionMDP);
+            ModelBase.Property<ForceSaisieQuestionReponseModel, string>((x) => x.QuestionMDP);
 
         /// <summary>Défini la propriété "ReponseMDP".</summary>
         private static readonly IPropertyDefinition<string> ReponseMDPProperty =
-            ModelBase.Property<SaisieQuestionReponseModel, string>((x) => x.ReponseMDP);
+            ModelBase.Property<ForceSaisieQuestionReponseModel, string>((x) => x.ReponseMDP);
         #endregion
 
         #region Public Properties
