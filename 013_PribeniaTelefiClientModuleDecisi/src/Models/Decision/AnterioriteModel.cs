@@ -13,16 +13,12 @@ namespace Pribenia.Telefi.Client.Module.Decision.UI.Models.Decision
     /// </summary>
     public class AnterioriteModel : ModelAbstractBase
     {
-        /// <summary>
-        /// Role, RoleLibelle and NomEtPrenom are declared against TiersModel, while the role data
-        /// below is declared against this class.
-        /// </summary>
-        private static readonly IPropertyDefinition<string> RolePropery = Property<TiersModel, string>(x => x.Role);
-        private static readonly IPropertyDefinition<string> RoleLibelleProperty = Property<TiersModel, string>(x => x.RoleLibelle);
+        private static readonly IPropertyDefinition<string> RolePropery = Property<AnterioriteModel, string>(x => x.Role);
+        private static readonly IPropertyDefinition<string> RoleLibelleProperty = Property<AnterioriteModel, string>(x => x.RoleLibelle);
         private static readonly IPropertyDefinition<DonneesAnterioriteModel> AnterioriteRoleClientProperty = Property<AnterioriteModel, DonneesAnterioriteModel>(T => T.AnterioriteRoleClient);
         private static readonly IPropertyDefinition<DonneesAnterioriteModel> AnterioriteRoleCoEmprunteurProperty = Property<AnterioriteModel, DonneesAnterioriteModel>(T => T.AnterioriteRoleCoEmprunteur);
         private static readonly IPropertyDefinition<DonneesAnterioriteModel> AnterioriteRoleCautionProperty = Property<AnterioriteModel, DonneesAnterioriteModel>(T => T.AnterioriteRoleCaution);
-        private static readonly IPropertyDefinition<string> NomEtPrenomProperty = Property<TiersModel, string>(x => x.NomEtPrenom);
+        private static readonly IPropertyDefinition<string> NomEtPrenomProperty = Property<AnterioriteModel, string>(x => x.NomEtPrenom);
 
         public DonneesAnterioriteModel AnterioriteRoleClient
         {
