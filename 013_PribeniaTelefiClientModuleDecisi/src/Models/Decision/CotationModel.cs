@@ -129,12 +129,8 @@ namespace Pribenia.Telefi.Client.Module.Decision.UI.Models.Decision
             set { SetValue(DetailCotationORTProperty, value); }
         }
 
-        /// <summary>
-        /// Unlike the other definitions here, this one is built with TiersModel as the owner type
-        /// in Property&lt;,&gt;. Keep that in mind when copying it.
-        /// </summary>
         private static readonly Caliburn.ModelFramework.IPropertyDefinition<String> NomEtPrenomProperty =
-            Property<TiersModel, string>(x => x.NomEtPrenom);
+            Property<CotationModel, string>(x => x.NomEtPrenom);
         public string NomEtPrenom
         {
             get { return GetValue(NomEtPrenomProperty); }
