@@ -15,10 +15,7 @@ namespace Pribenia.Telefi.Client.Module.Decision.UI.Models.Decision
         /// </summary>
         public ObservableCollection<DecisionModel> Decisions { get; set; }
 
-        /// <summary>
-        /// The definition is declared against DecisionCommentaireAgenceModel, not this class.
-        /// </summary>
-        private static readonly IPropertyDefinition<string> CommentaireAgenceProperty = Property<DecisionCommentaireAgenceModel, string>(x => x.CommentaireAgence);
+        private static readonly IPropertyDefinition<string> CommentaireAgenceProperty = Property<GestionDecisionsModel, string>(x => x.CommentaireAgence);
 
         public string CommentaireAgence
         {
