@@ -86,9 +86,9 @@ namespace Pribenia.Telefi.Client.Module.Decision.UI.Models.Decision
 
         private static readonly IPropertyDefinition<DateTime?> DateSituationImmoProperty = Property<TiersModel, DateTime?>(x => x.DateSituationImmo);
 
-        private static readonly IPropertyDefinition<CotationFCCModel> DetailCotationFCCNomProperty = Property<CotationModel, CotationFCCModel>(x => x.DetailCotationFCCNom);
+        private static readonly IPropertyDefinition<CotationFCCModel> DetailCotationFCCNomProperty = Property<TiersModel, CotationFCCModel>(x => x.DetailCotationFCCNom);
 
-        private static readonly IPropertyDefinition<CotationFCCModel> DetailCotationFCCSiretProperty = Property<CotationModel, CotationFCCModel>(x => x.DetailCotationFCCSiret);
+        private static readonly IPropertyDefinition<CotationFCCModel> DetailCotationFCCSiretProperty = Property<TiersModel, CotationFCCModel>(x => x.DetailCotationFCCSiret);
 
         private static readonly IPropertyDefinition<CotationFICPModel> DetailCotationFICPProperty = Property<TiersModel, CotationFICPModel>(x => x.DetailCotationFICP);
 
