@@ -242,13 +242,8 @@ namespace Pribenia.Telefi.Client.Module.Dematerialisation.UI.Models.GestionDoc
             set { SetValue(TiersCodeProperty, value); }
         }
 
-        /// <summary>
-        /// This definition names DemandeDocumentPiecesJustificativesModel as its owner type, not
-        /// this class. Keep that owner argument as it is when editing, since it determines how the
-        /// framework registers the property.
-        /// </summary>
         private static readonly IPropertyDefinition<DemandeDocumentPieceJustificativeModel>
-            FormulairePieceJustificativeProperty = Property<DemandeDocumentPiecesJustificativesModel, DemandeDocumentPieceJustificativeModel>(x => x.FormulairePieceJustificative);
+            FormulairePieceJustificativeProperty = Property<DemandeDocumentPiecesJustificativesGroupeModel, DemandeDocumentPieceJustificativeModel>(x => x.FormulairePieceJustificative);
 
         /// <summary>
         /// Gets or sets the FormulairePieceJustificative value.
