@@ -31,7 +31,7 @@ namespace Pribenia.Telefi.Client.Module.MontageDossier.UI.Models.GestionBien.Aut
       #region Generated
 
       public static readonly IPropertyDefinition<string> LibelleProperty =
-         Property<BienOptionModel, string>(x => x.Libelle);
+         Property<BienAccessoireModel, string>(x => x.Libelle);
 
       public string Libelle
       {
@@ -40,7 +40,7 @@ namespace Pribenia.Telefi.Client.Module.MontageDossier.UI.Models.GestionBien.Aut
       }
 
       public static readonly IPropertyDefinition<double?> MontantTTCProperty =
-         Property<BienOptionModel, double?>(x => x.MontantTTC);
+         Property<BienAccessoireModel, double?>(x => x.MontantTTC);
 
       /// <summary>
       /// The taxed and untaxed amounts are set independently. Nothing here keeps them consistent
@@ -53,7 +53,7 @@ namespace Pribenia.Telefi.Client.Module.MontageDossier.UI.Models.GestionBien.Aut
       }
 
       public static readonly IPropertyDefinition<double?> MontantHTProperty =
-         Property<BienOptionModel, double?>(x => x.MontantHT);
+         Property<BienAccessoireModel, double?>(x => x.MontantHT);
 
       public double? MontantHT
       {
