@@ -60,7 +60,7 @@ namespace Pribenia.Telefi.Client.Module.MontageDossier.UI.Models.GestionTarifica
         /// This definition is private, so code outside the class can reach the value only through
         /// the wrapper property. A non-nullable bool starts as false when nothing has set it.
         /// </summary>
-        private static readonly IPropertyDefinition<System.Boolean> DoitAfficherKilometragePrevisionnelProperty = ModelBase.Property<Tarification01Model, System.Boolean>(x => x.DoitAfficherKilometragePrevisionnel);
+        private static readonly IPropertyDefinition<System.Boolean> DoitAfficherKilometragePrevisionnelProperty = ModelBase.Property<TarificationArgus01Model, System.Boolean>(x => x.DoitAfficherKilometragePrevisionnel);
         public System.Boolean DoitAfficherKilometragePrevisionnel
         {
             get { return GetValue(DoitAfficherKilometragePrevisionnelProperty); }
