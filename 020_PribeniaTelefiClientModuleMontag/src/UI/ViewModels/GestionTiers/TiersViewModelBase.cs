@@ -1035,7 +1035,7 @@ namespace Pribenia.Telefi.Client.Module.MontageDossier.UI.ViewModels.GestionTier
 
 			// The single-result shortcut goes through the setter, which also rewrites the text to
 			// the full label. The Contains check below then passes.
-			if (null != ListVilleNaissance && 1 == ListVilleNaissance.Count)
+			if (!string.IsNullOrEmpty(VilleNaissanceAutoComplete) && null != ListVilleNaissance && 1 == ListVilleNaissance.Count)
 			{
 				VilleNaissancePreSaisie = ListVilleNaissance[0];
 			}
@@ -1044,7 +1044,7 @@ namespace Pribenia.Telefi.Client.Module.MontageDossier.UI.ViewModels.GestionTier
 			Model.VilleNaissanceCode = VilleNaissancePreSaisie.First;
 			// Contains is case-sensitive. Typed text that differs only in case from the chosen
 			// label causes the selection to be discarded.
-			if (string.IsNullOrEmpty(Model.VilleNaissanceCode) || null == VilleNaissancePreSaisie.Second || !VilleNaissancePreSaisie.Second.Contains(VilleNaissanceAutoComplete))
+			if (string.IsNullOrEmpty(VilleNaissanceAutoComplete) || string.IsNullOrEmpty(Model.VilleNaissanceCode) || null == VilleNaissancePreSaisie.Second || !VilleNaissancePreSaisie.Second.Contains(VilleNaissanceAutoComplete))
 			{
 				Model.VilleNaissanceCode = string.Empty;
 				VilleNaissanceAutoComplete = string.Empty;
@@ -1060,12 +1060,12 @@ namespace Pribenia.Telefi.Client.Module.MontageDossier.UI.ViewModels.GestionTier
 				return;
 			}
 
-			if (null != ListVilleNaissanceDirigeant && 1 == ListVilleNaissanceDirigeant.Count)
+			if (!string.IsNullOrEmpty(VilleNaissanceDirigeantAutoComplete) && null != ListVilleNaissanceDirigeant && 1 == ListVilleNaissanceDirigeant.Count)
 			{
 				VilleNaissanceDirigeantPreSaisie = ListVilleNaissanceDirigeant[0];
 			}
 			Model.DirigeantVilleNaissanceCode = VilleNaissanceDirigeantPreSaisie.First;
-			if (string.IsNullOrEmpty(Model.DirigeantVilleNaissanceCode) || null == VilleNaissanceDirigeantPreSaisie.Second || !VilleNaissanceDirigeantPreSaisie.Second.Contains(VilleNaissanceDirigeantAutoComplete))
+			if (string.IsNullOrEmpty(VilleNaissanceDirigeantAutoComplete) || string.IsNullOrEmpty(Model.DirigeantVilleNaissanceCode) || null == VilleNaissanceDirigeantPreSaisie.Second || !VilleNaissanceDirigeantPreSaisie.Second.Contains(VilleNaissanceDirigeantAutoComplete))
 			{
 				Model.DirigeantVilleNaissanceCode = string.Empty;
 				VilleNaissanceDirigeantAutoComplete = string.Empty;
@@ -1085,12 +1085,12 @@ namespace Pribenia.Telefi.Client.Module.MontageDossier.UI.ViewModels.GestionTier
 				return;
 			}
 
-			if (null != ListVilleRCS && 1 == ListVilleRCS.Count)
+			if (!string.IsNullOrEmpty(VilleRCSCodeAutoComplete) && null != ListVilleRCS && 1 == ListVilleRCS.Count)
 			{
 				VilleRCSPreSaisie = ListVilleRCS[0];
 			}
 			Model.VilleRCSCode = VilleRCSPreSaisie.First;
-			if (string.IsNullOrEmpty(Model.VilleRCSCode) || null == VilleRCSPreSaisie.Second || !VilleRCSPreSaisie.Second.Contains(VilleRCSCodeAutoComplete))
+			if (string.IsNullOrEmpty(VilleRCSCodeAutoComplete) || string.IsNullOrEmpty(Model.VilleRCSCode) || null == VilleRCSPreSaisie.Second || !VilleRCSPreSaisie.Second.Contains(VilleRCSCodeAutoComplete))
 			{
 				Model.VilleRCSCode = string.Empty;
 				// Setting the text to empty calls ChangeVilleRCS. That call returns at once on
@@ -1599,7 +1599,7 @@ namespace Pribenia.Telefi.Client.Module.MontageDossier.UI.ViewModels.GestionTier
 				return;
 			}
 
-			if (null != GestionRechercheVilleAdresseProfessionnelleListeResultat && 1 == GestionRechercheVilleAdresseProfessionnelleListeResultat.Count)
+			if (!string.IsNullOrEmpty(GestionRechercheVilleAdresseProfessionnelleTexteRecherche) && null != GestionRechercheVilleAdresseProfessionnelleListeResultat && 1 == GestionRechercheVilleAdresseProfessionnelleListeResultat.Count)
 			{
 				GestionRechercheVilleAdresseProfessionnelleResultatSelectionne = GestionRechercheVilleAdresseProfessionnelleListeResultat[0];
 			}
@@ -1609,7 +1609,7 @@ namespace Pribenia.Telefi.Client.Module.MontageDossier.UI.ViewModels.GestionTier
 			// text.
 			Model.AdresseProfessionnelleVilleCode = GestionRechercheVilleAdresseProfessionnelleResultatSelectionne.First;
 
-			if (string.IsNullOrEmpty(Model.AdresseProfessionnelleVilleCode) || null == GestionRechercheVilleAdresseProfessionnelleResultatSelectionne.Second || false == GestionRechercheVilleAdresseProfessionnelleResultatSelectionne.Second.Contains(GestionRechercheVilleAdresseProfessionnelleTexteRecherche))
+			if (string.IsNullOrEmpty(GestionRechercheVilleAdresseProfessionnelleTexteRecherche) || string.IsNullOrEmpty(Model.AdresseProfessionnelleVilleCode) || null == GestionRechercheVilleAdresseProfessionnelleResultatSelectionne.Second || false == GestionRechercheVilleAdresseProfessionnelleResultatSelectionne.Second.Contains(GestionRechercheVilleAdresseProfessionnelleTexteRecherche))
 			{
 				Model.AdresseProfessionnelleVilleCode = string.Empty;
 				GestionRechercheVilleAdresseProfessionnelleTexteRecherche = string.Empty;
@@ -1666,7 +1666,7 @@ namespace Pribenia.Telefi.Client.Module.MontageDossier.UI.ViewModels.GestionTier
 				return;
 			}
 
-			if (null != GestionRechercheVilleAdresseTiersListeResultat && 1 == GestionRechercheVilleAdresseTiersListeResultat.Count)
+			if (!string.IsNullOrEmpty(GestionRechercheVilleAdresseTiersTexteRecherche) && null != GestionRechercheVilleAdresseTiersListeResultat && 1 == GestionRechercheVilleAdresseTiersListeResultat.Count)
 			{
 				GestionRechercheVilleAdresseTiersResultatSelectionne = GestionRechercheVilleAdresseTiersListeResultat[0];
 			}
@@ -1674,7 +1674,7 @@ namespace Pribenia.Telefi.Client.Module.MontageDossier.UI.ViewModels.GestionTier
 			// The same keep-or-clear rule applies to the party's own address city.
 			Model.AdresseVilleCode = GestionRechercheVilleAdresseTiersResultatSelectionne.First;
 
-			if (string.IsNullOrEmpty(Model.AdresseVilleCode) || null == GestionRechercheVilleAdresseTiersResultatSelectionne.Second || !GestionRechercheVilleAdresseTiersResultatSelectionne.Second.Contains(GestionRechercheVilleAdresseTiersTexteRecherche))
+			if (string.IsNullOrEmpty(GestionRechercheVilleAdresseTiersTexteRecherche) || string.IsNullOrEmpty(Model.AdresseVilleCode) || null == GestionRechercheVilleAdresseTiersResultatSelectionne.Second || !GestionRechercheVilleAdresseTiersResultatSelectionne.Second.Contains(GestionRechercheVilleAdresseTiersTexteRecherche))
 			{
 				Model.AdresseVilleCode = string.Empty;
 				GestionRechercheVilleAdresseTiersTexteRecherche = string.Empty;
