@@ -6,6 +6,7 @@ using System.Threading;
 using Castle.MicroKernel.Lifestyle;
 using Pribenia.Telefi.Bo.Habilitation;
 using Pribenia.Telefi.Bo.Tarification;
+using Pribenia.Telefi.Client.Infrastructure.Exceptions;
 using Pribenia.Telefi.Client.Module.MontageDossier.Services;
 using Xunit;
 
@@ -95,6 +96,23 @@ namespace Pribenia.Telefi.Client.Module.MontageDossier.Tests
             Assert.False(Resultat.AffaireTransferee);
             Assert.StartsWith("Le délai d'attente de la préconisation est dépassé", Resultat.Message);
             Assert.Equal(18, TarifsDe("MontageDossierGetTransfertVersAgenceStatut").Count());
+        }
+
+        [Fact]
+        public void UnePreconisationDejaPreteNEstDonneeQueSiLeStatutLaRenvoie()
+        {
+            // The server answers the save with its business code "recommendation already ready", so the status is
+            // read at once; here the agency has not given it yet: the transfer ends in error, not as transferred.
+            Poste.FauxServeur.Quand("MontageDossierSauvegardeTarification", i => throw new BusinessException("ServiceTelefi", "SauvegardeTarification", "OPV_1001", "La préconisation est déjà prête."))
+                             .Quand("MontageDossierGetTransfertVersAgenceStatut", i => new RetourPreconisation { LibellePreconisation = "NON PRETE" });
+
+            Transfert.DemarreTransfertTarificationVersAgence(Affaire);
+
+            Assert.True(Termine.IsSet);
+            Assert.False(Resultat.AffaireTransferee);
+            Assert.True(Resultat.EstEnErreur);
+            Assert.Single(Poste.FauxServeur.AppelsDe("MontageDossierGetTransfertVersAgenceStatut"));
+            Assert.Empty(TarifsDe("MontageDossierDemarreTransfertVersAgenceOneWay"));
         }
     }
 }
