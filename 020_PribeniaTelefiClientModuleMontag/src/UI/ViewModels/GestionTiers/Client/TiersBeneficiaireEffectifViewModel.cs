@@ -502,14 +502,14 @@ namespace Pribenia.Telefi.Client.Module.MontageDossier.UI.ViewModels.GestionTier
             }
 
             // On auto-sélectionne le cas unique proposé.
-            if (ListVilleNaissance != null && ListVilleNaissance.Count == 1)
+            if (!string.IsNullOrEmpty(VilleNaissanceAutoComplete) && ListVilleNaissance != null && ListVilleNaissance.Count == 1)
             {
                 VilleNaissancePreSaisie = ListVilleNaissance[0];
             }
 
             // On vérifie que le code correspond au libellé.
             Model.VilleNaissanceCode = VilleNaissancePreSaisie.First;
-            if (string.IsNullOrEmpty(Model.VilleNaissanceCode) || 
+            if (string.IsNullOrEmpty(VilleNaissanceAutoComplete) || string.IsNullOrEmpty(Model.VilleNaissanceCode) || 
                 VilleNaissancePreSaisie.Second == null ||
                 !VilleNaissancePreSaisie.Second.Contains(VilleNaissanceAutoComplete))
             {
