@@ -614,10 +614,9 @@ namespace Pribenia.Telefi.Client.Module.OrchestrationTarification.Services.Conve
 			if (!startAdpDuo)
 			{
 				// With ADP DUO off, this drops top-level services whose insurance type starts with
-				// DUO, then children of a DUO parent. Substring(0, 3) throws on an insurance type
-				// shorter than 3 characters.
-				item.PrestationsApplicables.RemoveAll((IPrestationApplicableDetail p) => p.PrestationApplicable.TypeAssurance != null && p.PrestationApplicable.TypeAssurance.Substring(0, 3) == "DUO" && p.PrestationParente == null);
-				item.PrestationsApplicables.RemoveAll((IPrestationApplicableDetail x) => x.PrestationParente != null && x.PrestationParente.TypeAssurance != null && x.PrestationParente.TypeAssurance.Substring(0, 3) == "DUO");
+				// DUO, then children of a DUO parent. A shorter insurance type is not DUO.
+				item.PrestationsApplicables.RemoveAll((IPrestationApplicableDetail p) => p.PrestationApplicable.TypeAssurance != null && p.PrestationApplicable.TypeAssurance.StartsWith("DUO", StringComparison.Ordinal) && p.PrestationParente == null);
+				item.PrestationsApplicables.RemoveAll((IPrestationApplicableDetail x) => x.PrestationParente != null && x.PrestationParente.TypeAssurance != null && x.PrestationParente.TypeAssurance.StartsWith("DUO", StringComparison.Ordinal));
 			}
 		}
 		cautionBO.ListPrestation = GetPrestationTelefiBO(list);
@@ -702,8 +701,8 @@ namespace Pribenia.Telefi.Client.Module.OrchestrationTarification.Services.Conve
 			if (!startAdpDuo)
 			{
 				// This trims the shared service states, the same way as for the guarantor.
-				item.PrestationsApplicables.RemoveAll((IPrestationApplicableDetail p) => p.PrestationApplicable.TypeAssurance != null && p.PrestationApplicable.TypeAssurance.Substring(0, 3) == "DUO" && p.PrestationParente == null);
-				item.PrestationsApplicables.RemoveAll((IPrestationApplicableDetail x) => x.PrestationParente != null && x.PrestationParente.TypeAssurance != null && x.PrestationParente.TypeAssurance.Substring(0, 3) == "DUO");
+				item.PrestationsApplicables.RemoveAll((IPrestationApplicableDetail p) => p.PrestationApplicable.TypeAssurance != null && p.PrestationApplicable.TypeAssurance.StartsWith("DUO", StringComparison.Ordinal) && p.PrestationParente == null);
+				item.PrestationsApplicables.RemoveAll((IPrestationApplicableDetail x) => x.PrestationParente != null && x.PrestationParente.TypeAssurance != null && x.PrestationParente.TypeAssurance.StartsWith("DUO", StringComparison.Ordinal));
 			}
 		}
 		coContractantBO.ListPrestation = GetPrestationTelefiBO(list);
@@ -769,8 +768,8 @@ namespace Pribenia.Telefi.Client.Module.OrchestrationTarification.Services.Conve
 			{
 				if (!startAdpDuo)
 				{
-					item.PrestationsApplicables.RemoveAll((IPrestationApplicableDetail p) => p.PrestationApplicable.TypeAssurance != null && p.PrestationApplicable.TypeAssurance.Substring(0, 3) == "DUO" && p.PrestationParente == null);
-					item.PrestationsApplicables.RemoveAll((IPrestationApplicableDetail x) => x.PrestationParente != null && x.PrestationParente.TypeAssurance != null && x.PrestationParente.TypeAssurance.Substring(0, 3) == "DUO");
+					item.PrestationsApplicables.RemoveAll((IPrestationApplicableDetail p) => p.PrestationApplicable.TypeAssurance != null && p.PrestationApplicable.TypeAssurance.StartsWith("DUO", StringComparison.Ordinal) && p.PrestationParente == null);
+					item.PrestationsApplicables.RemoveAll((IPrestationApplicableDetail x) => x.PrestationParente != null && x.PrestationParente.TypeAssurance != null && x.PrestationParente.TypeAssurance.StartsWith("DUO", StringComparison.Ordinal));
 				}
 			}
 			contractantBO.ListPrestation = GetPrestationTelefiBO(list);
@@ -1169,8 +1168,8 @@ namespace Pribenia.Telefi.Client.Module.OrchestrationTarification.Services.Conve
 			{
 				if (!startAdpDuo)
 				{
-					item.PrestationsApplicables.RemoveAll((IPrestationApplicableDetail p) => p.PrestationApplicable.TypeAssurance != null && p.PrestationApplicable.TypeAssurance.Substring(0, 3) != "DUO");
-					item.PrestationsApplicables.RemoveAll((IPrestationApplicableDetail x) => x.PrestationParente != null && x.PrestationParente.TypeAssurance != null && x.PrestationParente.TypeAssurance.Substring(0, 3) != "DUO");
+					item.PrestationsApplicables.RemoveAll((IPrestationApplicableDetail p) => p.PrestationApplicable.TypeAssurance != null && !p.PrestationApplicable.TypeAssurance.StartsWith("DUO", StringComparison.Ordinal));
+					item.PrestationsApplicables.RemoveAll((IPrestationApplicableDetail x) => x.PrestationParente != null && x.PrestationParente.TypeAssurance != null && !x.PrestationParente.TypeAssurance.StartsWith("DUO", StringComparison.Ordinal));
 				}
 			}
 		}
