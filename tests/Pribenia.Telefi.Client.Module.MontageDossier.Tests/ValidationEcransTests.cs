@@ -78,6 +78,19 @@ namespace Pribenia.Telefi.Client.Module.MontageDossier.Tests
         }
 
         [Fact]
+        public void UnClientMineurALaDateDuProgrammeNePassePasLEtapeDeSonIdentite()
+        {
+            var validateur = Poste.Conteneur.ResolveAll<IEcranValidateur>().Single(v => v.Type == EcranValidateurType.Tiers02);
+
+            // The client turns 18 on 10 December 2026, after the program's date (1 December 2026): still a minor.
+            Demande.Contractant.Nom = "Martin";
+            Demande.Contractant.DateNaissance = new DateTime(2008, 12, 10);
+            validateur.PeutQuitterEcran(Demande, out _, out var suivant);
+            Assert.False(suivant);
+            Assert.Equal(new[] { "[PPNS et PP]demande.contractant.age < 18 ans" }, Erreurs);
+        }
+
+        [Fact]
         public void AvecLIbanEtLeBicLeBicDuClientEstExigeSurLEcranDesInformationsFinancieres()
         {
             var validateur = Poste.Conteneur.ResolveAll<IEcranValidateur>().Single(v => v.Type == EcranValidateurType.Tiers08);
