@@ -119,5 +119,17 @@ namespace Pribenia.Telefi.Client.Module.MontageDossier.Tests
             Assert.True(meta.EstObligatoire);
             Assert.False(meta.EstObligatoireEtSaisie);
         }
+
+        [Fact]
+        public void UneAnciennePlaqueAUnChiffreEstAcceptee()
+        {
+            var affaire = NouvelleAffaire("CRED", 36);
+
+            // An old-format plate may carry one to four digits: "7 AB 75" passes the plate rule like "1234 AB 75".
+            affaire.NotifyPropertyChange(x => x.Bien.Immatriculation, "7AB75");
+            Assert.DoesNotContain("L'immatriculation saisie est invalide.", affaire.Demande.MetaDonneesValidation.GetErreurs());
+            affaire.NotifyPropertyChange(x => x.Bien.Immatriculation, "7AB7");
+            Assert.Contains("L'immatriculation saisie est invalide.", affaire.Demande.MetaDonneesValidation.GetErreurs());
+        }
     }
 }
