@@ -145,10 +145,15 @@ namespace Pribenia.Telefi.Client.Module.OrchestrationTarification.Services.Pilot
 
             TKey keyValueConverted;
             T newValue;
-            // Two steps: the raw value must first cast to TKey, and TryConvertValue then turns
-            // that key into T. If the cast fails, TryConvertValue is never called; if either step
-            // fails, the party's default is used instead.
-            if (!value.TryCast(out keyValueConverted) || !TryConvertValue(demande, roleTiers, keyValueConverted, out newValue))
+            // An object of type T is used as is. Otherwise two steps: the raw value must first cast
+            // to TKey, and TryConvertValue then turns that key into T. If the cast fails,
+            // TryConvertValue is never called; if either step fails, the party's default is used
+            // instead.
+            if (value is T)
+            {
+                newValue = (T)value;
+            }
+            else if (!value.TryCast(out keyValueConverted) || !TryConvertValue(demande, roleTiers, keyValueConverted, out newValue))
             {
                 newValue = GetDefaultValue(demande, roleTiers);
             }
