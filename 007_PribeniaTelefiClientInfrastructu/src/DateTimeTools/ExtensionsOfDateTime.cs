@@ -36,13 +36,13 @@ namespace Pribenia.Telefi.Client.Infrastructure.DateTimeTools
         }
 
         /// <summary>
-        /// Âge en années révolues à la date du jour de la machine.
+        /// Âge en années révolues à la date donnée.
         /// </summary>
-        public static int Age(this DateTime dateNaissance)
+        public static int Age(this DateTime dateNaissance, DateTime date)
         {
-            DateTime today = DateTime.Today;
-            int age = today.Year - dateNaissance.Year;
-            return dateNaissance.Date > today.AddYears(-age) ? age - 1 : age;
+            DateTime jour = date.Date;
+            int age = jour.Year - dateNaissance.Year;
+            return dateNaissance.Date > jour.AddYears(-age) ? age - 1 : age;
         }
     }
 }

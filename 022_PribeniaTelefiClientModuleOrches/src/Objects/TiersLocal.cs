@@ -57,9 +57,7 @@ namespace Pribenia.Telefi.Client.Module.OrchestrationTarification.Objects
                 if (!DateNaissance.HasValue) return 0;
 
                 // Completed years, like AgeEnMois measured against ApplicationDateTime.
-                DateTime aujourdhui = ApplicationDateTime.Now.Date;
-                int age = aujourdhui.Year - DateNaissance.Value.Year;
-                return DateNaissance.Value.Date > aujourdhui.AddYears(-age) ? age - 1 : age;
+                return DateNaissance.Value.Age(ApplicationDateTime.Now);
             }
         }
 
