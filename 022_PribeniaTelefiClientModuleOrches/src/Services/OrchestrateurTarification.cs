@@ -420,7 +420,7 @@ namespace Pribenia.Telefi.Client.Module.OrchestrationTarification.Services
       /// <param name="demande">La demande de tarification.</param>
       /// <param name="roleTiers">Le rôle du tiers.</param>
       /// <returns>Le tiers correspondant.</returns>
-      private static ITiers GetTiers(IReferentielRepository referentielRepository, IDemande demande, Interfaces.Modules.ServicesMetier.Objects.Referentiel.GestionTiers.IRoleTiers roleTiers)
+      internal static ITiers GetTiers(IReferentielRepository referentielRepository, IDemande demande, Interfaces.Modules.ServicesMetier.Objects.Referentiel.GestionTiers.IRoleTiers roleTiers)
       {
         // The first matching role wins. A role that matches none of the three gives null.
         if (referentielRepository.RolesTiers.EstContractant(roleTiers))

@@ -83,11 +83,7 @@ namespace Pribenia.Telefi.Client.Module.OrchestrationTarification.Services.Pilot
             {
                 // The account counts as changed only when the current IBAN differs from the value
                 // before the edit. String.Equals treats two nulls as equal.
-                var coordonneesTiersPayeur = ReferentielRepository.RolesTiers.EstContractant(demande.Tarif.TiersPayeur.Code)
-                    ? demande.Contractant.CoordonneesBancaires
-                    : ReferentielRepository.RolesTiers.EstCoContractant(demande.Tarif.TiersPayeur.Code)
-                        ? demande.CoContractant.CoordonneesBancaires
-                        : demande.Caution.CoordonneesBancaires;
+                var coordonneesTiersPayeur = OrchestrateurTarification.GetTiers(ReferentielRepository, demande, demande.Tarif.TiersPayeur).CoordonneesBancaires;
                 if (!String.Equals(coordonneesTiersPayeur.IbanAvantModif, coordonneesTiersPayeur.Iban))
                 {
                     if (demande.MetaDonneesMandat != null && demande.MetaDonneesMandat.ListeMandats != null
