@@ -44,9 +44,7 @@ public static class ExtensionsSynchronise
             tl3Tarification.ListeFrais.Remove(ancienFrais);
         }
 
-        var listeFraisDossier = new List<TL3FraisDossier>();
-        listeFraisDossier.Synchronise(demande, metaDonneesManipulateur);
-        foreach (TL3FraisDossier nouveauFrais in listeFraisDossier)
+        foreach (TL3FraisDossier nouveauFrais in demande.ToListTL3FraisDossier(metaDonneesManipulateur))
         {
             tl3Tarification.ListeFrais.Add(nouveauFrais);
         }
