@@ -73,11 +73,7 @@ namespace Pribenia.Telefi.Client.Module.OutilsAideVente.Tests
             double loyer = Math.Truncate(tarif.Paliers[0].Montant - prestation);
             double plafond = (double)Outils.Parametre(Serveur, "SIM_ECPLA2");
             Assert.Equal(40000, prix);
-            var vm = Outils.Ouvre<ComparatifEconomieImpotViewModel>(programme, "ComparatifEconomieImpot", "ComparatifEconomieImpot");
-            vm.Model.DureeUtilisationBien = 36;
-            vm.Model.DureeAmortissement = 60;
-            vm.Model.TauxImposition = 25;
-            vm.Model.TauxCredit = 6;
+            var vm = OuvreComparatifEconomieImpot(programme);
 
             vm.Calculer();
 
@@ -103,11 +99,7 @@ namespace Pribenia.Telefi.Client.Module.OutilsAideVente.Tests
             var programme = Outils.Connecte(Serveur);
             Outils.NouvelleAffaire(programme, "LOA", 15000, 0, 36);
             Assert.True(15000 < (double)Outils.Parametre(Serveur, "SIM_ECPLA2"));
-            var vm = Outils.Ouvre<ComparatifEconomieImpotViewModel>(programme, "ComparatifEconomieImpot", "ComparatifEconomieImpot");
-            vm.Model.DureeUtilisationBien = 36;
-            vm.Model.DureeAmortissement = 60;
-            vm.Model.TauxImposition = 25;
-            vm.Model.TauxCredit = 6;
+            var vm = OuvreComparatifEconomieImpot(programme);
 
             vm.Calculer();
 
@@ -116,6 +108,17 @@ namespace Pribenia.Telefi.Client.Module.OutilsAideVente.Tests
             Assert.Equal(new double[] { 0, 0, 0 }, new[] { reintegration.MontantCash, reintegration.MontantCredit, reintegration.MontantLoa });
             Assert.Equal(amortissement, vm.Model.EconomieImpotItems[3].MontantCash);
             Assert.Equal(Math.Truncate(amortissement * 0.25), vm.Model.EconomieImpotItems.Last().MontantCash);
+        }
+
+        /// <summary>The tax-saving comparison over 36 months of use, 60 of depreciation, 25 % tax and a 6 % credit.</summary>
+        private static ComparatifEconomieImpotViewModel OuvreComparatifEconomieImpot(Programme programme)
+        {
+            var vm = Outils.Ouvre<ComparatifEconomieImpotViewModel>(programme, "ComparatifEconomieImpot", "ComparatifEconomieImpot");
+            vm.Model.DureeUtilisationBien = 36;
+            vm.Model.DureeAmortissement = 60;
+            vm.Model.TauxImposition = 25;
+            vm.Model.TauxCredit = 6;
+            return vm;
         }
     }
 }
