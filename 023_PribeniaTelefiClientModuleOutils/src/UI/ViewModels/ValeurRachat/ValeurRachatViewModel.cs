@@ -585,7 +585,7 @@ namespace Pribenia.Telefi.Client.Module.OutilsAideVente.UI.ViewModels.ValeurRach
           }
           else if (this.ReferentielRepository.Periodicites.EstBimestriel(simulationValeurRachatData.Periodicite))
           {
-            dateEcheance = this.ApplicationDateTime.Now.AddMonths(nbMois + 1);
+            dateEcheance = this.ApplicationDateTime.Now.AddMonths(nbMois + 2);
           }
           else if (this.ReferentielRepository.Periodicites.EstTrimestriel(simulationValeurRachatData.Periodicite))
           {
