@@ -70,12 +70,18 @@ namespace Pribenia.Telefi.Client.Module.ServicesMetier.Objects.Referentiel.Gesti
 			if (Cache.ContainsKey(cacheKey) == false)
 			{
 				// Fills the cache for this key. If loading throws, GetAllActive swallows the error
-				// and adds no entry, so the indexer below throws KeyNotFoundException.
+				// and adds no entry, so null is returned below.
 				GetAllActive(filtreRechercheModele);
 			}
 
+			Dictionary<string, IGamme> gammes;
+			if (Cache.TryGetValue(cacheKey, out gammes) == false)
+			{
+				return null;
+			}
+
 			// Throws if code is null, since Dictionary rejects null keys.
-			return Cache[cacheKey].ContainsKey(code) ? Cache[cacheKey][code] : null;
+			return gammes.ContainsKey(code) ? gammes[code] : null;
 		}
 
 		/// <summary>
