@@ -98,9 +98,12 @@ namespace Pribenia.Telefi.Client.Module.ServicesMetier.Objects.Referentiel.Gesti
 
             // ToList creates a separate list, so the filtering does not change the base result.
             List<IMarque> filterResult = result.Where(m => m.EstMarqueBienPannonceau(concession)).ToList();
-            // This sets the flag on the shared container instances, so the flag stays set for
-            // later readers of those brands.
-            filterResult.ForEach(m => m.EstPanonceau = true);
+            // This sets the flag on the shared container instances for every brand of the result,
+            // so a flag set for an earlier concession is cleared when it no longer applies.
+            foreach (IMarque marque in result)
+            {
+                marque.EstPanonceau = filterResult.Contains(marque);
+            }
 
             return filterResult;
         }
