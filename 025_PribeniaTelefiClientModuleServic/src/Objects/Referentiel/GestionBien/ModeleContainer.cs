@@ -340,9 +340,15 @@ namespace Pribenia.Telefi.Client.Module.ServicesMetier.Objects.Referentiel.Gesti
                 return this.CacheDetail[code];
             }
 
-            // The detail service result goes straight into the conversion; a null result would
-            // fail there on modele.Code.
-            ModeleLocal modele = this.ToModeleLocal(this.DataLoader.ReferentielGetModeleDetail(code), code);
+            // The detail service result is converted only when the service knows the code;
+            // otherwise null is returned and nothing is cached.
+            Bo.Biens.Modele modeleBo = this.DataLoader.ReferentielGetModeleDetail(code);
+            if (modeleBo == null)
+            {
+                return null;
+            }
+
+            ModeleLocal modele = this.ToModeleLocal(modeleBo, code);
             this.CacheDetail[code] = modele;
 
             return modele;
