@@ -154,11 +154,11 @@ namespace Pribenia.Telefi.Client.Module.ServicesMetier.Objects.Referentiel.Gesti
         private Interfaces.Modules.ServicesMetier.Objects.Referentiel.GestionBien.IModelesSIV ToModelesSIVLocal(System.Nullable<System.DateTime> dateImmatriculation, System.Collections.Generic.List<Pribenia.Telefi.Client.Interfaces.Modules.ServicesMetier.Objects.Referentiel.GestionBien.IModele> modelesSIV, string codeVin)
         {
             // The code, value and order are fixed at 1, so two such objects cannot be told apart
-            // by these fields. codeVin.ToString() throws when the VIN is null.
+            // by these fields. A null VIN gives an empty string code.
             return new ModelesSIVLocal(
                 1,
                 1,
-                codeVin.ToString(),
+                codeVin ?? string.Empty,
                 1,
                 true,
                 dateImmatriculation,
