@@ -27,12 +27,11 @@ namespace Pribenia.Telefi.Client.Module.ServicesMetier.Services
 
         public ParametreurLocal()
         {
-            // Diagnostic mode is set first and to false, so the three setters below that check it
-            // return early and leave the list flags at their field default of false; the list
-            // flags only turn true when the mode is switched on.
+            // Diagnostic mode is set first and to false, so the setters that check it would
+            // return early; the list flags are therefore written directly to their fields.
             this.ModeDiagnosticLenteurActive = false;
-            this.AfficheListePaliers = true;
-            this.AfficheListePrestations = true;
+            this._afficheListePaliers = true;
+            this._afficheListePrestations = true;
             this.TraceAppelServiceMetierTelefi = false;
             this.DemandeAvecPreSaisieAutomatiqueActive = false;
 
