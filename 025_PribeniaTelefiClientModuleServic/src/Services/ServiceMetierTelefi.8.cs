@@ -237,6 +237,7 @@ namespace Pribenia.Telefi.Client.Module.ServicesMetier.Services
             {
                 // récupération préalable du sel
                 Guid salt;
+                Guid machineSalt;
                 // The salt is read from application-wide storage first so the generated identifier
                 // stays stable between runs even when the machine GUID cannot be read.
                 if (!LocalPersister.ApplicationWise.TryRetrieveLocally("UNIQUE-ID-SALT", out salt))
@@ -252,8 +253,9 @@ namespace Pribenia.Telefi.Client.Module.ServicesMetier.Services
                     LocalPersister.ApplicationWise.PersistLocally("UNIQUE-ID-SALT", salt);
                 }
                 // Sel : On le recalcul et le stocke s'il a changé (par ex. changement de MachineGuid)
-                else if (!string.Equals(salt.ToString("D"), computerInformations.MachineGuid, StringComparison.Ordinal) && new ConverterServices().TryParse(computerInformations.MachineGuid, out salt))
+                else if (!string.Equals(salt.ToString("D"), computerInformations.MachineGuid, StringComparison.Ordinal) && new ConverterServices().TryParse(computerInformations.MachineGuid, out machineSalt))
                 {
+                    salt = machineSalt;
                     LocalPersister.ApplicationWise.PersistLocally("UNIQUE-ID-SALT", salt);
                 }
 
