@@ -146,9 +146,9 @@ namespace Pribenia.Telefi.Client.Module.OutilsAideVente.UI.ViewModels.Comparatif
                 modelItem.MontantOptionAchatTTC = tarifBOWrapper.TarifBO.MontantOptionAchat;
                 modelItem.MontantRepriseTTC = tarifBOWrapper.TarifBO.EngagementDeReprise == null ? (double?)null : tarifBOWrapper.TarifBO.EngagementDeReprise.MontantEngagement;
                 modelItem.TotalAvecAssurance = this.GetCoutTotalCredit(tarifBOWrapper.TarifBO);
-                // The null check is on EcheancierFinancier but the list copied is from
-                // EcheancierApparent, the same schedule GetCoutTotalCredit sums.
-                modelItem.Paliers = tarifBOWrapper.TarifBO.EcheancierFinancier.Paliers != null ? tarifBOWrapper.TarifBO.EcheancierApparent.Paliers.ToList() : null;
+                // The list copied is from EcheancierApparent, the same schedule GetCoutTotalCredit
+                // sums.
+                modelItem.Paliers = tarifBOWrapper.TarifBO.EcheancierApparent != null && tarifBOWrapper.TarifBO.EcheancierApparent.Paliers != null ? tarifBOWrapper.TarifBO.EcheancierApparent.Paliers.ToList() : null;
                 modelItem.LibellesPrestation = this.GetLibellesPrestation(tarifBOWrapper.TarifBO);
                 // GetLibellesPrestation always returns a list, so Count is safe here.
                 modelItem.PossedeDesPrestations = modelItem.LibellesPrestation.Count > 0;
@@ -180,7 +180,14 @@ namespace Pribenia.Telefi.Client.Module.OutilsAideVente.UI.ViewModels.Comparatif
                     differenceDisponibleDepense = (differenceDisponibleDepense + differenceParPalier);
                 }
 
-                ITypeFinancement typeFinancement = ReferentielRepository.TypesFinancement.Get(tarif.ProduitFinancement.TypeFinancement.IdTypeFinancement);
+                ITypeFinancement typeFinancement = tarif.ProduitFinancement != null && tarif.ProduitFinancement.TypeFinancement != null ? ReferentielRepository.TypesFinancement.Get(tarif.ProduitFinancement.TypeFinancement.IdTypeFinancement) : null;
+                // Without a financing type neither cost applies (a credit has no purchase option),
+                // so no total is given, as for a quote without a schedule.
+                if (typeFinancement == null)
+                {
+                    return null;
+                }
+
                 // For a lease, cost is payments plus purchase option minus vehicle price, e.g. 36
                 // x 300 + 10000 - 18000 = 2800.00; for a credit it is payments minus the amount
                 // financed, e.g. 48 x 250 - 10000 = 2000.00.
