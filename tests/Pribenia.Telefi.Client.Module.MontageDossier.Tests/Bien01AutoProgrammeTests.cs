@@ -11,6 +11,7 @@ using Pribenia.Telefi.Client.Module.MontageDossier.Services;
 using Pribenia.Telefi.Client.Module.MontageDossier.UI.ViewModels.GestionBien.Auto;
 using Pribenia.Telefi.Client.Module.MontageDossier.UI.ViewModels.GestionTarification;
 using Pribenia.Telefi.Client.Tests;
+using Pribenia.Telefi.Client.ViewModels;
 using ServeurTelefi;
 using Xunit;
 
@@ -57,6 +58,26 @@ namespace Pribenia.Telefi.Client.Module.MontageDossier.Tests
             Assert.Equal(catalogue.Libelle, bien.Modele.Libelle);
             Assert.Equal(catalogue.Co2, bien.TauxCO2);
             Assert.Equal(catalogue.PrixCatalogue, affaire.Demande.MetaDonneesConfigurationBien.MontantPrixPublicTTC);
+        }
+
+        [Fact]
+        public void HorsConnexionUneAutreGammeChoisieNEstPasTrouveeSansFaireTomberLEcran()
+        {
+            CultureInfo.CurrentCulture = CultureInfo.CurrentUICulture = new CultureInfo("fr-FR");
+            var programme = Connexion.Connecte(Serveur, "jdupont");
+            var montage = (MontageDossierContext)programme.Get<IMontageDossierContext>();
+            montage.DemarreNouvelleAffaire();
+            programme.Shell.OpenScreen("MontageDossier", "Bien");
+            var ecran = programme.AttendEcran<Bien01AutoViewModel>();
+            ecran.Model.MarqueCode = "REN";
+
+            // Offline (the user's gesture), the ranges are served by the server only: the first range is found among
+            // those listed online, a second one can't be loaded for the new filter and is left unset.
+            programme.Get<CommandGestureManager>().Execute(CommandGestureEnum.PasseDeconnecter);
+            ecran.Model.GammeCode = "CLIO";
+            Assert.Equal("CLIO", montage.GestionnaireAffaireEnCours.Demande.Bien.Gamme.Code);
+            ecran.Model.GammeCode = "MEGANE";
+            Assert.Null(montage.GestionnaireAffaireEnCours.Demande.Bien.Gamme);
         }
 
         /// <summary>A new file whose vehicle, a new car of the catalogue, is chosen on Bien01Auto by brand, range and model.</summary>
