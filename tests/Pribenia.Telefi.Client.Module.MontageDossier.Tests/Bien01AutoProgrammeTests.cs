@@ -80,6 +80,23 @@ namespace Pribenia.Telefi.Client.Module.MontageDossier.Tests
             Assert.Null(montage.GestionnaireAffaireEnCours.Demande.Bien.Gamme);
         }
 
+        [Fact]
+        public void LaRechercheParImmatriculationRendLeModeleMemeSansNumeroDeSerie()
+        {
+            CultureInfo.CurrentCulture = CultureInfo.CurrentUICulture = new CultureInfo("fr-FR");
+            var programme = Connexion.Connecte(Serveur, "jdupont");
+            var montage = (MontageDossierContext)programme.Get<IMontageDossierContext>();
+            montage.DemarreNouvelleAffaire();
+            programme.Shell.OpenScreen("MontageDossier", "Bien");
+            programme.AttendEcran<Bien01AutoViewModel>().AnnulerConfigurationBienArgus();
+            var ecran = programme.AttendEcran<BienArgus01AutoViewModel>();
+
+            // The registration service answers with the plate's models and no VIN.
+            ecran.Model.ImmatriculationRecherche = "AB-123-CD";
+            ecran.RechercheImmatriculation();
+            Assert.Equal("AB-123-CD", montage.GestionnaireAffaireEnCours.Demande.Bien.Immatriculation);
+        }
+
         /// <summary>A new file whose vehicle, a new car of the catalogue, is chosen on Bien01Auto by brand, range and model.</summary>
         private (Programme, Bien01AutoViewModel, GestionnaireAffaire) ModeleChoisi(string gamme, int modele, string login = "jdupont")
         {
