@@ -63,12 +63,7 @@ namespace Pribenia.Telefi.Client.Module.MontageDossier.Tests
         [Fact]
         public void HorsConnexionUneAutreGammeChoisieNEstPasTrouveeSansFaireTomberLEcran()
         {
-            CultureInfo.CurrentCulture = CultureInfo.CurrentUICulture = new CultureInfo("fr-FR");
-            var programme = Connexion.Connecte(Serveur, "jdupont");
-            var montage = (MontageDossierContext)programme.Get<IMontageDossierContext>();
-            montage.DemarreNouvelleAffaire();
-            programme.Shell.OpenScreen("MontageDossier", "Bien");
-            var ecran = programme.AttendEcran<Bien01AutoViewModel>();
+            var (programme, ecran, montage) = NouvelleAffaireSurBien01Auto();
             ecran.Model.MarqueCode = "REN";
 
             // Offline (the user's gesture), the ranges are served by the server only: the first range is found among
@@ -83,12 +78,8 @@ namespace Pribenia.Telefi.Client.Module.MontageDossier.Tests
         [Fact]
         public void LaRechercheParImmatriculationRendLeModeleMemeSansNumeroDeSerie()
         {
-            CultureInfo.CurrentCulture = CultureInfo.CurrentUICulture = new CultureInfo("fr-FR");
-            var programme = Connexion.Connecte(Serveur, "jdupont");
-            var montage = (MontageDossierContext)programme.Get<IMontageDossierContext>();
-            montage.DemarreNouvelleAffaire();
-            programme.Shell.OpenScreen("MontageDossier", "Bien");
-            programme.AttendEcran<Bien01AutoViewModel>().AnnulerConfigurationBienArgus();
+            var (programme, bien01Auto, montage) = NouvelleAffaireSurBien01Auto();
+            bien01Auto.AnnulerConfigurationBienArgus();
             var ecran = programme.AttendEcran<BienArgus01AutoViewModel>();
 
             // The registration service answers with the plate's models and no VIN.
@@ -97,15 +88,21 @@ namespace Pribenia.Telefi.Client.Module.MontageDossier.Tests
             Assert.Equal("AB-123-CD", montage.GestionnaireAffaireEnCours.Demande.Bien.Immatriculation);
         }
 
-        /// <summary>A new file whose vehicle, a new car of the catalogue, is chosen on Bien01Auto by brand, range and model.</summary>
-        private (Programme, Bien01AutoViewModel, GestionnaireAffaire) ModeleChoisi(string gamme, int modele, string login = "jdupont")
+        /// <summary>A new file started by the seller, on its vehicle screen Bien01Auto.</summary>
+        private (Programme, Bien01AutoViewModel, MontageDossierContext) NouvelleAffaireSurBien01Auto(string login = "jdupont")
         {
             CultureInfo.CurrentCulture = CultureInfo.CurrentUICulture = new CultureInfo("fr-FR");
             var programme = Connexion.Connecte(Serveur, login);
             var montage = (MontageDossierContext)programme.Get<IMontageDossierContext>();
             montage.DemarreNouvelleAffaire();
             programme.Shell.OpenScreen("MontageDossier", "Bien");
-            var ecran = programme.AttendEcran<Bien01AutoViewModel>();
+            return (programme, programme.AttendEcran<Bien01AutoViewModel>(), montage);
+        }
+
+        /// <summary>A new file whose vehicle, a new car of the catalogue, is chosen on Bien01Auto by brand, range and model.</summary>
+        private (Programme, Bien01AutoViewModel, GestionnaireAffaire) ModeleChoisi(string gamme, int modele, string login = "jdupont")
+        {
+            var (programme, ecran, montage) = NouvelleAffaireSurBien01Auto(login);
             ecran.Model.MarqueCode = "REN";
             ecran.Model.GammeCode = gamme;
             ecran.Model.ModeleCode = modele;
