@@ -24,20 +24,20 @@ namespace Pribenia.Tortetec.Financier
                 // present value plus the payments taken as they stand.
                 return ((-presentValue - (payment * numberPeriods)));
             }
-            double num = 1.0;
+            double dueFactor = 1.0;
             if (due != DueDate.EndOfPeriod)
             {
                 // With payments at the start of a period, each payment earns one extra period of
                 // interest.
-                num += rate;
+                dueFactor += rate;
             }
-            double num2 = Math.Pow((double)(1.0 + rate), numberPeriods);
-            return ((((-presentValue * num2) - (((payment / rate) * num) * (num2 - 1.0)))));
+            double compoundFactor = Math.Pow(1.0 + rate, numberPeriods);
+            return ((((-presentValue * compoundFactor) - (((payment / rate) * dueFactor) * (compoundFactor - 1.0)))));
         }
 
         public static double InterestPayment(double rate, double period, double numberPeriods, double presentValue, double futureValue, DueDate due)
         {
-            int num = (due == DueDate.EndOfPeriod) ? 1 : 2;
+            int periodOffset = (due == DueDate.EndOfPeriod) ? 1 : 2;
             // The period must lie in 1..numberPeriods; a fractional period inside that range is
             // allowed.
             if ((period <= 0.0) || (period >= (numberPeriods + 1.0)))
@@ -50,15 +50,15 @@ namespace Pribenia.Tortetec.Financier
                 // interest has built up.
                 return 0.0;
             }
-            double num2 = PaymentInternal(rate, numberPeriods, presentValue, futureValue, due);
+            double payment = PaymentInternal(rate, numberPeriods, presentValue, futureValue, due);
             if (due != DueDate.EndOfPeriod)
             {
-                presentValue += num2;
+                presentValue += payment;
             }
             // The interest for a period is the rate times the balance left after the periods
-            // already paid. num shifts the period back by two for start-of-period payments because
+            // already paid. periodOffset shifts the period back by two for start-of-period payments because
             // the first payment was folded into presentValue.
-            return (Financial.FutureValueInternal(rate, period - num, num2, presentValue, DueDate.EndOfPeriod) * rate);
+            return (Financial.FutureValueInternal(rate, period - periodOffset, payment, presentValue, DueDate.EndOfPeriod) * rate);
         }
 
         /// <summary>
@@ -68,8 +68,8 @@ namespace Pribenia.Tortetec.Financier
         /// </summary>
         public static double InternalReturnRate(double[] cashFlow, double guess)
         {
-            double num4;
-            double num = 1E-05;
+            double magnitude;
+            double step = 1E-05;
             double upperBound;
 
             if (guess == 0.0)
@@ -94,107 +94,106 @@ namespace Pribenia.Tortetec.Financier
             }
             if (cashFlow[0] > 0.0)
             {
-                num4 = cashFlow[0];
+                magnitude = cashFlow[0];
             }
             else
             {
-                num4 = -cashFlow[0];
+                magnitude = -cashFlow[0];
             }
             for (short i = 0; i <= upperBound; i = (short)(i + 1))
             {
-                if (cashFlow[i] > num4)
+                if (cashFlow[i] > magnitude)
                 {
-                    num4 = cashFlow[i];
+                    magnitude = cashFlow[i];
                 }
-                else if (-cashFlow[i] > num4)
+                else if (-cashFlow[i] > magnitude)
                 {
-                    num4 = -cashFlow[i];
+                    magnitude = -cashFlow[i];
                 }
             }
             // The tolerance on the present value scales with the largest absolute flow: 1e-9 of
             // it, so 0.001 for a largest flow of 1,000,000.
-            double num5 = ((num4 * 1E-07) * 0.01);
-            double d = guess;
-            double num7 = OptionalPresentValue(cashFlow, d);
-            double num8;
-            if (num7 > 0.0)
+            double tolerance = ((magnitude * 1E-07) * 0.01);
+            double firstRate = guess;
+            double firstValue = OptionalPresentValue(cashFlow, firstRate);
+            double secondRate;
+            if (firstValue > 0.0)
             {
-                num8 = d + num;
+                secondRate = firstRate + step;
             }
             else
             {
-                num8 = d - num;
+                secondRate = firstRate - step;
             }
             // A rate of -100% or below would make the discount factor 1 + rate zero or negative.
-            if (num8 <= -1.0)
+            if (secondRate <= -1.0)
             {
                 throw new ArgumentException("Invalid Argument Value");
             }
-            double num9 = OptionalPresentValue(cashFlow, num8);
-            byte num10 = 0;
+            double secondValue = OptionalPresentValue(cashFlow, secondRate);
+            byte iteration = 0;
             do
             {
                 // Equal values at both points would make the secant step divide by zero, so one
                 // point is moved by 1e-5 and tried again.
-                if (num9 == num7)
+                if (secondValue == firstValue)
                 {
-                    if (num8 > d)
+                    if (secondRate > firstRate)
                     {
-                        d -= num;
+                        firstRate -= step;
                     }
                     else
                     {
-                        d += num;
+                        firstRate += step;
                     }
-                    num7 = OptionalPresentValue(cashFlow, d);
-                    if (num9 == num7)
+                    firstValue = OptionalPresentValue(cashFlow, firstRate);
+                    if (secondValue == firstValue)
                     {
                         throw new ArgumentException("Invalid Argument Value");
                     }
                 }
-                d = num8 - (((num8 - d) * num9) / (num9 - num7));
-                if (d <= -1.0)
+                firstRate = secondRate - (((secondRate - firstRate) * secondValue) / (secondValue - firstValue));
+                if (firstRate <= -1.0)
                 {
                     // If the step overshoots to -100% or below, it is pulled back halfway toward
                     // -1 from the last point.
-                    d = (num8 - 1.0) * 0.5;
+                    firstRate = (secondRate - 1.0) * 0.5;
                 }
-                num7 = OptionalPresentValue(cashFlow, d);
-                if (d > num8)
+                firstValue = OptionalPresentValue(cashFlow, firstRate);
+                if (firstRate > secondRate)
                 {
-                    num4 = d - num8;
+                    magnitude = firstRate - secondRate;
                 }
                 else
                 {
-                    num4 = num8 - d;
+                    magnitude = secondRate - firstRate;
                 }
-                double num3;
-                if (num7 > 0.0)
+                double residual;
+                if (firstValue > 0.0)
                 {
-                    num3 = num7;
+                    residual = firstValue;
                 }
                 else
                 {
-                    num3 = -num7;
+                    residual = -firstValue;
                 }
-                double d1 = num3;
                 // The search stops only when both the residual and the step between the two points
                 // are tiny.
-                if ((d1 < num5) && (num4 < 1E-07))
+                if ((residual < tolerance) && (magnitude < 1E-07))
                 {
-                    return d;
+                    return firstRate;
                 }
                 // Swap the two points so the newest estimate becomes the anchor for the next
                 // secant step.
-                num4 = num7;
-                num7 = num9;
-                num9 = num4;
-                num4 = d;
-                d = num8;
-                num8 = num4;
-                num10 = (byte)(num10 + 1);
+                magnitude = firstValue;
+                firstValue = secondValue;
+                secondValue = magnitude;
+                magnitude = firstRate;
+                firstRate = secondRate;
+                secondRate = magnitude;
+                iteration = (byte)(iteration + 1);
             }
-            while(num10 <= 50);
+            while(iteration <= 50);
             throw new ArgumentException("Invalid Argument Value");
         }
 
@@ -205,21 +204,21 @@ namespace Pribenia.Tortetec.Financier
         /// </summary>
         private static double InternalPresentValue(double rate, double[] cashFlow, double paymentDueCollectable)
         {
-            bool flag = paymentDueCollectable < 0.0;
-            bool flag2 = paymentDueCollectable > 0.0;
-            double num = 1.0;
-            double num2 = 0.0;
-            double num4 = cashFlow.GetUpperBound(0);
-            for (int i = 0; i <= num4; i++)
+            bool outflowsOnly = paymentDueCollectable < 0.0;
+            bool inflowsOnly = paymentDueCollectable > 0.0;
+            double discountFactor = 1.0;
+            double sum = 0.0;
+            double upperBound = cashFlow.GetUpperBound(0);
+            for (int i = 0; i <= upperBound; i++)
             {
-                double num3 = cashFlow[i];
-                num += num * rate;
-                if ((!flag || (num3 <= 0.0)) && (!flag2 || (num3 >= 0.0)))
+                double flow = cashFlow[i];
+                discountFactor += discountFactor * rate;
+                if ((!outflowsOnly || (flow <= 0.0)) && (!inflowsOnly || (flow >= 0.0)))
                 {
-                    num2 += num3 / num;
+                    sum += flow / discountFactor;
                 }
             }
-            return num2;
+            return sum;
         }
 
         /// <summary>
@@ -229,21 +228,21 @@ namespace Pribenia.Tortetec.Financier
         /// </summary>
         public static double Rate(double rate, double numberPeriods, double payment, double presentValue, double futureValue, DueDate due)
         {
-            double num2;
+            double dueFactor;
             if (rate == 0.0)
             {
                 return (((presentValue + (payment * numberPeriods)) + futureValue));
             }
-            double num = Math.Pow((double)(rate + 1.0), (double)numberPeriods);
+            double compoundFactor = Math.Pow(rate + 1.0, numberPeriods);
             if (due != DueDate.EndOfPeriod)
             {
-                num2 = (1.0 + rate);
+                dueFactor = (1.0 + rate);
             }
             else
             {
-                num2 = 1.0;
+                dueFactor = 1.0;
             }
-            return ((((presentValue * num) + (((payment * num2) * (num - 1.0)) / rate)) + futureValue));
+            return ((((presentValue * compoundFactor) + (((payment * dueFactor) * (compoundFactor - 1.0)) / rate)) + futureValue));
         }
 
         public static double ReinvestedInternalReturnRate(double[] cashFlow, double financeRate, double reInvestRate)
@@ -264,27 +263,27 @@ namespace Pribenia.Tortetec.Financier
             {
                 throw new ArgumentException("Invalid Argument Value", "CashFlow");
             }
-            double num = InternalPresentValue(financeRate, cashFlow, -1.0);
-            if (num == 0.0)
+            double outflowsValue = InternalPresentValue(financeRate, cashFlow, -1.0);
+            if (outflowsValue == 0.0)
             {
                 throw new DivideByZeroException("Cannot Divide By Zero");
             }
-            double num2 = cashFlow.GetUpperBound(0) + 1;
+            double flowCount = cashFlow.GetUpperBound(0) + 1;
             // Inflows are compounded to the last period at the reinvestment rate. Outflows are
             // discounted to the start at the finance rate, with an extra (1 + financeRate) because
             // InternalPresentValue discounts the first flow too.
-            double num3 = ((-InternalPresentValue(reInvestRate, cashFlow, 1.0) * Math.Pow((double)(reInvestRate + 1.0), num2)) / (num * (financeRate + 1.0)));
-            if (num3 < 0.0)
+            double growthRatio = ((-InternalPresentValue(reInvestRate, cashFlow, 1.0) * Math.Pow(reInvestRate + 1.0, flowCount)) / (outflowsValue * (financeRate + 1.0)));
+            if (growthRatio < 0.0)
             {
                 throw new ArgumentException("Argument Invalid Value");
             }
-            // The root index is num2 - 1, which is the number of flows minus 1.
-            return ((Math.Pow(num3, 1.0 / (num2 - 1.0)) - 1.0));
+            // The root index is flowCount - 1, which is the number of flows minus 1.
+            return ((Math.Pow(growthRatio, 1.0 / (flowCount - 1.0)) - 1.0));
         }
 
         public static double NPer(double rate, double payment, double presentValue, double futureValue, DueDate due)
         {
-            double num;
+            double annuityTerm;
             if (rate <= -1.0)
             {
                 throw new ArgumentException("Invalid Argument Value", "rate");
@@ -301,26 +300,26 @@ namespace Pribenia.Tortetec.Financier
             }
             if (due != DueDate.EndOfPeriod)
             {
-                num = (payment * (rate + 1.0)) / rate;
+                annuityTerm = (payment * (rate + 1.0)) / rate;
             }
             else
             {
-                num = payment / rate;
+                annuityTerm = payment / rate;
             }
-            double num2 = -futureValue + num;
-            double num3 = presentValue + num;
+            double futureTerm = -futureValue + annuityTerm;
+            double presentTerm = presentValue + annuityTerm;
             // Both logarithm arguments must have the same sign; when both are negative they are
             // flipped, and a zero or mixed sign cannot be solved.
-            if ((num2 < 0.0) && (num3 < 0.0))
+            if ((futureTerm < 0.0) && (presentTerm < 0.0))
             {
-                num2 = -1.0 * num2;
-                num3 = -1.0 * num3;
+                futureTerm = -1.0 * futureTerm;
+                presentTerm = -1.0 * presentTerm;
             }
-            else if ((num2 <= 0.0) || (num3 <= 0.0))
+            else if ((futureTerm <= 0.0) || (presentTerm <= 0.0))
             {
                 throw new ArgumentException("Cannot Calculate Number of Periods");
             }
-            return ((Math.Log(num2) - Math.Log(num3)) / Math.Log((double)(rate + 1.0)));
+            return ((Math.Log(futureTerm) - Math.Log(presentTerm)) / Math.Log(rate + 1.0));
         }
 
         public static double NetPresentValue(double rate, double[] cashFlow)
@@ -351,24 +350,24 @@ namespace Pribenia.Tortetec.Financier
         /// </summary>
         private static double OptionalPresentValue(double[] cashFlow, double guess)
         {
-            int num = 0;
+            int firstIndex = 0;
             short upperBound = (short)cashFlow.GetUpperBound(0);
-            double num2 = 0.0;
-            double num3 = 1.0 + guess;
-            while (num <= upperBound)
+            double sum = 0.0;
+            double discountFactor = 1.0 + guess;
+            while (firstIndex <= upperBound)
             {
-                if (cashFlow[num] != 0.0)
+                if (cashFlow[firstIndex] != 0.0)
                 {
                     break;
                 }
-                num++;
+                firstIndex++;
             }
-            for (int i = upperBound; i >= num; i += -1)
+            for (int i = upperBound; i >= firstIndex; i += -1)
             {
-                num2 /= num3;
-                num2 += cashFlow[i];
+                sum /= discountFactor;
+                sum += cashFlow[i];
             }
-            return num2;
+            return sum;
         }
 
         /// <summary>
@@ -386,7 +385,7 @@ namespace Pribenia.Tortetec.Financier
 
         private static double PaymentInternal(double rate, double numberPeriods, double presentValue, double futureValue, DueDate due)
         {
-            double num2;
+            double dueFactor;
             if (numberPeriods < 1.0)
             {
                 // At least one period is required; fractional counts of one or more are accepted.
@@ -398,16 +397,16 @@ namespace Pribenia.Tortetec.Financier
                 // example 1200 over 12 periods gives 100 a period, with the sign flipped.
                 return ((-futureValue - presentValue) / numberPeriods);
             }
-            double num = Math.Pow((double)(rate + 1.0), (double)numberPeriods);
+            double compoundFactor = Math.Pow(rate + 1.0, numberPeriods);
             if (due != DueDate.EndOfPeriod)
             {
-                num2 = 1.0 + rate;
+                dueFactor = 1.0 + rate;
             }
             else
             {
-                num2 = 1.0;
+                dueFactor = 1.0;
             }
-            return ((((-futureValue - (presentValue * num)) / (num2 * (num - 1.0))) * rate));
+            return ((((-futureValue - (presentValue * compoundFactor)) / (dueFactor * (compoundFactor - 1.0))) * rate));
         }
 
         public static double CapitalPayment(double rate, double period, double numberPeriods, double presentValue, double futureValue, DueDate due)
@@ -416,36 +415,36 @@ namespace Pribenia.Tortetec.Financier
             {
                 throw new ArgumentException("Invalid Argument Value", "period");
             }
-            double num2 = PaymentInternal(rate, numberPeriods, presentValue, futureValue, due);
-            double num = InterestPayment(rate, period, numberPeriods, presentValue, futureValue, due);
-            return (num2 - num);
+            double payment = PaymentInternal(rate, numberPeriods, presentValue, futureValue, due);
+            double interest = InterestPayment(rate, period, numberPeriods, presentValue, futureValue, due);
+            return (payment - interest);
         }
 
         public static double PV(double rate, double numberPeriods, double payment, double futureValue, DueDate due)
         {
-            double num2;
+            double dueFactor;
             if (rate == 0.0)
             {
                 return (-futureValue - (payment * numberPeriods));
             }
-            double num = Math.Pow((double)(1.0 + rate), numberPeriods);
+            double compoundFactor = Math.Pow(1.0 + rate, numberPeriods);
             if (due == DueDate.EndOfPeriod)
             {
-                num2 = 1.0;
+                dueFactor = 1.0;
             }
             else
             {
-                num2 = 1.0 + rate;
+                dueFactor = 1.0 + rate;
             }
             // The result follows the same sign rule as FV: it is negative when payment and
             // futureValue are positive.
-            return (-(futureValue + ((payment * num2) * ((num - 1.0) / rate))) / num);
+            return (-(futureValue + ((payment * dueFactor) * ((compoundFactor - 1.0) / rate))) / compoundFactor);
         }
 
         public static double Rate(double numberPeriods, double payment, double presentValue, double futureValue, DueDate due, double guess)
         {
-            double num3;
-            double num5;
+            double secondRate;
+            double swap;
             if (guess == 0.0)
             {
                 guess = 0.033;
@@ -454,56 +453,56 @@ namespace Pribenia.Tortetec.Financier
             {
                 throw new ArgumentException("numberPeriods must be greater than Zero", "numberPeriods");
             }
-            double num = guess;
-            double num2 = Rate(num, numberPeriods, payment, presentValue, futureValue, due);
-            if (num2 > 0.0)
+            double firstRate = guess;
+            double firstResidual = Rate(firstRate, numberPeriods, payment, presentValue, futureValue, due);
+            if (firstResidual > 0.0)
             {
                 // A positive residual moves the second secant point to half the guess, and any
                 // other residual moves it to double the guess.
-                num3 = num / 2.0;
+                secondRate = firstRate / 2.0;
             }
             else
             {
-                num3 = num * 2.0;
+                secondRate = firstRate * 2.0;
             }
-            double num4 = Rate(num3, numberPeriods, payment, presentValue, futureValue, due);
-            byte num6 = 0;
+            double secondResidual = Rate(secondRate, numberPeriods, payment, presentValue, futureValue, due);
+            byte iteration = 0;
             do
             {
-                if (num4 == num2)
+                if (secondResidual == firstResidual)
                 {
-                    if (num3 > num)
+                    if (secondRate > firstRate)
                     {
-                        num -= 1E-05;
+                        firstRate -= 1E-05;
                     }
                     else
                     {
-                        // This subtracts a negative step, so num moves up by 1e-5.
-                        num -= -1E-05;
+                        // This subtracts a negative step, so firstRate moves up by 1e-5.
+                        firstRate -= -1E-05;
                     }
-                    num2 = Rate(num, numberPeriods, payment, presentValue, futureValue, due);
-                    if (num4 == num2)
+                    firstResidual = Rate(firstRate, numberPeriods, payment, presentValue, futureValue, due);
+                    if (secondResidual == firstResidual)
                     {
                         throw new ArgumentException("Cannot Calculate Divide By Zero");
                     }
                 }
-                num = num3 - (((num3 - num) * num4) / (num4 - num2));
-                num2 = Rate(num, numberPeriods, payment, presentValue, futureValue, due);
+                firstRate = secondRate - (((secondRate - firstRate) * secondResidual) / (secondResidual - firstResidual));
+                firstResidual = Rate(firstRate, numberPeriods, payment, presentValue, futureValue, due);
                 // The search stops when the time-value residual is below 1e-7 in the same units as
                 // the amounts.
-                if (Math.Abs(num2) < 1E-07)
+                if (Math.Abs(firstResidual) < 1E-07)
                 {
-                    return num;
+                    return firstRate;
                 }
-                num5 = num2;
-                num2 = num4;
-                num4 = num5;
-                num5 = num;
-                num = num3;
-                num3 = num5;
-                num6 = (byte)(num6 + 1);
+                swap = firstResidual;
+                firstResidual = secondResidual;
+                secondResidual = swap;
+                swap = firstRate;
+                firstRate = secondRate;
+                secondRate = swap;
+                iteration = (byte)(iteration + 1);
             }
-            while (num6 <= 50);
+            while (iteration <= 50);
             throw new ArgumentException("Cannot Calculate Rate");
         }
 
