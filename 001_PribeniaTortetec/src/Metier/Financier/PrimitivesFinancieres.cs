@@ -603,7 +603,7 @@ namespace Pribenia.Tortetec.Metier.Financier
             double? _Crd = MT2PAA_CRD(NbPerPayee - 1, TypeFi, NbPer, Taux, KPA, FD, f, df, j, DG, VRF, A0, p, A1, q, A2);
             // The monthly rate is hard-coded as Taux / 1200 here, so NbPer is ignored in this
             // step; the whole sum is then raised by 7 %.
-            return (_Crd * (1 + Taux / 1200) + _CrdPrec * (0.334 * (Taux / 1200)) + DG) * 1.07;
+            return (_Crd * (1 + Taux / 1200) + _CrdPrec * (0.334 * (Taux / 1200)) + DG) * Pribenia.Tortetec.Financier.TL2Constante.PENALITE_LOA;
         }
 
         private static double? MT2PAA_CRD(
@@ -743,18 +743,18 @@ namespace Pribenia.Tortetec.Metier.Financier
 
             // Above 75000 the amount is the balance plus 6 % plus one payment; below, 1 % is added
             // with a year or more left, or 0.5 % with less, and only for balances over 10000.
-            if (kpa >= 75000)
+            if (kpa >= Pribenia.Tortetec.Financier.TL2Constante.SEUIL_MNTSCRIVENER)
             {
-                result = crd * 1.06 + mensualite;
+                result = crd * Pribenia.Tortetec.Financier.TL2Constante.PENALITE_CREDIT + mensualite;
             }
             else
             {
-                if (crd > 10000)
+                if (crd > Pribenia.Tortetec.Financier.TL2Constante.SEUIL_LAGARDE_IRA)
                 {
                     if ((duree - nbPerPaye) >= 12)
-                        indem = Math.Round(crd * 0.01);
+                        indem = Math.Round(crd * Pribenia.Tortetec.Financier.TL2Constante.PENALITE_CREDIT_LAGARDE_1);
                     else
-                        indem = Math.Round(crd * 0.005);
+                        indem = Math.Round(crd * Pribenia.Tortetec.Financier.TL2Constante.PENALITE_CREDIT_LAGARDE_2);
                 }
                 result = Math.Round(crd + indem, 0);
             }
