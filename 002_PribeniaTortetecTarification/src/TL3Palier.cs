@@ -120,8 +120,7 @@ namespace Pribenia.Tortetec.Tarification
             // Present value of a level payment over the tier: Montant * (1 - (1 + t)^-NbPeriode) /
             // t. With Montant 100, t 0.01 and 12 periods this gives about 1125.51. A zero rate
             // makes it 0/0, so the result is NaN.
-            double unSLPA = ((palier.Montant * (1 - Math.Pow((1 + tauxperiode), (-palier.NbPeriode))))) / tauxperiode;
-            return unSLPA;
+            return ((palier.Montant * (1 - Math.Pow((1 + tauxperiode), (-palier.NbPeriode))))) / tauxperiode;
         }
 
         public void CalculerDonneePalier(EDonneePalier donnee)

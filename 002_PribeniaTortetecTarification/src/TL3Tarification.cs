@@ -1889,9 +1889,7 @@ namespace Pribenia.Tortetec.Tarification
                 paliersClones.Add(palier);
             }
             TL3Loader tl3loader = new TL3Loader();
-            TL3Tarification tarClone = tl3loader.LoadTarificationNoControl(demandeClone, fraisClone, paliersClones);
-
-            return tarClone;
+            return tl3loader.LoadTarificationNoControl(demandeClone, fraisClone, paliersClones);
         }
 
 

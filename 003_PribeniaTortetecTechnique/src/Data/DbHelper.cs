@@ -101,15 +101,13 @@ namespace Pribenia.Tortetec.Technique.Data
 
 		public DbCommand CreateCommand()
 		{
-			DbCommand cmd = _providerFactory.CreateCommand();
-			return cmd;
+			return _providerFactory.CreateCommand();
 		}
 
 
 		public DbParameter CreateParameter()
 		{
-			DbParameter param = _providerFactory.CreateParameter();
-			return param;
+			return _providerFactory.CreateParameter();
 		}
 
 		public DbParameter CreateParameter(string name, DbType type)
@@ -150,8 +148,7 @@ namespace Pribenia.Tortetec.Technique.Data
 		/// </summary>
 		public DbParameter CreateParameterOracle(string name, OracleType type)
 		{
-			DbParameter param = new OracleParameter(name, type);
-			return param;
+			return new OracleParameter(name, type);
 		}
 
 		public DbParameter CreateParameterOracle(string name, OracleType type, object valeur)
@@ -195,8 +192,7 @@ namespace Pribenia.Tortetec.Technique.Data
 
 		public DbDataAdapter CreateDataAdapter()
 		{
-			DbDataAdapter dataAdapter = _providerFactory.CreateDataAdapter();
-			return dataAdapter;
+			return _providerFactory.CreateDataAdapter();
 		}
 
 

@@ -38,17 +38,13 @@ namespace Pribenia.Tortetec.Technique.Exceptions
         public static FormatedError Format(string codeErreur)
         {
             string[] listeValeur = new string[0];
-            FormatedError erreur = ExceptionFormatter.Format(codeErreur, listeValeur, null);
-
-            return erreur;
+            return ExceptionFormatter.Format(codeErreur, listeValeur, null);
         }
 
         public static FormatedError Format(string codeErreur, string valeur)
         {
             string[] listeValeur = new string[] { valeur };
-            FormatedError erreur = ExceptionFormatter.Format(codeErreur, listeValeur, null);
-
-            return erreur;
+            return ExceptionFormatter.Format(codeErreur, listeValeur, null);
         }
         
         public static FormatedError Format(string codeErreur, string[] listeValeur,  string libelleDefault)
