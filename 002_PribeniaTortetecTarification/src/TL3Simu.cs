@@ -995,9 +995,9 @@ namespace Pribenia.Tortetec.Tarification {
                     ListPaliersApparents.Echeancier[1].NbPeriode -= frais.Etalement;
                 }
                 //Montant frais dans les palier correspondant
-                ListPaliersNus.Echeancier[0].Montant += (double)frais.MtForfaitaire;
-                ListPaliersNusCorrigesTAEA.Echeancier[0].Montant += (double)frais.MtForfaitaire;
-                ListPaliersApparents.Echeancier[0].Montant += (double)frais.MtForfaitaire;
+                ListPaliersNus.Echeancier[0].Montant += frais.MtForfaitaire;
+                ListPaliersNusCorrigesTAEA.Echeancier[0].Montant += frais.MtForfaitaire;
+                ListPaliersApparents.Echeancier[0].Montant += frais.MtForfaitaire;
                 // Contrôle d'entrée si taux Limite
                 if (MyTarif.Demande.TauxLimite != null && MyTarif.Demande.TauxLimite.Count == 2) {
                     if (MyTarif.Demande.TauxLimite[1].TypeTaux == ETypeTaux.TEG && TauxTeg100 > MyTarif.Demande.TauxLimite[1].TauxCible) {
@@ -1200,7 +1200,7 @@ namespace Pribenia.Tortetec.Tarification {
             sommepaliers = report;
 
             foreach (TL2Palier itera in paliers) {
-                mySum = mySum + itera.CalculerSLPA(tauxperiode) * (Double)Math.Pow(1 + tauxperiode, -sommepaliers);
+                mySum = mySum + itera.CalculerSLPA(tauxperiode) * Math.Pow(1 + tauxperiode, -sommepaliers);
                 sommepaliers += itera.NbPeriode;
             }
             if (MyTarif.Demande.ProduitFinancier == EProduitFinancier.Credit) {

@@ -366,7 +366,7 @@ namespace Pribenia.Tortetec.Tarification
             }
             // The plan is rebuilt over the tier total without the deferral, because the Anuite
             // path adds the deferral back when it looks up the rate.
-            CreerTarification(ETypeApproche.Anuite, (int)k- Demande.Report);
+            CreerTarification(ETypeApproche.Anuite, k- Demande.Report);
 
             // Every tier but the last is split off and priced as base instalment × CoeffPal +
             // MntFixe. The last tier keeps the remainder.
@@ -1424,7 +1424,7 @@ namespace Pribenia.Tortetec.Tarification
             {
                 throw new FinancierException("TAR_117", ENiveauGravite.ANOMALIE, Demande.MtPrixAchat, ELimite.Maxi );
             }
-            if (Demande.MtPremierLoyer < (Double)0 && Demande.ProduitFinancier != EProduitFinancier.Credit)
+            if (Demande.MtPremierLoyer < 0 && Demande.ProduitFinancier != EProduitFinancier.Credit)
             {
                 throw new FinancierException("TAR_173", ENiveauGravite.ANOMALIE, 0, ELimite.Mini);
             }
@@ -2530,7 +2530,7 @@ namespace Pribenia.Tortetec.Tarification
                 // Each tier's present value is discounted by the periods before it, starting from
                 // the deferral. Example: with report 2 and tiers of 12 and 24, the second tier is
                 // discounted by 14 periods.
-                sla = sla + pal.CalculerSLPA(tauxperiode) * ((Double)Math.Pow(1+tauxperiode, -dureecumulée));
+                sla = sla + pal.CalculerSLPA(tauxperiode) * Math.Pow(1+tauxperiode, -dureecumulée);
                 dureecumulée = dureecumulée + pal.NbPeriode;
             }
             if (Demande.ProduitFinancier == EProduitFinancier.Credit)
