@@ -1773,7 +1773,7 @@ namespace Pribenia.Tortetec.Tarification
             if (val1 > Demande.TauxLimite[1].TauxCible && Demande.TauxLimite[1].TauxCible != 0 )
             {
                 Taux.TauxForceMaxi = true;
-                val2 = Demande.TauxLimite[1].TauxCible - 0.01d;
+                val2 = Demande.TauxLimite[1].TauxCible - TL3Constante.TAUX_USUREDELTAINF;
                 SetDonneePalierTeg(val2, Demande.TauxLimite[1].TypeTaux, numPalierModifie, donneeModifiee, valeur, numPalierRecalcule, donneeRecalculee);
                 if (Demande.TauxLimite[1].TypeTaux == ETypeTaux.Nominal)
                 {
@@ -1787,7 +1787,7 @@ namespace Pribenia.Tortetec.Tarification
                 if (val1 > Demande.TauxLimite[1].TauxCible && Demande.TauxLimite[1].TauxCible != 0)
                 {
 
-                    fe = new FinancierException("TAR_RM_14", DiffererLesErreurs ? ENiveauGravite.AVERTISSEMENT : ENiveauGravite.ANOMALIE, Demande.TauxLimite[1].TauxCible - 0.01, ELimite.Maxi);
+                    fe = new FinancierException("TAR_RM_14", DiffererLesErreurs ? ENiveauGravite.AVERTISSEMENT : ENiveauGravite.ANOMALIE, Demande.TauxLimite[1].TauxCible - TL3Constante.TAUX_USUREDELTAINF, ELimite.Maxi);
                     return fe;
                 }
             }
@@ -1944,7 +1944,7 @@ namespace Pribenia.Tortetec.Tarification
                 if (typeLimite == ELimite.Maxi)
                 {
                     tarClone.Taux.TypeTaux = Demande.TauxLimite[1].TypeTaux;
-                    tarClone.Taux.TauxCible = Demande.TauxLimite[1].TauxCible - 0.01; ;
+                    tarClone.Taux.TauxCible = Demande.TauxLimite[1].TauxCible - TL3Constante.TAUX_USUREDELTAINF; ;
                     tarClone.Demande.PlageTaux = new List<TL3PlageTaux>() { new TL3PlageTaux(12, 120, tarClone.Taux.TauxCible) };
                     tarClone.Demande.TypeTaux = Demande.TauxLimite[1].TypeTaux;
                     tarClone.SetDonneePalier(0, EDonneePalier.SANS_CONTROLE, 0, 0, EDonneePalier.Montant);
@@ -2194,7 +2194,7 @@ namespace Pribenia.Tortetec.Tarification
         public void ScinderPalier(int indPalier, int periode)
         {
             // A plan holds at most 7 tiers.
-            if (Paliers.Count == 7)
+            if (Paliers.Count == TL3Constante.SEUIL_MAXPALIER)
             {
                 throw new FinancierException("TAR_105", ENiveauGravite.ANOMALIE);
             }
