@@ -32,9 +32,9 @@ namespace Pribenia.Telefi.Bo
 
                 // The unboxing casts need non-null instances, and a null in a Nullable<DateTime>
                 // property would throw.
-                var la = (DateTime)p.GetValue(l, null);
-                var lr = (DateTime)p.GetValue(r, null);
-                if (la < lr)
+                var lDate = (DateTime)p.GetValue(l, null);
+                var rDate = (DateTime)p.GetValue(r, null);
+                if (lDate < rDate)
                 {
                     return true;
                 }

@@ -22,16 +22,16 @@ namespace Pribenia.Telefi.Bo.Tarification
             if (tarif.ListMandats == null)
                 return null;
 
-            var ml = tarif.ListMandats.OrderByDescending(m => m.DateCreation).FirstOrDefault();
-            if (ml == null || ml.ListMandatsHisto == null)
+            var dernierMandat = tarif.ListMandats.OrderByDescending(m => m.DateCreation).FirstOrDefault();
+            if (dernierMandat == null || dernierMandat.ListMandatsHisto == null)
                 return null;
 
-            var h = ml.ListMandatsHisto.OrderByDescending(mh => mh.DateCreation).FirstOrDefault();
+            var dernierHisto = dernierMandat.ListMandatsHisto.OrderByDescending(mh => mh.DateCreation).FirstOrDefault();
 
-            if (h == null)
+            if (dernierHisto == null)
                 return null;
             else
-                return h.CodeStatut;
+                return dernierHisto.CodeStatut;
         }
     }
 }
