@@ -13,7 +13,7 @@ using Xunit;
 namespace Pribenia.Telefi.Client.Module.GestionPorteFeuille.Tests
 {
     /// <summary>
-    /// Invalidating the electronic signature of a file (J35). Portefeuille01 does not open under Mono (see PortefeuilleTests)
+    /// Invalidating the electronic signature of a file. Portefeuille01 does not open under Mono (see PortefeuilleTests)
     /// and asks its confirmation in a WPF MessageBox: its gate (the row's possible actions as the screen converts them)
     /// and the context it calls are driven here.
     /// </summary>

@@ -13,7 +13,7 @@ using Xunit;
 namespace Pribenia.Telefi.Client.Module.GestionPorteFeuille.Tests
 {
     /// <summary>
-    /// Notes on a saved file (J14), by the path the portfolio and the decision screens share (GestionNoteSave, then the
+    /// Notes on a saved file, by the path the portfolio and the decision screens share (GestionNoteSave, then the
     /// notes of the file's project). Both keep notes by project: file 90001 has its own, as the server gives it.
     /// </summary>
     [Collection("Programme")]

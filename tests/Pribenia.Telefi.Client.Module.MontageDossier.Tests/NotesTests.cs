@@ -12,7 +12,7 @@ using Xunit;
 namespace Pribenia.Telefi.Client.Module.MontageDossier.Tests
 {
     /// <summary>
-    /// Notes on a file being built (J14): the montage notes screen keeps the note on the file, which carries it to the
+    /// Notes on a file being built: the montage notes screen keeps the note on the file, which carries it to the
     /// server when saved (the portfolio and decision screens save theirs one by one, GestionNoteSave).
     /// </summary>
     [Collection("Programme")]

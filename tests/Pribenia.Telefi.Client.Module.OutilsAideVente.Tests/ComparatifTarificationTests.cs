@@ -8,7 +8,7 @@ using Xunit;
 namespace Pribenia.Telefi.Client.Module.OutilsAideVente.Tests
 {
     /// <summary>
-    /// Two pricings of the file in progress kept side by side (J15): the montage screens' "save in slot 1 / 2" store the
+    /// Two pricings of the file in progress kept side by side: the montage screens' "save in slot 1 / 2" store the
     /// priced file in the file manager, the comparison tool shows both, and restoring a slot brings its pricing back.
     /// </summary>
     [Collection("Programme")]
