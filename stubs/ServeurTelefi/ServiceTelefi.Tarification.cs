@@ -337,52 +337,52 @@ namespace ServeurTelefi
 
         public List<TarifList> FindTarificationEnCoursConcession(Credentials credentials, string statut, string contractant, DateTime? dateDebutTarification, DateTime? dateFinTarification, string idTarification, bool? affaireIntegreeParWeb, string orderProperty, bool orderAsc)
         {
-            var u = Appelant(credentials);
-            return Rechercher(u, d => (EstEnMontage(d) || d.Tarif.Statut == StatutSansSuiteConcession) && DeLaConcession(d, u, null) && IntegreeParWeb(d, affaireIntegreeParWeb), statut, contractant, null, dateDebutTarification, dateFinTarification, idTarification, null, null, orderProperty, orderAsc);
+            var utilisateur = Appelant(credentials);
+            return Rechercher(utilisateur, d => (EstEnMontage(d) || d.Tarif.Statut == StatutSansSuiteConcession) && DeLaConcession(d, utilisateur, null) && IntegreeParWeb(d, affaireIntegreeParWeb), statut, contractant, null, dateDebutTarification, dateFinTarification, idTarification, null, null, orderProperty, orderAsc);
         }
 
         public List<TarifList> FindTarificationTransfereeConcession(Credentials credentials, string statut, string contractant, DateTime? dateDebutTarification, DateTime? dateFinTarification, string idTarification, bool? affaireIntegreeParWeb, string orderProperty, bool orderAsc)
         {
-            var u = Appelant(credentials);
-            return Rechercher(u, d => EstTransfere(d) && DeLaConcession(d, u, null) && IntegreeParWeb(d, affaireIntegreeParWeb), statut, contractant, null, dateDebutTarification, dateFinTarification, idTarification, null, null, orderProperty, orderAsc);
+            var utilisateur = Appelant(credentials);
+            return Rechercher(utilisateur, d => EstTransfere(d) && DeLaConcession(d, utilisateur, null) && IntegreeParWeb(d, affaireIntegreeParWeb), statut, contractant, null, dateDebutTarification, dateFinTarification, idTarification, null, null, orderProperty, orderAsc);
         }
 
         public List<TarifList> FindTarificationEnCoursExterneMultiSite(Credentials credentials, string statut, string contractant, string codeConcession, string gestionnaireCode, List<string> lstCodeService, bool? affaireIntegreeParWeb, DateTime? dateDebutTarification, DateTime? dateFinTarification, string idTarification, string orderProperty, bool orderAsc)
         {
-            var u = Appelant(credentials);
-            return Rechercher(u, d => (EstEnMontage(d) || d.Tarif.Statut == StatutSansSuiteConcession) && DeLaConcession(d, u, codeConcession) && DuGestionnaire(d, gestionnaireCode) && IntegreeParWeb(d, affaireIntegreeParWeb), statut, contractant, null, dateDebutTarification, dateFinTarification, idTarification, lstCodeService, null, orderProperty, orderAsc);
+            var utilisateur = Appelant(credentials);
+            return Rechercher(utilisateur, d => (EstEnMontage(d) || d.Tarif.Statut == StatutSansSuiteConcession) && DeLaConcession(d, utilisateur, codeConcession) && DuGestionnaire(d, gestionnaireCode) && IntegreeParWeb(d, affaireIntegreeParWeb), statut, contractant, null, dateDebutTarification, dateFinTarification, idTarification, lstCodeService, null, orderProperty, orderAsc);
         }
 
         public List<TarifList> FindTarificationTransfereeExterneMultiSite(Credentials credentials, string statut, string contractant, string codeConcession, string gestionnaireCode, List<string> lstCodeService, bool? affaireIntegreeParWeb, DateTime? dateDebutTarification, DateTime? dateFinTarification, string idTarification, string orderProperty, bool orderAsc)
         {
-            var u = Appelant(credentials);
-            return Rechercher(u, d => EstTransfere(d) && DeLaConcession(d, u, codeConcession) && DuGestionnaire(d, gestionnaireCode) && IntegreeParWeb(d, affaireIntegreeParWeb), statut, contractant, null, dateDebutTarification, dateFinTarification, idTarification, lstCodeService, null, orderProperty, orderAsc);
+            var utilisateur = Appelant(credentials);
+            return Rechercher(utilisateur, d => EstTransfere(d) && DeLaConcession(d, utilisateur, codeConcession) && DuGestionnaire(d, gestionnaireCode) && IntegreeParWeb(d, affaireIntegreeParWeb), statut, contractant, null, dateDebutTarification, dateFinTarification, idTarification, lstCodeService, null, orderProperty, orderAsc);
         }
 
         public List<TarifList> FindTarificationEnCoursAgence(Credentials credentials, string statut, string contractant, string codeConcession, string gestionnaireCode, DateTime? dateDebutTarification, DateTime? dateFinTarification, string idTarification, string orderProperty, bool orderAsc)
         {
-            var u = Appelant(credentials);
-            return Rechercher(u, d => EstEnMontage(d) && DeLAgence(d, u, codeConcession) && DuGestionnaire(d, gestionnaireCode), statut, contractant, null, dateDebutTarification, dateFinTarification, idTarification, null, null, orderProperty, orderAsc);
+            var utilisateur = Appelant(credentials);
+            return Rechercher(utilisateur, d => EstEnMontage(d) && DeLAgence(d, utilisateur, codeConcession) && DuGestionnaire(d, gestionnaireCode), statut, contractant, null, dateDebutTarification, dateFinTarification, idTarification, null, null, orderProperty, orderAsc);
         }
 
         public List<TarifList> FindTarificationEnEtudeAgence(Credentials credentials, string statut, string contractant, string codeConcession, DateTime? dateDebutTarification, DateTime? dateFinTarification, string idTarification, List<string> listCodeService, string codeGroupe, List<string> provenanceCodesInclus, string orderProperty, bool orderAsc)
         {
-            var u = Appelant(credentials);
-            return Rechercher(u, d => EstEnEtude(d) && DeLAgence(d, u, codeConcession)
+            var utilisateur = Appelant(credentials);
+            return Rechercher(utilisateur, d => EstEnEtude(d) && DeLAgence(d, utilisateur, codeConcession)
                                       && (provenanceCodesInclus == null || provenanceCodesInclus.Count == 0 || provenanceCodesInclus.Contains(d.Tarif.CodeProvenance)),
                               statut, contractant, null, dateDebutTarification, dateFinTarification, idTarification, listCodeService, null, orderProperty, orderAsc);
         }
 
         public List<TarifList> FindTarificationEnEtudeAcceptationDRIS(Credentials credentials, string statut, string contractant, string siren, string codeConcession, DateTime? dateDebutTarification, DateTime? dateFinTarification, string idTarification, List<string> listCodeService, string codeGroupe, string orderProperty, bool orderAsc)
         {
-            var u = Appelant(credentials);
-            return Rechercher(u, d => EstEnEtude(d) && d.Decisions.Count == 0 && DeLAgence(d, u, codeConcession), statut, contractant, siren, dateDebutTarification, dateFinTarification, idTarification, listCodeService, null, orderProperty, orderAsc);
+            var utilisateur = Appelant(credentials);
+            return Rechercher(utilisateur, d => EstEnEtude(d) && d.Decisions.Count == 0 && DeLAgence(d, utilisateur, codeConcession), statut, contractant, siren, dateDebutTarification, dateFinTarification, idTarification, listCodeService, null, orderProperty, orderAsc);
         }
 
         public List<TarifList> FindTarificationTransfereeAgence(Credentials credentials, List<string> listCodeService, string statut, string codeConcession, DateTime? dateDebutModification, DateTime? dateFinModification, string noAffaire, string orderProperty, bool orderAsc)
         {
-            var u = Appelant(credentials);
-            return Rechercher(u, d => d.Tarif.Statut == StatutTransfereEkip && DeLAgence(d, u, codeConcession)
+            var utilisateur = Appelant(credentials);
+            return Rechercher(utilisateur, d => d.Tarif.Statut == StatutTransfereEkip && DeLAgence(d, utilisateur, codeConcession)
                                       && (string.IsNullOrEmpty(noAffaire) || string.Equals(d.Tarif.NoAffaire, noAffaire, StringComparison.OrdinalIgnoreCase))
                                       && DansPeriode(d.DateDernierMouvement, dateDebutModification, dateFinModification),
                               statut, null, null, null, null, null, listCodeService, null, orderProperty, orderAsc);
@@ -390,46 +390,46 @@ namespace ServeurTelefi
 
         public List<TarifList> FindTarificationAgenceSiren(Credentials credentials, string statut, string contractant, string siren, string codeConcession, DateTime? dateDebutTarification, DateTime? dateFinTarification, string idTarification, List<string> listCodeService, string orderProperty, bool orderAsc)
         {
-            var u = Appelant(credentials);
-            return Rechercher(u, d => DeLAgence(d, u, codeConcession), statut, contractant, siren, dateDebutTarification, dateFinTarification, idTarification, listCodeService, null, orderProperty, orderAsc);
+            var utilisateur = Appelant(credentials);
+            return Rechercher(utilisateur, d => DeLAgence(d, utilisateur, codeConcession), statut, contractant, siren, dateDebutTarification, dateFinTarification, idTarification, listCodeService, null, orderProperty, orderAsc);
         }
 
         public List<TarifList> FindTarificationEnCoursAgenceByProjet(out long count, Credentials credentials, string statut, string contractant, string siren, string codeConcession, DateTime? dateDebutTarification, DateTime? dateFinTarification, string idTarification, List<string> listCodeService, string codeGroupe, string idProjet, string orderProperty, bool orderAsc, int page, int pageSize)
         {
-            var u = Appelant(credentials);
-            return Paginer(Rechercher(u, d => EstEnMontage(d) && DeLAgence(d, u, codeConcession), statut, contractant, siren, dateDebutTarification, dateFinTarification, idTarification, listCodeService, idProjet, orderProperty, orderAsc), page, pageSize, out count);
+            var utilisateur = Appelant(credentials);
+            return Paginer(Rechercher(utilisateur, d => EstEnMontage(d) && DeLAgence(d, utilisateur, codeConcession), statut, contractant, siren, dateDebutTarification, dateFinTarification, idTarification, listCodeService, idProjet, orderProperty, orderAsc), page, pageSize, out count);
         }
 
         public List<TarifList> FindTarificationEnEtudeAgenceByProjet(out long count, Credentials credentials, string statut, string contractant, string siren, string codeConcession, DateTime? dateDebutTarification, DateTime? dateFinTarification, string idTarification, List<string> listCodeService, string codeGroupe, string idProjet, string orderProperty, bool orderAsc, int page, int pageSize)
         {
-            var u = Appelant(credentials);
-            return Paginer(Rechercher(u, d => EstEnEtude(d) && DeLAgence(d, u, codeConcession), statut, contractant, siren, dateDebutTarification, dateFinTarification, idTarification, listCodeService, idProjet, orderProperty, orderAsc), page, pageSize, out count);
+            var utilisateur = Appelant(credentials);
+            return Paginer(Rechercher(utilisateur, d => EstEnEtude(d) && DeLAgence(d, utilisateur, codeConcession), statut, contractant, siren, dateDebutTarification, dateFinTarification, idTarification, listCodeService, idProjet, orderProperty, orderAsc), page, pageSize, out count);
         }
 
         public List<TarifList> FindTarificationByTarificationPFP(out long count, Credentials credentials, string statut, string contractant, string siren, string codeConcession, DateTime? dateDebutTarification, DateTime? dateFinTarification, string idTarification, List<string> listCodeService, string codeGroupe, string idProjet, string orderProperty, bool orderAsc, int page, int pageSize)
         {
-            var u = Appelant(credentials);
-            return Paginer(Rechercher(u, d => DeLAgence(d, u, codeConcession), statut, contractant, siren, dateDebutTarification, dateFinTarification, idTarification, listCodeService, idProjet, orderProperty, orderAsc), page, pageSize, out count);
+            var utilisateur = Appelant(credentials);
+            return Paginer(Rechercher(utilisateur, d => DeLAgence(d, utilisateur, codeConcession), statut, contractant, siren, dateDebutTarification, dateFinTarification, idTarification, listCodeService, idProjet, orderProperty, orderAsc), page, pageSize, out count);
         }
 
         public List<TarifList> FindTarificationEnEtudeTransfertAutomatiquePrevu(out long count, Credentials credentials, List<string> listCodeService, string orderProperty, bool orderAsc, int page, int pageSize)
         {
-            var u = Appelant(credentials);
-            return Paginer(Rechercher(u, d => EstEnEtude(d) && d.Tarif.DatePrevueTransfertEkip.HasValue && DeLAgence(d, u, null), null, null, null, null, null, null, listCodeService, null, orderProperty, orderAsc), page, pageSize, out count);
+            var utilisateur = Appelant(credentials);
+            return Paginer(Rechercher(utilisateur, d => EstEnEtude(d) && d.Tarif.DatePrevueTransfertEkip.HasValue && DeLAgence(d, utilisateur, null), null, null, null, null, null, null, listCodeService, null, orderProperty, orderAsc), page, pageSize, out count);
         }
 
         public List<TarifList> FindTarificationParAnterioriteTiersGestionnaire(Credentials credentials, string contractant)
         {
-            var u = Appelant(credentials);
-            return Rechercher(u, d => true, null, contractant, null, null, null, null, null, null, null, true);
+            var utilisateur = Appelant(credentials);
+            return Rechercher(utilisateur, d => true, null, contractant, null, null, null, null, null, null, null, true);
         }
 
         /// <summary>Files by business number (or id) from the list.</summary>
         public List<TarifList> FindTarificationByListIdTarification(Credentials credentials, List<string> numAffaireList)
         {
-            var u = Appelant(credentials);
+            var utilisateur = Appelant(credentials);
             var numeros = new HashSet<string>(numAffaireList ?? new List<string>(), StringComparer.OrdinalIgnoreCase);
-            return Rechercher(u, d => numeros.Contains(d.Tarif.IdTarification.ToString()) || (d.Tarif.NoAffaire != null && numeros.Contains(d.Tarif.NoAffaire)),
+            return Rechercher(utilisateur, d => numeros.Contains(d.Tarif.IdTarification.ToString()) || (d.Tarif.NoAffaire != null && numeros.Contains(d.Tarif.NoAffaire)),
                               null, null, null, null, null, null, null, null, null, true);
         }
 
@@ -481,26 +481,26 @@ namespace ServeurTelefi
         }
 
         /// <summary>The caller's dealership (or the one named, among those the caller may act for).</summary>
-        private static bool DeLaConcession(DossierServeur d, Utilisateur u, string codeConcession)
+        private static bool DeLaConcession(DossierServeur d, Utilisateur utilisateur, string codeConcession)
         {
             if (!string.IsNullOrEmpty(codeConcession))
             {
                 return string.Equals(d.CodeConcession, codeConcession, StringComparison.OrdinalIgnoreCase);
             }
             var codes = new List<string>();
-            if (u.Concession != null) codes.Add(u.Concession.CodeConcession);
-            if (u.ListConcessionAutorisePourLeCompeDe != null) codes.AddRange(u.ListConcessionAutorisePourLeCompeDe.Select(c => c.CodeConcession));
-            return codes.Count == 0 ? d.LoginCreation == u.Login : codes.Any(c => string.Equals(c, d.CodeConcession, StringComparison.OrdinalIgnoreCase));
+            if (utilisateur.Concession != null) codes.Add(utilisateur.Concession.CodeConcession);
+            if (utilisateur.ListConcessionAutorisePourLeCompeDe != null) codes.AddRange(utilisateur.ListConcessionAutorisePourLeCompeDe.Select(c => c.CodeConcession));
+            return codes.Count == 0 ? d.LoginCreation == utilisateur.Login : codes.Any(c => string.Equals(c, d.CodeConcession, StringComparison.OrdinalIgnoreCase));
         }
 
         /// <summary>The caller's agencies (all files when the caller has none), optionally one dealership.</summary>
-        private static bool DeLAgence(DossierServeur d, Utilisateur u, string codeConcession)
+        private static bool DeLAgence(DossierServeur d, Utilisateur utilisateur, string codeConcession)
         {
             if (!string.IsNullOrEmpty(codeConcession) && !string.Equals(d.CodeConcession, codeConcession, StringComparison.OrdinalIgnoreCase))
             {
                 return false;
             }
-            var agences = u.ListAgence == null ? new List<string>() : u.ListAgence.Select(a => a.CodeAgence).ToList();
+            var agences = utilisateur.ListAgence == null ? new List<string>() : utilisateur.ListAgence.Select(a => a.CodeAgence).ToList();
             return agences.Count == 0 || agences.Any(a => string.Equals(a, d.CodeAgence, StringComparison.OrdinalIgnoreCase));
         }
 
@@ -521,7 +521,7 @@ namespace ServeurTelefi
                    && (!fin.HasValue || (date.HasValue && date.Value < fin.Value.Date.AddDays(1)));
         }
 
-        private List<TarifList> Rechercher(Utilisateur u, Func<DossierServeur, bool> perimetre, string statut, string contractant, string siren,
+        private List<TarifList> Rechercher(Utilisateur utilisateur, Func<DossierServeur, bool> perimetre, string statut, string contractant, string siren,
                                            DateTime? dateDebut, DateTime? dateFin, string idTarification, List<string> codesService, string idProjet,
                                            string orderProperty, bool orderAsc)
         {
@@ -535,7 +535,7 @@ namespace ServeurTelefi
                                       .Where(d => codesService == null || codesService.Count == 0 || d.CodeService == null || codesService.Contains(d.CodeService))
                                       .Where(d => string.IsNullOrEmpty(siren) || string.Equals(SirenContractant(d.Tarif), siren.Trim(), StringComparison.Ordinal))
                                       .Where(d => string.IsNullOrEmpty(idProjet) || (d.Tarif.Projet != null && d.Tarif.Projet.IdProjet.ToString() == idProjet.Trim()))
-                                      .Select(d => Ligne(d, u))
+                                      .Select(d => Ligne(d, utilisateur))
                                       .Where(l => string.IsNullOrEmpty(contractant) || (l.Contractant ?? string.Empty).IndexOf(contractant.Trim(), StringComparison.OrdinalIgnoreCase) >= 0)
                                       .ToList();
                 var tri = string.IsNullOrEmpty(orderProperty) ? null : typeof(TarifList).GetProperty(orderProperty);
@@ -572,7 +572,7 @@ namespace ServeurTelefi
             return lignes.Skip(Math.Max(page, 0) * pageSize).Take(pageSize).ToList();
         }
 
-        private TarifList Ligne(DossierServeur d, Utilisateur u)
+        private TarifList Ligne(DossierServeur d, Utilisateur utilisateur)
         {
             var ligne = d.Tarif.ToTarifList();
             ligne.DateTarification = d.Tarif.DateTarification;
@@ -589,7 +589,7 @@ namespace ServeurTelefi
             ligne.CodeSocieteGestion = d.Tarif.CodeSocieteGestion;
             ligne.IsAffaireEnCoursDeModif = d.EnCoursDeModif;
             ligne.DatePrevueTransfertAutomatique = d.Tarif.DatePrevueTransfertEkip;
-            ligne.ActionsPossibles = ActionsPour(d, u);
+            ligne.ActionsPossibles = ActionsPour(d, utilisateur);
             return ligne;
         }
 
@@ -598,7 +598,7 @@ namespace ServeurTelefi
         /// the offer signed electronically while the agency studies it, unless refused; the beneficial owners validated under
         /// study until the file's latest ones are validated.
         /// </summary>
-        private static ActionsPossibles ActionsPour(DossierServeur d, Utilisateur u)
+        private static ActionsPossibles ActionsPour(DossierServeur d, Utilisateur utilisateur)
         {
             var enMontage = EstEnMontage(d);
             var enEtude = EstEnEtude(d);
@@ -632,7 +632,7 @@ namespace ServeurTelefi
                 AccederAGestionDoc = enEtude || chezEkip,
                 ControleContrat = chezEkip,
                 DemanderArchivage = chezEkip,
-                InvaliderSE = d.SignatureElectronique != null && u.IsActif_InvaliderSE,
+                InvaliderSE = d.SignatureElectronique != null && utilisateur.IsActif_InvaliderSE,
                 SignerElectroniquementOffre = enEtude && d.Tarif.Statut != StatutRefuse,
                 ValiderBeneficiairesEffectifs = enEtude && !(d.BeneficiairesEffectifs.LastOrDefault()?.EstValide ?? false)
             };
