@@ -300,7 +300,7 @@ namespace Pribenia.Tortetec.Tarification
         {
             Double mensu;
             int i, j, k;
-            Boolean bo;
+            Boolean allonger;
 
             IList<TL3RatioPalier> plist = new List<TL3RatioPalier>();
 
@@ -344,13 +344,13 @@ namespace Pribenia.Tortetec.Tarification
                     // as its starting length, before the search lengthens it.
                     plist[plist.Count-1].NbPal = k;
                     mensu = MathExt.Round(CalculerEcheancePalierProportionnel(Taux.TauxNominal / 100, 12, Demande.MtPrixAchat - Demande.MtApport, 0, plist), PrecisionArrondiMnt);
-                    bo = (Double)value < mensu;
+                    allonger = (Double)value < mensu;
                     Boolean continuer = true;
                     while (continuer)
                     {
-                        plist[plist.Count - 1].NbPal += bo ? 1 : -1;
+                        plist[plist.Count - 1].NbPal += allonger ? 1 : -1;
                         mensu = MathExt.Round(CalculerEcheancePalierProportionnel(Taux.TauxNominal / 100, 12, Demande.MtPrixAchat - Demande.MtApport, 0, plist), PrecisionArrondiMnt);
-                        continuer = bo ? (Double)value < mensu : (Double)value > mensu;
+                        continuer = allonger ? (Double)value < mensu : (Double)value > mensu;
                     }
 
                     break;
@@ -912,34 +912,34 @@ namespace Pribenia.Tortetec.Tarification
         {
             int ii = 0 ;
             //On cherche le taux par rapport à la nouvelle durée
-            int i;
-            Double x;
-            Double c;
+            int dureePrecedente;
+            Double tauxNominal;
+            Double tauxCiblePrecedent;
             
             Taux.TauxNominal = Taux.TauxCible;
-            c = Taux.TauxCible;
-            i = this.GetDureeTotale();
+            tauxCiblePrecedent = Taux.TauxCible;
+            dureePrecedente = this.GetDureeTotale();
             SetDonneePalier2(numPalierModifie, donneeModifiee, valeur, numPalierRecalcule, donneeRecalculee);
             // Each change of duration can move the plan into another fee contract or rate band, so
             // the loop runs until the total duration stops changing.
-            while (i != GetDureeTotale())
+            while (dureePrecedente != GetDureeTotale())
             {
-                i = this.GetDureeTotale();
+                dureePrecedente = this.GetDureeTotale();
                 if (RechercherContratdeFrais(GetDureeTotale()))
                 {
                     UniteTarification.Paliers[numPalierRecalcule].CalculerDonneePalier(donneeRecalculee);
                 }
-                c = Taux.TauxCible;
+                tauxCiblePrecedent = Taux.TauxCible;
                 this.RechercherTaux(Taux, Demande.PlageTaux, this.GetDureeTotale());
                 ii = 0;
                 // At most 5 rate adjustments are made for each duration, to stop a rate that
                 // switches back and forth.
-                while (c != Taux.TauxCible && ii < 5)
+                while (tauxCiblePrecedent != Taux.TauxCible && ii < 5)
                 {
                     ii++;
                     Taux.TauxNominal = Taux.TauxCible;
                     UniteTarification.SetNouveauTaux(Taux.TxPeriodique, GetCrdInitial(Taux.TxPeriodique));
-                    c = Taux.TauxCible;
+                    tauxCiblePrecedent = Taux.TauxCible;
                     this.RechercherTaux(Taux, Demande.PlageTaux, this.GetDureeTotale());
                     this.SetDonneePalier2(numPalierModifie, donneeModifiee, valeur, numPalierRecalcule, donneeRecalculee);
                 }
@@ -949,32 +949,32 @@ namespace Pribenia.Tortetec.Tarification
             }
             if (Taux.TypeTaux != ETypeTaux.Nominal)
             {
-                c = Taux.TauxCible;
+                tauxCiblePrecedent = Taux.TauxCible;
                 SetDonneePalierTeg(Taux.TauxCible, Taux.TypeTaux, numPalierModifie, donneeModifiee, valeur, numPalierRecalcule, donneeRecalculee);
-                x = Taux.TauxNominal;
+                tauxNominal = Taux.TauxNominal;
 
                 // When fitting the TEG leaves a nominal rate of 0.05 or less, the fees are spread
                 // over the full maximum and the lump sum is raised 10 at a time until the nominal
                 // rate goes above 0.05. One step is then taken back.
-                if (x <= 0.05)
+                if (tauxNominal <= 0.05)
                 {
                     FraisDossier.Etalement = FraisDossier.EtalementMaxi;
                     FraisDossier.MtForfaitaire = 0.0D;
                     FraisDossier.Taux = 0.0D;
-                    c = Taux.TauxCible;
+                    tauxCiblePrecedent = Taux.TauxCible;
                     SetDonneePalierTeg(Taux.TauxCible, Taux.TypeTaux, numPalierModifie, donneeModifiee, valeur, numPalierRecalcule, donneeRecalculee);
-                    x = Taux.TauxNominal;
-                    while (x > 0.05)
+                    tauxNominal = Taux.TauxNominal;
+                    while (tauxNominal > 0.05)
                     {
-                        c = Taux.TauxCible;
+                        tauxCiblePrecedent = Taux.TauxCible;
                         FraisDossier.MtForfaitaire += 10; // accélération 
                         SetDonneePalierTeg(Taux.TauxCible, Taux.TypeTaux, numPalierModifie, donneeModifiee, valeur, numPalierRecalcule, donneeRecalculee);
-                        x = Taux.TauxNominal; ;
+                        tauxNominal = Taux.TauxNominal; ;
                     }
                     FraisDossier.MtForfaitaire -= 10; //on recoule d'une unité
-                    c = Taux.TauxCible;
+                    tauxCiblePrecedent = Taux.TauxCible;
                     SetDonneePalierTeg(Taux.TauxCible, Taux.TypeTaux, numPalierModifie, donneeModifiee, valeur, numPalierRecalcule, donneeRecalculee);
-                    x = Taux.TauxNominal;
+                    tauxNominal = Taux.TauxNominal;
 
 
                 }
@@ -986,11 +986,11 @@ namespace Pribenia.Tortetec.Tarification
         private void SetDonneePalierTAUXPERIODE(int numPalierModifie, EDonneePalier donneeModifiee, object valeur, int numPalierRecalcule, EDonneePalier donneeRecalculee)
         {
          
-            Double c, y;
+            Double tauxNominal, y;
             ETypeTaux typetaux = ETypeTaux.Nominal;
             int k = 0;
-            Boolean b = true;
-            Double n = 20;
+            Boolean continuer = true;
+            Double pas = 20;
           
             double mtref = 0;
             // When an amount is given, the rate is searched as a nominal one and converted back to
@@ -1018,31 +1018,31 @@ namespace Pribenia.Tortetec.Tarification
             }
 
             Taux.TauxNominal = Taux.TauxCible;
-            c = Taux.TauxNominal;
-            Taux.TauxNominal = c;
+            tauxNominal = Taux.TauxNominal;
+            Taux.TauxNominal = tauxNominal;
 
             // Bisection on the nominal rate. The step starts at 20 and is halved each round until
             // tier 0's amount is within 0.001 of the target, for at most 60 rounds. A higher
             // instalment than wanted lowers the rate.
-            while (b)
+            while (continuer)
             {
                 Taux.TauxCible = Taux.TauxNominal;
                 SetDonneePalier2(numPalierModifie, EDonneePalier.SANS_CONTROLE, null, numPalierRecalcule, EDonneePalier.Montant);
                 //Comparaison avec le montant voulu
                 //si pas egal, on fait varié le taux d'où échéance calculée par le primitif numérique
-                b = Math.Abs(mtref - Paliers[0].GetMontant(2)) > 0.001 && k < 60;
-                if (b)
+                continuer = Math.Abs(mtref - Paliers[0].GetMontant(2)) > 0.001 && k < 60;
+                if (continuer)
                 {
                     k++;
-                    n = n * 0.5;
+                    pas = pas * 0.5;
                     if (mtref < Paliers[0].GetMontant(PrecisionArrondiMnt))
                     {
                        
-                        Taux.TauxNominal = Taux.TauxNominal - n;
+                        Taux.TauxNominal = Taux.TauxNominal - pas;
                     }
                     else
                     {
-                        Taux.TauxNominal = Taux.TauxNominal + n;
+                        Taux.TauxNominal = Taux.TauxNominal + pas;
                     }
                 }
             }
@@ -1051,29 +1051,29 @@ namespace Pribenia.Tortetec.Tarification
             if (k == 60)
             {
                 Taux.TauxNominal = 0.001;
-                c = Taux.TauxNominal;
-                Taux.TauxNominal = c;
+                tauxNominal = Taux.TauxNominal;
+                Taux.TauxNominal = tauxNominal;
 
-                n = 15;
-                while (b)
+                pas = 15;
+                while (continuer)
                 {
                     Taux.TauxCible = Taux.TauxNominal;
                     SetDonneePalier2(numPalierModifie, EDonneePalier.SANS_CONTROLE, null, numPalierRecalcule, EDonneePalier.Montant);
                     //Comparaison avec le montant voulu
                     //si pas egal, on fait varié le taux d'où échéance calculée par le primitif numérique
-                    b = Math.Abs(mtref - Paliers[0].GetMontant(PrecisionArrondiMnt)) > 0.001 && k < 60;
-                    if (b)
+                    continuer = Math.Abs(mtref - Paliers[0].GetMontant(PrecisionArrondiMnt)) > 0.001 && k < 60;
+                    if (continuer)
                     {
                         k++;
-                        n = n * 0.5;
+                        pas = pas * 0.5;
                         if (mtref < Paliers[0].GetMontant(PrecisionArrondiMnt))
                         {
 
-                            Taux.TauxNominal = Taux.TauxNominal - n;
+                            Taux.TauxNominal = Taux.TauxNominal - pas;
                         }
                         else
                         {
-                            Taux.TauxNominal = Taux.TauxNominal + n;
+                            Taux.TauxNominal = Taux.TauxNominal + pas;
                         }
                     }
                 }
@@ -1125,10 +1125,10 @@ namespace Pribenia.Tortetec.Tarification
         private void SetDonneePalierTeg(Double tegCible, ETypeTaux typeTegTaeg, int numPalierModifie, EDonneePalier donneeModifiee, Object valeur, int numPalierRecalcule, EDonneePalier donneeRecalculee)
         {
             int i = 0;
-            Boolean b = true;
+            Boolean continuer = true;
             Double txpMax = 10;
-            Double KPA;
-            Boolean bo=true;
+            Double tegCalcule;
+            Boolean secondePassePossible=true;
             Taux.TauxNominal = tegCible;
            
             if (typeTegTaeg == ETypeTaux.Taeg)
@@ -1145,19 +1145,19 @@ namespace Pribenia.Tortetec.Tarification
             {
                 return;
             }
-            KPA = GetTegTaegMoyenConstruction (Taux.TauxNominal, typeTegTaeg);
+            tegCalcule = GetTegTaegMoyenConstruction (Taux.TauxNominal, typeTegTaeg);
             // Bisection on the nominal rate until the construction TEG or TAEG is within 0.0001 of
             // the target, for at most 60 rounds. The step starts at 10 and is halved each round.
-            while (b)
+            while (continuer)
             {
-                b = Math.Abs(KPA - tegCible) > 0.0001 && i < 60;
-                if (b)
+                continuer = Math.Abs(tegCalcule - tegCible) > 0.0001 && i < 60;
+                if (continuer)
                 {
                     i++;
                     // The step is rounded to 8 decimals so that repeated halving does not build up
                     // noise.
                     txpMax = MathExt.Round(txpMax * 0.5, 8);
-                    if (KPA > tegCible)
+                    if (tegCalcule > tegCible)
                     {
                         Taux.TauxNominal = Taux.TauxNominal - txpMax;
                     }
@@ -1177,23 +1177,23 @@ namespace Pribenia.Tortetec.Tarification
                 }
 
 
-                KPA = GetTegTaegMoyenConstruction (Taux.TauxNominal, typeTegTaeg);
-                if (!b)
+                tegCalcule = GetTegTaegMoyenConstruction (Taux.TauxNominal, typeTegTaeg);
+                if (!continuer)
                 {
                     // A single second pass is allowed, restarting with the remaining gap as its
                     // step. When the result is still below the target, a last nudge of 1e-8 is
                     // added so the rate is not under it.
-                    if (Math.Abs(KPA - tegCible) > 0.001 & bo & Taux.TauxNominal > 0.001)
+                    if (Math.Abs(tegCalcule - tegCible) > 0.001 & secondePassePossible & Taux.TauxNominal > 0.001)
                     {
-                        txpMax = Math.Abs(KPA - tegCible);
+                        txpMax = Math.Abs(tegCalcule - tegCible);
                         i = 0;
-                        b = true; bo = false;
+                        continuer = true; secondePassePossible = false;
                     }
-                    if (KPA < tegCible & bo & !b)
+                    if (tegCalcule < tegCible & secondePassePossible & !continuer)
                     {
                         Taux.TauxNominal += 0.00000001;
-                        b = true;
-                        bo = false;
+                        continuer = true;
+                        secondePassePossible = false;
                     }
                 }
 
@@ -1206,9 +1206,9 @@ namespace Pribenia.Tortetec.Tarification
 
         private void SetDonneePalier2(int numPalierModifie, EDonneePalier donneeModifiee, object valeur, int numPalierRecalcule, EDonneePalier donneeRecalculee)
         {
-            Double c;
-            int i = 0, k = 0;
-            Boolean b = true;
+            Double crd;
+            int nbPeriodesSuivantes = 0, k = 0;
+            Boolean continuer = true;
 
             switch (donneeModifiee)
             {
@@ -1218,20 +1218,20 @@ namespace Pribenia.Tortetec.Tarification
                     {
                         if (k > numPalierModifie)
                         {
-                            i += palier.GetNbPeriode();
+                            nbPeriodesSuivantes += palier.GetNbPeriode();
 
                         }
                         k++;
                     }
 
-                    TL3Echeancier tmp = new TL3Echeancier(this);
+                    TL3Echeancier echeancier = new TL3Echeancier(this);
                     // The residual value is turned into a balance over the periods of the tiers
                     // after the modified one.
-                    c = tmp.GetCRDfromVRDD((Double)valeur, i);
-                    Paliers[numPalierModifie].setMtCRDFinal(c);
+                    crd = echeancier.GetCRDfromVRDD((Double)valeur, nbPeriodesSuivantes);
+                    Paliers[numPalierModifie].setMtCRDFinal(crd);
                     if (this.Paliers.Count > numPalierModifie + 1)
                     {
-                        Paliers[numPalierModifie + 1].setMtCRDInitial(c);
+                        Paliers[numPalierModifie + 1].setMtCRDInitial(crd);
                     }
                     break;
                 case EDonneePalier.CRDInitial :
@@ -1260,8 +1260,8 @@ namespace Pribenia.Tortetec.Tarification
                         // It then goes back one step when the match is not exact.
                         int ii = FraisDossier.Etalement + 1;
 
-                        b = true;
-                        while (b)
+                        continuer = true;
+                        while (continuer)
                         {
                             Demande.MtPremierLoyer = MathExt.Round(
                                 Pribenia.Tortetec.Metier.Financier.PrimitivesFinancieres.O_PRIBENIALoyerIdentique(
@@ -1281,7 +1281,7 @@ namespace Pribenia.Tortetec.Tarification
                                 Taux.TypeTaux, Demande.Periodicite, Taux.TauxCible, Demande.MtPrixAchat,
                                 FraisDossier.GetMontantTotal(), FraisDossier.Etalement, Demande.MtDepot, Demande.MtValeurRachat, ii), this.PrecisionArrondiMnt, MidpointRounding.AwayFromZero);
                                 }
-                                b = false;
+                                continuer = false;
                             }
                         }
                         this.UniteTarification.GetPalier(0).MtCRDInitial = GetCrdInitial(Taux.TxPeriodique);
@@ -1325,14 +1325,14 @@ namespace Pribenia.Tortetec.Tarification
             }
             // Fee spreading is reset, then widened inside the loop until it no longer changes.
             FraisDossier.EtalerDefaut();
-            b = true;
+            continuer = true;
            
-            while (b)
+            while (continuer)
             {
-                Double tMax = Taux.TauxNominal;
-                int d = GetDureeTotale();
-                int cur = FraisDossier.EtalementCourant;
-                double mt = FraisDossier.GetMontantTotal();
+                Double tauxNominalPrecedent = Taux.TauxNominal;
+                int dureeTotale = GetDureeTotale();
+                int etalementCourant = FraisDossier.EtalementCourant;
+                double montantFrais = FraisDossier.GetMontantTotal();
                 UniteTarification.SetTauxPeriode(Taux.TxPeriodique, GetCrdInitial(Taux.TxPeriodique));
 
                 if (Demande.ProduitFinancier != EProduitFinancier.Credit)
@@ -1369,13 +1369,13 @@ namespace Pribenia.Tortetec.Tarification
                 UniteTarification.Paliers[numPalierRecalcule].CalculerDonneePalier(donneeRecalculee);
                 // A new duration can select another rate band. The rate is reloaded only for TEG
                 // or TAEG pricing.
-                if (d != this.GetDureeTotale() && Taux.TypeTaux != ETypeTaux.Nominal)
+                if (dureeTotale != this.GetDureeTotale() && Taux.TypeTaux != ETypeTaux.Nominal)
                 {
-                    d = GetDureeTotale();
-                    RechercherTaux(Taux, Demande.PlageTaux, d);
-                    if (tMax != Taux.TauxNominal)
+                    dureeTotale = GetDureeTotale();
+                    RechercherTaux(Taux, Demande.PlageTaux, dureeTotale);
+                    if (tauxNominalPrecedent != Taux.TauxNominal)
                     {
-                        tMax = Taux.TauxNominal;
+                        tauxNominalPrecedent = Taux.TauxNominal;
                         UniteTarification.SetTauxPeriode(Taux.TxPeriodique, GetCrdInitial(Taux.TxPeriodique));
                     }
                 }
@@ -1383,13 +1383,13 @@ namespace Pribenia.Tortetec.Tarification
                 {
                     // Tier 0's instalment minus its interest on the loan amount is the room for
                     // spreading the fees further.
-                    b = FraisDossier.EtalerPlus(
+                    continuer = FraisDossier.EtalerPlus(
                         Paliers[0].GetMontant(PrecisionArrondiMnt) - (MathExt.Round(GetValeurPretee() * Paliers[0].GetTauxPeriode(), 2)) );
                     
                 }
                 // The loop also repeats when the spreading or the fee total changed during this
                 // round.
-                b = b || cur != FraisDossier.EtalementCourant || !(mt == FraisDossier.GetMontantTotal());
+                continuer = continuer || etalementCourant != FraisDossier.EtalementCourant || !(montantFrais == FraisDossier.GetMontantTotal());
 
 
 
