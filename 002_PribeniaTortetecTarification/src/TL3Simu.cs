@@ -1155,30 +1155,30 @@ namespace Pribenia.Tortetec.Tarification {
         /// returns the last rate tried even if it has not converged.
         /// </summary>
         public Double CalculerTaux(Double taux, Double KPA, IList<TL2Palier> paliers, int report) {
-            double a = .5;
-            double pow = 1;
-            int tiret = 0;
+            double incrementCoef = .5;
+            double unitIncr = 1;
+            int nbIterations = 0;
             int sens = 0;
             // The first evaluation converts the rate as monthly (taux / 1200). Later ones use
             // Periodicite * 100, so the two agree only when Periodicite is 12.
             Double tauxnominalTemp = taux / 1200;
             Double KPATemp = CalculerSLA(paliers, tauxnominalTemp, report);
-            while (Math.Abs(KPA - KPATemp) > 0.0001 && tiret < 60) {
+            while (Math.Abs(KPA - KPATemp) > 0.0001 && nbIterations < 60) {
                 if (((sens > 0) && (KPATemp < KPA)) || ((sens < 0) && (KPATemp > KPA))) {
-                    pow *= a;
+                    unitIncr *= incrementCoef;
                 }
                 // A present value above the target means the rate is too low, so the rate moves
                 // up. Otherwise it moves down.
                 if (KPATemp > KPA) {
-                    taux += pow;
+                    taux += unitIncr;
                     sens = +1;
                 }
                 else {
-                    taux -= pow;
+                    taux -= unitIncr;
                     sens = -1;
                 }
                 KPATemp = CalculerSLA(paliers, taux / (MyTarif.Demande.Periodicite * 100), report);
-                tiret++;
+                nbIterations++;
             }
             return (taux);
         }
