@@ -823,37 +823,37 @@ namespace Pribenia.Tortetec.Tarification
                 periodeTot -= 1;
             }
 
-            int i = (Int32)valeur;
-            int modulo;
-            int k;
+            int nbPeriodeSouhaitee = (Int32)valeur;
+            int nbPeriodeAbsorbant;
+            int numPalierAbsorbant;
             if (Paliers.Count == 2)
             {
                 // With two tiers the other tier takes the periods left over. It keeps at least
                 // one, or two for the last tier of a credit.
-                modulo = periodeTot - i;
-                k = (numPalierModifie == 0) ? 1 : 0;
-                if (modulo <= 1)
+                nbPeriodeAbsorbant = periodeTot - nbPeriodeSouhaitee;
+                numPalierAbsorbant = (numPalierModifie == 0) ? 1 : 0;
+                if (nbPeriodeAbsorbant <= 1)
                 {
-                    modulo = ((Demande.ProduitFinancier == EProduitFinancier.Credit) && (numPalierModifie == 0)) ? 2 : 1;
+                    nbPeriodeAbsorbant = ((Demande.ProduitFinancier == EProduitFinancier.Credit) && (numPalierModifie == 0)) ? 2 : 1;
                 }
 
                 // When the other tier is the first one, it cannot be shorter than the maximum fee
                 // spreading.
-                if (k == 0 && modulo < FraisDossier.EtalementMaxi)
+                if (numPalierAbsorbant == 0 && nbPeriodeAbsorbant < FraisDossier.EtalementMaxi)
                 {
-                    modulo=FraisDossier.EtalementMaxi;
+                    nbPeriodeAbsorbant=FraisDossier.EtalementMaxi;
                 }
                
               
-                if (i + modulo > GetLimiteDureeTotale(ELimite.Maxi))
+                if (nbPeriodeSouhaitee + nbPeriodeAbsorbant > GetLimiteDureeTotale(ELimite.Maxi))
                 {
-                    fe = new FinancierException("TAR_75", ENiveauGravite.ANOMALIE, GetLimiteDureeTotale(ELimite.Maxi) - modulo, ELimite.Maxi);
+                    fe = new FinancierException("TAR_75", ENiveauGravite.ANOMALIE, GetLimiteDureeTotale(ELimite.Maxi) - nbPeriodeAbsorbant, ELimite.Maxi);
                     return fe;
                 }
                 
-                if (Demande.ProduitFinancier == EProduitFinancier.Credit && numPalierModifie == 0 && modulo == 1)
+                if (Demande.ProduitFinancier == EProduitFinancier.Credit && numPalierModifie == 0 && nbPeriodeAbsorbant == 1)
                 {
-                    modulo = 2;
+                    nbPeriodeAbsorbant = 2;
                 }
 
 
@@ -864,27 +864,27 @@ namespace Pribenia.Tortetec.Tarification
                 {
                     return fe;
                 }
-                k = Paliers.Count() - 1;
+                numPalierAbsorbant = Paliers.Count() - 1;
                 // With more tiers the last tier absorbs the difference in length of the modified
                 // tier.
-                modulo = Paliers[k].GetNbPeriode() + (Paliers[numPalierModifie].GetNbPeriode() - (Int32)valeur);
+                nbPeriodeAbsorbant = Paliers[numPalierAbsorbant].GetNbPeriode() + (Paliers[numPalierModifie].GetNbPeriode() - (Int32)valeur);
                 if (numPalierModifie == 1)
                 {
-                    if (k == 0 && modulo < FraisDossier.EtalementMaxi)
+                    if (numPalierAbsorbant == 0 && nbPeriodeAbsorbant < FraisDossier.EtalementMaxi)
                     {
-                        modulo = FraisDossier.EtalementMaxi;
+                        nbPeriodeAbsorbant = FraisDossier.EtalementMaxi;
                     }
                 }
-                else if (modulo <= 0)
+                else if (nbPeriodeAbsorbant <= 0)
                 {
-                    modulo = 1;
+                    nbPeriodeAbsorbant = 1;
                 }
             }
 
             // The change is first tried on a clone, so the live plan is altered only after every
             // tier amount is found positive.
             TL3Tarification tarClone = ClonerTarification();
-            tarClone.SetDonneePalier2(k, donneeModifiee, modulo, numPalierRecalcule, donneeRecalculee);
+            tarClone.SetDonneePalier2(numPalierAbsorbant, donneeModifiee, nbPeriodeAbsorbant, numPalierRecalcule, donneeRecalculee);
             tarClone.SetDonneePalier2(numPalierModifie, donneeModifiee, valeur, numPalierRecalcule, donneeRecalculee);
             
             foreach (TL3Palier palier in tarClone.Paliers)
@@ -898,10 +898,10 @@ namespace Pribenia.Tortetec.Tarification
 
             if (tarClone.GetDureeTotale() > GetLimiteDureeTotale(ELimite.Maxi))
             {
-                fe = new FinancierException("TAR_75", ENiveauGravite.ANOMALIE, GetLimiteDureeTotale(ELimite.Maxi) - modulo, ELimite.Maxi);
+                fe = new FinancierException("TAR_75", ENiveauGravite.ANOMALIE, GetLimiteDureeTotale(ELimite.Maxi) - nbPeriodeAbsorbant, ELimite.Maxi);
             }
             // The absorbing tier is set before the modified one, as was done on the clone.
-            SetDonneePalier2(k, donneeModifiee, modulo, numPalierRecalcule, donneeRecalculee);
+            SetDonneePalier2(numPalierAbsorbant, donneeModifiee, nbPeriodeAbsorbant, numPalierRecalcule, donneeRecalculee);
             SetDonneePalier2(numPalierModifie, donneeModifiee, valeur, numPalierRecalcule, donneeRecalculee);
 
             return fe;
