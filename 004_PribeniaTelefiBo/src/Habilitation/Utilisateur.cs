@@ -562,7 +562,7 @@ namespace Pribenia.Telefi.Bo.Habilitation
             // the user restriction.
             var droitCalcule = droitProfil.Actif;
 
-            // Cas #119 + #2272 : gérer successivement les cas (A) (B) (C) (D) dans le cadre de l'audit des droits sur la consultation des offres - voir tableau détaillé du ticket
+            // Gérer successivement les cas (A) (B) (C) (D) dans le cadre de l'audit des droits sur la consultation des offres
             if (codeDroit.StartsWith("FOPV_CON"))
             {
                 // Maps a consultation code to its modification counterpart by prefix, e.g.
