@@ -164,10 +164,10 @@ namespace Pribenia.Telefi.Bo.Application
                     {
                         ParametreApplicationXMLLimiteCondition condition = new ParametreApplicationXMLLimiteCondition();
 
-                        XmlNode conditionsNode2 = cadreFinancementNode.SelectSingleNode("Conditions");
-                        if (conditionsNode2 != null)
+                        XmlNode conditionsFinancementNode = cadreFinancementNode.SelectSingleNode("Conditions");
+                        if (conditionsFinancementNode != null)
                         {
-                            XmlElement ageBienNode = (XmlElement)conditionsNode2.SelectSingleNode("AgeBien");
+                            XmlElement ageBienNode = (XmlElement)conditionsFinancementNode.SelectSingleNode("AgeBien");
                             if (ageBienNode != null)
                             {
                                 // An empty or missing attribute leaves the bound null. Non-numeric
@@ -181,7 +181,7 @@ namespace Pribenia.Telefi.Bo.Application
                                     condition.AgeBienFin = Convert.ToInt32(ageBienNode.GetAttribute("Fin"));
                             }
 
-                            XmlElement cylindreeNode = (XmlElement)conditionsNode2.SelectSingleNode("Cylindree");
+                            XmlElement cylindreeNode = (XmlElement)conditionsFinancementNode.SelectSingleNode("Cylindree");
                             if (cylindreeNode != null)
                             {
                                 if (!string.IsNullOrEmpty(cylindreeNode.GetAttribute("Mini")))

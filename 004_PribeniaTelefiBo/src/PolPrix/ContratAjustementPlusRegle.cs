@@ -82,8 +82,8 @@ namespace Pribenia.Telefi.Bo.PolPrix
             var last = max - 1;
             for (int i = 0; i < max; i++)
             {
-                string encorpadebut = conditions[i].GetCondition();
-                sb.Append(encorpadebut);
+                string texteCondition = conditions[i].GetCondition();
+                sb.Append(texteCondition);
 
                 // " et " goes only between conditions, so three conditions give "A et B et C" with
                 // no trailing joiner.

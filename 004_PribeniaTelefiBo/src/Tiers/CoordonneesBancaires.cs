@@ -107,9 +107,9 @@ namespace Pribenia.Telefi.Bo.Tiers
 
             // Split into 6 and 5 digits so each part fits an int and the weighted sum cannot
             // overflow. For example, 999999 * 76 is about 76 million.
-            int teack3, nc2;
-            if (!int.TryParse(newCompte.Substring(0, 6), out teack3) ||
-                !int.TryParse(newCompte.Substring(6, 5), out nc2))
+            int debutCompte, finCompte;
+            if (!int.TryParse(newCompte.Substring(0, 6), out debutCompte) ||
+                !int.TryParse(newCompte.Substring(6, 5), out finCompte))
             {
                 return false;
             }
@@ -124,7 +124,7 @@ namespace Pribenia.Telefi.Bo.Tiers
 
             // Standard RIB key: 97 - ((89*bank + 15*branch + 76*first6 + 3*last5) mod 97). It
             // yields 1 to 97, so a key of "00" always fails.
-            if ((97 - ((89 * (codeBanque) + 15 * (codeGuichet) + 76 * (teack3) + 3 * (nc2)) % 97)) != cleRib)
+            if ((97 - ((89 * (codeBanque) + 15 * (codeGuichet) + 76 * (debutCompte) + 3 * (finCompte)) % 97)) != cleRib)
             {
                 return false;
             }
