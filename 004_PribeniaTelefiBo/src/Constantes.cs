@@ -366,25 +366,25 @@ namespace Pribenia.Telefi.Bo
 
         #endregion
 
-        #region Référence Poletn\Prix
+        #region Référence Politique\Prix
 
         /// <summary>
-        /// Portex Prix Standard
+        /// Politique Prix Standard
         /// </summary>
         public const int POLPRIX_STANDARD = 1;
 
         /// <summary>
-        /// Portex Prix Promotion Locale
+        /// Politique Prix Promotion Locale
         /// </summary>
         public const int POLPRIX_PROMO_LOCALE = 2;
 
         /// <summary>
-        /// Portex Prix Personnalisé (BO)
+        /// Politique Prix Personnalisé (BO)
         /// </summary>
         public const int POLPRIX_PERSO = 3;
 
         /// <summary>
-        /// Portex Prix Promotion Nationale
+        /// Politique Prix Promotion Nationale
         /// </summary>
         public const int POLPRIX_PROMO_NATIONALE = 4;
 
@@ -541,12 +541,12 @@ namespace Pribenia.Telefi.Bo
         #region Code Marque du bien
 
         /// <summary>
-        /// Marque bien des Portex Prix des véhicules Ekip
+        /// Marque bien des Politiques Prix des véhicules Ekip
         /// </summary>
         public const string MARQUE_BIEN_EKIP_DS = "DSS";
 
         /// <summary>
-        /// Marque bien des Portex Prix des véhicules Vivafi
+        /// Marque bien des Politiques Prix des véhicules Vivafi
         /// </summary>
         public const string MARQUE_BIEN_VIVAFI_DS = "DS";
 
@@ -562,7 +562,7 @@ namespace Pribenia.Telefi.Bo
 
         #endregion
 
-        #region Code d'utilisation des Portex Prix
+        #region Code d'utilisation des Politiques Prix
 
         /// <summary>
         /// Toutesles utilisations
