@@ -66,8 +66,7 @@ namespace Pribenia.Telefi.Bo.Habilitation
             Int32 niveauResult = DroitGroupe.DROIT_NIVEAU.CompareTo(other.Niveau);
             if (niveauResult != 0) return niveauResult;
 
-            Int32 droitCodeResult = String.Compare(CodeDroit, other.CodeDroit, StringComparison.Ordinal);
-            return droitCodeResult;
+            return String.Compare(CodeDroit, other.CodeDroit, StringComparison.Ordinal);
         }
         #endregion
     }

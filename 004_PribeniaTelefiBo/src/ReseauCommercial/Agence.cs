@@ -42,7 +42,7 @@ namespace Pribenia.Telefi.Bo.ReseauCommercial
         [DataMember]
         public string CodeTiers
         {
-            get => this.Tiers == null ? (string)null : this.Tiers.CodeTiers;
+            get => this.Tiers == null ? null : this.Tiers.CodeTiers;
             set { }
         }
 
