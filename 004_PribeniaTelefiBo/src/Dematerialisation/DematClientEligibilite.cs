@@ -11,7 +11,7 @@ namespace Pribenia.Telefi.Bo.Dematerialisation
 	public static class DematClientEligibilite
 	{
 		/// <summary>
-		/// Vérifier l'éligibilité de la tarification aux mails de notification client (LOT2).
+		/// Vérifier l'éligibilité de la tarification aux mails de notification client.
 		/// </summary>
 		public static bool EstEligible(Tarif tarif)
 		{
