@@ -1976,7 +1976,7 @@ namespace Pribenia.Telefi.Bo.Tarification {
             TiersParticulier tiersParticulier = new TiersParticulier();
             tiersParticulier.CodeSousTypeTiers = "0";
             tiersParticulier.Civilite = "0";
-            TypeTaux = 1;
+            TypeTaux = Constantes.TICA;
             DateStatut = DateTime.Today;
             DateTime dt = this.DateCreation;
         }
