@@ -1978,7 +1978,6 @@ namespace Pribenia.Telefi.Bo.Tarification {
             tiersParticulier.Civilite = "0";
             TypeTaux = Constantes.TICA;
             DateStatut = DateTime.Today;
-            DateTime dt = this.DateCreation;
         }
 
         /// <summary>
