@@ -1877,9 +1877,7 @@ namespace Pribenia.Telefi.Bo.Tarification
         {
             // The returned text is always the empty string, whatever alert is passed, including
             // null.
-            string retour = string.Empty;
-
-            return retour;
+            return string.Empty;
         }
 
         /// <summary>
