@@ -40,21 +40,21 @@ namespace Pribenia.Telefi.Client.Infrastructure.UI.InversionOfControl
                 // concrete service, the last interface it implements is also used if its namespace
                 // starts with "Pribenia.Telefi".
                 var implementedInterfaces = component.Service != null && !component.Service.IsAbstract ? component.Service.GetInterfaces() : null;
-                bool implementInfdCtx = implementedInterfaces == null || implementedInterfaces.Length < 1 ? false : implementedInterfaces.Last().Namespace.StartsWith("Pribenia.Telefi");
+                bool alsoRegisterTelefiInterface = implementedInterfaces == null || implementedInterfaces.Length < 1 ? false : implementedInterfaces.Last().Namespace.StartsWith("Pribenia.Telefi");
 
                 // When set, the component is registered under both types, so either type resolves
                 // the same registration.
-                var oImplementedInterface = implementInfdCtx ? component.Service.GetInterfaces().Last() : null;
+                var telefiInterface = alsoRegisterTelefiInterface ? component.Service.GetInterfaces().Last() : null;
 
                 switch (component.Lifetime)
                 {
                     case ComponentLifetime.Singleton:
                         if (String.IsNullOrEmpty(component.Key))
                         {
-                            if (!implementInfdCtx)
+                            if (!alsoRegisterTelefiInterface)
                                 Container.Register(Component.For(component.Service).ImplementedBy(component.Implementation).LifeStyle.Singleton);
                             else
-                                Container.Register(Component.For(new[] { component.Service, oImplementedInterface }).ImplementedBy(component.Implementation).LifeStyle.Singleton);
+                                Container.Register(Component.For(new[] { component.Service, telefiInterface }).ImplementedBy(component.Implementation).LifeStyle.Singleton);
                         }
                             
                         else
@@ -63,10 +63,10 @@ namespace Pribenia.Telefi.Client.Infrastructure.UI.InversionOfControl
                             // service and the key becomes the component name.
                             if (component.Service == null)
                                 Container.Register(Component.For(component.Implementation).Named(component.Key).LifeStyle.Singleton);
-                            else if(!implementInfdCtx)
+                            else if(!alsoRegisterTelefiInterface)
                                 Container.Register(Component.For(component.Service).ImplementedBy(component.Implementation).Named(component.Key).LifeStyle.Singleton);
                             else
-                                Container.Register(Component.For(new[] { component.Service, oImplementedInterface })
+                                Container.Register(Component.For(new[] { component.Service, telefiInterface })
                                    .Named(component.Key).ImplementedBy(component.Implementation).LifeStyle.Singleton);
                         }
                             
@@ -90,19 +90,19 @@ namespace Pribenia.Telefi.Client.Infrastructure.UI.InversionOfControl
                     case ComponentLifetime.PerRequest:
                         if (String.IsNullOrEmpty(component.Key))
                         {
-                            if (!implementInfdCtx)
+                            if (!alsoRegisterTelefiInterface)
                                 Container.Register(Component.For(component.Service).ImplementedBy(component.Implementation).LifeStyle.Transient);
                             else
-                                Container.Register(Component.For(new[] { component.Service, oImplementedInterface }).ImplementedBy(component.Implementation).LifeStyle.Transient);
+                                Container.Register(Component.For(new[] { component.Service, telefiInterface }).ImplementedBy(component.Implementation).LifeStyle.Transient);
                         }
                         else
                         {
                             if (component.Service == null)
                                 Container.Register(Component.For(component.Implementation).Named(component.Key).LifeStyle.Transient);
-                            else if(!implementInfdCtx)
+                            else if(!alsoRegisterTelefiInterface)
                                 Container.Register(Component.For(component.Service).ImplementedBy(component.Implementation).Named(component.Key).LifeStyle.Transient);
                             else
-                                Container.Register(Component.For(new[] { component.Service, oImplementedInterface })
+                                Container.Register(Component.For(new[] { component.Service, telefiInterface })
                                     .Named(component.Key).ImplementedBy(component.Implementation).LifeStyle.Transient);
                             
                         }

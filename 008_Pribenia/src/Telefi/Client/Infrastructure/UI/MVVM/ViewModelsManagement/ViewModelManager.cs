@@ -281,7 +281,7 @@ namespace Pribenia.Telefi.Client.Infrastructure.UI.MVVM.ViewModelsManagement
         /// <param name="viewModelName"> Nom du ViewModel. </param>
         /// <param name="viewModel"> ViewModel chargé. </param>
         /// <returns> <see langword="true" /> pour indiquer que ça a fonctionné, sinon <see langword="false" />. </returns>
-        public bool TryGetViewModel(IViewModel currentViewModel, string moduleName, string domainName, string viewModelName, out IViewModel viewModel, IEnumerable<KeyValuePair<string, object>> propToset = null)
+        public bool TryGetViewModel(IViewModel currentViewModel, string moduleName, string domainName, string viewModelName, out IViewModel viewModel, IEnumerable<KeyValuePair<string, object>> propertiesToSet = null)
         {
             viewModel = null;
             ViewModelPath path;
@@ -308,13 +308,13 @@ namespace Pribenia.Telefi.Client.Infrastructure.UI.MVVM.ViewModelsManagement
 
 			// Only public instance properties found by exact name are set; unknown keys are
 			// skipped. SetValue throws if a value's type does not match the property.
-			if (viewModel != null && propToset != null)
+			if (viewModel != null && propertiesToSet != null)
 			{
-				Type viewModelTypeo = viewModel.GetType();
+				Type viewModelType = viewModel.GetType();
 
-				foreach (KeyValuePair<string, object> pair in propToset)
+				foreach (KeyValuePair<string, object> pair in propertiesToSet)
 				{
-					PropertyInfo prop = viewModelTypeo.GetProperty(pair.Key);
+					PropertyInfo prop = viewModelType.GetProperty(pair.Key);
 
 					if(prop != null)
 					{

@@ -20,7 +20,7 @@ namespace Pribenia.Telefi.Client.Infrastructure.UI.MVVM.ViewModelsManagement
 
 		public abstract bool TryGetNextViewModel(IViewModel currentViewModel, object context, out IViewModel nextViewModel);
 		public abstract bool TryGetPreviousViewModel(IViewModel currentViewModel, object context, out IViewModel previousViewModel);
-		public abstract bool TryGetViewModel(System.Type viewModelTypeToGet, object contex, out IViewModel viewModel);
+		public abstract bool TryGetViewModel(System.Type viewModelTypeToGet, object context, out IViewModel viewModel);
 		public abstract bool TryGetViewModel(string moduleName, object context, out IViewModel viewModel);
 		public abstract bool TryGetViewModel(string moduleName, string domainName, object context, out IViewModel viewModel);
 		public abstract bool TryGetViewModel(string moduleName, string domainName, string viewModelName, object context, out IViewModel viewModel);

@@ -50,10 +50,10 @@ namespace Pribenia.Telefi.Client.Infrastructure.UI.MVVM.ViewModelsManagement
                 return false;
             }
 
-            IViewModelOpenableChecker viewModeOpenablelChecker = ViewModelCheckers[viewModelCheckerIndex];
+            IViewModelOpenableChecker viewModelOpenableChecker = ViewModelCheckers[viewModelCheckerIndex];
             
             // Each call asks the registered opener for the screen with this context.
-            viewModel = viewModeOpenablelChecker.GetViewModel(context);
+            viewModel = viewModelOpenableChecker.GetViewModel(context);
 
             return true;
         }
@@ -95,9 +95,9 @@ namespace Pribenia.Telefi.Client.Infrastructure.UI.MVVM.ViewModelsManagement
                 return false;
             }
 
-            IViewModelOpenableChecker viewModeOpenablelChecker = ViewModelCheckers[viewModelCheckerIndex];
+            IViewModelOpenableChecker viewModelOpenableChecker = ViewModelCheckers[viewModelCheckerIndex];
             
-            viewModel = viewModeOpenablelChecker.GetViewModel(context);
+            viewModel = viewModelOpenableChecker.GetViewModel(context);
             return true;
         }
         #endregion
