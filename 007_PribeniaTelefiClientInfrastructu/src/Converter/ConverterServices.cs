@@ -177,13 +177,13 @@ namespace Pribenia.Telefi.Client.Infrastructure.Converter
                 return outputValue;
             }
 
-            double d;
-            if (!TryParse(inputValue, out d))
+            double parsedValue;
+            if (!TryParse(inputValue, out parsedValue))
             {
                 return outputValue;
             }
 
-            return new double?(d);
+            return new double?(parsedValue);
         }
 
         /// <summary>
@@ -198,13 +198,13 @@ namespace Pribenia.Telefi.Client.Infrastructure.Converter
                 return default(int);
             }
 
-            int i;
-            if (!value.TryCast(out i))
+            int intValue;
+            if (!value.TryCast(out intValue))
             {
                 return default(int);
             }
 
-            return i;
+            return intValue;
         }
 
         /// <summary>
@@ -220,19 +220,19 @@ namespace Pribenia.Telefi.Client.Infrastructure.Converter
                 return nullableResult;
             }
 
-            int d;
-            string s;
-            if (!value.TryCast(out s))
+            int parsedValue;
+            string inputValue;
+            if (!value.TryCast(out inputValue))
             {
                 return nullableResult;
             }
 
-            if (!int.TryParse(s, NumberStyles.Any, DefaultFormatProvider, out d))
+            if (!int.TryParse(inputValue, NumberStyles.Any, DefaultFormatProvider, out parsedValue))
             {
                 return nullableResult;
             }
 
-            return new int?(d);
+            return new int?(parsedValue);
         }
 
         /// <summary>

@@ -36,8 +36,8 @@ namespace Pribenia.Telefi.Client.Infrastructure.Exceptions
         /// </summary>
         public override void TranslateToFault(MessageVersion version, ref Message faultMessage)
         {
-            var innerExcep = (InnerException == null) ? "no inner" : InnerException.GetType().Name;
-            var authenticationFault = new AuthenticationFault(Message, innerExcep);
+            var innerExceptionName = (InnerException == null) ? "no inner" : InnerException.GetType().Name;
+            var authenticationFault = new AuthenticationFault(Message, innerExceptionName);
             DoTranslateToFault(version, ref faultMessage, "Authentication Error", authenticationFault);
         }
     }

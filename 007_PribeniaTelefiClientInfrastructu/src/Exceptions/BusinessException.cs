@@ -101,9 +101,9 @@ namespace Pribenia.Telefi.Client.Infrastructure.Exceptions
         /// </summary>
         public override void TranslateToFault(MessageVersion version, ref Message faultMessage)
         {
-            string innerExcep = (InnerException == null) ? "no inner" : InnerException.GetType().Name;
-            BusinessFault buisnessFault = new BusinessFault(Code, Message, innerExcep);
-            DoTranslateToFault(version, ref faultMessage, "Erreur métier", buisnessFault);
+            string innerExceptionName = (InnerException == null) ? "no inner" : InnerException.GetType().Name;
+            BusinessFault businessFault = new BusinessFault(Code, Message, innerExceptionName);
+            DoTranslateToFault(version, ref faultMessage, "Erreur métier", businessFault);
         }
 
         /// <summary>

@@ -35,9 +35,9 @@ namespace Pribenia.Telefi.Client.Infrastructure.Exceptions
         /// </summary>
         public override void TranslateToFault(MessageVersion version, ref Message faultMessage)
         {
-            string innerExcep = (InnerException == null) ? "no inner" : InnerException.GetType().Name;
-            TechnicalFault buisnessFault = new TechnicalFault(Message, innerExcep);
-            DoTranslateToFault(version, ref faultMessage, "Erreur technique", buisnessFault);
+            string innerExceptionName = (InnerException == null) ? "no inner" : InnerException.GetType().Name;
+            TechnicalFault technicalFault = new TechnicalFault(Message, innerExceptionName);
+            DoTranslateToFault(version, ref faultMessage, "Erreur technique", technicalFault);
         }
 
         /// <summary>

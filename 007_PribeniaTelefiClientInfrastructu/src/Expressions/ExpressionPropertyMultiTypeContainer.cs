@@ -24,16 +24,16 @@ namespace Pribenia.Telefi.Client.Infrastructure.Expressions
         {
             get
             {
-                int c = 0;
+                int count = 0;
                 if (Container.Count == 0)
                 {
-                    return c;
+                    return count;
                 }
                 foreach (var container in Container.Values)
                 {
-                    c += container.Count;
+                    count += container.Count;
                 }
-                return c;
+                return count;
             }
         }
 

@@ -166,7 +166,7 @@ namespace Pribenia.Telefi.Client.Infrastructure.Extensions
         /// Gets the assemblies name in executing directory.
         /// </summary>
         /// <returns>An assemblies name enumerator</returns>
-        public static IEnumerable<AssemblyName> GetAssembliesNamesInExecutingDirectory(this AppDomain domain, IEnumerable<Predicate<FileInfo>> asssembliesNamesToExclude)
+        public static IEnumerable<AssemblyName> GetAssembliesNamesInExecutingDirectory(this AppDomain domain, IEnumerable<Predicate<FileInfo>> assembliesNamesToExclude)
         {
             // Lazy like the method above. A null predicate list excludes nothing.
             var curDir = new DirectoryInfo(domain.GetBaseDirectory());
@@ -177,11 +177,11 @@ namespace Pribenia.Telefi.Client.Infrastructure.Extensions
             {
                 var exclude = false;
 
-                if (asssembliesNamesToExclude != null)
+                if (assembliesNamesToExclude != null)
                 {
                     // The first matching predicate excludes the file, and the rest are not
                     // evaluated.
-                    foreach (var predicate in asssembliesNamesToExclude)
+                    foreach (var predicate in assembliesNamesToExclude)
                     {
                         if (predicate(assemblyFileInfo))
                         {
@@ -251,8 +251,8 @@ namespace Pribenia.Telefi.Client.Infrastructure.Extensions
         {
             // Empty patterns are dropped. Each pattern is searched separately, so results come
             // grouped by pattern: all DLLs first, then executables.
-            var periodSeparatedLst = searchPatterns.Split(separator, StringSplitOptions.RemoveEmptyEntries);
-            foreach (var fileFilter in periodSeparatedLst)
+            var patterns = searchPatterns.Split(separator, StringSplitOptions.RemoveEmptyEntries);
+            foreach (var fileFilter in patterns)
             {
                 FileInfo[] files = dir.GetFiles(fileFilter);
                 if (files == null || files.Length == 0) continue;

@@ -50,23 +50,23 @@ namespace Pribenia.Telefi.Client.Infrastructure.Globalization
             var chaine = (string)arg;  
             chaine = chaine.Replace(" ", "").Replace("-", "");
             int i = 0;
-            string ch = "";
+            string resultat = "";
             // This seed is non-empty only so the loop is entered. The loop stops at the first
             // empty chunk.
-            var dep = "toto";
+            var groupe = "toto";
 
-            while (!(String.IsNullOrEmpty(dep)))
+            while (!(String.IsNullOrEmpty(groupe)))
             {
-                dep = SafeSubstring(chaine, i, 4);
-                ch = ch + dep + " ";
+                groupe = SafeSubstring(chaine, i, 4);
+                resultat = resultat + groupe + " ";
                 i += 4;
             }
 
             // Drops one trailing space. For an empty input, the loop yields a single space and the
             // result is empty.
-            ch = ch.Remove(ch.Length-1,1);
+            resultat = resultat.Remove(resultat.Length-1,1);
 
-            return ch;
+            return resultat;
         }
 
         #endregion

@@ -192,11 +192,11 @@ namespace Pribenia.Telefi.Client.Infrastructure.IO
             if (!Visible) throw new UnauthorizedAccessException();
 
             Byte[] poolBuffer = _bufferPoolItem.Buffer;
-            Byte[] bufferBuff = new Byte[Capacity];
+            Byte[] copy = new Byte[Capacity];
 
-            Buffer.BlockCopy(poolBuffer, 0, bufferBuff, 0, bufferBuff.Length);
+            Buffer.BlockCopy(poolBuffer, 0, copy, 0, copy.Length);
 
-            return bufferBuff;
+            return copy;
         }
 
         /// <summary>
@@ -229,16 +229,16 @@ namespace Pribenia.Telefi.Client.Infrastructure.IO
 
             // Clamps the count to the bytes left. With Length 10, Position 7 and count 8, it reads
             // 3.
-            Int32 num = (Int32) Math.Min(count, Length - Position);
+            Int32 bytesToRead = (Int32) Math.Min(count, Length - Position);
             Byte[] buff = _bufferPoolItem.Buffer;
 
             Int32 start = (Int32) Position;
 
-            Buffer.BlockCopy(buff, start, buffer, offset, num);
+            Buffer.BlockCopy(buff, start, buffer, offset, bytesToRead);
 
-            Position += num;
+            Position += bytesToRead;
 
-            return num;
+            return bytesToRead;
         }
 
         public override Int32 ReadByte()

@@ -10,7 +10,7 @@ namespace Pribenia.Telefi.Client.Infrastructure.Pooling
         #region Constants and Variables
 
         private BufferPool _bufferPool;
-        private Byte[] _bufffer;
+        private Byte[] _buffer;
         private Boolean _isDisposed;
 
         #endregion Constants and Variables
@@ -20,7 +20,7 @@ namespace Pribenia.Telefi.Client.Infrastructure.Pooling
         internal BufferPoolItem(BufferPool bufferPool, Byte[] buffer)
         {
             _bufferPool = bufferPool;
-            _bufffer = buffer;
+            _buffer = buffer;
         }
 
         #endregion Constructors
@@ -31,7 +31,7 @@ namespace Pribenia.Telefi.Client.Infrastructure.Pooling
         {
             get
             {
-                return _bufffer;
+                return _buffer;
             }
         }
 
@@ -42,11 +42,11 @@ namespace Pribenia.Telefi.Client.Infrastructure.Pooling
         {
             get
             {
-                if (_bufffer == null)
+                if (_buffer == null)
                 {
                     return -1;
                 }
-                return _bufffer.Length;
+                return _buffer.Length;
             }
         }
 
@@ -54,11 +54,11 @@ namespace Pribenia.Telefi.Client.Infrastructure.Pooling
         {
             get
             {
-                if (_bufffer == null)
+                if (_buffer == null)
                 {
                     return -1;
                 }
-                return _bufffer.Length;
+                return _buffer.Length;
             }
         }
 
@@ -93,7 +93,7 @@ namespace Pribenia.Telefi.Client.Infrastructure.Pooling
                     _bufferPool = null;
                 }
 
-                _bufffer = null;
+                _buffer = null;
             }
 
             _isDisposed = true;

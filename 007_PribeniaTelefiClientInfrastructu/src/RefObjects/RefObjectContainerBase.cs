@@ -113,28 +113,28 @@ namespace Pribenia.Telefi.Client.Infrastructure.RefObjects
             // A SortedDictionary orders the result by key. It uses the given comparer, or the key
             // type's default ordering when the comparer is null, which throws if the key type has
             // no ordering.
-            var dic = comparer == null ? new SortedDictionary<U, R>() : new SortedDictionary<U, R>(comparer);
+            var dictionary = comparer == null ? new SortedDictionary<U, R>() : new SortedDictionary<U, R>(comparer);
             // A null predicate keeps every element.
-            var pred = predicate != null ? predicate : (y) => { return true; };
+            var filter = predicate != null ? predicate : (y) => { return true; };
             if (lst == null)
             {
                 // A null source yields an empty dictionary rather than an exception.
-                return dic;
+                return dictionary;
             }
 
             foreach (var e in lst)
             {
-                if (pred(e))
+                if (filter(e))
                 {
-                    var k = converterKey(e);
-                    var r = converterValue(e);
+                    var key = converterKey(e);
+                    var value = converterValue(e);
                     // Add throws when two kept elements produce the same key. For example, a key
                     // converter returning a shared label for two entries fails on the second
                     // entry. A null key also throws.
-                    dic.Add(k, r);
+                    dictionary.Add(key, value);
                 }
             }
-            return dic;
+            return dictionary;
         }
 
         /// <summary>

@@ -52,20 +52,20 @@ namespace Pribenia.Telefi.Client.Infrastructure.InversionOfControl.Internal
             
             // Under the interface options, types implementing IComponent are registered under
             // their own type only.
-            Boolean b = typeof(IComponent).IsAssignableFrom(type);
+            Boolean isComponent = typeof(IComponent).IsAssignableFrom(type);
 
             switch (attribute.ServiceType)
             {
                 case ComponentServiceType.TypeOnly:
                     // Outside IComponent, the application container's rule (TelefiContainerAdapter) applies:
                     // the type and, when concrete, its last interface if it lies in a Pribenia.Telefi namespace.
-                    return !b ? ServicesDuModule(type, implementedInterfaces) : new[] { type };
+                    return !isComponent ? ServicesDuModule(type, implementedInterfaces) : new[] { type };
                 case ComponentServiceType.TypeAndFirstInterface:
                     // GetInterfaces gives no guaranteed order, and a type with no interfaces
                     // throws here.
-                    return !b ? new[] { implementedInterfaces[0], type } : new[] { type };
+                    return !isComponent ? new[] { implementedInterfaces[0], type } : new[] { type };
                 case ComponentServiceType.TypeAndLastInterface:
-                    return !b ? new[] { implementedInterfaces[implementedInterfaces.Length - 1], type } : new[] { type };
+                    return !isComponent ? new[] { implementedInterfaces[implementedInterfaces.Length - 1], type } : new[] { type };
                 case ComponentServiceType.TypeAndCustomTypes:
                     // Custom types come first, then the type itself: {IA, IB} gives IA, IB, type.
                     return !attribute.CustomServiceTypes.IsNullOrEmpty() ?

@@ -124,13 +124,13 @@ namespace Pribenia.Telefi.Client.Infrastructure.DataAccess.LocalPersisters.WithC
         /// <see cref="LocalPersisterImpl.EnumerateLocalData"/>
         public override IEnumerable<LocalDataForMigration> EnumerateLocalData()
         {
-            foreach (var lc in PersisterEngine.EnumerateLocalData())
+            foreach (var localData in PersisterEngine.EnumerateLocalData())
             {
                 var migrationLc = new LocalDataForMigration()
                 {
-                    StoreKey = lc.StoreKey,
+                    StoreKey = localData.StoreKey,
                     ReferenceDateTime = default(DateTime),
-                    LocalDataSerialized = lc.SerializedData
+                    LocalDataSerialized = localData.SerializedData
                 };
                 yield return migrationLc;
             }

@@ -24,13 +24,13 @@ namespace Pribenia.Telefi.Client.Infrastructure.DataAccess.LocalPersisters.WithC
             }
 
             T data = default(T);
-            var pStreamToBeDeserialized = Convert.FromBase64String(serializedDatas);
-            var pSerializedData = Encoding.UTF8.GetString(pStreamToBeDeserialized);
+            var serializedBytes = Convert.FromBase64String(serializedDatas);
+            var serializedText = Encoding.UTF8.GetString(serializedBytes);
 
             // La désérialization ne fonctionne qu'avec des caractères UTF-8 spécifiques.
             // Nous devons enregistrer les données dans un fichier au format UTF-8 et les relire
             string path = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
-            File.WriteAllText(path, pSerializedData, Encoding.UTF8);
+            File.WriteAllText(path, serializedText, Encoding.UTF8);
             
             using (var stream = new FileStream(path, FileMode.Open))
             {

@@ -88,9 +88,9 @@ namespace Pribenia.Telefi.Client.Infrastructure.DataAccess.LocalPersisters.WithF
 			//Actual reading
 			using (var cs = new NotClosingCryptoStream(bufferPoolMemoryStream, new FromBase64Transform(), CryptoStreamMode.Read))
 			{
-				var xdqReader = new XmlDictionaryReaderQuotas { MaxDepth = 256 };
+				var quotas = new XmlDictionaryReaderQuotas { MaxDepth = 256 };
 
-				using (var reader = XmlDictionaryReader.CreateTextReader(cs, xdqReader))
+				using (var reader = XmlDictionaryReader.CreateTextReader(cs, quotas))
 				{
 					var serializer = new NetDataContractSerializer();
 

@@ -95,10 +95,10 @@ namespace Pribenia.Telefi.Client.Infrastructure.DataAccess.LocalPersisters.WithF
 			using (var fileDb = new FileDB(FullFilePath.FullName, FileAccess.Read))
 			{
 				var entryInfoCustomsById = new Dictionary<Guid, EntryInfoCustom>();
-				foreach (var eiFile in fileDb.ListFiles())
+				foreach (var entryInfo in fileDb.ListFiles())
 				{
-					var fileNameWithoutExtension = Path.GetFileNameWithoutExtension(eiFile.FileName);
-					var filenameExtension = Path.GetExtension(eiFile.FileName);
+					var fileNameWithoutExtension = Path.GetFileNameWithoutExtension(entryInfo.FileName);
+					var filenameExtension = Path.GetExtension(entryInfo.FileName);
 
 					var id = new Guid(fileNameWithoutExtension);
 
@@ -110,28 +110,28 @@ namespace Pribenia.Telefi.Client.Infrastructure.DataAccess.LocalPersisters.WithF
 					switch (filenameExtension)
 					{
 						case ".dat":
-							entryInfoCustom.DataId = eiFile.ID;
+							entryInfoCustom.DataId = entryInfo.ID;
 							break;
 						case ".met":
-							entryInfoCustom.MetadataId = eiFile.ID;
+							entryInfoCustom.MetadataId = entryInfo.ID;
 							break;
 						default:
 							break;
 					}
 				}
 
-				foreach (var eic in entryInfoCustomsById.Values)
+				foreach (var entryInfoCustom in entryInfoCustomsById.Values)
 				{
 					LocalPersisterEntry localPersisterEntry = null;
 					using (var ms = getNewBufferPoolMemoryStream())
 					{
-						fileDb.Read(eic.MetadataId, ms);
+						fileDb.Read(entryInfoCustom.MetadataId, ms);
 						localPersisterEntry = toLocalPersisterEntry(ms.GetNewStreamFromBuffer());
 					}
 
 					if (localPersisterEntry != null
 						&& !string.IsNullOrEmpty(localPersisterEntry.StoreKey))
-						NameInStorageByStoreKey[localPersisterEntry.StoreKey] = eic;
+						NameInStorageByStoreKey[localPersisterEntry.StoreKey] = entryInfoCustom;
 				}
 
 				fileDb.Shrink();
