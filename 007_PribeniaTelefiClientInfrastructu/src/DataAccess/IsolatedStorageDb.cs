@@ -90,8 +90,7 @@ namespace Pribenia.Telefi.Client.Infrastructure.DataAccess
 
             try
             {
-                var fi = new FileInfo(fullFilePath);
-                return fi;
+                return new FileInfo(fullFilePath);
             }
             catch (Exception e)
             {
@@ -105,8 +104,7 @@ namespace Pribenia.Telefi.Client.Infrastructure.DataAccess
             string applicationAllUserDataFolderPath = ApplicationDeployment.CurrentDeployment.DataDirectory;
 
             string fullFilePath = Path.Combine(applicationAllUserDataFolderPath, CustomFileName);
-            FileInfo fi = GetFileInfo(fullFilePath);
-            return fi;
+            return GetFileInfo(fullFilePath);
         }
 
         /// <summary>
@@ -126,8 +124,7 @@ namespace Pribenia.Telefi.Client.Infrastructure.DataAccess
                 Directory.CreateDirectory(applicationFolder);
             }
 
-            FileInfo fi = GetFileInfo(fullFilePath);
-            return fi;
+            return GetFileInfo(fullFilePath);
         }
     }
 }

@@ -215,8 +215,7 @@ namespace Pribenia.Telefi.Client.Infrastructure.DataAccess
         /// <returns>Données stockées en local</returns>
         public T RetrieveLocally<T>(string storeKey)
         {
-            var res = LocalPersisterImpl.RetrieveLocally<T>(storeKey);
-            return res;
+            return LocalPersisterImpl.RetrieveLocally<T>(storeKey);
         }
 
         /// <summary>
@@ -228,8 +227,7 @@ namespace Pribenia.Telefi.Client.Infrastructure.DataAccess
         /// <returns>Données stockées en local</returns>
         public T RetrieveLocally<T>(string storeKey, DateTime referenceDateTime)
         {
-            var res = LocalPersisterImpl.RetrieveLocally<T>(storeKey, referenceDateTime);
-            return res;
+            return LocalPersisterImpl.RetrieveLocally<T>(storeKey, referenceDateTime);
         }
 
         /// <summary>
@@ -241,8 +239,7 @@ namespace Pribenia.Telefi.Client.Infrastructure.DataAccess
         /// <returns>Vrai si les données sont présentes, faux sinon</returns>
         public bool TryRetrieveLocally<T>(string storeKey, out T localData)
         {
-            var res = LocalPersisterImpl.TryRetrieveLocally(storeKey, out localData);
-            return res;
+            return LocalPersisterImpl.TryRetrieveLocally(storeKey, out localData);
         }
 
         /// <summary>
@@ -255,8 +252,7 @@ namespace Pribenia.Telefi.Client.Infrastructure.DataAccess
         /// <returns>Vrai si les données sont présentes, faux sinon</returns>
         public bool TryRetrieveLocally<T>(string storeKey, DateTime referenceDateTime, out T localData)
         {
-            var res = LocalPersisterImpl.TryRetrieveLocally(storeKey, referenceDateTime, out localData);
-            return res;
+            return LocalPersisterImpl.TryRetrieveLocally(storeKey, referenceDateTime, out localData);
         }
 
         /// <summary>
@@ -271,9 +267,8 @@ namespace Pribenia.Telefi.Client.Infrastructure.DataAccess
         {
             // lastUpdateDateTime comes from the implementation and lets callers judge how old the
             // data is.
-            var res = LocalPersisterImpl.TryRetrieveLocallyWithExpiration(storeKey, out localData,
-                                                                          out lastUpdateDateTime);
-            return res;
+            return LocalPersisterImpl.TryRetrieveLocallyWithExpiration(storeKey, out localData,
+                                                                       out lastUpdateDateTime);
         }
     }
 }

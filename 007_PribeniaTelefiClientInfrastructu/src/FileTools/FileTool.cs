@@ -45,8 +45,7 @@ namespace Pribenia.Telefi.Client.Infrastructure.FileTools
 
             // For example, "report" with ExtensionType.DOCX gives "report.docx".
             var filename = string.Format("{0}{1}", filenameWanted, FileExtension.GetExtension(Extension));
-            var filePath = Path.Combine(cachePath, filename);
-            return filePath;
+            return Path.Combine(cachePath, filename);
         }
 
         /// <summary>

@@ -163,9 +163,7 @@ namespace Pribenia.Telefi.Client.Infrastructure.Globalization
         private static CultureInfo[] GetDefaultCultureInfo()
         {
             // A single-element array holding the calling thread's culture.
-            var c = Thread.CurrentThread.CurrentCulture;
-
-            return new[] { c };
+            return new[] { Thread.CurrentThread.CurrentCulture };
         }
     }
 }

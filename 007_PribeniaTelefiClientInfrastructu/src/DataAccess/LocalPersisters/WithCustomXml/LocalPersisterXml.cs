@@ -126,13 +126,12 @@ namespace Pribenia.Telefi.Client.Infrastructure.DataAccess.LocalPersisters.WithC
         {
             foreach (var localData in PersisterEngine.EnumerateLocalData())
             {
-                var migrationLc = new LocalDataForMigration()
+                yield return new LocalDataForMigration()
                 {
                     StoreKey = localData.StoreKey,
                     ReferenceDateTime = default(DateTime),
                     LocalDataSerialized = localData.SerializedData
                 };
-                yield return migrationLc;
             }
         }
 

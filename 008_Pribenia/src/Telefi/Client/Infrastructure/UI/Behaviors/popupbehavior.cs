@@ -24,8 +24,7 @@ namespace Pribenia.Telefi.Client.Infrastructure.UI.Behaviors
         internal protected override UIElement GetContent()
         {
             IContentLoader loader = new StaticResourceContentLoader(AttachedObject, ResourceKey);
-            var element = loader.Load();
-            return element;
+            return loader.Load();
         }
     }
 }

@@ -439,8 +439,7 @@ namespace Pribenia.Telefi.Client.Infrastructure.UI.Gadgets.Containers
 			else
 				y = ActualHeight - newVertOffset - elemSize.Height;
 
-			var elementRect = new Rect(new Point(x, y), elemSize);
-			return elementRect;
+			return new Rect(new Point(x, y), elemSize);
 		}
 
 		private void GadgetEnvironment_SizeChanged(object sender, SizeChangedEventArgs e)
