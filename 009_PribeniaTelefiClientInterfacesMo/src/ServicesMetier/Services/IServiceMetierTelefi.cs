@@ -1115,8 +1115,8 @@ namespace Pribenia.Telefi.Client.Interfaces.Modules.ServicesMetier.Services
         /// <param name="listAdresse">Adresses de destination</param>
         /// <param name="sujetMail">Sujet</param>
         /// <param name="corpsMail">Corps</param>
-        /// <param name="eh">Evenement Histo</param>
-        void PorteFeuilleEnvoyerNotificationEvenement(Utilisateur utilisateur, List<string> listAdresse, string sujetMail, string corpsMail, EvenementHisto eh);
+        /// <param name="evenementHisto">Evenement Histo</param>
+        void PorteFeuilleEnvoyerNotificationEvenement(Utilisateur utilisateur, List<string> listAdresse, string sujetMail, string corpsMail, EvenementHisto evenementHisto);
 
         /// <summary>
         /// Méthode d'ajout d'un événement dans l'historique

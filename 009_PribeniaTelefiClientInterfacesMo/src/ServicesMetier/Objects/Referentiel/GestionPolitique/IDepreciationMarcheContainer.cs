@@ -14,6 +14,6 @@ namespace Pribenia.Telefi.Client.Interfaces.Modules.ServicesMetier.Objects.Refer
         /// <summary>
         /// Filters by market and then maps each entry through the converter given.
         /// </summary>
-        IList<S> GetAllAndConvert<S>(IMarche marche, Converter<IDepreciationMarche, S> conveter);
+        IList<S> GetAllAndConvert<S>(IMarche marche, Converter<IDepreciationMarche, S> converter);
     }
 }

@@ -18,6 +18,6 @@ namespace Pribenia.Telefi.Client.Interfaces.Modules.ServicesMetier.Objects.Refer
         /// <summary>
         /// Filters by market only, without the brand, before converting.
         /// </summary>
-        IList<S> GetAllAndConvert<S>(IMarche marche, Converter<IDepreciationMarcheMarque, S> conveter);
+        IList<S> GetAllAndConvert<S>(IMarche marche, Converter<IDepreciationMarcheMarque, S> converter);
     }
 }
