@@ -29,7 +29,7 @@ namespace Pribenia.Telefi.Client
     public class App : CaliburnApplication
     {
         private static readonly global::Common.Logging.ILog Logger = global::Common.Logging.LogManager.GetLogger(MethodBase.GetCurrentMethod().DeclaringType);
-        private static readonly DataGridContextHelper dc = new DataGridContextHelper();
+        private static readonly DataGridContextHelper dataGridContextHelper = new DataGridContextHelper();
 
         protected override void OnStartup(StartupEventArgs e)
         {
@@ -136,19 +136,19 @@ namespace Pribenia.Telefi.Client
 
         private void ButtonMouseEnter(object sender, MouseEventArgs e)
         {
-            var b = e.OriginalSource as Button;
-            if (b != null)
+            var button = e.OriginalSource as Button;
+            if (button != null)
             {
-                b.Focusable = true;
+                button.Focusable = true;
             }
         }
 
         private void ButtonMouseLeave(object sender, MouseEventArgs e)
         {
-            var b = e.OriginalSource as Button;
-            if (b != null)
+            var button = e.OriginalSource as Button;
+            if (button != null)
             {
-                b.Focusable = false;
+                button.Focusable = false;
             }
         }
 

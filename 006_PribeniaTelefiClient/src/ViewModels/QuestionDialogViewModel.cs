@@ -328,21 +328,21 @@ namespace Pribenia.Telefi.Client.ViewModels
 
             // Determination du viewmodel à afficher en fonction de la réponse donnée
 
-            Type typeToViewGo = null;
+            Type viewModelTypeToGo = null;
 
-            // Any NavigationChoice value other than these two leaves typeToViewGo null, and that
+            // Any NavigationChoice value other than these two leaves viewModelTypeToGo null, and that
             // null is passed to OpenScreen as it is.
             switch (NavigationChoice)
             {
                 case NavigationChoiceForAnswer.StayOnCurrentScreen:
-                    typeToViewGo = CurrentViewModelType;
+                    viewModelTypeToGo = CurrentViewModelType;
                     break;
                 case NavigationChoiceForAnswer.OpenToChoosenScreen:
-                    typeToViewGo = ViewModelToGoType;
+                    viewModelTypeToGo = ViewModelToGoType;
                     break;
             }
 
-            ShellViewModel.OpenScreen(typeToViewGo);
+            ShellViewModel.OpenScreen(viewModelTypeToGo);
         }
 
         #region Overrides of Initializable
