@@ -100,7 +100,7 @@ namespace Pribenia.Telefi.Client.Infrastructure.RefObjects
                         // The section is read once per process and cached; a missing section
                         // yields null, which is not cached, so each later call tries to read it
                         // again.
-                        ConfigSection = ConfigurationManager.GetSection("pribenia.telefi/refobjects") as RefObjectsConfigSection;
+                        ConfigSection = ConfigurationManager.GetSection(RefObjectsConfigSection.CONFIG_SECTION_NAME) as RefObjectsConfigSection;
                     }
                 }
             }
