@@ -11,11 +11,11 @@ namespace Pribenia.Telefi.Client.Infrastructure.RefObjects
     {
         protected static readonly CultureInfo InvariantCultureInfo = Configurator.GetInvariantCultureInfoFromConfigSection();
 
-        private readonly Dictionary<string, LocalizedPropertyMetadata<TRefObject>> _localizedPropertyMetadas;
+        private readonly Dictionary<string, LocalizedPropertyMetadata<TRefObject>> _localizedPropertyMetadatas;
 
         protected RefObjectDataLoaderCode()
         {
-            this._localizedPropertyMetadas = new Dictionary<string, LocalizedPropertyMetadata<TRefObject>>();
+            this._localizedPropertyMetadatas = new Dictionary<string, LocalizedPropertyMetadata<TRefObject>>();
 
             // Add Text
             var textLocalizedMetadata = new LocalizedPropertyMetadata<TRefObject>(r => r.Text, typeof(string));
@@ -34,7 +34,7 @@ namespace Pribenia.Telefi.Client.Infrastructure.RefObjects
         {
             get
             {
-                return this._localizedPropertyMetadas;
+                return this._localizedPropertyMetadatas;
             }
         }
 

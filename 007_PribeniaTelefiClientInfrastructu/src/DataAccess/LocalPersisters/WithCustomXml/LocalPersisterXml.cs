@@ -55,28 +55,28 @@ namespace Pribenia.Telefi.Client.Infrastructure.DataAccess.LocalPersisters.WithC
                 return false;
             }
 
-            byte[] b = new byte[16];
-            using (FileStream fs = new FileStream(fileInfo.FullName, FileMode.Open, FileAccess.Read, FileShare.Read, b.Length))
+            byte[] headerBytes = new byte[16];
+            using (FileStream fs = new FileStream(fileInfo.FullName, FileMode.Open, FileAccess.Read, FileShare.Read, headerBytes.Length))
             {
-                fs.Read(b, 0, b.Length);
+                fs.Read(headerBytes, 0, headerBytes.Length);
             }
 
-            return (b[0] == 0xEF &&
-                    b[1] == 0xBB &&
-                    b[2] == 0xBF &&
-                    b[3] == 0x3C &&
-                    b[4] == 0x3F &&
-                    b[5] == 0x78 &&
-                    b[6] == 0x6D &&
-                    b[7] == 0x6C &&
-                    b[8] == 0x20 &&
-                    b[9] == 0x76 &&
-                    b[10] == 0x65 &&
-                    b[11] == 0x72 &&
-                    b[12] == 0x73 &&
-                    b[13] == 0x69 &&
-                    b[14] == 0x6F &&
-                    b[15] == 0x6E);
+            return (headerBytes[0] == 0xEF &&
+                    headerBytes[1] == 0xBB &&
+                    headerBytes[2] == 0xBF &&
+                    headerBytes[3] == 0x3C &&
+                    headerBytes[4] == 0x3F &&
+                    headerBytes[5] == 0x78 &&
+                    headerBytes[6] == 0x6D &&
+                    headerBytes[7] == 0x6C &&
+                    headerBytes[8] == 0x20 &&
+                    headerBytes[9] == 0x76 &&
+                    headerBytes[10] == 0x65 &&
+                    headerBytes[11] == 0x72 &&
+                    headerBytes[12] == 0x73 &&
+                    headerBytes[13] == 0x69 &&
+                    headerBytes[14] == 0x6F &&
+                    headerBytes[15] == 0x6E);
         }
 
         /// <summary>
