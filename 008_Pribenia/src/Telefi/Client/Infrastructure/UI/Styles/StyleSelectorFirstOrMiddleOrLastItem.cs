@@ -14,20 +14,20 @@ namespace Pribenia.Telefi.Client.Infrastructure.UI.Styles
 
 		public override Style SelectStyle(object item, DependencyObject container)
 		{
-			var ic = ItemsControl.ItemsControlFromItemContainer(container);
+			var itemsControl = ItemsControl.ItemsControlFromItemContainer(container);
             
             // Returning null leaves the default style in place.
-            if (ic == null || ic.Visibility != Visibility.Visible)
+            if (itemsControl == null || itemsControl.Visibility != Visibility.Visible)
                 return null;
 
-			var itemsCount = ic.Items.Count;
-			var thisIndex = ic.ItemContainerGenerator.IndexFromContainer(container);
+			var itemsCount = itemsControl.Items.Count;
+			var thisIndex = itemsControl.ItemContainerGenerator.IndexFromContainer(container);
 
 			// Example: items [hidden, B, C, hidden] give B the first style and C the last style.
 			var isFirst = true;
 			for (var i = 0; i < thisIndex; i++)
 			{
-				var itemControl = ic.Items[i] as Control;
+				var itemControl = itemsControl.Items[i] as Control;
 				if (itemControl == null || itemControl.Visibility != Visibility.Visible)
 					continue;
 
@@ -42,7 +42,7 @@ namespace Pribenia.Telefi.Client.Infrastructure.UI.Styles
 		    var isLast = true;
 			for (var i = itemsCount - 1; i > thisIndex; i--)
 			{
-				var itemControl = ic.Items[i] as Control;
+				var itemControl = itemsControl.Items[i] as Control;
 				if (itemControl == null || itemControl.Visibility != Visibility.Visible)
 					continue;
 
