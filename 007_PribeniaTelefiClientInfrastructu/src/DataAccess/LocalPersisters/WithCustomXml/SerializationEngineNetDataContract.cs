@@ -44,7 +44,7 @@ namespace Pribenia.Telefi.Client.Infrastructure.DataAccess.LocalPersisters.WithC
 
             // Nous pouvons effacer le fichier ensuite.
             File.Delete(path);
-            return (T)data;
+            return data;
         }
 
         /// <see cref="ISerializationEngine.Serialize"/>
