@@ -202,8 +202,8 @@ namespace Pribenia.Telefi.Client.Module.MontageDossier.Services.GestionValidatio
                 return false;
             }
 
-            int num = 0;
-            int num2 = 0;
+            int chiffre = 0;
+            int somme = 0;
 
             // Luhn checksum: every second digit from the left (odd index) is doubled, and 9 is
             // subtracted if the result is over 9. Example: 7 doubles to 14, which becomes 5. The
@@ -212,21 +212,21 @@ namespace Pribenia.Telefi.Client.Module.MontageDossier.Services.GestionValidatio
             {
                 if (i % 2 == 1)
                 {
-                    num = int.Parse(sirenCode[i].ToString()) * 2;
-                    if (num > 9)
+                    chiffre = int.Parse(sirenCode[i].ToString()) * 2;
+                    if (chiffre > 9)
                     {
-                        num -= 9;
+                        chiffre -= 9;
                     }
                 }
                 else
                 {
-                    num = int.Parse(sirenCode[i].ToString());
+                    chiffre = int.Parse(sirenCode[i].ToString());
                 }
 
-                num2 += num;
+                somme += chiffre;
             }
 
-            if (num2 % 10 == 0)
+            if (somme % 10 == 0)
             {
                 return true;
             }
