@@ -42,13 +42,13 @@ namespace Pribenia.Telefi.Client.Module.MontageDossier.UI.ViewModels
         /// </summary>
         private GestionnaireAffaire GetGestionnaireAffaire(object context)
         {
-            MontageDossierContext contexteSelonContexteGene;
+            MontageDossierContext contexteMontageDossier;
             if (context == null
-                || !context.TryCast(out contexteSelonContexteGene))
+                || !context.TryCast(out contexteMontageDossier))
             {
                 return Context.GestionnaireAffaireEnCours;
             }
-            return contexteSelonContexteGene.GestionnaireAffaireEnCours;
+            return contexteMontageDossier.GestionnaireAffaireEnCours;
         }
 
         /// <summary>

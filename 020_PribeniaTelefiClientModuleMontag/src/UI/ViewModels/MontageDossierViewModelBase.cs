@@ -961,9 +961,9 @@ namespace Pribenia.Telefi.Client.Module.MontageDossier.UI.ViewModels
         {
             // Casts each mapping property to a demande expression; a mapping with another source
             // type makes this cast throw during enumeration.
-            foreach (PropertyMapping modelST4USVMPropertyMapping in this.Mappings)
+            foreach (PropertyMapping propertyMapping in this.Mappings)
             {
-                yield return (Expression<Func<IDemande, object>>)modelST4USVMPropertyMapping.Property;
+                yield return (Expression<Func<IDemande, object>>)propertyMapping.Property;
             }
         }
 

@@ -203,12 +203,12 @@ namespace Pribenia.Telefi.Client.Module.MontageDossier.UI.ViewModels
                             Context.GestionnaireAffaireEnCours.SauvegarderTarification();
                             // The reference is read after the save, so it reflects the identifiers
                             // the save produced.
-                            string demandeurereference = Context.GestionnaireAffaireEnCours.Demande.Tarif.Identifiants.ToString();
+                            string referenceTarification = Context.GestionnaireAffaireEnCours.Demande.Tarif.Identifiants.ToString();
                             return
                                 new AnswerResult(
                                     string.Format(
                                         GlobalResources.Sauvegarde_Tarif_OK,
-                                        demandeurereference));
+                                        referenceTarification));
                         }
                         catch (Exception exception)
                         {

@@ -1021,8 +1021,8 @@ namespace Pribenia.Telefi.Client.Module.MontageDossier.UI.ViewModels.GestionTran
             }
             else
             {
-                var drtNoactifOPapierUniquement = demande.Utilisateur.IsActif_EditerDocumentsContractuelsComplets;
-                etape.OffrePapierBouton.EstVisible = drtNoactifOPapierUniquement;
+                var estActifEditerDocumentsContractuelsComplets = demande.Utilisateur.IsActif_EditerDocumentsContractuelsComplets;
+                etape.OffrePapierBouton.EstVisible = estActifEditerDocumentsContractuelsComplets;
                 etape.OffrePapierBouton.EstActif = false;
             }
 

@@ -662,7 +662,7 @@ namespace Pribenia.Telefi.Client.Module.MontageDossier.UI.ViewModels.GestionBien
             // The flag is true when the malus and super-malus entry feature is NOT active at the
             // quote's creation date. A quote with no creation date is judged against the
             // application's current date.
-            bool isSupermalusmeteequinative = !ReferentielRepository.ParametreContainer.EstFonctionnaliteActive(
+            bool isSaisieMalusEtSuperMalusInactive = !ReferentielRepository.ParametreContainer.EstFonctionnaliteActive(
                                         FonctionnaliteActiveeParDate.SaisieMalusEtSuperMalus,
                                         demande.Tarif.DateCreation ?? ApplicationDateTime.Now);
             // A used vehicle with an electric or hybrid energy is eligible for the used-vehicle
@@ -673,7 +673,7 @@ namespace Pribenia.Telefi.Client.Module.MontageDossier.UI.ViewModels.GestionBien
             // EstEligibleMalusBonus reads the request's EstEcotaxeBonus before it is forced to
             // true below. For a used electric vehicle isEcotaxeBonus is still already true through
             // EstEligibleBonusVo.
-            EstEligibleMalusBonus = EstNeuf || isEcotaxeBonus || (isSupermalusmeteequinative);
+            EstEligibleMalusBonus = EstNeuf || isEcotaxeBonus || (isSaisieMalusEtSuperMalusInactive);
             EstEligibleBonusVo = !EstNeuf && isEnergiebonus;
 
             //Mantis 370062: [AUTO15]: Simulation de prime pour un véhicule électrique, sorte injoignable.
@@ -689,7 +689,7 @@ namespace Pribenia.Telefi.Client.Module.MontageDossier.UI.ViewModels.GestionBien
 
             // The bonus switch shows for a new vehicle. It also shows when the malus/super-malus
             // feature is inactive and the energy is not electric or hybrid.
-            AfficherSwitchSaisiSelectionModeleBonus = EstNeuf || (isSupermalusmeteequinative && !isEnergiebonus);
+            AfficherSwitchSaisiSelectionModeleBonus = EstNeuf || (isSaisieMalusEtSuperMalusInactive && !isEnergiebonus);
 
             // When the stop-CYSATIX parameter is absent it defaults to false, so the CYSATIX base stays in
             // use.
@@ -697,7 +697,7 @@ namespace Pribenia.Telefi.Client.Module.MontageDossier.UI.ViewModels.GestionBien
 
             // Super-malus has the same bonus exclusions as malus, but it depends only on the
             // feature flag, not on EstEligibleMalusBonus.
-            EstEligibleSuperMalus = !EstEligibleBonusVo && !demande.Bien.EstEcotaxeBonus && isSupermalusmeteequinative;
+            EstEligibleSuperMalus = !EstEligibleBonusVo && !demande.Bien.EstEcotaxeBonus && isSaisieMalusEtSuperMalusInactive;
 
             if (ReferentielRepository.BaseModeleContainer.EstArgus(bien.BaseExterne))
             {

@@ -490,7 +490,7 @@ public class BienArgus02AutoViewModel : MontageDossierViewModelBase<BienArgus02A
                 Logger.Info($"VerifierTVAPrixAchat - TVA actuelle = {tva}");
                 //Calcul du PrixAchatTTC avec la TVA actuelle
 
-                double cptMontantPrixAchatTTCactuelle = (montantPrixAchatTTC - montantFraisNonTaxesTotal - montantEcoTaxe) / (1 + (tva / 100)) + montantFraisNonTaxesTotal + montantEcoTaxe;
+                double montantPrixAchatHTSelonTvaActuelle = (montantPrixAchatTTC - montantFraisNonTaxesTotal - montantEcoTaxe) / (1 + (tva / 100)) + montantFraisNonTaxesTotal + montantEcoTaxe;
                 // The corrected price reapplies the current VAT rate to the stored HT, leaving
                 // fees and ecotax untaxed. Example: HT 1000, fees 300, ecotax 50, rate 20 gives
                 // (1000-300-50)*1.2+300+50 = 1130.00.
@@ -499,7 +499,7 @@ public class BienArgus02AutoViewModel : MontageDossierViewModelBase<BienArgus02A
                 // rate removed from its taxable part, differs from the stored HT by 0.1 or more.
                 // Example: TTC 1220, HT 1000, no fees, rate 20 gives 1220/1.2 = 1016.67, so the
                 // gap is 16.67 and the refresh is offered; with HT 1016.67 it is not.
-                if (Math.Abs(Math.Round(cptMontantPrixAchatTTCactuelle, 2) - Math.Round(montantPrixAchatHT, 2)) < 0.1)
+                if (Math.Abs(Math.Round(montantPrixAchatHTSelonTvaActuelle, 2) - Math.Round(montantPrixAchatHT, 2)) < 0.1)
                     return false;
                 else return true;
             }
