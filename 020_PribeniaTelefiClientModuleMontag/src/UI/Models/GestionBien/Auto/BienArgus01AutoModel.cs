@@ -222,7 +222,7 @@ namespace Pribenia.Telefi.Client.Module.MontageDossier.UI.Models.GestionBien.Aut
       get { return GetValue(GarantieConstructeurProperty); }
       set { SetValue(GarantieConstructeurProperty, value); }
     }
-    //#3154 2_2 - Immatriculable auto
+    //Immatriculable auto
     public static readonly IPropertyDefinition<bool> ImmatriculableProperty =
     ModelBase.Property<BienArgus01AutoModel, bool>(x => x.Immatriculable);
 
@@ -430,7 +430,6 @@ namespace Pribenia.Telefi.Client.Module.MontageDossier.UI.Models.GestionBien.Aut
 
     #region MULTIRISQUE EBASE ET DATA
 
-    //#8920
     public static readonly IPropertyDefinition<string> NumeroSerieProperty =
         ModelBase.Property<BienArgus01AutoModel, string>(x => x.NumeroSerie);
 

@@ -676,7 +676,7 @@ namespace Pribenia.Telefi.Client.Module.MontageDossier.UI.ViewModels.GestionBien
             EstEligibleMalusBonus = EstNeuf || isEcotaxeBonus || (isSaisieMalusEtSuperMalusInactive);
             EstEligibleBonusVo = !EstNeuf && isEnergiebonus;
 
-            //Mantis 370062: [AUTO15]: Simulation de prime pour un véhicule électrique, sorte injoignable.
+            //Simulation de prime pour un véhicule électrique, sorte injoignable.
             if (EstEligibleBonusVo)
             {
                 demande.Bien.EstEcotaxeBonus = true;
