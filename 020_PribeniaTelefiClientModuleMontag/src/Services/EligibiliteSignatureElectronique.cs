@@ -182,8 +182,8 @@ namespace Pribenia.Telefi.Client.Module.MontageDossier.Services
 			bool aCoContractant = demande.CoContractant.EstActive;
 			// When the co-contracting party is inactive, its mail and phone are set to empty
 			// strings and are not read from the entity.
-			string coContractantMail = (aCoContractant ? ((ITiers)demande.CoContractant).AdresseEmail : string.Empty);
-			string coContractantTel = (aCoContractant ? ((ITiers)demande.CoContractant).TelPortable : string.Empty);
+			string coContractantMail = (aCoContractant ? demande.CoContractant.AdresseEmail : string.Empty);
+			string coContractantTel = (aCoContractant ? demande.CoContractant.TelPortable : string.Empty);
 			bool estActive = demande.Caution.EstActive;
 			bool aPersonnePhysiqueAssuree = demande.MetaDonneesPolitiquePrestation.ASelectionnerPrestationPourContractant || demande.MetaDonneesPolitiquePrestation.ASelectionnerPrestationPourCoContractant || demande.MetaDonneesPolitiquePrestation.ASelectionnerPrestationPourCaution;
 			return (contractantMail: contractantMail, contractantTel: contractantTel, aCoContractant: aCoContractant, coContractantMail: coContractantMail, coContractantTel: coContractantTel, aCaution: estActive, estContractantEntreprise: estEntreprise, aPersonnePhysiqueAssuree: aPersonnePhysiqueAssuree);

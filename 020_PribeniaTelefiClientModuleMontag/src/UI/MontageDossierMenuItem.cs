@@ -62,12 +62,12 @@ namespace Pribenia.Telefi.Client.Module.MontageDossier.UI
         {
             get
             {
-                // The && order matters: the Concession null check must run before the cast and the
-                // Coordonnees read. The cast requires Concession to be a TiersCGA.
+                // The && order matters: the Concession null check must run before the Coordonnees
+                // read.
                 return this.TelefiGlobalContext.EstEnModeConcession &&
                        !this.TelefiGlobalContext.UtilisateurEnCours.IsActif_MontageInterdit &&
                        this.TelefiGlobalContext.UtilisateurEnCours.Concession != null &&
-                       ((TiersCGA)this.TelefiGlobalContext.UtilisateurEnCours.Concession).Coordonnees != null;
+                       this.TelefiGlobalContext.UtilisateurEnCours.Concession.Coordonnees != null;
             }
         }
 

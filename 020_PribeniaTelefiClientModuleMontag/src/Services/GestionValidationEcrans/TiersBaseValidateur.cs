@@ -307,10 +307,7 @@ namespace Pribenia.Telefi.Client.Module.MontageDossier.Services.GestionValidatio
                     return false;
                 }
 
-                // The cast to DateTime? makes HasValue work whether DateNaissance is declared
-                // nullable or not. If it is a plain DateTime, HasValue is always true and this
-                // check never fails.
-                if (!((DateTime?)coContractant.DateNaissance).HasValue)
+                if (!coContractant.DateNaissance.HasValue)
                 {
                     ServiceLoggerMetier.LoggerMontageDossier.Error("[Contractant Entreprise]dirigeant.dateNaissance : vide");
                     return false;
@@ -367,9 +364,7 @@ namespace Pribenia.Telefi.Client.Module.MontageDossier.Services.GestionValidatio
                     return false;
                 }
 
-                // The DateTime? cast works the same way as for the manager's birth date: it only
-                // rejects a missing value when the property itself is nullable.
-                if (!((DateTime?)tiers.DateCreationEntreprise).HasValue)
+                if (!tiers.DateCreationEntreprise.HasValue)
                 {
                     ServiceLoggerMetier.LoggerMontageDossier.ErrorFormat("[Entreprise]{0}.dateCreationEntreprise : vide",
                                                                          tiersLogString);
@@ -420,9 +415,9 @@ namespace Pribenia.Telefi.Client.Module.MontageDossier.Services.GestionValidatio
                     }
                 }
 
-                // The same nullable cast applies here. The age check below relies on a birth date
-                // being present, so this test must stay first.
-                if (!((DateTime?)tiers.DateNaissance).HasValue)
+                // The age check below relies on a birth date being present, so this test must stay
+                // first.
+                if (!tiers.DateNaissance.HasValue)
                 {
                     ServiceLoggerMetier.LoggerMontageDossier.ErrorFormat("[PPNS et PP]{0}.dateNaissance : vide",
                                                                          tiersLogString);
@@ -467,7 +462,7 @@ namespace Pribenia.Telefi.Client.Module.MontageDossier.Services.GestionValidatio
                     return false;
                 }
 
-                if (!((DateTime?)tiers.DateSituationImmobiliere).HasValue)
+                if (!tiers.DateSituationImmobiliere.HasValue)
                 {
                     ServiceLoggerMetier.LoggerMontageDossier.ErrorFormat("[PPNS et PP]{0}.dateSituationImmobiliere : vide", tiersLogString);
                     return false;
@@ -497,7 +492,7 @@ namespace Pribenia.Telefi.Client.Module.MontageDossier.Services.GestionValidatio
                     return false;
                 }
 
-                if (!((DateTime?)tiers.DateDebutSituationPro).HasValue)
+                if (!tiers.DateDebutSituationPro.HasValue)
                 {
                     ServiceLoggerMetier.LoggerMontageDossier.ErrorFormat("[PPNS et PP]{0}.dateDebutSituationProfessionnelle : vide", tiersLogString);
                     return false;

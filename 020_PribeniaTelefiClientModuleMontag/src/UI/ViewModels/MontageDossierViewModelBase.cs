@@ -1240,8 +1240,7 @@ namespace Pribenia.Telefi.Client.Module.MontageDossier.UI.ViewModels
 
         private void RafraichirZoneInformationsApporteur(IDemande demande)
         {
-            // Direct cast: an apporteur of any other type throws here.
-            this.ShellViewModel.GestionZoneInformationsApporteur((TiersCGA)demande.Apporteur);
+            this.ShellViewModel.GestionZoneInformationsApporteur(demande.Apporteur);
         }
 
         private void RafraichirZoneLogo(IDemande demande)

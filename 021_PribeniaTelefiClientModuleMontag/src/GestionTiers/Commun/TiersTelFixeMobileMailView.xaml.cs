@@ -23,7 +23,7 @@ namespace Pribenia.Telefi.Client.Module.MontageDossier.UI.Views.GestionTiers.Com
         /// </summary>
         public object EMail
         {
-            get { return (object)GetValue(EMailProperty); }
+            get { return GetValue(EMailProperty); }
             set { SetValue(EMailProperty, value); }
         }
 

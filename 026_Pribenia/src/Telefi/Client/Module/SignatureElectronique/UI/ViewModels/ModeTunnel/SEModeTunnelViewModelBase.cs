@@ -142,9 +142,7 @@ namespace Pribenia.Telefi.Client.Module.SignatureElectronique.UI.ViewModels.Mode
             // Ligne 1
             if (tarif.TarifBO.Bien.Marque != null)
             {
-                // Marque is cast to CodeLibelle to read its label; a Marque of another type would
-                // throw here.
-                zoneInfo.Normal(GlobalResources.Marque, ((CodeLibelle)tarif.TarifBO.Bien.Marque).Libelle);
+                zoneInfo.Normal(GlobalResources.Marque, tarif.TarifBO.Bien.Marque.Libelle);
             }
             else
             {
