@@ -116,8 +116,7 @@ namespace Pribenia.Telefi.Client.Module.SignatureElectronique.UI.ViewModels.Mode
             RafraichirZoneInformations1(SignatureElectroniqueContext.TarifEnCours);
             RafraichirZoneInformations2(SignatureElectroniqueContext.TarifEnCours);
 
-            var result = new SEModeTunnelEtape1Model();
-            return result;
+            return new SEModeTunnelEtape1Model();
         }
 
         protected override bool PeutPasserAEtapePrecedente()
