@@ -11,11 +11,11 @@ namespace Pribenia.Telefi.Client.Module.MontageDossier.UI.Models.GestionTiers
     {
         /// <summary>
         /// Several definition names differ from the properties they bind, for example
-        /// RuedresseProperty for Rue. The lambda decides the binding, so search by the lambda
+        /// RueAdresseProperty for Rue. The lambda decides the binding, so search by the lambda
         /// target rather than by the field name.
         /// </summary>
         public static readonly IPropertyDefinition<string> NumAdresseProperty = Property<AdresseModel, string>(x => x.Numero);
-        public static readonly IPropertyDefinition<string> RuedresseProperty = Property<AdresseModel, string>(x => x.Rue);
+        public static readonly IPropertyDefinition<string> RueAdresseProperty = Property<AdresseModel, string>(x => x.Rue);
         public static readonly IPropertyDefinition<string> CompAdresseProperty = Property<AdresseModel, string>(x => x.Complement);
         /// <summary>
         /// The city and country are held as codes, not names. Turning them into display text
@@ -69,8 +69,8 @@ namespace Pribenia.Telefi.Client.Module.MontageDossier.UI.Models.GestionTiers
 
         public string Rue
         {
-            get => GetValue(RuedresseProperty);
-            set => SetValue(RuedresseProperty, value);
+            get => GetValue(RueAdresseProperty);
+            set => SetValue(RueAdresseProperty, value);
         }
 
         /// <summary>

@@ -47,15 +47,15 @@ namespace Pribenia.Telefi.Client.Module.MontageDossier.UI.Models.GestionTransfer
             set { SetValue(DepassementKmMaxProperty, value); }
         }
 
-        public static readonly IPropertyDefinition<string> ValeurDepassementTTCFProperty =
+        public static readonly IPropertyDefinition<string> ValeurDepassementTTCProperty =
             ModelBase.Property<DepreciationModel, string>(x => x.ValeurDepassementTTC);
         /// <summary>
         /// The price is kept as text, so formatting and parsing happen outside this model.
         /// </summary>
         public string ValeurDepassementTTC
         {
-            get { return GetValue(ValeurDepassementTTCFProperty); }
-            set { SetValue(ValeurDepassementTTCFProperty, value); }
+            get { return GetValue(ValeurDepassementTTCProperty); }
+            set { SetValue(ValeurDepassementTTCProperty, value); }
         }
     }
 }
