@@ -42,12 +42,7 @@ namespace Pribenia.Telefi.Client.Module.MontageDossier.UI.Models.GestionTransfer
 
         public static readonly IPropertyDefinition<string> CodeApporteurProperty = Property<TransfertDossier01Model, string>(x => x.CodeApporteur);
 
-        /// <summary>
-        /// The definition is named CommentaireProperty but is bound to the Commentaires property.
-        /// Searches for a CommentairesProperty will not find it, and code outside this class must
-        /// use this exact name.
-        /// </summary>
-        public static readonly IPropertyDefinition<string> CommentaireProperty = Property<TransfertDossier01Model, string>(x => x.Commentaires);
+        public static readonly IPropertyDefinition<string> CommentairesProperty = Property<TransfertDossier01Model, string>(x => x.Commentaires);
 
         public static readonly IPropertyDefinition<string> ContractantAdresseEmailProperty = Property<TransfertDossier01Model, string>(x => x.ContractantAdresseEmail);
 
@@ -260,7 +255,7 @@ namespace Pribenia.Telefi.Client.Module.MontageDossier.UI.Models.GestionTransfer
         /// <summary>
         /// Commentaires
         /// </summary>
-        public string Commentaires { get => GetValue(CommentaireProperty); set => SetValue(CommentaireProperty, value); }
+        public string Commentaires { get => GetValue(CommentairesProperty); set => SetValue(CommentairesProperty, value); }
 
         /// <summary>
         /// Adresse email contractant

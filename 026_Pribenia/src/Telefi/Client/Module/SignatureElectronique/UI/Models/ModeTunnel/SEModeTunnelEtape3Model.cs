@@ -46,16 +46,13 @@ namespace Pribenia.Telefi.Client.Module.SignatureElectronique.UI.Models.ModeTunn
         public static readonly IPropertyDefinition<bool> PeutProposerSEAuCallCenterProperty =
             Property<SEModeTunnelEtape3Model, System.Boolean>(x => x.PeutProposerSEAuCallCenter);
 
-        /// <summary>
-        /// Despite the extra letter in its name, this definition backs PeutProposerSEAuClient.
-        /// </summary>
-        public static readonly IPropertyDefinition<bool> PeutProposerSEAuCClientProperty =
+        public static readonly IPropertyDefinition<bool> PeutProposerSEAuClientProperty =
             Property<SEModeTunnelEtape3Model, System.Boolean>(x => x.PeutProposerSEAuClient);
 
         /// <summary>
         /// Propriété définissant si l'on peut proposer la SE au client ou au CC.
         /// </summary>
-        public static readonly IPropertyDefinition<bool> PeutProposerSEAuClientOuContractantProperty =
+        public static readonly IPropertyDefinition<bool> PeutProposerSEAuClientOuCallCenterProperty =
             Property<SEModeTunnelEtape3Model, System.Boolean>(x => x.PeutProposerSEAuClientOuCallCenter);
 
         /// <summary>
@@ -198,12 +195,12 @@ namespace Pribenia.Telefi.Client.Module.SignatureElectronique.UI.Models.ModeTunn
         {
             get
             {
-                return GetValue(PeutProposerSEAuCClientProperty);
+                return GetValue(PeutProposerSEAuClientProperty);
             }
 
             set
             {
-                SetValue(PeutProposerSEAuCClientProperty, value);
+                SetValue(PeutProposerSEAuClientProperty, value);
             }
         }
 
@@ -215,12 +212,12 @@ namespace Pribenia.Telefi.Client.Module.SignatureElectronique.UI.Models.ModeTunn
         {
             get
             {
-                return GetValue(PeutProposerSEAuClientOuContractantProperty);
+                return GetValue(PeutProposerSEAuClientOuCallCenterProperty);
             }
 
             set
             {
-                SetValue(PeutProposerSEAuClientOuContractantProperty, value);
+                SetValue(PeutProposerSEAuClientOuCallCenterProperty, value);
             }
         }
 
