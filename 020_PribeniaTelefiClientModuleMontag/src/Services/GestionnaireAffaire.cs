@@ -521,8 +521,8 @@ namespace Pribenia.Telefi.Client.Module.MontageDossier.Services
                 return true;
             }
 
-            var tf = ReferentielRepository.TypesFinancement.Get(produitFinancement.TypeFinancementCode);
-            return DoitExclureEnModeDeconnecte(tf);
+            var typeFinancement = ReferentielRepository.TypesFinancement.Get(produitFinancement.TypeFinancementCode);
+            return DoitExclureEnModeDeconnecte(typeFinancement);
         }
 
         public bool DoitExclureEnModeDeconnecte(ITypeFinancement typeFinancement)
@@ -828,9 +828,9 @@ namespace Pribenia.Telefi.Client.Module.MontageDossier.Services
             Orchestrateur.GestionBienConfigurationDemarrer();
         }
 
-        public void GestionBienDefinirInitialisationBien(IIdentificationBien idenficiationBien)
+        public void GestionBienDefinirInitialisationBien(IIdentificationBien identificationBien)
         {
-            Orchestrateur.GestionBienDefinirIdentificationBien(idenficiationBien);
+            Orchestrateur.GestionBienDefinirIdentificationBien(identificationBien);
         }
 
         public void GestionBienInitialiserModeleComplet()

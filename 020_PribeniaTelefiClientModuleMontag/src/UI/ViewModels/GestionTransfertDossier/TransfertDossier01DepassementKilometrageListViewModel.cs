@@ -49,14 +49,14 @@ namespace Pribenia.Telefi.Client.Module.MontageDossier.UI.ViewModels.GestionTran
                 return;
             }
 
-            foreach (var vm in ajustements)
+            foreach (var ajustement in ajustements)
             {
-                var depkm = ServiceLocator.GetInstance<TransfertDossier01DepassementKilometrageViewModel>();
+                var depassementKilometrageViewModel = ServiceLocator.GetInstance<TransfertDossier01DepassementKilometrageViewModel>();
                 // The index is set before Initialize, because initialization extracts the band by
                 // that index.
-                depkm.DefinirIndex(vm.Index);
-                depkm.Initialize();
-                Open(depkm, param => { });
+                depassementKilometrageViewModel.DefinirIndex(ajustement.Index);
+                depassementKilometrageViewModel.Initialize();
+                Open(depassementKilometrageViewModel, param => { });
             }
         }
 
