@@ -356,21 +356,21 @@ namespace Pribenia.Telefi.Client.Module.MontageDossier.UI.ViewModels.Commun
                 this.GestionnaireAffaireEnCours.Demande.Tarif.Identifiants.ProjetId
                     ?? 0;
 
-            IList<Note> note, notetotal;
+            IList<Note> notesProjet, notetotal;
             
 
             List<NoteModel> modelList = new List<NoteModel>();
 
             notetotal = new List<Note>();
 
-            note = this.GestionnaireAffaireEnCours.GestionNoteGetListeNotesProjet();
+            notesProjet = this.GestionnaireAffaireEnCours.GestionNoteGetListeNotesProjet();
 
             // Notes of the current quote are removed here and added back below from
             // GestionNoteGetListeNotes, so they are not listed twice.
-            if (note != null && note.Count > 0 && note.First() != null)
+            if (notesProjet != null && notesProjet.Count > 0 && notesProjet.First() != null)
             {
-                note =
-                    note.Where(
+                notesProjet =
+                    notesProjet.Where(
                         n =>
                         n.Tarification == null || n.Tarification.IdTarification != this.GestionnaireAffaireEnCours.Demande.Tarif.Identifiants.Id)
                         .ToList();
@@ -385,16 +385,16 @@ namespace Pribenia.Telefi.Client.Module.MontageDossier.UI.ViewModels.Commun
             {
                 foreach (var n in notetotal)
                 {
-                    if (note != null)
+                    if (notesProjet != null)
                     {
-                        note.Add(n);
+                        notesProjet.Add(n);
                     }
                 }
             }
 
             notetotal = null;
 
-            notetotal = note;
+            notetotal = notesProjet;
             
             // The First() checks guard against lists holding a null entry, which the date sort
             // would dereference.
