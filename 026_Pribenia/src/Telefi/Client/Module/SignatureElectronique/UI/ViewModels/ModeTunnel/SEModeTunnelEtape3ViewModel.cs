@@ -404,7 +404,7 @@ namespace Pribenia.Telefi.Client.Module.SignatureElectronique.UI.ViewModels.Mode
             this.ShellViewModel.GestionZoneNotificationRetireErreur(this.ReferentielRepository.Erreurs.TEL_118);
 
             IList<System.Threading.Tasks.Task> tasks = new List<System.Threading.Tasks.Task>();
-            var task1 = System.Threading.Tasks.Task.Factory.StartNew(() =>
+            var tacheEmprunteur = System.Threading.Tasks.Task.Factory.StartNew(() =>
             {
                 if (!SignatureElectroniqueContext.PieceIdentiteEmprunteurDeposee())
                 {
@@ -416,12 +416,12 @@ namespace Pribenia.Telefi.Client.Module.SignatureElectronique.UI.ViewModels.Mode
                     this.Model.EmprunteurPieceDeposee = false;
                 }
             });
-            tasks.Add(task1);
+            tasks.Add(tacheEmprunteur);
 
-            System.Threading.Tasks.Task task2 = null;
+            System.Threading.Tasks.Task tacheCoEmprunteur = null;
             if (SignatureElectroniqueContext.TarifEnCours.TarifBO.CoContractant != null)
             {
-                task2 = System.Threading.Tasks.Task.Factory.StartNew(() =>
+                tacheCoEmprunteur = System.Threading.Tasks.Task.Factory.StartNew(() =>
                 {
                     if (!SignatureElectroniqueContext.PieceIdentiteCoEmprunteurDeposee())
                     {
@@ -433,7 +433,7 @@ namespace Pribenia.Telefi.Client.Module.SignatureElectronique.UI.ViewModels.Mode
                         this.Model.CoEmprunteurPieceDeposee = false;
                     }
                 });
-                tasks.Add(task2);
+                tasks.Add(tacheCoEmprunteur);
             }
 
             try
