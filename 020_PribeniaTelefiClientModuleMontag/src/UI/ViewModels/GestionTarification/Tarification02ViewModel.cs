@@ -1075,10 +1075,10 @@ namespace Pribenia.Telefi.Client.Module.MontageDossier.UI.ViewModels.GestionTari
             var gestionnaireAffaire = _gestionnaireAffaireFactory.Create(this);
 
             var isGestionnaireAffaireValide = gestionnaireAffaire.GestionValidationEstTarificationValide();
-            var isListEspritTelefiNotNull = EstEnModeConnecteAuServiceMetierTelefi;
+            var estEnModeConnecte = EstEnModeConnecteAuServiceMetierTelefi;
             EstModeleConfigure = demande.MetaDonneesConfigurationBien.EstConfigure;
 
-            EstBoutonContextuelImprimerVisible = isGestionnaireAffaireValide && isListEspritTelefiNotNull;
+            EstBoutonContextuelImprimerVisible = isGestionnaireAffaireValide && estEnModeConnecte;
             BoutonContextuelComparatifSauvegarderEn1EstVisible = isGestionnaireAffaireValide;
             BoutonContextuelComparatifSauvegarderEn2EstVisible = isGestionnaireAffaireValide;
             BoutonContextuelOutilAideVenteValeurRachatEstVisible = isGestionnaireAffaireValide;
