@@ -1368,13 +1368,13 @@ namespace Pribenia.Telefi.Client.Module.MontageDossier.UI.ViewModels.GestionTari
             model.TauxRestitutionCacher = tauxTICA + tauxTEG + tauxTAEG;
             // The duration frames the fees amount on both sides and is padded to two digits, so a
             // missing duration gives "00".
-            var valFraisDossier = demande.Tarif.Duree != null ? $"{demande.Tarif.Duree.Value:00}" : "00";
+            var dureeFormatee = demande.Tarif.Duree != null ? $"{demande.Tarif.Duree.Value:00}" : "00";
             // The "0000" format rounds the fees total to an integer of at least four digits. For
             // example, a duration of 48 and fees of 350 give "48035048", and fees of 12345 give
             // the longer "48" + "12345" + "48".
-            model.FraisDossierRestitutionCacher = valFraisDossier +
+            model.FraisDossierRestitutionCacher = dureeFormatee +
                                                   $"{demande.MetaDonneesMoteurFinancier.FraisDossierMontantTotalTTC:0000}"
-                                                  + valFraisDossier;
+                                                  + dureeFormatee;
             // The separator is stripped only after both strings are fully built. Values larger
             // than the format width are not truncated, so the length of the code varies.
             model.TauxRestitutionCacher = model.TauxRestitutionCacher.Replace(decimalSeparator, "");

@@ -167,8 +167,8 @@ namespace Pribenia.Telefi.Client.Module.MontageDossier.UI.ViewModels.GestionTier
                 // choice in effect when it is built.
                 var estObligatoire = EstObligatoire(property);
                 var estRemplie = EstObligatoireEtSaisie(property);
-                var propertyMedata = new PropertyMetadata(property.Property, estObligatoire, estRemplie);
-                propertiesMetadata.Add(property.Property, propertyMedata);
+                var propertyMetadata = new PropertyMetadata(property.Property, estObligatoire, estRemplie);
+                propertiesMetadata.Add(property.Property, propertyMetadata);
             }
             return propertiesMetadata;
         }
