@@ -29,8 +29,7 @@ namespace Pribenia.Telefi.Client.Module.ServicesMetier.Services
         {
             var credentials = CredentialsBuilder.CreateCredentials(utilisateur);
 
-            DateTime dateTime = Execute(s => s.ProlongerDateTransfertEkipAuto(credentials, idTarif));
-            return dateTime;
+            return Execute(s => s.ProlongerDateTransfertEkipAuto(credentials, idTarif));
         }
 
         public TarifIdentifiant DematerialisationAssureAccesAffairePourTherefore(Utilisateur utilisateur, TarifIdentifiant tarifIdentifiant)
@@ -151,8 +150,7 @@ namespace Pribenia.Telefi.Client.Module.ServicesMetier.Services
             using (Stream stream = Execute(s => s.EditerAccordFinancementAgence(credentials, tarifIdentifiant.Id, justificatifs), false))
             {
                 var fileTool = new FileTool(stream, ExtensionType.PDF);
-                string tmpInitiatorName = fileTool.SaveStreamToFile();
-                return tmpInitiatorName;
+                return fileTool.SaveStreamToFile();
             }
         }
 
@@ -176,8 +174,7 @@ namespace Pribenia.Telefi.Client.Module.ServicesMetier.Services
             using (Stream stream = Execute(s => s.EditerAccordFinancementConcession(credentials, tarifIdentifiant.Id), false))
             {
                 var fileTool = new FileTool(stream, ExtensionType.PDF);
-                string tmpInitiatorName = fileTool.SaveStreamToFile();
-                return tmpInitiatorName;
+                return fileTool.SaveStreamToFile();
             }
         }
 
@@ -191,8 +188,7 @@ namespace Pribenia.Telefi.Client.Module.ServicesMetier.Services
             using (Stream stream = Execute(s => s.EditerBonDeCommande(credentials, tarifIdentifiant.Id), false))
             {
                 var fileTool = new FileTool(stream, ExtensionType.PDF);
-                string tmpInitiatorName = fileTool.SaveStreamToFile();
-                return tmpInitiatorName;
+                return fileTool.SaveStreamToFile();
             }
         }
 
@@ -206,8 +202,7 @@ namespace Pribenia.Telefi.Client.Module.ServicesMetier.Services
             using (Stream stream = Execute(s => s.EditerDevisAvecDureeValiditee(credentials, tarifIdentifiant.Id, dureeValidite), false))
             {
                 var fileTool = new FileTool(stream, ExtensionType.PDF);
-                string tmpInitiatorName = fileTool.SaveStreamToFile();
-                return tmpInitiatorName;
+                return fileTool.SaveStreamToFile();
             }
         }
 
@@ -228,8 +223,7 @@ namespace Pribenia.Telefi.Client.Module.ServicesMetier.Services
             using (Stream stream = Execute(editerDocumentContractuels, false))
             {
                 var fileTool = new FileTool(stream, ExtensionType.PDF);
-                string tmpInitiatorName = fileTool.SaveStreamToFile();
-                return tmpInitiatorName;
+                return fileTool.SaveStreamToFile();
             }
         }
 
@@ -244,8 +238,7 @@ namespace Pribenia.Telefi.Client.Module.ServicesMetier.Services
             using (Stream stream = Execute(editerFicheControle, false))
             {
                 var fileTool = new FileTool(stream, ExtensionType.PDF);
-                string tmpInitiatorName = fileTool.SaveStreamToFile();
-                return tmpInitiatorName;
+                return fileTool.SaveStreamToFile();
             }
         }
 
@@ -260,17 +253,14 @@ namespace Pribenia.Telefi.Client.Module.ServicesMetier.Services
             using (Stream stream = Execute(editerFicheDecision, false))
             {
                 var fileTool = new FileTool(stream, ExtensionType.PDF);
-                string tmpInitiatorName = fileTool.SaveStreamToFile();
-                return tmpInitiatorName;
+                return fileTool.SaveStreamToFile();
             }
         }
 
         public string EditerFicheTracabilite(Stream stream)
         {
             var fileTool = new FileTool(stream, ExtensionType.PDF);
-            string tmpInitiatorName = fileTool.SaveStreamToFile();
-
-            return tmpInitiatorName;
+            return fileTool.SaveStreamToFile();
         }
 
         public string EditerLiasseLivraison(Utilisateur utilisateur, TarifIdentifiant tarifIdentifiant, bool estRectoVerso)
@@ -287,8 +277,7 @@ namespace Pribenia.Telefi.Client.Module.ServicesMetier.Services
             using (Stream stream = Execute(editerLiasseLivraison, false))
             {
                 var fileTool = new FileTool(stream, ExtensionType.PDF);
-                string tmpInitiatorName = fileTool.SaveStreamToFile();
-                return tmpInitiatorName;
+                return fileTool.SaveStreamToFile();
             }
         }
 
@@ -302,8 +291,7 @@ namespace Pribenia.Telefi.Client.Module.ServicesMetier.Services
             using (Stream stream = Execute(s => s.EditerMandat(credentials, tarifIdentifiant.Id), false))
             {
                 var fileTool = new FileTool(stream, ExtensionType.PDF);
-                string tmpInitiatorName = fileTool.SaveStreamToFile();
-                return tmpInitiatorName;
+                return fileTool.SaveStreamToFile();
             }
         }
 
@@ -315,8 +303,7 @@ namespace Pribenia.Telefi.Client.Module.ServicesMetier.Services
             using (Stream stream = Execute(s => s.EditerMentionsLegales(societesGestion), false))
             {
                 var fileTool = new FileTool(stream, ExtensionType.PDF);
-                string tmpInitiatorName = fileTool.SaveStreamToFile();
-                return tmpInitiatorName;
+                return fileTool.SaveStreamToFile();
             }
         }
 
@@ -330,8 +317,7 @@ namespace Pribenia.Telefi.Client.Module.ServicesMetier.Services
             using (Stream stream = Execute(s => s.EditerPortePrixDirect(credentials, optionsCode, tarifBOWrapper.TarifBO), false))
             {
                 var fileTool = new FileTool(stream, ExtensionType.PDF);
-                string tmpInitiatorName = fileTool.SaveStreamToFile();
-                return tmpInitiatorName;
+                return fileTool.SaveStreamToFile();
             }
         }
 

@@ -116,9 +116,7 @@ namespace Pribenia.Telefi.Client.Module.ServicesMetier.Services
         {
             Pribenia.Telefi.Bo.Credentials credentials = CredentialsBuilder.CreateCredentials(utilisateur);
 
-            BienRechercheResultat result = Execute(x => x.RechercherBien(credentials, critere));
-
-            return result;
+            return Execute(x => x.RechercherBien(credentials, critere));
         }
 
         /// <inheritdoc />
@@ -133,9 +131,7 @@ namespace Pribenia.Telefi.Client.Module.ServicesMetier.Services
                 doitPasserEnModeDeconnecteSiCommunicationException = false;
             }
 
-            InformationModeleBienResultat result = Execute(x => x.GetInformationModele(credentials, critereRecherche), doitPasserEnModeDeconnecteSiCommunicationException);
-
-            return result;
+            return Execute(x => x.GetInformationModele(credentials, critereRecherche), doitPasserEnModeDeconnecteSiCommunicationException);
         }
 
         public string ObtenirUrlVivaContact(Utilisateur utilisateur, string returnUrl)
@@ -192,13 +188,9 @@ namespace Pribenia.Telefi.Client.Module.ServicesMetier.Services
         /// <inheritdoc />
         public AffectationApi DeterminerAffectationProductionApi(Utilisateur utilisateur, string codeApporteur, bool estVehiculeNeuf, string codeMarque)
         {
-            AffectationApi result = null;
-
             Pribenia.Telefi.Bo.Credentials credentials = CredentialsBuilder.CreateCredentials(utilisateur);
 
-            result = Execute(x => x.DeterminerAffectationProduction(credentials, codeApporteur, estVehiculeNeuf, codeMarque));
-
-            return result;
+            return Execute(x => x.DeterminerAffectationProduction(credentials, codeApporteur, estVehiculeNeuf, codeMarque));
         }
 
         /// <inheritdoc />
@@ -213,9 +205,7 @@ namespace Pribenia.Telefi.Client.Module.ServicesMetier.Services
 
             Pribenia.Telefi.Bo.Credentials credentials = CredentialsBuilder.CreateCredentials(utilisateur);
 
-            var result = Execute(x => x.CalculerAffectationProduction(credentials, request));
-
-            return result;
+            return Execute(x => x.CalculerAffectationProduction(credentials, request));
         }
 
         /// <inheritdoc />

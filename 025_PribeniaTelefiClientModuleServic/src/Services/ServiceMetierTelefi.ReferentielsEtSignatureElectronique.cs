@@ -413,9 +413,7 @@ namespace Pribenia.Telefi.Client.Module.ServicesMetier.Services
 
             var credentials = this.CredentialsBuilder.CreateCredentials(utilisateur);
 
-            var result = this.Execute(x => x.ExisteSignatureTerminee(credentials, tarifIdentifiant.Id));
-
-            return result;
+            return this.Execute(x => x.ExisteSignatureTerminee(credentials, tarifIdentifiant.Id));
         }
 
         public bool SignatureElectroniqueEnCoursEstTerminee(Utilisateur utilisateur, TarifIdentifiant tarifIdentifiant)
@@ -424,9 +422,7 @@ namespace Pribenia.Telefi.Client.Module.ServicesMetier.Services
 
             var credentials = this.CredentialsBuilder.CreateCredentials(utilisateur);
 
-            var result = this.Execute(x => x.SignatureEnCoursEstTerminee(credentials, tarifIdentifiant.Id));
-
-            return result;
+            return this.Execute(x => x.SignatureEnCoursEstTerminee(credentials, tarifIdentifiant.Id));
         }
 
         /// <summary>
@@ -456,9 +452,7 @@ namespace Pribenia.Telefi.Client.Module.ServicesMetier.Services
 
             var credentials = this.CredentialsBuilder.CreateCredentials(utilisateur);
 
-            var result = this.Execute(x => x.PieceIdentiteRequise(credentials, idTarification, codeTiers));
-
-            return result;
+            return this.Execute(x => x.PieceIdentiteRequise(credentials, idTarification, codeTiers));
         }
 
         #endregion // Methods

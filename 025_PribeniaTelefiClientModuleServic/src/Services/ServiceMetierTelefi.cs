@@ -236,8 +236,7 @@ namespace Pribenia.Telefi.Client.Module.ServicesMetier.Services
                 storeKey,
                 serviceTelefi =>
                 {
-                    List<MessageFront> result = serviceTelefi.FindAllMessage(credentials);
-                    return result;
+                    return serviceTelefi.FindAllMessage(credentials);
                 });
         }
 
@@ -294,9 +293,7 @@ namespace Pribenia.Telefi.Client.Module.ServicesMetier.Services
             // The credentials are rebuilt from the user returned by the password change, so the
             // hashed password they carry is the new one. Reusing credentials built before the
             // change would send the old password to this second call.
-            utilisateur = Execute(s => s.ChangePasswordQuestionAndAnswer(credentials, nouvelleQuestion, nouvelleReponse));
-
-            return utilisateur;
+            return Execute(s => s.ChangePasswordQuestionAndAnswer(credentials, nouvelleQuestion, nouvelleReponse));
         }
 
         public Utilisateur AuthentificationChangeQuestionAndReponse(Utilisateur utilisateur, string nouvelleQuestion, string nouvelleReponse)
@@ -331,8 +328,7 @@ namespace Pribenia.Telefi.Client.Module.ServicesMetier.Services
                     storeKey,
                     serviceTelefi =>
                     {
-                        List<MessageFront> result = serviceTelefi.FindAllMessageAvantLogin();
-                        return result;
+                        return serviceTelefi.FindAllMessageAvantLogin();
                     });
             }
             catch
@@ -352,20 +348,17 @@ namespace Pribenia.Telefi.Client.Module.ServicesMetier.Services
 
         public IEnumerable<Utilisateur> AuthentificationGetUtilisateur(string login)
         {
-            IEnumerable<Utilisateur> u = GetUtilisateur(CredentialsBuilder.CreateCredentialsWindows(login));
-            return u;
+            return GetUtilisateur(CredentialsBuilder.CreateCredentialsWindows(login));
         }
 
         public IEnumerable<Utilisateur> AuthentificationGetUtilisateur()
         {
-            IEnumerable<Utilisateur> u = GetUtilisateur(CredentialsBuilder.CreateCredentialsWindows());
-            return u;
+            return GetUtilisateur(CredentialsBuilder.CreateCredentialsWindows());
         }
 
         public IEnumerable<Utilisateur> AuthentificationGetUtilisateur(string login, string password)
         {
-            IEnumerable<Utilisateur> u = GetUtilisateur(CredentialsBuilder.CreateCredentialsUserName(login, password));
-            return u;
+            return GetUtilisateur(CredentialsBuilder.CreateCredentialsUserName(login, password));
         }
 
         public Utilisateur AuthentificationResetMotDePasse(string login, string reponse)
@@ -425,9 +418,7 @@ namespace Pribenia.Telefi.Client.Module.ServicesMetier.Services
             Credentials credentials = CredentialsBuilder.CreateCredentials(TelefiGlobalContext.UtilisateurEnCours);
 
             //// Execution !
-            Dictionary<long, DateTime> result = Execute(s => s.FindTarifDernierMouvementDateTimes(credentials, tarifIdList));
-
-            return result;
+            return Execute(s => s.FindTarifDernierMouvementDateTimes(credentials, tarifIdList));
         }
 
         public string SignatureElectroniqueGenererAuthenticationToken(Utilisateur utilisateur)

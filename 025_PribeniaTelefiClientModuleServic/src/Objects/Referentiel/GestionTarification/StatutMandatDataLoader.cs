@@ -48,8 +48,7 @@ namespace Pribenia.Telefi.Client.Module.ServicesMetier.Objects.Referentiel.Gesti
             // The status code is used as code, value and string code alike, so two statuses with
             // the same code would collide on every key; the order follows the position in the
             // service result and every status is created active.
-            var refObject = new StatutMandatLocal(dataToAdapt.CodeStatut, dataToAdapt.CodeStatut, dataToAdapt.CodeStatut, indexOfDataToAdapt, true);
-            return refObject;
+            return new StatutMandatLocal(dataToAdapt.CodeStatut, dataToAdapt.CodeStatut, dataToAdapt.CodeStatut, indexOfDataToAdapt, true);
         }
 
         /// <summary>

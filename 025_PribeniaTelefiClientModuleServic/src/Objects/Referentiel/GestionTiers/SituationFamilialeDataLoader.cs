@@ -47,9 +47,7 @@ namespace Pribenia.Telefi.Client.Module.ServicesMetier.Objects.Referentiel.Gesti
             else if (string.Compare(ReferentielCodes.Default.GestionTiers_SituationFamiliale_Veuf, Code) == 0) Order = 6;
             //Fin spécifique
 
-            var result = new SituationFamilialeLocal(Code, Value, StringCode, Order, true);
-
-            return result;
+            return new SituationFamilialeLocal(Code, Value, StringCode, Order, true);
         }
 
         /// <summary>
