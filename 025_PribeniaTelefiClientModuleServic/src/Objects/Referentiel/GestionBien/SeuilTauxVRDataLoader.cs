@@ -49,9 +49,8 @@ namespace Pribenia.Telefi.Client.Module.ServicesMetier.Objects.Referentiel.Gesti
             var stringCode = dataToAdapt.Id.ToString();
             var order = indexOfDataToAdapt;
             var active = true;
-            // The casts to int are kept for the Id; code and value both carry it, so both lookups
-            // match the same entry.
-            return new SeuilTauxVRLocal(( int)code, (int)value, stringCode, order, active, dataToAdapt.DateCloture, dataToAdapt.Seuil, dataToAdapt.Tolerance, dataToAdapt.Type, dataToAdapt.Valeur);
+            // Code and value both carry the Id, so both lookups match the same entry.
+            return new SeuilTauxVRLocal(code, value, stringCode, order, active, dataToAdapt.DateCloture, dataToAdapt.Seuil, dataToAdapt.Tolerance, dataToAdapt.Type, dataToAdapt.Valeur);
         }
         protected override IEnumerable<LocalizedPropertyMetadataFromObject> GetLocalizedPropertyMetadatas()
 		{

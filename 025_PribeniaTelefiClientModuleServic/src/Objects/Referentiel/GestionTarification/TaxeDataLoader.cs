@@ -54,7 +54,7 @@ namespace Pribenia.Telefi.Client.Module.ServicesMetier.Objects.Referentiel.Gesti
             long order = indexOfDataToAdapt;
             bool active = true;
 
-            ((object)dataToAdapt.Valeur).TryCast(out value);
+            dataToAdapt.Valeur.TryCast(out value);
 
             return new TaxeLocal(code, value, stringCode, order, active);
         }

@@ -55,7 +55,7 @@ namespace Pribenia.Telefi.Client.Module.ServicesMetier.Objects.Referentiel.Gesti
         {
             // A null bank code becomes the empty string so it can still serve as a dictionary key
             // and a service argument.
-            var codeBanqueString = codeBanque != null ? (String)codeBanque.Code : String.Empty;
+            var codeBanqueString = codeBanque != null ? codeBanque.Code : String.Empty;
             var codeGuichetString = !String.IsNullOrEmpty(codeGuichet) ? codeGuichet : String.Empty;
             // The remote call runs on every request, before the cache is consulted, so caching
             // does not save the round trip.
