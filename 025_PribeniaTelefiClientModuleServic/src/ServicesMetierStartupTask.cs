@@ -40,7 +40,7 @@ namespace Pribenia.Telefi.Client.Module.ServicesMetier
             this.ServiceLocator = serviceLocator;
             this.BackgroundComponentsInitializer = backgroundComponentsInitializer;
 
-            // ECR-COMMUNAUTAIRE-V3.4.00-SC06-OPT06 : Pour optimiser la première arrivée sur le code de synthése, on initialise le repository en arriére plan dès le démarrage de l'application.
+            // Pour optimiser la première arrivée sur le code de synthése, on initialise le repository en arriére plan dès le démarrage de l'application.
             backgroundComponentsInitializer.Initialized += new EventHandler(OnCompleted);
         }
 
@@ -64,7 +64,7 @@ namespace Pribenia.Telefi.Client.Module.ServicesMetier
         /// </summary>
         public void Run()
         {
-            // 3.4.01 : Optimisation par précharge du repository en fond de tâche.
+            // Optimisation par précharge du repository en fond de tâche.
             //          Si besoin de recharger le repository quelquepart, il faut utiliser background_components_initializer.EnqueueInitialization<IReferentielRepository>();
             BackgroundComponentsInitializer.EnqueueInitialization<Interfaces.Modules.ServicesMetier.Services.IReferentielRepository>();
         }

@@ -22,7 +22,7 @@ namespace Pribenia.Telefi.Client.Module.ServicesMetier.Services
 
         readonly IReferentielRepository ReferentielRepository;
         private readonly IServiceMetierTelefi ServiceMetierTelefi;
-        // Ex-CU-ECOTAXE-ECR-2020-3100 Calcul Ecotaxe Vignette Gratuite
+        // Calcul Ecotaxe Vignette Gratuite
         readonly IApplicationDateTime ApplicationDateTime;
 
         public GestionnaireRechercheBien(
@@ -99,12 +99,12 @@ namespace Pribenia.Telefi.Client.Module.ServicesMetier.Services
                 // Si l'information Argus est renseignée il faut afficher le modèle argus à l'utilisateur
                 InformationModeleBienCritere critereModele = new InformationModeleBienCritere
                 {
-                    // 3.4.06 Optimisation cache repository
+                    // Optimisation cache repository
                     CodeModele = bienVehiculeMotoriseReference.CleArgus,
                     DateImmatriculation = bienVehiculeMotoriseReference.DateMiseEnCirculation,
                     Classification = Pribenia.Telefi.Bo.EFiltreClassificationModele.TOUT,
                     PlageEnMois = 12,
-                    // Ex-CU-ECOTAXE-ECR-2020-3100 Calcul Ecotaxe Vignette Gratuite
+                    // Calcul Ecotaxe Vignette Gratuite
                     DateEcoTaxe = ApplicationDateTime.Today,
                     IsVehiculeNeuf = bienVehiculeMotoriseReference.EtatNeuf
                 };
