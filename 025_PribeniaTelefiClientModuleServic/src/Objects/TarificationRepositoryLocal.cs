@@ -129,9 +129,9 @@ namespace Pribenia.Telefi.Client.Module.ServicesMetier.Objects {
             public bool DoitEtreConserve(DateTime maintenant) {
                 // If maintenant is earlier than the creation date, the age is negative and only
                 // the attempt limit applies.
-                TimeSpan agTimeSpan = maintenant - this.DateCreationItem;
-                if (30 < agTimeSpan.TotalDays) { return false; }
-                if (14 < agTimeSpan.TotalDays && 15 < this.NombreDeTentativeDeSauvegardeSurServeur) { return false; }
+                TimeSpan age = maintenant - this.DateCreationItem;
+                if (30 < age.TotalDays) { return false; }
+                if (14 < age.TotalDays && 15 < this.NombreDeTentativeDeSauvegardeSurServeur) { return false; }
                 if (20 < this.NombreDeTentativeDeSauvegardeSurServeur) { return false; }
                 return true;
             }

@@ -57,10 +57,10 @@ namespace Pribenia.Telefi.Client.Module.ServicesMetier.Services
             }
 
             // Credentials are built from the user before the remote call, on the caller's thread.
-            Credentials credencial = this.CredentialsBuilder.CreateCredentials(utilisateur);
+            Credentials credentials = this.CredentialsBuilder.CreateCredentials(utilisateur);
 
             return this.DoFunc(
-                (AuthenticationTokenIssuerClient cl) => cl.Issue(credencial, emetteur, usage));
+                (AuthenticationTokenIssuerClient cl) => cl.Issue(credentials, emetteur, usage));
         }
 
         /// <summary>
@@ -74,12 +74,12 @@ namespace Pribenia.Telefi.Client.Module.ServicesMetier.Services
                 throw new ArgumentNullException("utilisateur");
             }
 
-            Credentials credencial = this.CredentialsBuilder.CreateCredentials(utilisateur);
+            Credentials credentials = this.CredentialsBuilder.CreateCredentials(utilisateur);
 
             // Unlike the user, the tariff is not checked; a null tariff throws a
             // NullReferenceException when the lambda runs, after the credentials have been built.
             return this.DoFunc(
-                (AuthenticationTokenIssuerClient cl) => cl.IssueAvecTarification(credencial, emetteur, usage, tarifIdentifiant.Id));
+                (AuthenticationTokenIssuerClient cl) => cl.IssueAvecTarification(credentials, emetteur, usage, tarifIdentifiant.Id));
         }
 
         /// <summary>
@@ -93,12 +93,12 @@ namespace Pribenia.Telefi.Client.Module.ServicesMetier.Services
                 throw new ArgumentNullException("utilisateur");
             }
 
-            Credentials credencial = this.CredentialsBuilder.CreateCredentials(utilisateur);
+            Credentials credentials = this.CredentialsBuilder.CreateCredentials(utilisateur);
 
             // The old token is passed as given, with no check for null or empty, and the remote
             // service decides whether it can be renewed.
             return this.DoFunc(
-                (AuthenticationTokenIssuerClient cl) => cl.ReIssue(credencial, token, emetteur, usage));
+                (AuthenticationTokenIssuerClient cl) => cl.ReIssue(credentials, token, emetteur, usage));
         }
 
         /// <summary>
@@ -112,12 +112,12 @@ namespace Pribenia.Telefi.Client.Module.ServicesMetier.Services
                 throw new ArgumentNullException("utilisateur");
             }
 
-            Credentials credencial = this.CredentialsBuilder.CreateCredentials(utilisateur);
+            Credentials credentials = this.CredentialsBuilder.CreateCredentials(utilisateur);
 
             // As with IssueAvecTarification, a null tariff fails only inside the lambda when the
             // call is made.
             return this.DoFunc(
-                (AuthenticationTokenIssuerClient cl) => cl.ReIssueAvecTarification(credencial, token, emetteur, usage, tarifIdentifiant.Id));
+                (AuthenticationTokenIssuerClient cl) => cl.ReIssueAvecTarification(credentials, token, emetteur, usage, tarifIdentifiant.Id));
         }
 
         /// <summary>

@@ -25,13 +25,13 @@ namespace Pribenia.Telefi.Client.Module.ServicesMetier.Services
         public List<TarifList> PorteFeuilleAgenceGetListTarificationByTarification(Utilisateur utilisateur, string idTarification, out long count, string statut = "", string contractant = "", string siren = "", string codeConcession = "", DateTime? dateDebutTarification = default(DateTime?), DateTime? dateFinTarification = default(DateTime?), List<string> listCodeService = null, string codeGroupe = "", string idProjet = "", string orderProperty = "", bool orderAsc = true, int page = -1, int pageSize = 0)
         {
             Credentials credentials = CredentialsBuilder.CreateCredentials(utilisateur);
-            long count2 = 0L;
+            long nombreTotal = 0L;
             // C# does not let a lambda capture an out parameter, so the service writes the total
-            // into the local count2. It is copied to count only after Execute returns.
-            List<TarifList> result = Execute((ServiceTelefiClient s) => s.FindTarificationByTarificationPFP(out count2, credentials, statut, contractant, siren, codeConcession, dateDebutTarification, dateFinTarification, idTarification, listCodeService, codeGroupe, idProjet, orderProperty, orderAsc, page, pageSize), false);
+            // into the local nombreTotal. It is copied to count only after Execute returns.
+            List<TarifList> result = Execute((ServiceTelefiClient s) => s.FindTarificationByTarificationPFP(out nombreTotal, credentials, statut, contractant, siren, codeConcession, dateDebutTarification, dateFinTarification, idTarification, listCodeService, codeGroupe, idProjet, orderProperty, orderAsc, page, pageSize), false);
             // This runs only if Execute returned normally. If it throws, the exception leaves the
             // method and count is never read by the caller.
-            count = count2;
+            count = nombreTotal;
             return result;
         }
 
@@ -46,9 +46,9 @@ namespace Pribenia.Telefi.Client.Module.ServicesMetier.Services
             Credentials credentials = CredentialsBuilder.CreateCredentials(utilisateur);
             // Same out-parameter workaround as the first paged search: the total lands in a local
             // and is copied out after the call.
-            long count2 = 0L;
-            List<TarifList> result = Execute((ServiceTelefiClient s) => s.FindTarificationEnCoursAgenceByProjet(out count2, credentials, statut, contractant, siren, codeConcession, dateDebutTarification, dateFinTarification, idTarification, listCodeService, codeGroupe, idProjet, orderProperty, orderAsc, page, pageSize), false);
-            count = count2;
+            long nombreTotal = 0L;
+            List<TarifList> result = Execute((ServiceTelefiClient s) => s.FindTarificationEnCoursAgenceByProjet(out nombreTotal, credentials, statut, contractant, siren, codeConcession, dateDebutTarification, dateFinTarification, idTarification, listCodeService, codeGroupe, idProjet, orderProperty, orderAsc, page, pageSize), false);
+            count = nombreTotal;
             return result;
         }
 
@@ -63,9 +63,9 @@ namespace Pribenia.Telefi.Client.Module.ServicesMetier.Services
             Credentials credentials = CredentialsBuilder.CreateCredentials(utilisateur);
             // Same out-parameter workaround as the first paged search: the total lands in a local
             // and is copied out after the call.
-            long count2 = 0L;
-            List<TarifList> result = Execute((ServiceTelefiClient s) => s.FindTarificationEnEtudeAgenceByProjet(out count2, credentials, statut, contractant, siren, codeConcession, dateDebutTarification, dateFinTarification, idTarification, listCodeService, codeGroupe, idProjet, orderProperty, orderAsc, page, pageSize), false);
-            count = count2;
+            long nombreTotal = 0L;
+            List<TarifList> result = Execute((ServiceTelefiClient s) => s.FindTarificationEnEtudeAgenceByProjet(out nombreTotal, credentials, statut, contractant, siren, codeConcession, dateDebutTarification, dateFinTarification, idTarification, listCodeService, codeGroupe, idProjet, orderProperty, orderAsc, page, pageSize), false);
+            count = nombreTotal;
             return result;
         }
 
@@ -92,9 +92,9 @@ namespace Pribenia.Telefi.Client.Module.ServicesMetier.Services
             Credentials credentials = CredentialsBuilder.CreateCredentials(utilisateur);
             // Same out-parameter workaround as the first paged search. This call uses the Execute
             // overload without the trailing false argument.
-            long count2 = 0L;
-            List<TarifList> result = Execute((ServiceTelefiClient s) => s.FindTarificationEnEtudeTransfertAutomatiquePrevu(out count2, credentials, listCodeService, orderProperty, orderAsc, page, pageSize));
-            count = count2;
+            long nombreTotal = 0L;
+            List<TarifList> result = Execute((ServiceTelefiClient s) => s.FindTarificationEnEtudeTransfertAutomatiquePrevu(out nombreTotal, credentials, listCodeService, orderProperty, orderAsc, page, pageSize));
+            count = nombreTotal;
             return result;
         }
 

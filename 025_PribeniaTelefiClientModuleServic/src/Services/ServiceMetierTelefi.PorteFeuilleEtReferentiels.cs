@@ -199,10 +199,10 @@ namespace Pribenia.Telefi.Client.Module.ServicesMetier.Services
                 {
                     // CreateSpecificCulture turns a neutral code into a specific culture, so two
                     // codes can give the same culture; the Contains check keeps only the first.
-                    CultureInfo cultureInfoNameTemp = CultureInfo.CreateSpecificCulture(cultureInfoNameLocal);
-                    if (!lstCultureInfo.Contains(cultureInfoNameTemp))
+                    CultureInfo cultureInfoSpecifique = CultureInfo.CreateSpecificCulture(cultureInfoNameLocal);
+                    if (!lstCultureInfo.Contains(cultureInfoSpecifique))
                     {
-                        lstCultureInfo.Add(cultureInfoNameTemp);
+                        lstCultureInfo.Add(cultureInfoSpecifique);
                     }
                 }
                 catch (Exception exception)

@@ -289,7 +289,7 @@ namespace Pribenia.Telefi.Client.Module.ServicesMetier.Services
                 throw new BusinessException(ClassName, "Execute", SERVICE_CALL_FORBIDDEN_CODE, SERVICE_CALL_FORBIDDEN_MSG);
             }
 
-            System.Boolean commmunicationExceptionOccured;
+            System.Boolean communicationExceptionOccured;
             System.Action actionDoitPasserEnModeDeconnecteSiCommunicationException = () =>
             {
                 // on ne fait rien
@@ -303,12 +303,12 @@ namespace Pribenia.Telefi.Client.Module.ServicesMetier.Services
             }
             // throwOnCommunicationException is true, so a communication failure surfaces as a
             // TechnicalException after the optional switch to offline mode has run.
-            this.ExecuteWrapper(() => this.DoAction(action), true, actionDoitPasserEnModeDeconnecteSiCommunicationException, out commmunicationExceptionOccured);
+            this.ExecuteWrapper(() => this.DoAction(action), true, actionDoitPasserEnModeDeconnecteSiCommunicationException, out communicationExceptionOccured);
 
             // A successful call brings the context back to connected mode, but only for calls
             // allowed to change mode; calls passing false never toggle the mode in either
             // direction.
-            if (doitPasserEnModeDeconnecteSiCommunicationException && !commmunicationExceptionOccured)
+            if (doitPasserEnModeDeconnecteSiCommunicationException && !communicationExceptionOccured)
             {
                 this.TelefiGlobalContext.PasseEnModeConnecte();
             }
@@ -356,7 +356,7 @@ namespace Pribenia.Telefi.Client.Module.ServicesMetier.Services
 
             T result = default(T);
 
-            System.Boolean commmunicationExceptionOccured;
+            System.Boolean communicationExceptionOccured;
             System.Action actionDoitPasserEnModeDeconnecteSiCommunicationException = () =>
             {
                 // on ne fait rien
@@ -370,9 +370,9 @@ namespace Pribenia.Telefi.Client.Module.ServicesMetier.Services
             }
             // The result is assigned inside the lambda; if the wrapper throws, the default value
             // is never returned because the exception escapes first.
-            this.ExecuteWrapper(() => result = this.DoFunc(func), true, actionDoitPasserEnModeDeconnecteSiCommunicationException, out commmunicationExceptionOccured);
+            this.ExecuteWrapper(() => result = this.DoFunc(func), true, actionDoitPasserEnModeDeconnecteSiCommunicationException, out communicationExceptionOccured);
 
-            if (doitPasserEnModeDeconnecteSiCommunicationException && !commmunicationExceptionOccured)
+            if (doitPasserEnModeDeconnecteSiCommunicationException && !communicationExceptionOccured)
             {
                 this.TelefiGlobalContext.PasseEnModeConnecte();
             }
@@ -420,14 +420,14 @@ namespace Pribenia.Telefi.Client.Module.ServicesMetier.Services
             }
 
             // tentative d'exécution de la méthode distante
-            bool commmunicationExceptionOccured;
+            bool communicationExceptionOccured;
             // Connectivity is probed without throwing: a communication failure or timeout switches
             // to offline mode and execution falls through to the local cache fallback below,
             // whereas business, technical and unexpected faults still propagate.
-            this.ExecuteWrapper(() => cachedresult = this.DoFunc(func), false, () => this.TelefiGlobalContext.PasseEnModeDeconnecte(), out commmunicationExceptionOccured);
+            this.ExecuteWrapper(() => cachedresult = this.DoFunc(func), false, () => this.TelefiGlobalContext.PasseEnModeDeconnecte(), out communicationExceptionOccured);
 
             // arrivé là, la méthode distante n'est pas en erreur
-            if (!commmunicationExceptionOccured)
+            if (!communicationExceptionOccured)
             {
                 // mise en cache du résultat
                 this.LocalPersister.PersistLocally(storeKey, lastUpdate, cachedresult);
@@ -468,8 +468,8 @@ namespace Pribenia.Telefi.Client.Module.ServicesMetier.Services
         /// <param name="action">Action à exécuter.</param>
         /// <param name="throwOnCommunicationException">Lever l'exception en cas de problème de communication avec le service distant.</param>
         /// <param name="actionOnCommunicationException">Action a exécuter si une erreur de communication se produit.</param>
-        /// <param name="commmunicationExceptionOccured">Indique si une exception de communication s'est produite.</param>
-        private void ExecuteWrapper(Action action, bool throwOnCommunicationException, Action actionOnCommunicationException, out bool commmunicationExceptionOccured)
+        /// <param name="communicationExceptionOccured">Indique si une exception de communication s'est produite.</param>
+        private void ExecuteWrapper(Action action, bool throwOnCommunicationException, Action actionOnCommunicationException, out bool communicationExceptionOccured)
         {
             if (action == null)
             {
@@ -480,7 +480,7 @@ namespace Pribenia.Telefi.Client.Module.ServicesMetier.Services
 
             // Reset before the call so the flag is false for every path that does not explicitly
             // detect a connectivity failure.
-            commmunicationExceptionOccured = false;
+            communicationExceptionOccured = false;
 
             try
             {
@@ -512,7 +512,7 @@ namespace Pribenia.Telefi.Client.Module.ServicesMetier.Services
                 if (ex.Message.Contains("La base de données est en mode HD"))
                 {
                     // certains type d'exception doivent nous faire passer en mode deconnecté
-                    commmunicationExceptionOccured = true;
+                    communicationExceptionOccured = true;
                     if (actionOnCommunicationException != null)
                     {
                         actionOnCommunicationException();
@@ -541,7 +541,7 @@ namespace Pribenia.Telefi.Client.Module.ServicesMetier.Services
                 Logger.Error(m => m("[] Une erreur {0} s'est produite lors de l'appel au service métier distant Téléfi", "de communication"), ex);
 
                 // certains type d'exception doivent nous faire passer en mode deconnecté
-                commmunicationExceptionOccured = true;
+                communicationExceptionOccured = true;
                 if (actionOnCommunicationException != null)
                 {
                     actionOnCommunicationException();
@@ -556,7 +556,7 @@ namespace Pribenia.Telefi.Client.Module.ServicesMetier.Services
                 Logger.Error(m => m("[] Une erreur {0} s'est produite lors de l'appel au service métier distant Téléfi", " de délai dépassé"), ex);
 
                 // certains type d'exception doivent nous faire passer en mode deconnecté
-                commmunicationExceptionOccured = true;
+                communicationExceptionOccured = true;
                 if (actionOnCommunicationException != null)
                 {
                     actionOnCommunicationException();

@@ -377,7 +377,7 @@ namespace Pribenia.Telefi.Client.Module.ServicesMetier.Objects.Referentiel
         /// </summary>
         public DateTime? GetParametreValueAsDateTime(IParametre parametre)
         {
-            DateTime d;
+            DateTime date;
             if (parametre != null && parametre.Value != null)
             {
 
@@ -385,14 +385,14 @@ namespace Pribenia.Telefi.Client.Module.ServicesMetier.Objects.Referentiel
                 // while "01/03/2024" without a time, or a single-digit day such as "1/03/2024
                 // 08:30", fails.
                 if (!DateTime.TryParseExact(parametre.Value, "dd/MM/yyyy HH:mm", CultureInfo.InvariantCulture,
-                                       DateTimeStyles.None, out d))
+                                       DateTimeStyles.None, out date))
                 {
                     // A value that is present but malformed is logged and treated as having no
                     // date, so a feature gated on it stays off instead of failing.
                     Logger.Error($"Le paramètre {parametre.Code} n'est pas au format dd/MM/yyyy HH:mm");
                     return null;
                 }
-                return d;
+                return date;
             }
             // A missing parameter or a null value returns null without logging. Only malformed
             // text is reported.

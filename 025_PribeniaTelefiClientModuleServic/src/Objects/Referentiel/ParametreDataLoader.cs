@@ -31,11 +31,11 @@ namespace Pribenia.Telefi.Client.Module.ServicesMetier.Objects.Referentiel
 		/// <returns></returns>
 		protected override IEnumerable<Parametre> LoadDatasToAdapt(CultureInfo cultureInfo)
 		{
-			var lresultat = ServiceMetierTelefi.ReferentielGetAllParametre(cultureInfo);
+			var parametres = ServiceMetierTelefi.ReferentielGetAllParametre(cultureInfo);
 
 			// The server list is checked case-insensitively for TX_VRAPPORTEUR; only when it is
 			// absent is a default entry appended, so a server value always takes precedence.
-			if (!lresultat.Exists(p => string.Equals(p.CodeParametre, "TX_VRAPPORTEUR", StringComparison.InvariantCultureIgnoreCase)))
+			if (!parametres.Exists(p => string.Equals(p.CodeParametre, "TX_VRAPPORTEUR", StringComparison.InvariantCultureIgnoreCase)))
 			{
 				// Default surcharge of 7.0 carried in ValeurMNT with no text or date, so
 				// CreateRefObject turns it into the string "7" formatted in the current culture.
@@ -49,7 +49,7 @@ namespace Pribenia.Telefi.Client.Module.ServicesMetier.Objects.Referentiel
 				};
 				// Add requires the service to return a mutable list; the appended entry comes last
 				// and so gets the highest index.
-				lresultat.Add(parametreTXApporteurPourVR);
+				parametres.Add(parametreTXApporteurPourVR);
 			}
 			else if(Logger.IsWarnEnabled)
 				Logger.Warn(m => m("Le paramétre 'TX_VRAPPORTEUR' semble être retourné par le serveur et donc le HACK de la classe ParametreDataLoader n'est plus nécessaire!!!! Pensez à supprimer ce code ;)"));
@@ -59,10 +59,10 @@ namespace Pribenia.Telefi.Client.Module.ServicesMetier.Objects.Referentiel
 			if (Logger.IsTraceEnabled)
 			{
 				var sb = new StringBuilder("Listing des parametres reçus:");
-				sb.AppendLine().AppendFormat("\t- Count: '{0}'", lresultat.Count);
+				sb.AppendLine().AppendFormat("\t- Count: '{0}'", parametres.Count);
 				// foreach donnée disponible.
 				sb.AppendLine().Append("\tDétails:");
-				foreach (var data in lresultat)
+				foreach (var data in parametres)
 				{
 					sb.AppendLine().AppendFormat("\t\t- CodeParametre: '{0}'", data.CodeParametre)
 						.AppendLine().AppendFormat("\t\t\t- Libelle: '{0}'", data.Libelle)
@@ -74,7 +74,7 @@ namespace Pribenia.Telefi.Client.Module.ServicesMetier.Objects.Referentiel
 				Logger.Trace(sb.ToString());
 			}
 
-			return lresultat;
+			return parametres;
 		}
 
 		/// <summary>

@@ -49,11 +49,11 @@ namespace Pribenia.Telefi.Client.Module.ServicesMetier.Services.Globalization
             foreach (System.Globalization.CultureInfo cultureInfo in cultureInfos)
             {
                 // Pour éviter d'écraser les valeurs de l'objet en cache
-                System.Globalization.CultureInfo cultureInfo2 = System.Globalization.CultureInfo.CreateSpecificCulture(cultureInfo.Name);
-                cultureInfo2.NumberFormat.CurrencyDecimalSeparator = ",";
-                cultureInfo2.NumberFormat.NumberDecimalSeparator = ",";
-                cultureInfo2.NumberFormat.PercentDecimalSeparator = ",";
-                retour.Add(cultureInfo2);
+                System.Globalization.CultureInfo cultureInfoCopie = System.Globalization.CultureInfo.CreateSpecificCulture(cultureInfo.Name);
+                cultureInfoCopie.NumberFormat.CurrencyDecimalSeparator = ",";
+                cultureInfoCopie.NumberFormat.NumberDecimalSeparator = ",";
+                cultureInfoCopie.NumberFormat.PercentDecimalSeparator = ",";
+                retour.Add(cultureInfoCopie);
             }
 
             return retour;

@@ -184,11 +184,11 @@ namespace Pribenia.Telefi.Client.Module.ServicesMetier.Objects.Referentiel.Gesti
 		public bool TryGet(IFiltreRechercheModele filtreRechercheModele, object code, out IGamme gamme)
 		{
 			gamme = null;
-			string temp;
+			string codeTexte;
 
 			// A code that is not a string gives false without calling Get; a null filter still
 			// throws from Get.
-			return !code.TryCast(out temp) ? false : ((gamme = Get(filtreRechercheModele, temp)) != null);
+			return !code.TryCast(out codeTexte) ? false : ((gamme = Get(filtreRechercheModele, codeTexte)) != null);
 		}
 		#endregion
 	}

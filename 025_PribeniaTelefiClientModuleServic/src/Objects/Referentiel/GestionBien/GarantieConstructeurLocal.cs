@@ -144,11 +144,11 @@ namespace Pribenia.Telefi.Client.Module.ServicesMetier.Objects.Referentiel.Gesti
                                    // Argument order is brand then market, the reverse of this
                                    // method's parameters; swapping them would send the codes to
                                    // the wrong parameters of the service.
-                                   int l_value = this.DataLoader.ReferentielGetGarantieConstructeur(marqueCode, marcheCode);
+                                   int garantieConstructeur = this.DataLoader.ReferentielGetGarantieConstructeur(marqueCode, marcheCode);
                                    // The loaded integer serves as code, value and string code,
                                    // with order 1 and active true. For example, a loaded value of
                                    // 24 gives code 24, value 24 and string code "24".
-                                   return new GarantieConstructeurLocal(l_value, l_value, l_value.ToString(), 1, true);
+                                   return new GarantieConstructeurLocal(garantieConstructeur, garantieConstructeur, garantieConstructeur.ToString(), 1, true);
                                });
         }
 

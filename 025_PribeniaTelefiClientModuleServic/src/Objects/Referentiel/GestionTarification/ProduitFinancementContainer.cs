@@ -36,15 +36,15 @@ namespace Pribenia.Telefi.Client.Module.ServicesMetier.Objects.Referentiel.Gesti
 		{
 			// Both filters must hold, and only active objects are kept. A null argument matches
 			// nothing.
-			IList<IProduitFinancement> l = GetAllActive(t => t.EstPourProduitCommercial(produitCommercial) && t.EstPourTypeFinancement(typeFinancement));
+			IList<IProduitFinancement> produitsFinancement = GetAllActive(t => t.EstPourProduitCommercial(produitCommercial) && t.EstPourTypeFinancement(typeFinancement));
 			// Zero matches and several matches both give null. The code does not choose among
 			// duplicates, so the pairing must be unique in the data.
-			if (l == null || l.Count != 1)
+			if (produitsFinancement == null || produitsFinancement.Count != 1)
 			{
 				// Renvoi null car pas trouvé...
 				return null;
 			}
-			return l[0];
+			return produitsFinancement[0];
 		}
 
 		/// <summary>

@@ -175,17 +175,17 @@ namespace Pribenia.Telefi.Client.Module.ServicesMetier.Objects.Referentiel.Gesti
 		/// <summary>
 		/// Indique si c'est un tpe de financement pour un type engagement reprise.
 		/// </summary>
-		/// <param name="typEngagementReprise">type engagement reprise</param>
+		/// <param name="typeEngagementReprise">type engagement reprise</param>
 		///   <returns>true si le type de financement est un type de financement pour type engagement reprise; otherwise, false.<br /></returns>
-		public bool EstTypeFinancementPourTypeEngagementReprise(ITypeEngagementReprise typEngagementReprise)
+		public bool EstTypeFinancementPourTypeEngagementReprise(ITypeEngagementReprise typeEngagementReprise)
 		{
 			// A null commitment type is rejected here before its code is read.
-			if (typEngagementReprise == null)
+			if (typeEngagementReprise == null)
 			{
 				return false;
 			}
 
-			return EstTypeFinancementPourTypeEngagementReprise(typEngagementReprise.Code);
+			return EstTypeFinancementPourTypeEngagementReprise(typeEngagementReprise.Code);
 		}
 
 		/// <summary>

@@ -432,11 +432,11 @@ namespace Pribenia.Telefi.Client.Module.ServicesMetier.Objects.Referentiel.Gesti
     /// <summary>
     /// Retourne tous les types de financement active
     /// </summary>
-    public IList<ITypeFinancement> GetAllActive(IProduitFinancier produitFinancier, ITypeEngagementReprise typeEngamentReprise)
+    public IList<ITypeFinancement> GetAllActive(IProduitFinancier produitFinancier, ITypeEngagementReprise typeEngagementReprise)
     {
       // The commitment check runs only for types that already match the product. Results are
       // sorted by Libelle in the same way as the product-only overload.
-      return GetAllActive(t => t.EstTypeFinancementPourProduitFinancier(produitFinancier) && t.EstTypeFinancementPourTypeEngagementReprise(typeEngamentReprise),
+      return GetAllActive(t => t.EstTypeFinancementPourProduitFinancier(produitFinancier) && t.EstTypeFinancementPourTypeEngagementReprise(typeEngagementReprise),
                             (l, r) => l.Libelle.CompareTo(r.Libelle));
     }
 
@@ -454,11 +454,11 @@ namespace Pribenia.Telefi.Client.Module.ServicesMetier.Objects.Referentiel.Gesti
     /// <summary>
     /// Retourne tous les types de financement active
     /// </summary>
-    public IList<ITypeFinancement> GetAllActive(IProduitFinancier produitFinancier, ITypeEngagementReprise typeEngamentReprise, IStructureFinanciere structureFinanciere)
+    public IList<ITypeFinancement> GetAllActive(IProduitFinancier produitFinancier, ITypeEngagementReprise typeEngagementReprise, IStructureFinanciere structureFinanciere)
     {
       // The three conditions are joined with &&, so the commitment and structure checks run only
       // for types that already match the product. A type must satisfy all three to be listed.
-      return GetAllActive(t => t.EstTypeFinancementPourProduitFinancier(produitFinancier) && t.EstTypeFinancementPourTypeEngagementReprise(typeEngamentReprise) && t.EstTypeFinancementPourStructureFinanciere(structureFinanciere),
+      return GetAllActive(t => t.EstTypeFinancementPourProduitFinancier(produitFinancier) && t.EstTypeFinancementPourTypeEngagementReprise(typeEngagementReprise) && t.EstTypeFinancementPourStructureFinanciere(structureFinanciere),
                             (l, r) => l.Libelle.CompareTo(r.Libelle));
     }
 

@@ -53,7 +53,7 @@ namespace Pribenia.Telefi.Client.Module.ServicesMetier.Objects.Referentiel.Gesti
 			// code and not a label.
 			var code = dataToAdapt.Code;
 			var text = dataToAdapt.Code;
-			var stringcode = dataToAdapt.Code;
+			var stringCode = dataToAdapt.Code;
 			// The order is the position of the item in the loaded sequence, so the order in which
 			// the service returns items fixes the sort order.
 			var order = indexOfDataToAdapt;
@@ -62,7 +62,7 @@ namespace Pribenia.Telefi.Client.Module.ServicesMetier.Objects.Referentiel.Gesti
 			var active = true;
 			var listCodeSousTypeTiers = dataToAdapt.ListCodeSousTypeTiers;
 
-			return new TypeRelationTiersLocal(code, text, stringcode, order, active, listCodeSousTypeTiers);
+			return new TypeRelationTiersLocal(code, text, stringCode, order, active, listCodeSousTypeTiers);
 		}
 
 		/// <summary>

@@ -211,7 +211,7 @@ namespace Pribenia.Telefi.Client.Module.ServicesMetier.Objects.Referentiel.Gesti
 		#endregion
 
 		#region Facilités
-		private void AddVillesToStore(List<IVille> localVilles, bool estvilleNaissance)
+		private void AddVillesToStore(List<IVille> localVilles, bool estVilleNaissance)
 		{
 			// An empty or null list is a no-op.
 			if (localVilles == null || localVilles.Count == 0)
@@ -228,9 +228,9 @@ namespace Pribenia.Telefi.Client.Module.ServicesMetier.Objects.Referentiel.Gesti
 				}
 
 				var key = ville.Code;
-				if (!ContainsCode(key, estvilleNaissance))
+				if (!ContainsCode(key, estVilleNaissance))
 				{
-					AddVilleToStore(key, estvilleNaissance, ville);
+					AddVilleToStore(key, estVilleNaissance, ville);
 				}
 			}
 		}
