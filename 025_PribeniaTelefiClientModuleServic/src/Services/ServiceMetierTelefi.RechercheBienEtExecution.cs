@@ -507,7 +507,7 @@ namespace Pribenia.Telefi.Client.Module.ServicesMetier.Services
             {
                 Logger.Error(m => m("[] Une erreur {0} s'est produite lors de l'appel au service métier distant Téléfi", "technique"), ex);
 
-                // ticket #163207: Normalement l'exception qui se produit en cas de base en HD est une CommunicationException
+                // Normalement l'exception qui se produit en cas de base en HD est une CommunicationException
                 // sauf que cela peut aussi se produire en FaultTechnique.
                 if (ex.Message.Contains("La base de données est en mode HD"))
                 {
