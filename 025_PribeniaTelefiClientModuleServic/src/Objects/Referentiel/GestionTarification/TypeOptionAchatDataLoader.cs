@@ -22,8 +22,8 @@ namespace Pribenia.Telefi.Client.Module.ServicesMetier.Objects.Referentiel.Gesti
         {
             // Code, value and string code are the same string so lookups by any of them agree with
             // the container shortcuts.
-            yield return Localize((ITypeOptionAchat)new TypeOptionAchatLocal("MONTANT", "MONTANT", "MONTANT", 1, true)).Localize(_ => _.Text, "Montant").Done();
-            yield return Localize((ITypeOptionAchat)new TypeOptionAchatLocal("POURCENTAGE", "POURCENTAGE", "POURCENTAGE", 2, true)).Localize(_ => _.Text, "Pourcentage").Done();
+            yield return Localize(new TypeOptionAchatLocal("MONTANT", "MONTANT", "MONTANT", 1, true)).Localize(_ => _.Text, "Montant").Done();
+            yield return Localize(new TypeOptionAchatLocal("POURCENTAGE", "POURCENTAGE", "POURCENTAGE", 2, true)).Localize(_ => _.Text, "Pourcentage").Done();
         }
 
         protected override IEnumerable<LocalizedPropertyMetadata<ITypeOptionAchat>> GetLocalizedPropertyMetadatas()

@@ -22,9 +22,9 @@ namespace Pribenia.Telefi.Client.Module.ServicesMetier.Objects.Referentiel.Gesti
         {
             // Yield order is TEG, TAEG, TICA, but the explicit order values 2, 3, 1 are what set
             // display rank. Code, value and string code carry the same digit for each entry.
-            yield return Localize((ITypeTaux)new TypeTauxLocal("2", 2, "2", 2, true)).Localize(_ => _.Text, "TEG").Done();
-            yield return Localize((ITypeTaux)new TypeTauxLocal("3", 3, "3", 3, true)).Localize(_ => _.Text, "TAEG").Done();
-            yield return Localize((ITypeTaux)new TypeTauxLocal("1", 1, "1", 1, true)).Localize(_ => _.Text, "TICA").Done();
+            yield return Localize(new TypeTauxLocal("2", 2, "2", 2, true)).Localize(_ => _.Text, "TEG").Done();
+            yield return Localize(new TypeTauxLocal("3", 3, "3", 3, true)).Localize(_ => _.Text, "TAEG").Done();
+            yield return Localize(new TypeTauxLocal("1", 1, "1", 1, true)).Localize(_ => _.Text, "TICA").Done();
         }
 
         /// <summary>
