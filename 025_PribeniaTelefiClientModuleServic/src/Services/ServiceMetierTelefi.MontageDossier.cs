@@ -203,7 +203,7 @@ namespace Pribenia.Telefi.Client.Module.ServicesMetier.Services
             // DateDemandeAffectationProduction unchanged.
             if (tarifBO?.TarificationAlertesManipulateur?.DateDemandeAffectationProduction?.DateValue != null)
                
-                //On mappe sur la valeur de la date du dernier passage de la Tarif vers l'affectation VP -- Correctif TEL-410                
+                //On mappe sur la valeur de la date du dernier passage de la Tarif vers l'affectation VP                
                 tarifBO.DateDemandeAffectationProduction = tarifBO.TarificationAlertesManipulateur.DateDemandeAffectationProduction.DateValue.Value;
             
             return new TarifBOWrapper(tarifBO, utilisateur, reponseCotationEngagementReprise);

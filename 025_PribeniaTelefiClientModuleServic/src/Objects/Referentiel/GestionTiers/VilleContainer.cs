@@ -98,7 +98,7 @@ namespace Pribenia.Telefi.Client.Module.ServicesMetier.Objects.Referentiel.Gesti
 		}
 		#endregion
 
-		#region TOTEM-2042 - Message d'attente sur la recherche partielle de villes
+		#region Message d'attente sur la recherche partielle de villes
 		/// <summary>
 		/// Retourne la liste des villes actives par recherche partielle par nom de ville et par code postal
 		/// </summary>
@@ -106,7 +106,7 @@ namespace Pribenia.Telefi.Client.Module.ServicesMetier.Objects.Referentiel.Gesti
 		/// <param name="estVilleNaissance">L'origine de la ville</param>
 		/// <returns>Liste des villes correspondant à la recherche</returns>	
 		/// <remarks>
-		/// La méthode GetAllByPartialVilleAndCodePostal est dépréciée (TOTEM-2042) et remplacée par GetAllActiveByVilleOrCodePostal
+		/// La méthode GetAllByPartialVilleAndCodePostal est dépréciée et remplacée par GetAllActiveByVilleOrCodePostal
 		/// </remarks>
 		public IList<IVille> GetAllActiveByVilleOrCodePostal(string recherche, bool estVilleNaissance)
 		{
