@@ -195,8 +195,8 @@ namespace Pribenia.Telefi.Client.Module.ServicesMetier.Services
                             {
                                 // Local copy for the deferred log lambda, so it captures this item
                                 // rather than the loop variable.
-                                TarificationRepositoryLocalNew.TarificationRepositoryLocalItem itemTmp = tarificationRepositoryLocalItem;
-                                Logger.Warn(m => m("Une tarification local doit être abandonnée (DateCreation={0} / NombreDeTentativeDeSauvegardeSurServeur={1} / DateDerniereTentativeDeSauvegardeSurServeur={2}).", itemTmp.DateCreationItem, itemTmp.NombreDeTentativeDeSauvegardeSurServeur, itemTmp.DateDerniereTentativeDeSauvegardeSurServeur), e);
+                                TarificationRepositoryLocalNew.TarificationRepositoryLocalItem tarificationAbandonnee = tarificationRepositoryLocalItem;
+                                Logger.Warn(m => m("Une tarification local doit être abandonnée (DateCreation={0} / NombreDeTentativeDeSauvegardeSurServeur={1} / DateDerniereTentativeDeSauvegardeSurServeur={2}).", tarificationAbandonnee.DateCreationItem, tarificationAbandonnee.NombreDeTentativeDeSauvegardeSurServeur, tarificationAbandonnee.DateDerniereTentativeDeSauvegardeSurServeur), e);
                             }
                         }
                     }
@@ -225,7 +225,7 @@ namespace Pribenia.Telefi.Client.Module.ServicesMetier.Services
         /// if asked, the quote is kept locally; the input wrapper is returned unchanged in that
         /// case.
         /// </summary>
-        private TarifBOWrapper MontageDossierSauvegardeTarificationSurServeur(Utilisateur utilisateur, TarifBOWrapper tarifBOWrapper, bool doitSauvegardeeTarificationEnLocalLorsCommunicationEXception)
+        private TarifBOWrapper MontageDossierSauvegardeTarificationSurServeur(Utilisateur utilisateur, TarifBOWrapper tarifBOWrapper, bool doitSauvegarderTarificationEnLocalLorsCommunicationException)
         {
             if (utilisateur == null)
             {
@@ -269,7 +269,7 @@ namespace Pribenia.Telefi.Client.Module.ServicesMetier.Services
                 return retour;
             }
 
-            if (doitSauvegardeeTarificationEnLocalLorsCommunicationEXception)
+            if (doitSauvegarderTarificationEnLocalLorsCommunicationException)
             {
                 // Sauvegarde de la tarification en local si le service métier distant n'est pas joignable.
                 MontageDossierSauvegardeTarificationEnLocal(utilisateur, tarifBOWrapper);
