@@ -150,12 +150,12 @@ namespace Pribenia.Telefi.Client.Module.ServicesMetier.Services
             });
         }
 
-        public void PorteFeuilleEnvoyerNotificationEvenement(Utilisateur utilisateur, List<string> listAdresse, string sujetMail, string corpsMail, EvenementHisto eh)
+        public void PorteFeuilleEnvoyerNotificationEvenement(Utilisateur utilisateur, List<string> listAdresse, string sujetMail, string corpsMail, EvenementHisto evenementHisto)
         {
             Credentials credentials = CredentialsBuilder.CreateCredentials(utilisateur);
             Execute(delegate (ServiceTelefiClient s)
             {
-                s.EnvoyerNotificationEvenement(credentials, listAdresse, sujetMail, corpsMail, eh);
+                s.EnvoyerNotificationEvenement(credentials, listAdresse, sujetMail, corpsMail, evenementHisto);
             });
         }
 
