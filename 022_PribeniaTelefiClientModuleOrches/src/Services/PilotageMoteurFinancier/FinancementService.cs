@@ -55,7 +55,7 @@ namespace Pribenia.Telefi.Client.Module.OrchestrationTarification.Services.Pilot
 				{
 					return;
 				}
-				TL3Tarification tL3Tarification = metaDonneesManipulateur.MoteurFinancierTarification;
+				TL3Tarification tl3Tarification = metaDonneesManipulateur.MoteurFinancierTarification;
 				double tvaLoyerPourDemandeEnCours = ObtientTvaLoyerPourDemandeEnCours(demande);
 				double? deltaTaux;
 				bool isParsable = TryParseDeltaTaux(demande, out deltaTaux);
@@ -68,13 +68,13 @@ namespace Pribenia.Telefi.Client.Module.OrchestrationTarification.Services.Pilot
 				{
 					if(deltaLoyer != 0)
 					{
-						tL3Tarification.Demande.MtPremierLoyer = montantPremierLoyer + deltaLoyer;
+						tl3Tarification.Demande.MtPremierLoyer = montantPremierLoyer + deltaLoyer;
 					}
 				}
 				metaDonneesManipulateur.TL3SimuDeltaTaux = deltaTaux;
 				// Without a parsed rate delta, the overload without a delta is used rather than
 				// passing zero.
-				tl3Simu = (isParsable ? new TL3Simu(tL3Tarification, tvaLoyerPourDemandeEnCours, metaDonneesManipulateur.TL3SimuMontantAReIntegrer, deltaTaux.GetValueOrDefault()) : new TL3Simu(tL3Tarification, tvaLoyerPourDemandeEnCours, metaDonneesManipulateur.TL3SimuMontantAReIntegrer));
+				tl3Simu = (isParsable ? new TL3Simu(tl3Tarification, tvaLoyerPourDemandeEnCours, metaDonneesManipulateur.TL3SimuMontantAReIntegrer, deltaTaux.GetValueOrDefault()) : new TL3Simu(tl3Tarification, tvaLoyerPourDemandeEnCours, metaDonneesManipulateur.TL3SimuMontantAReIntegrer));
 				if (EstEnAnomalieNombreLoyersOfferts(demande, metaDonneesManipulateur, tl3Simu))
 				{
 					_logger.Trace(m => m("La simulation de niveau 3 est en erreur suite à l'ajout des loyers offerts:\n{0}", tl3Simu.ToDetailsString()));
@@ -163,42 +163,42 @@ namespace Pribenia.Telefi.Client.Module.OrchestrationTarification.Services.Pilot
 				IFraisGage fraisGage = demande.MetaDonneesGage.FraisGage;
 				// The maximum duration comes from the applicable condition limit when one exists.
 				// If that limit has no maximum, the pledge month count is used.
-				int num = (demande.MetaDonneesPolitiquePrix.ALimiteConditionsApplicable ? demande.MetaDonneesPolitiquePrix.LimiteConditionsApplicable.DureeMaxi.GetValueOrDefault(fraisGage.NombreMois) : fraisGage.NombreMois);
-				TL3Frais tL3FraisGage = new TL3Frais
+				int dureeMaxi = (demande.MetaDonneesPolitiquePrix.ALimiteConditionsApplicable ? demande.MetaDonneesPolitiquePrix.LimiteConditionsApplicable.DureeMaxi.GetValueOrDefault(fraisGage.NombreMois) : fraisGage.NombreMois);
+				TL3Frais tl3FraisGage = new TL3Frais
 				{
 					Taux = 0.0,
 					MtForfaitaire = fraisGage.Montant,
 					Etalement = fraisGage.NombreMois,
 					EtalementMaxi = fraisGage.NombreMois,
 					DureeMini = 0,
-					DureeMaxi = num
+					DureeMaxi = dureeMaxi
 				};
-				bool result2 = _moteurTarificationService.ExecuteMoteurTarificationAction(demande, metaDonneesManipulateur, delegate
+				bool estEnAnomalie = _moteurTarificationService.ExecuteMoteurTarificationAction(demande, metaDonneesManipulateur, delegate
 				{
-					tl3Simu.AjouterFraisGage(tL3FraisGage);
+					tl3Simu.AjouterFraisGage(tl3FraisGage);
 				}, false);
 				// The totals are read after the engine action, even when it reported an anomaly.
-				double montantTotal = tL3FraisGage.GetMontantTotal();
-				double montantPeriode = tL3FraisGage.GetMontantPeriode();
+				double montantTotal = tl3FraisGage.GetMontantTotal();
+				double montantPeriode = tl3FraisGage.GetMontantPeriode();
 				// The rate is a percentage of the TTC lent value. For example, 300 over 15000
 				// gives 2.0. A zero lent value yields infinity or NaN.
-				double num2 = montantTotal / demande.Tarif.MontantValeurPreteeTTC * 100.0;
-				tL3FraisGage.Taux = num2;
+				double tauxFrais = montantTotal / demande.Tarif.MontantValeurPreteeTTC * 100.0;
+				tl3FraisGage.Taux = tauxFrais;
 				result.ChangePropertyWithNotificationIfNecessary((IDemande d) => d.MetaDonneesGage.MontantGlobalTTC, demande, montantTotal);
 				result.ChangePropertyWithNotificationIfNecessary((IDemande d) => d.MetaDonneesGage.MontantGlobalHT, demande, _taxeCalculateur.GetMontantHTWithTvaLoyer(montantTotal));
 				result.ChangePropertyWithNotificationIfNecessary((IDemande d) => d.MetaDonneesGage.MontantParPeriodeTTC, demande, montantPeriode);
 				result.ChangePropertyWithNotificationIfNecessary((IDemande d) => d.MetaDonneesGage.MontantParPeriodeHT, demande, _taxeCalculateur.GetMontantHTWithTvaLoyer(montantPeriode));
-				result.ChangePropertyWithNotificationIfNecessary((IDemande d) => d.MetaDonneesGage.Etalement, demande, tL3FraisGage.GetEtalementApplique());
-				result.ChangePropertyWithNotificationIfNecessary((IDemande d) => d.MetaDonneesGage.EtalementMin, demande, tL3FraisGage.Etalement);
-				result.ChangePropertyWithNotificationIfNecessary((IDemande d) => d.MetaDonneesGage.EtalementMax, demande, tL3FraisGage.EtalementMaxi);
+				result.ChangePropertyWithNotificationIfNecessary((IDemande d) => d.MetaDonneesGage.Etalement, demande, tl3FraisGage.GetEtalementApplique());
+				result.ChangePropertyWithNotificationIfNecessary((IDemande d) => d.MetaDonneesGage.EtalementMin, demande, tl3FraisGage.Etalement);
+				result.ChangePropertyWithNotificationIfNecessary((IDemande d) => d.MetaDonneesGage.EtalementMax, demande, tl3FraisGage.EtalementMaxi);
 				// Instalment numbers run from 1 to end period minus 1 when the fee is spread. They
 				// are 0 and 0 when it is not spread.
-				int num3 = ((tL3FraisGage.Etalement > 0) ? 1 : 0);
-				int num4 = ((tL3FraisGage.Etalement > 0) ? (tL3FraisGage.GetFinPeriode() - 1) : 0);
-				result.ChangePropertyWithNotificationIfNecessary((IDemande d) => d.MetaDonneesGage.EcheanceNumeroDebut, demande, num3);
-				result.ChangePropertyWithNotificationIfNecessary((IDemande d) => d.MetaDonneesGage.EcheanceNumeroFin, demande, num4);
-				result.ChangePropertyWithNotificationIfNecessary((IDemande d) => d.MetaDonneesGage.TauxFrais, demande, num2);
-				return result2;
+				int echeanceNumeroDebut = ((tl3FraisGage.Etalement > 0) ? 1 : 0);
+				int echeanceNumeroFin = ((tl3FraisGage.Etalement > 0) ? (tl3FraisGage.GetFinPeriode() - 1) : 0);
+				result.ChangePropertyWithNotificationIfNecessary((IDemande d) => d.MetaDonneesGage.EcheanceNumeroDebut, demande, echeanceNumeroDebut);
+				result.ChangePropertyWithNotificationIfNecessary((IDemande d) => d.MetaDonneesGage.EcheanceNumeroFin, demande, echeanceNumeroFin);
+				result.ChangePropertyWithNotificationIfNecessary((IDemande d) => d.MetaDonneesGage.TauxFrais, demande, tauxFrais);
+				return estEnAnomalie;
 			}
 			// The overload without a value is used for each property when the request has no
 			// pledge fees.
