@@ -608,20 +608,20 @@ namespace Pribenia.Telefi.Client.Module.OrchestrationTarification.Services.Conve
 		// Removal here changes the PrestationsApplicables lists held in the request's metadata.
 		// The removed items are therefore also missing for anything that later reads EtatEnCours
 		// in the same request.
-		List<IPrestationEtat> list = (demande.MetaDonneesPolitiquePrestation.EtatEnCours ?? new List<IPrestationEtat>()).Where((IPrestationEtat prestationEtat) => prestationEtat.Metadata.TypeApplicationPrestation == ReferentielRepository.TypesApplicationPrestation.Caution).ToList();
-		foreach (IPrestationEtat item in list)
+		List<IPrestationEtat> prestationEtats = (demande.MetaDonneesPolitiquePrestation.EtatEnCours ?? new List<IPrestationEtat>()).Where((IPrestationEtat prestationEtat) => prestationEtat.Metadata.TypeApplicationPrestation == ReferentielRepository.TypesApplicationPrestation.Caution).ToList();
+		foreach (IPrestationEtat etat in prestationEtats)
 		{
 			if (!startAdpDuo)
 			{
 				// With ADP DUO off, this drops top-level services whose insurance type starts with
 				// DUO, then children of a DUO parent. A shorter insurance type is not DUO.
-				item.PrestationsApplicables.RemoveAll((IPrestationApplicableDetail p) => p.PrestationApplicable.TypeAssurance != null && p.PrestationApplicable.TypeAssurance.StartsWith("DUO", StringComparison.Ordinal) && p.PrestationParente == null);
-				item.PrestationsApplicables.RemoveAll((IPrestationApplicableDetail x) => x.PrestationParente != null && x.PrestationParente.TypeAssurance != null && x.PrestationParente.TypeAssurance.StartsWith("DUO", StringComparison.Ordinal));
+				etat.PrestationsApplicables.RemoveAll((IPrestationApplicableDetail p) => p.PrestationApplicable.TypeAssurance != null && p.PrestationApplicable.TypeAssurance.StartsWith("DUO", StringComparison.Ordinal) && p.PrestationParente == null);
+				etat.PrestationsApplicables.RemoveAll((IPrestationApplicableDetail x) => x.PrestationParente != null && x.PrestationParente.TypeAssurance != null && x.PrestationParente.TypeAssurance.StartsWith("DUO", StringComparison.Ordinal));
 			}
 		}
-		cautionBO.ListPrestation = GetPrestationTelefiBO(list);
+		cautionBO.ListPrestation = GetPrestationTelefiBO(prestationEtats);
 		// The age band comes from the first personal-insurance state. Missing bounds default to 0.
-		ITrancheAgeMetadata trancheAgeMetadata = list.Where((IPrestationEtat prestationEtat) => prestationEtat.Metadata.EstUneAssuranceDePersonne).Select((IPrestationEtat prestationEtat) => prestationEtat.TranchesAge.ValeurSelectionnee).FirstOrDefault();
+		ITrancheAgeMetadata trancheAgeMetadata = prestationEtats.Where((IPrestationEtat prestationEtat) => prestationEtat.Metadata.EstUneAssuranceDePersonne).Select((IPrestationEtat prestationEtat) => prestationEtat.TranchesAge.ValeurSelectionnee).FirstOrDefault();
 		if (trancheAgeMetadata != null)
 		{
 			cautionBO.Tiers.TrancheAge = new TrancheAge(trancheAgeMetadata.Tranche.Min.GetValueOrDefault(), trancheAgeMetadata.Tranche.Max.GetValueOrDefault());
@@ -695,18 +695,18 @@ namespace Pribenia.Telefi.Client.Module.OrchestrationTarification.Services.Conve
 				coContractantBO.LibelleMotifs = tiersQuestionnaireSantePPNS.DetailRegleKO.Select((DetailRegleKO r) => r.Libelle).ToList();
 			}
 		}
-		List<IPrestationEtat> list = (demande.MetaDonneesPolitiquePrestation.EtatEnCours ?? new List<IPrestationEtat>()).Where((IPrestationEtat prestationEtat) => prestationEtat.Metadata.TypeApplicationPrestation == ReferentielRepository.TypesApplicationPrestation.CoContractant).ToList();
-		foreach (IPrestationEtat item in list)
+		List<IPrestationEtat> prestationEtats = (demande.MetaDonneesPolitiquePrestation.EtatEnCours ?? new List<IPrestationEtat>()).Where((IPrestationEtat prestationEtat) => prestationEtat.Metadata.TypeApplicationPrestation == ReferentielRepository.TypesApplicationPrestation.CoContractant).ToList();
+		foreach (IPrestationEtat etat in prestationEtats)
 		{
 			if (!startAdpDuo)
 			{
 				// This trims the shared service states, the same way as for the guarantor.
-				item.PrestationsApplicables.RemoveAll((IPrestationApplicableDetail p) => p.PrestationApplicable.TypeAssurance != null && p.PrestationApplicable.TypeAssurance.StartsWith("DUO", StringComparison.Ordinal) && p.PrestationParente == null);
-				item.PrestationsApplicables.RemoveAll((IPrestationApplicableDetail x) => x.PrestationParente != null && x.PrestationParente.TypeAssurance != null && x.PrestationParente.TypeAssurance.StartsWith("DUO", StringComparison.Ordinal));
+				etat.PrestationsApplicables.RemoveAll((IPrestationApplicableDetail p) => p.PrestationApplicable.TypeAssurance != null && p.PrestationApplicable.TypeAssurance.StartsWith("DUO", StringComparison.Ordinal) && p.PrestationParente == null);
+				etat.PrestationsApplicables.RemoveAll((IPrestationApplicableDetail x) => x.PrestationParente != null && x.PrestationParente.TypeAssurance != null && x.PrestationParente.TypeAssurance.StartsWith("DUO", StringComparison.Ordinal));
 			}
 		}
-		coContractantBO.ListPrestation = GetPrestationTelefiBO(list);
-		ITrancheAgeMetadata trancheAgeMetadata = list.Where((IPrestationEtat prestationEtat) => prestationEtat.Metadata.EstUneAssuranceDePersonne).Select((IPrestationEtat prestationEtat) => prestationEtat.TranchesAge.ValeurSelectionnee).FirstOrDefault();
+		coContractantBO.ListPrestation = GetPrestationTelefiBO(prestationEtats);
+		ITrancheAgeMetadata trancheAgeMetadata = prestationEtats.Where((IPrestationEtat prestationEtat) => prestationEtat.Metadata.EstUneAssuranceDePersonne).Select((IPrestationEtat prestationEtat) => prestationEtat.TranchesAge.ValeurSelectionnee).FirstOrDefault();
 		if (trancheAgeMetadata != null)
 		{
 			coContractantBO.Tiers.TrancheAge = new TrancheAge(trancheAgeMetadata.Tranche.Min.GetValueOrDefault(), trancheAgeMetadata.Tranche.Max.GetValueOrDefault());
@@ -763,17 +763,17 @@ namespace Pribenia.Telefi.Client.Module.OrchestrationTarification.Services.Conve
 		}
 		if (!ReferentielRepository.TypesContractant.EstEntreprise(contractant.TypeContractant))
 		{
-			List<IPrestationEtat> list = (demande.MetaDonneesPolitiquePrestation.EtatEnCours ?? new List<IPrestationEtat>()).Where((IPrestationEtat prestationEtat) => prestationEtat.Metadata.TypeApplicationPrestation == ReferentielRepository.TypesApplicationPrestation.Contractant).ToList();
-			foreach (IPrestationEtat item in list)
+			List<IPrestationEtat> prestationEtats = (demande.MetaDonneesPolitiquePrestation.EtatEnCours ?? new List<IPrestationEtat>()).Where((IPrestationEtat prestationEtat) => prestationEtat.Metadata.TypeApplicationPrestation == ReferentielRepository.TypesApplicationPrestation.Contractant).ToList();
+			foreach (IPrestationEtat etat in prestationEtats)
 			{
 				if (!startAdpDuo)
 				{
-					item.PrestationsApplicables.RemoveAll((IPrestationApplicableDetail p) => p.PrestationApplicable.TypeAssurance != null && p.PrestationApplicable.TypeAssurance.StartsWith("DUO", StringComparison.Ordinal) && p.PrestationParente == null);
-					item.PrestationsApplicables.RemoveAll((IPrestationApplicableDetail x) => x.PrestationParente != null && x.PrestationParente.TypeAssurance != null && x.PrestationParente.TypeAssurance.StartsWith("DUO", StringComparison.Ordinal));
+					etat.PrestationsApplicables.RemoveAll((IPrestationApplicableDetail p) => p.PrestationApplicable.TypeAssurance != null && p.PrestationApplicable.TypeAssurance.StartsWith("DUO", StringComparison.Ordinal) && p.PrestationParente == null);
+					etat.PrestationsApplicables.RemoveAll((IPrestationApplicableDetail x) => x.PrestationParente != null && x.PrestationParente.TypeAssurance != null && x.PrestationParente.TypeAssurance.StartsWith("DUO", StringComparison.Ordinal));
 				}
 			}
-			contractantBO.ListPrestation = GetPrestationTelefiBO(list);
-			ITrancheAgeMetadata trancheAgeMetadata = list.Where((IPrestationEtat prestationEtat) => prestationEtat.Metadata.EstUneAssuranceDePersonne).Select((IPrestationEtat prestationEtat) => prestationEtat.TranchesAge.ValeurSelectionnee).FirstOrDefault();
+			contractantBO.ListPrestation = GetPrestationTelefiBO(prestationEtats);
+			ITrancheAgeMetadata trancheAgeMetadata = prestationEtats.Where((IPrestationEtat prestationEtat) => prestationEtat.Metadata.EstUneAssuranceDePersonne).Select((IPrestationEtat prestationEtat) => prestationEtat.TranchesAge.ValeurSelectionnee).FirstOrDefault();
 			if (trancheAgeMetadata != null)
 			{
 				contractantBO.Tiers.TrancheAge = new TrancheAge(trancheAgeMetadata.Tranche.Min.GetValueOrDefault(), trancheAgeMetadata.Tranche.Max.GetValueOrDefault());
@@ -801,7 +801,7 @@ namespace Pribenia.Telefi.Client.Module.OrchestrationTarification.Services.Conve
 	/// </summary>
 	private Pribenia.Telefi.Bo.Tarification.Echeancier GetEcheancierApparentCreditBO(IDemande demande)
 	{
-		List<Pribenia.Telefi.Bo.Tarification.Palier> list = new List<Pribenia.Telefi.Bo.Tarification.Palier>();
+		List<Pribenia.Telefi.Bo.Tarification.Palier> paliersBO = new List<Pribenia.Telefi.Bo.Tarification.Palier>();
 		if (demande.Tarif.Paliers == null || demande.Tarif.Paliers.Count == 0)
 		{
 			return null;
@@ -813,7 +813,7 @@ namespace Pribenia.Telefi.Client.Module.OrchestrationTarification.Services.Conve
 		{
 			IPalier palier = demande.Tarif.Paliers[i];
 			numeroEcheanceFin = numeroEcheanceDebut + palier.Duree - 1;
-			Pribenia.Telefi.Bo.Tarification.Palier item = new Pribenia.Telefi.Bo.Tarification.Palier
+			Pribenia.Telefi.Bo.Tarification.Palier palierBO = new Pribenia.Telefi.Bo.Tarification.Palier
 			{
 				CrdFinal = palier.CrdFinal,
 				CrdInitial = palier.CrdInitial,
@@ -830,12 +830,12 @@ namespace Pribenia.Telefi.Client.Module.OrchestrationTarification.Services.Conve
 			};
 			numeroEcheanceDebut = numeroEcheanceFin + 1;
 			numeroOrdre++;
-			list.Add(item);
+			paliersBO.Add(palierBO);
 		}
 		return new Pribenia.Telefi.Bo.Tarification.Echeancier
 		{
-			GetNombrePalier = list.Count,
-			Paliers = list
+			GetNombrePalier = paliersBO.Count,
+			Paliers = paliersBO
 		};
 	}
 
@@ -848,12 +848,12 @@ namespace Pribenia.Telefi.Client.Module.OrchestrationTarification.Services.Conve
 	/// </summary>
 	private Pribenia.Telefi.Bo.Tarification.Echeancier GetEcheancierApparentLoaLldBO(IDemande demande)
 	{
-		List<Pribenia.Telefi.Bo.Tarification.Palier> list = new List<Pribenia.Telefi.Bo.Tarification.Palier>();
+		List<Pribenia.Telefi.Bo.Tarification.Palier> paliersBO = new List<Pribenia.Telefi.Bo.Tarification.Palier>();
 		if (demande.Tarif.Paliers == null || demande.Tarif.Paliers.Count == 0)
 		{
 			return null;
 		}
-		int code = demande.MetaDonneesPolitiquePrix.Periodicite.Code;
+		int codePeriodicite = demande.MetaDonneesPolitiquePrix.Periodicite.Code;
 		int numeroEcheanceDebut = 1;
 		int numeroEcheanceFin = 1;
 		int numeroOrdre = 1;
@@ -864,7 +864,7 @@ namespace Pribenia.Telefi.Client.Module.OrchestrationTarification.Services.Conve
 			{
 				crdFinal = demande.Tarif.Paliers[0].CrdInitial;
 			}
-			Pribenia.Telefi.Bo.Tarification.Palier item = new Pribenia.Telefi.Bo.Tarification.Palier
+			Pribenia.Telefi.Bo.Tarification.Palier premierPalierBO = new Pribenia.Telefi.Bo.Tarification.Palier
 			{
 				CrdFinal = crdFinal,
 				CrdInitial = Arrondisseur.ArrondisParDefaut(demande.Bien.MontantPrixAchatHT),
@@ -872,7 +872,7 @@ namespace Pribenia.Telefi.Client.Module.OrchestrationTarification.Services.Conve
 				NumeroEcheanceDebut = 1,
 				NumeroEcheanceFin = 1,
 				NumeroOrdre = 1,
-				Periodicite = code,
+				Periodicite = codePeriodicite,
 				TauxPeriode = demande.Tarif.TauxPremierLoyerTTC,
 				ValeurMensuelAvecPrestation = demande.Tarif.MontantPremierLoyerTTC,
 				ValeurMensuelAvecPrestationHT = demande.Tarif.MontantPremierLoyerHT + demande.MetaDonneesPolitiquePrestation.MontantPrestationParPeriodeHT,
@@ -880,7 +880,7 @@ namespace Pribenia.Telefi.Client.Module.OrchestrationTarification.Services.Conve
 				ValeurMensuelHorsPrestationHT = demande.Tarif.MontantPremierLoyerHT
 			};
 			numeroOrdre++;
-			list.Add(item);
+			paliersBO.Add(premierPalierBO);
 		}
 		for (int i = 0; i < demande.Tarif.Paliers.Count; i++)
 		{
@@ -903,12 +903,12 @@ namespace Pribenia.Telefi.Client.Module.OrchestrationTarification.Services.Conve
 			};
 			numeroEcheanceDebut = numeroEcheanceFin + 1;
 			numeroOrdre++;
-			list.Add(palierBO);
+			paliersBO.Add(palierBO);
 		}
 		return new Pribenia.Telefi.Bo.Tarification.Echeancier
 		{
-			GetNombrePalier = list.Count,
-			Paliers = list
+			GetNombrePalier = paliersBO.Count,
+			Paliers = paliersBO
 		};
 	}
 
@@ -926,12 +926,12 @@ namespace Pribenia.Telefi.Client.Module.OrchestrationTarification.Services.Conve
 		int code = demande.MetaDonneesPolitiquePrix.Periodicite.Code;
 		int numeroEcheanceDebut = 1;
 		int numeroEcheanceFin = 1;
-		List<Pribenia.Telefi.Bo.Tarification.Palier> list = new List<Pribenia.Telefi.Bo.Tarification.Palier>();
+		List<Pribenia.Telefi.Bo.Tarification.Palier> paliersBO = new List<Pribenia.Telefi.Bo.Tarification.Palier>();
 		for (int i = 0; i < demande.Tarif.PaliersFinancierPourBO.Count; i++)
 		{
 			IPalier palier = demande.Tarif.PaliersFinancierPourBO[i];
 			numeroEcheanceFin = numeroEcheanceDebut + palier.Duree - 1;
-			Pribenia.Telefi.Bo.Tarification.Palier item = new Pribenia.Telefi.Bo.Tarification.Palier
+			Pribenia.Telefi.Bo.Tarification.Palier palierBO = new Pribenia.Telefi.Bo.Tarification.Palier
 			{
 				CrdFinal = palier.CrdFinal,
 				CrdInitial = palier.CrdInitial,
@@ -947,12 +947,12 @@ namespace Pribenia.Telefi.Client.Module.OrchestrationTarification.Services.Conve
 				ValeurMensuelHorsPrestationHT = TaxeCalculateur.GetMontantHTWithTvaLoyer(palier.MontantSansPrestation)
 			};
 			numeroEcheanceDebut = numeroEcheanceFin + 1;
-			list.Add(item);
+			paliersBO.Add(palierBO);
 		}
 		return new Pribenia.Telefi.Bo.Tarification.Echeancier
 		{
-			GetNombrePalier = list.Count(),
-			Paliers = list
+			GetNombrePalier = paliersBO.Count(),
+			Paliers = paliersBO
 		};
 	}
 
@@ -969,12 +969,12 @@ namespace Pribenia.Telefi.Client.Module.OrchestrationTarification.Services.Conve
 		int code = demande.MetaDonneesPolitiquePrix.Periodicite.Code;
 		int numeroEcheanceDebut = 1;
 		int numeroEcheanceFin = 1;
-		List<Pribenia.Telefi.Bo.Tarification.Palier> list = new List<Pribenia.Telefi.Bo.Tarification.Palier>();
+		List<Pribenia.Telefi.Bo.Tarification.Palier> paliersBO = new List<Pribenia.Telefi.Bo.Tarification.Palier>();
 		for (int i = 0; i < demande.Tarif.PaliersFinancierPourBO.Count; i++)
 		{
 			IPalier palier = demande.Tarif.PaliersFinancierPourBO[i];
 			numeroEcheanceFin = numeroEcheanceDebut + palier.Duree - 1;
-			Pribenia.Telefi.Bo.Tarification.Palier item = new Pribenia.Telefi.Bo.Tarification.Palier
+			Pribenia.Telefi.Bo.Tarification.Palier palierBO = new Pribenia.Telefi.Bo.Tarification.Palier
 			{
 				CrdFinal = palier.CrdFinal,
 				CrdInitial = palier.CrdInitial,
@@ -990,12 +990,12 @@ namespace Pribenia.Telefi.Client.Module.OrchestrationTarification.Services.Conve
 				ValeurMensuelHorsPrestationHT = palier.MontantSansPrestation
 			};
 			numeroEcheanceDebut = numeroEcheanceFin + 1;
-			list.Add(item);
+			paliersBO.Add(palierBO);
 		}
 		return new Pribenia.Telefi.Bo.Tarification.Echeancier
 		{
-			GetNombrePalier = list.Count(),
-			Paliers = list
+			GetNombrePalier = paliersBO.Count(),
+			Paliers = paliersBO
 		};
 	}
 
@@ -1159,22 +1159,22 @@ namespace Pribenia.Telefi.Client.Module.OrchestrationTarification.Services.Conve
 		{
 			tiersTarification.Tiers.CodeTiers = 0;
 		}
-		List<IPrestationEtat> list = (demande.MetaDonneesPolitiquePrestation.EtatEnCours ?? new List<IPrestationEtat>()).Where((IPrestationEtat prestationEtat) => prestationEtat.Metadata.TypeApplicationPrestation == ReferentielRepository.TypesApplicationPrestation.CoContractant).ToList();
+		List<IPrestationEtat> prestationEtats = (demande.MetaDonneesPolitiquePrestation.EtatEnCours ?? new List<IPrestationEtat>()).Where((IPrestationEtat prestationEtat) => prestationEtat.Metadata.TypeApplicationPrestation == ReferentielRepository.TypesApplicationPrestation.CoContractant).ToList();
 		// The inner !startAdpDuo test can never be true inside this block, because both read the
 		// same flag, so nothing is removed here.
 		if (ReferentielRepository.ParametreContainer.GetParametreValueAsBoolean(ReferentielRepository.ParametreContainer.StartADPDUO))
 		{
-			foreach (IPrestationEtat item in list)
+			foreach (IPrestationEtat etat in prestationEtats)
 			{
 				if (!startAdpDuo)
 				{
-					item.PrestationsApplicables.RemoveAll((IPrestationApplicableDetail p) => p.PrestationApplicable.TypeAssurance != null && !p.PrestationApplicable.TypeAssurance.StartsWith("DUO", StringComparison.Ordinal));
-					item.PrestationsApplicables.RemoveAll((IPrestationApplicableDetail x) => x.PrestationParente != null && x.PrestationParente.TypeAssurance != null && !x.PrestationParente.TypeAssurance.StartsWith("DUO", StringComparison.Ordinal));
+					etat.PrestationsApplicables.RemoveAll((IPrestationApplicableDetail p) => p.PrestationApplicable.TypeAssurance != null && !p.PrestationApplicable.TypeAssurance.StartsWith("DUO", StringComparison.Ordinal));
+					etat.PrestationsApplicables.RemoveAll((IPrestationApplicableDetail x) => x.PrestationParente != null && x.PrestationParente.TypeAssurance != null && !x.PrestationParente.TypeAssurance.StartsWith("DUO", StringComparison.Ordinal));
 				}
 			}
 		}
-		tiersTarification.ListPrestation = GetPrestationTelefiBO(list);
-		ITrancheAgeMetadata trancheAgeMetadata = list.Where((IPrestationEtat prestationEtat) => prestationEtat.Metadata.EstUneAssuranceDePersonne).Select((IPrestationEtat prestationEtat) => prestationEtat.TranchesAge.ValeurSelectionnee).FirstOrDefault();
+		tiersTarification.ListPrestation = GetPrestationTelefiBO(prestationEtats);
+		ITrancheAgeMetadata trancheAgeMetadata = prestationEtats.Where((IPrestationEtat prestationEtat) => prestationEtat.Metadata.EstUneAssuranceDePersonne).Select((IPrestationEtat prestationEtat) => prestationEtat.TranchesAge.ValeurSelectionnee).FirstOrDefault();
 		if (trancheAgeMetadata != null)
 		{
 			tiersTarification.Tiers.TrancheAge = new TrancheAge(trancheAgeMetadata.Tranche.Min.GetValueOrDefault(), trancheAgeMetadata.Tranche.Max.GetValueOrDefault());
@@ -1194,7 +1194,7 @@ namespace Pribenia.Telefi.Client.Module.OrchestrationTarification.Services.Conve
 		{
 			return null;
 		}
-		Func<IPrestationEtat, IPrestationApplicableDetail, PrestaTelefi> func = (IPrestationEtat prestationEtat, IPrestationApplicableDetail prestationApplicableDetail) => new PrestaTelefi
+		Func<IPrestationEtat, IPrestationApplicableDetail, PrestaTelefi> creePrestaTelefi = (IPrestationEtat prestationEtat, IPrestationApplicableDetail prestationApplicableDetail) => new PrestaTelefi
 		{
 			CodePrestationPrincipale = (prestationApplicableDetail.APrestationParente ? prestationApplicableDetail.PrestationParente.CodePrestation : string.Empty),
 			CodeTaxe = ReferentielRepository.ParametreContainer.TvaLoyer.Value,
@@ -1216,7 +1216,7 @@ namespace Pribenia.Telefi.Client.Module.OrchestrationTarification.Services.Conve
 			},
 			Quotite = 100.0
 		};
-		List<PrestaTelefi> list = new List<PrestaTelefi>();
+		List<PrestaTelefi> prestasTelefi = new List<PrestaTelefi>();
 		foreach (IPrestationEtat etat in prestationEtats)
 		{
 			if (!etat.EstSelectionnee || !etat.EstApplicable)
@@ -1225,8 +1225,8 @@ namespace Pribenia.Telefi.Client.Module.OrchestrationTarification.Services.Conve
 			}
 			foreach (IPrestationApplicableDetail detail in etat.PrestationsApplicables)
 			{
-				PrestaTelefi item = func(etat, detail);
-				list.Add(item);
+				PrestaTelefi prestaTelefi = creePrestaTelefi(etat, detail);
+				prestasTelefi.Add(prestaTelefi);
 			}
 			if (!etat.APrestationOptionnelleEtat)
 			{
@@ -1240,12 +1240,12 @@ namespace Pribenia.Telefi.Client.Module.OrchestrationTarification.Services.Conve
 				}
 				foreach (IPrestationApplicableDetail detailOptionnel in etatOptionnel.PrestationsApplicables)
 				{
-					PrestaTelefi itemOptionnel = func(etat, detailOptionnel);
-					list.Add(itemOptionnel);
+					PrestaTelefi prestaTelefiOptionnelle = creePrestaTelefi(etat, detailOptionnel);
+					prestasTelefi.Add(prestaTelefiOptionnelle);
 				}
 			}
 		}
-		return list;
+		return prestasTelefi;
 	}
 
 	/// <summary>
@@ -1415,12 +1415,12 @@ namespace Pribenia.Telefi.Client.Module.OrchestrationTarification.Services.Conve
 		{
 			return new List<BeneficiaireEffectifPersonnePhysique>();
 		}
-		IList<BeneficiaireEffectifPersonnePhysique> list = new List<BeneficiaireEffectifPersonnePhysique>();
+		IList<BeneficiaireEffectifPersonnePhysique> beneficiairesEffectifsBO = new List<BeneficiaireEffectifPersonnePhysique>();
 		foreach (IBeneficiaireEffectifPersonnePhysique beneficiaireEffectifPersonnePhysique in beneficiairesEffectifsPersonnesPhysiques)
 		{
-			list.Add(GetBeneficiaireEffectifPersonnePhysiqueBO(beneficiaireEffectifPersonnePhysique));
+			beneficiairesEffectifsBO.Add(GetBeneficiaireEffectifPersonnePhysiqueBO(beneficiaireEffectifPersonnePhysique));
 		}
-		return list;
+		return beneficiairesEffectifsBO;
 	}
 
 	private BeneficiaireEffectifPersonnePhysique GetBeneficiaireEffectifPersonnePhysiqueBO(IBeneficiaireEffectifPersonnePhysique beneficiaireEffectif)
