@@ -1374,10 +1374,9 @@ namespace Pribenia.Telefi.Client.Module.OrchestrationTarification.Services.Conve
 		{
 			return null;
 		}
-		TypeBeneficiairesEffectifs? typeBeneficiairesEffectifs = type;
-		if (typeBeneficiairesEffectifs.HasValue)
+		if (type.HasValue)
 		{
-			switch (typeBeneficiairesEffectifs.GetValueOrDefault())
+			switch (type.GetValueOrDefault())
 			{
 			case TypeBeneficiairesEffectifs.PersonnePhysique:
 				return BeneficiaireEffectifTypeEnum.PersonnePhysique;

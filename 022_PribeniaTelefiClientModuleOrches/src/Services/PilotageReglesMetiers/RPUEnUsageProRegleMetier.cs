@@ -39,8 +39,7 @@ namespace Pribenia.Telefi.Client.Module.OrchestrationTarification.Services.Pilot
             #region Méthodes protégées
             protected override bool EstApplicable(Interfaces.Modules.OrchestrationTarification.Objects.IDemande demande)
             {
-                bool estApplicable = ReferentielRepository.TypesEngagementRepriseRepository.EstRepriseSocieteGestion(demande.Tarif.TypeEngagementReprise);
-                return estApplicable;
+                return ReferentielRepository.TypesEngagementRepriseRepository.EstRepriseSocieteGestion(demande.Tarif.TypeEngagementReprise);
             }
             /// <summary>
             /// Fails when the buyback metadata flags the valuation as unavailable.
