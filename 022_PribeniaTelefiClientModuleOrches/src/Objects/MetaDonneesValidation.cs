@@ -207,11 +207,11 @@ namespace Pribenia.Telefi.Client.Module.OrchestrationTarification.Objects
                 {
                     return;
                 }
-                foreach (var de in Bag)
+                foreach (var entree in Bag)
                 {
-                    if (!destination.Bag.ContainsKey(de.Key))
+                    if (!destination.Bag.ContainsKey(entree.Key))
                     {
-                        destination.Bag.Add(de.Key, de.Value);
+                        destination.Bag.Add(entree.Key, entree.Value);
                     }
                 }
             }
@@ -223,18 +223,18 @@ namespace Pribenia.Telefi.Client.Module.OrchestrationTarification.Objects
             /// </summary>
             public ICollection<string> GetMessages()
             {
-                List<string> identifiable = new List<string>();
+                List<string> messages = new List<string>();
                 if (Count == 0)
                 {
-                    return identifiable;
+                    return messages;
                 }
-                foreach (var de in Bag)
+                foreach (var entree in Bag)
                 {
-                    object[] objs = GetFormatArgs(de.Value);
-                    string str = de.Key.GetMessage(objs);
-                    identifiable.Add(str);
+                    object[] formatArgs = GetFormatArgs(entree.Value);
+                    string message = entree.Key.GetMessage(formatArgs);
+                    messages.Add(message);
                 }
-                return identifiable;
+                return messages;
             }
 
             private object[] GetFormatArgs(Func<object>[] formatArgDelegates)

@@ -1685,7 +1685,7 @@ namespace Pribenia.Telefi.Client.Module.OrchestrationTarification.Services
         var stopVrAsynchrone = _referentielRepository.ParametreContainer.GetParametreValueAsBoolean(
           _referentielRepository.ParametreContainer.StopVrAsynchrone, false);
 
-        var condition1 = !stopVrAsynchrone;
+        var vrAsynchroneNonStoppe = !stopVrAsynchrone;
 
         var isLocOaEr = this._referentielRepository.TypesFinancement.EstLocationOptionAchatEngagementRepriseConcessionnaire(demande.Tarif.TypeFinancement) ||
                  this._referentielRepository.TypesFinancement.EstLocationOptionAchatEngagementRepriseConcessionnaireTousLoyersIdentiques(demande.Tarif.TypeFinancement) ||
@@ -1693,14 +1693,14 @@ namespace Pribenia.Telefi.Client.Module.OrchestrationTarification.Services
                  this._referentielRepository.TypesFinancement.EstLocationOptionAchatEngagementRepriseSocieteGestionTousLoyersIdentiques(demande.Tarif.TypeFinancement);
 
         // The feature also has to be enabled on the user's profile.
-        var condition2 = demande.Utilisateur.IsActif_VrAsynchroneParProfil;
+        var vrAsynchroneActifPourProfil = demande.Utilisateur.IsActif_VrAsynchroneParProfil;
 
         // The quote is flagged as an asynchronous residual-value deal only when four conditions
         // all hold: the stop parameter is off, the user's profile allows it, the financing type is
         // one of the four lease-with-purchase-option buy-back types, and the buy-back surcharge
         // rate is strictly positive. If the rate parameter has no value, TryGetValue leaves it at
         // 0, so the flag stays false.
-        estAffaireAsynchrone = condition1 && condition2 && isLocOaEr && majorationEr > 0;
+        estAffaireAsynchrone = vrAsynchroneNonStoppe && vrAsynchroneActifPourProfil && isLocOaEr && majorationEr > 0;
         result.ChangePropertyWithNotificationIfNecessary(d => d.Tarif.EstAffaireVrAsynchrone, demande, estAffaireAsynchrone);
 
         // When the quote is not asynchronous, the surcharge rate and the four scale rates are

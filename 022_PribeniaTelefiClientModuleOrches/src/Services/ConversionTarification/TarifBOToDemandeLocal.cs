@@ -1335,10 +1335,10 @@ namespace Pribenia.Telefi.Client.Module.OrchestrationTarification.Services.Conve
 
             if (ReferentielRepository.TypesContractant.EstEntreprisePrivee(entrepriseLocal.TypeContractant))
             {
-                var dpt = entrepriseLocal as IContractant;
-                if (dpt != null && dpt.BeneficiairesEffectifs != null && entrepriseBO.BeneficiaireEffectif != null)
+                var contractant = entrepriseLocal as IContractant;
+                if (contractant != null && contractant.BeneficiairesEffectifs != null && entrepriseBO.BeneficiaireEffectif != null)
                 {
-                    var beneficairesEffectifs = dpt.BeneficiairesEffectifs;
+                    var beneficairesEffectifs = contractant.BeneficiairesEffectifs;
                     this.PopulateBeneficiairesEffectifsLocal(entrepriseBO.BeneficiaireEffectif, ref beneficairesEffectifs);
                 }
             }

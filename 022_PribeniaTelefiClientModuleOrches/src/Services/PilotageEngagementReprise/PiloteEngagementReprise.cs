@@ -1229,13 +1229,13 @@ namespace Pribenia.Telefi.Client.Module.OrchestrationTarification.Services.Pilot
         /// </summary>
         private bool MinoreValeurRepriseSiNecessaire(IDemande demande, PropertyChangerResult result)
         {
-            var mins = false;
-            var ess = demande.MetaDonneesEngagementReprise.MontantRepriseDeReferenceHT;
-            var dsr = demande.MetaDonneesEngagementReprise.MontantRepriseDeReferenceTTC;
-            mins |= result.ChangePropertyWithNotificationIfNecessary(d => d.MetaDonneesEngagementReprise.TauxMinoration, demande, 100.0);
-            mins |= result.ChangePropertyWithNotificationIfNecessary(d => d.Tarif.MontantRepriseTTC, demande, dsr); // Montant de reprise qu'il y aurait eu sans minoration
-            mins |= result.ChangePropertyWithNotificationIfNecessary(d => d.Tarif.MontantRepriseHT, demande, ess); // Montant de reprise qu'il y aurait eu sans minoration
-            return mins;
+            var aChange = false;
+            var montantRepriseDeReferenceHT = demande.MetaDonneesEngagementReprise.MontantRepriseDeReferenceHT;
+            var montantRepriseDeReferenceTTC = demande.MetaDonneesEngagementReprise.MontantRepriseDeReferenceTTC;
+            aChange |= result.ChangePropertyWithNotificationIfNecessary(d => d.MetaDonneesEngagementReprise.TauxMinoration, demande, 100.0);
+            aChange |= result.ChangePropertyWithNotificationIfNecessary(d => d.Tarif.MontantRepriseTTC, demande, montantRepriseDeReferenceTTC); // Montant de reprise qu'il y aurait eu sans minoration
+            aChange |= result.ChangePropertyWithNotificationIfNecessary(d => d.Tarif.MontantRepriseHT, demande, montantRepriseDeReferenceHT); // Montant de reprise qu'il y aurait eu sans minoration
+            return aChange;
         }
 
         private bool PeuxCalculerTauxRepriseMax(IDemande demande)

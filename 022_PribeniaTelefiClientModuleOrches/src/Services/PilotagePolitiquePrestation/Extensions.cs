@@ -386,13 +386,13 @@ namespace Pribenia.Telefi.Client.Module.OrchestrationTarification.Services.Pilot
             // keeps apart optional services that share a type and sub-family but have different
             // commercial labels. GetPrestationOptionnelleMetadataMatcher parses this exact layout,
             // so change the two together.
-            string pk01 = prestation.CodeTypePrestation;
+            string codeTypePrestation = prestation.CodeTypePrestation;
             string sousFamille = prestation.SousFamilleDICP != null ? prestation.SousFamilleDICP.CodeSousFamille : string.Empty;
             string libelleCommercial = !string.IsNullOrEmpty(prestation.LibelleCommercial) ? prestation.LibelleCommercial.GetHashCode().ToString() : string.Empty;
 
             // A missing sub-family or label still leaves its slot, so the result always has two
             // "/" separators, for example "PK10//" when both are absent.
-            return (pk01 + "/" + (sousFamille ?? string.Empty) + "/" + libelleCommercial);
+            return (codeTypePrestation + "/" + (sousFamille ?? string.Empty) + "/" + libelleCommercial);
         }
 
         /// <summary>
@@ -407,11 +407,11 @@ namespace Pribenia.Telefi.Client.Module.OrchestrationTarification.Services.Pilot
                 return string.Empty;
             }
 
-            string pk01 = prestation.CodeTypePrestation;
+            string codeTypePrestation = prestation.CodeTypePrestation;
             string sousFamille = prestation.SousFamilleDICP != null ? prestation.SousFamilleDICP.CodeSousFamille : string.Empty;
             if (string.IsNullOrEmpty(sousFamille))
             {
-                return pk01;
+                return codeTypePrestation;
             }
 
             return sousFamille;
@@ -916,20 +916,20 @@ namespace Pribenia.Telefi.Client.Module.OrchestrationTarification.Services.Pilot
             string segment1cgl = demande.Bien.CodeSegmentClasse1Mirerex;
             string segment1prs = demande.Bien.CodeSegmentClasse1Prs;
             string gamme = demande.Bien.Gamme != null ? demande.Bien.Gamme.Code : string.Empty;
-            string gnrg = demande.Bien.Energie != null ? demande.Bien.Energie.Code : string.Empty;
+            string codeEnergie = demande.Bien.Energie != null ? demande.Bien.Energie.Code : string.Empty;
             // The contract length comes from the tariff duration, then from the desired duration,
             // then from the price policy's minimum duration, and is 0 when none of them is
             // positive.
             if (demande.Tarif.Duree != null && demande.Tarif.Duree.Value > 0)
             {
                 dureeContrat = demande.Tarif.Duree.GetValueOrDefault(0);
-                return new ConditionPrestationContext(ageBien, trancheAgeTiers, apportTTC, estImmatriculable, codeCategorieAffaire, codeCodeAPE, codeMarche, codeMarqueBien, codeNatureBien, codeProduitCommercial, codeSocieteGestion, codeReseau, codeTypeContractant, codeTypeUsageBien, cylindreeBien, dureeContrat, garantieConstructeurBien, kilometrageBien, kilometragePrevisionnel, montantAchatTTC, montantAchatHorsFraisNonTaxesTTC, ptacBien, puissanceBien, segment1cgl, segment1prs, gamme, gnrg);
+                return new ConditionPrestationContext(ageBien, trancheAgeTiers, apportTTC, estImmatriculable, codeCategorieAffaire, codeCodeAPE, codeMarche, codeMarqueBien, codeNatureBien, codeProduitCommercial, codeSocieteGestion, codeReseau, codeTypeContractant, codeTypeUsageBien, cylindreeBien, dureeContrat, garantieConstructeurBien, kilometrageBien, kilometragePrevisionnel, montantAchatTTC, montantAchatHorsFraisNonTaxesTTC, ptacBien, puissanceBien, segment1cgl, segment1prs, gamme, codeEnergie);
             }
 
             if (demande.DureeSouhaitee != null && demande.DureeSouhaitee.Value > 0)
             {
                 dureeContrat = demande.DureeSouhaitee.GetValueOrDefault(0);
-                return new ConditionPrestationContext(ageBien, trancheAgeTiers, apportTTC, estImmatriculable, codeCategorieAffaire, codeCodeAPE, codeMarche, codeMarqueBien, codeNatureBien, codeProduitCommercial, codeSocieteGestion, codeReseau, codeTypeContractant, codeTypeUsageBien, cylindreeBien, dureeContrat, garantieConstructeurBien, kilometrageBien, kilometragePrevisionnel, montantAchatTTC, montantAchatHorsFraisNonTaxesTTC, ptacBien, puissanceBien, segment1cgl, segment1prs, gamme, gnrg);
+                return new ConditionPrestationContext(ageBien, trancheAgeTiers, apportTTC, estImmatriculable, codeCategorieAffaire, codeCodeAPE, codeMarche, codeMarqueBien, codeNatureBien, codeProduitCommercial, codeSocieteGestion, codeReseau, codeTypeContractant, codeTypeUsageBien, cylindreeBien, dureeContrat, garantieConstructeurBien, kilometrageBien, kilometragePrevisionnel, montantAchatTTC, montantAchatHorsFraisNonTaxesTTC, ptacBien, puissanceBien, segment1cgl, segment1prs, gamme, codeEnergie);
             }
 
             if (demande.MetaDonneesPolitiquePrix.ALimiteConditionsApplicable && demande.MetaDonneesPolitiquePrix.LimiteConditionsApplicable.DureeMini != null && demande.MetaDonneesPolitiquePrix.LimiteConditionsApplicable.DureeMini.Value > 0)
@@ -937,7 +937,7 @@ namespace Pribenia.Telefi.Client.Module.OrchestrationTarification.Services.Pilot
                 dureeContrat = demande.MetaDonneesPolitiquePrix.LimiteConditionsApplicable.DureeMini.GetValueOrDefault(0);
             }
 
-            return new ConditionPrestationContext(ageBien, trancheAgeTiers, apportTTC, estImmatriculable, codeCategorieAffaire, codeCodeAPE, codeMarche, codeMarqueBien, codeNatureBien, codeProduitCommercial, codeSocieteGestion, codeReseau, codeTypeContractant, codeTypeUsageBien, cylindreeBien, dureeContrat, garantieConstructeurBien, kilometrageBien, kilometragePrevisionnel, montantAchatTTC, montantAchatHorsFraisNonTaxesTTC, ptacBien, puissanceBien, segment1cgl, segment1prs, gamme, gnrg);
+            return new ConditionPrestationContext(ageBien, trancheAgeTiers, apportTTC, estImmatriculable, codeCategorieAffaire, codeCodeAPE, codeMarche, codeMarqueBien, codeNatureBien, codeProduitCommercial, codeSocieteGestion, codeReseau, codeTypeContractant, codeTypeUsageBien, cylindreeBien, dureeContrat, garantieConstructeurBien, kilometrageBien, kilometragePrevisionnel, montantAchatTTC, montantAchatHorsFraisNonTaxesTTC, ptacBien, puissanceBien, segment1cgl, segment1prs, gamme, codeEnergie);
         }
 
         /// <summary>

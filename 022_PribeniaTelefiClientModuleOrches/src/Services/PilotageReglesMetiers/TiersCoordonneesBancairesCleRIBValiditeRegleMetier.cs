@@ -96,14 +96,14 @@ namespace Pribenia.Telefi.Client.Module.OrchestrationTarification.Services.Pilot
             // The 11-character account is split into a 6-character part and a 5-character part. If
             // any character is still not a digit after the letter replacement, TryParse fails and
             // the key is reported invalid, not thrown.
-            int tmp;
-            if (!(int.TryParse(compte.Substring(0, 6), out tmp)))
+            int debutCompte;
+            if (!(int.TryParse(compte.Substring(0, 6), out debutCompte)))
             {
                 return false;
             }
 
-            int temp;
-            if (!(int.TryParse(compte.Substring(6, 5), out temp)))
+            int finCompte;
+            if (!(int.TryParse(compte.Substring(6, 5), out finCompte)))
             {
                 return false;
             }
@@ -133,7 +133,7 @@ namespace Pribenia.Telefi.Client.Module.OrchestrationTarification.Services.Pilot
             // EstApplicable, the largest term is 76 * 999999, about 76 million, so the int sum
             // does not overflow.
             var cleRecalculee = 97 - ((89 * RIBBanque + 15 * RIBGuichet +
-                                       76 * tmp + 3 * temp) % 97);
+                                       76 * debutCompte + 3 * finCompte) % 97);
 
             if (cleRecalculee != cleRIB)
             {

@@ -79,7 +79,7 @@ namespace Pribenia.Telefi.Client.Module.OrchestrationTarification.Objects.Politi
         {
             // The queryable runs in memory over the list, so each filter builds a lazy Where
             // chain.
-            var tmp = politiques.AsQueryable();
+            var politiquesFiltrees = politiques.AsQueryable();
 
             if (Logger.IsTraceEnabled)
             {
@@ -97,28 +97,28 @@ namespace Pribenia.Telefi.Client.Module.OrchestrationTarification.Objects.Politi
 
             foreach (var filtre in Filtres)
             {
-                tmp = filtre.Filtre(demande, tmp);
+                politiquesFiltrees = filtre.Filtre(demande, politiquesFiltrees);
 
                 if (Logger.IsTraceEnabled)
                 {
                     var filtreNom = filtre.GetType().Name;
                     // Enumerating here runs the whole chain so far, so tracing repeats work once
                     // per filter.
-                    var tmpResult = tmp.AsEnumerable();
-                    Logger.Trace(m => m("Après application du filtre '{0}', il reste les politiques suivantes: {1}", filtreNom, string.Join(", ", tmpResult.Select(p => "'" + p.Code + "'").ToArray())));
+                    var politiquesRestantes = politiquesFiltrees.AsEnumerable();
+                    Logger.Trace(m => m("Après application du filtre '{0}', il reste les politiques suivantes: {1}", filtreNom, string.Join(", ", politiquesRestantes.Select(p => "'" + p.Code + "'").ToArray())));
                 }
             }
 
             // The query is evaluated only here; exceptions from a filter's predicate surface at
             // this point.
-            var lst = tmp.ToList();
-            lst.Sort(new PertinenceComparersOfIPolitique());
+            var politiquesTriees = politiquesFiltrees.ToList();
+            politiquesTriees.Sort(new PertinenceComparersOfIPolitique());
 
             if (Logger.IsDebugEnabled)
             {
-                Logger.Debug((m) => m("Après application des filtres, il reste les politiques suivantes: {0}", string.Join(", ", lst.Select(p => "'" + p.Code + "'").ToArray())));
+                Logger.Debug((m) => m("Après application des filtres, il reste les politiques suivantes: {0}", string.Join(", ", politiquesTriees.Select(p => "'" + p.Code + "'").ToArray())));
             }
-            return lst;
+            return politiquesTriees;
         }
     }
 }
