@@ -81,7 +81,7 @@ namespace Pribenia.Telefi.Client.Module.OrchestrationTarification.Objects
 
         #region New members
 
-        #region TP30621 - B2T 8.2 - La gestion dématerialisée des Microcrédits Telefi
+        #region B2T 8.2 - La gestion dématerialisée des Microcrédits Telefi
 
         /// <summary>
         /// Gets or sets a value indicating whether this instance is asynchrone.
@@ -90,7 +90,7 @@ namespace Pribenia.Telefi.Client.Module.OrchestrationTarification.Objects
         /// <version>B.2 - T.P - V5 - 30621</version>
         public bool EstAffaireVrAsynchrone { get; set; }
 
-        #endregion TP30621 - B2T 8.2 - La gestion dématerialisée des Microcrédits Telefi
+        #endregion B2T 8.2 - La gestion dématerialisée des Microcrédits Telefi
 
         #region Tp 36700 - TELEFI 5.3 - Restitution VR sur 53 - Asynchrone
         /// <summary>
@@ -160,7 +160,7 @@ namespace Pribenia.Telefi.Client.Module.OrchestrationTarification.Objects
         /// Gets or sets the produit commercial.
         /// </summary>
         /// <value>The produit commercial.</value>
-        /// <version>PROD00034294 - Equipement Freemium B2T 8.10</version>
+        /// <version>Equipement Freemium B2T 8.10</version>
         public IProduitCommercial ProduitCommercial { get; set; }
 
         public IProduitFinancement ProduitFinancement { get; set; }
@@ -209,7 +209,7 @@ namespace Pribenia.Telefi.Client.Module.OrchestrationTarification.Objects
 
         public string TauxSaisiCode { get; set; }
 
-        #region TP33074 - B2T 8.12 - Maquettage des tarifs - Libellés des taux
+        #region B2T 8.12 - Maquettage des tarifs - Libellés des taux
 
         public double? TauxTAEA { get; set; }
 
@@ -239,7 +239,7 @@ namespace Pribenia.Telefi.Client.Module.OrchestrationTarification.Objects
         public double? TauxPeriodeBareme { get; set; }
 
         public double? TauxMajorationER { get; set; }
-        #endregion TP33074 - B2T 8.12 - Maquettage des tarifs - Libellés des taux
+        #endregion B2T 8.12 - Maquettage des tarifs - Libellés des taux
 
         /// <summary>
         /// Gets the tiers payeur.

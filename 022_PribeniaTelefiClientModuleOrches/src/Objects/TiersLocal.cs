@@ -234,7 +234,7 @@ namespace Pribenia.Telefi.Client.Module.OrchestrationTarification.Objects
 
         public IVilleRCS VilleRCS { get; set; }
 
-        #region TP38521 - Telefi 5.4 : Evolution - le recueil du consentement concernant la connaissance de l’état de santé dans le cadre d’une assurance creditEmprunteur.
+        #region Telefi 5.4 : Evolution - le recueil du consentement concernant la connaissance de l’état de santé dans le cadre d’une assurance creditEmprunteur.
         /// <summary>
         /// Gets or sets a value indicating whether le n'a pas certifié sur l'honneur ne pas connaitre son etat de santé
         /// </summary>
@@ -243,20 +243,20 @@ namespace Pribenia.Telefi.Client.Module.OrchestrationTarification.Objects
         /// </value>
         /// <version>5.4</version>
         public bool? DeclarationEtatSanteNonCertifiee { get; set; }
-        #endregion TP38521 - Telefi 5.4 : Evolution - le recueil du consentement concernant la connaissance de l’état de santé dans le cadre d’une assurance creditEmprunteur.
+        #endregion Telefi 5.4 : Evolution - le recueil du consentement concernant la connaissance de l’état de santé dans le cadre d’une assurance creditEmprunteur.
 
-        #region TP38532 - TELEFI 5.4 : Mise à jour du recueil de consentement
+        #region TELEFI 5.4 : Mise à jour du recueil de consentement
         public bool? QuestionnaireDeSanteRequis { get; set; }
-        #endregion TP38532 - TELEFI 5.4 : Mise à jour du recueil de consentement
+        #endregion TELEFI 5.4 : Mise à jour du recueil de consentement
 
-        #region TP38542 - TELEFI 5.4 : Fin du service à la discrétion de l’utilisateur
+        #region TELEFI 5.4 : Fin du service à la discrétion de l’utilisateur
         public bool? EstConsentementCertifie { get; set; }
-        #endregion TP38542 - TELEFI 5.4 : Fin du service à la discrétion de l’utilisateur
+        #endregion TELEFI 5.4 : Fin du service à la discrétion de l’utilisateur
 
         #endregion
 
         #region ICaution members
-        #region TP27686 - B2T 7.32 - Implementer l'entité Caution dans TELEFI
+        #region B2T 7.32 - Implementer l'entité Caution dans TELEFI
 
         /// <summary>
         /// These guarantor flags are implemented explicitly and are separate from the co-borrower
@@ -276,7 +276,7 @@ namespace Pribenia.Telefi.Client.Module.OrchestrationTarification.Objects
         #endregion
 
         #region ICoContractant members
-        #region TP27687 - B2T 7.32 - Implementer l'entité CoContractant dans TELEFI
+        #region B2T 7.32 - Implementer l'entité CoContractant dans TELEFI
 
         /// <summary>
         /// These values are stored independently of the ICaution members with the same names. Read

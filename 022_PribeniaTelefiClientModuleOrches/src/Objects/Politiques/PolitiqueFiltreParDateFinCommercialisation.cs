@@ -10,7 +10,7 @@ namespace Pribenia.Telefi.Client.Module.OrchestrationTarification.Objects.Politi
     /// </summary>
     public class PolitiqueFiltreParDateFinCommercialisation : IPolitiqueFiltre
     {
-        #region TP30800 - TELEFI 4.8 - Fonctionnalités techniques - Gestion de la tarification B&B
+        #region TELEFI 4.8 - Fonctionnalités techniques - Gestion de la tarification B&B
 
         /// <summary>
         /// Instance de IApplicationDateTime
@@ -43,7 +43,7 @@ namespace Pribenia.Telefi.Client.Module.OrchestrationTarification.Objects.Politi
         /// <version>7.2</version>
         public IQueryable<IPolitique> Filtre(IDemande demande, IQueryable<IPolitique> politiques)
         {
-            #region TP30800 - TELEFI 4.8 - Fonctionnalités techniques - Gestion de la tarification B&B
+            #region TELEFI 4.8 - Fonctionnalités techniques - Gestion de la tarification B&B
             // The end date is inclusive: a policy ending today is still offered. A policy with no
             // end date is never excluded. ApplicationDateTime.Today is read when the query runs,
             // not when it is built.

@@ -10,7 +10,7 @@ namespace Pribenia.Telefi.Client.Module.OrchestrationTarification.Objects.Politi
     /// </summary>
     public class PolitiqueFiltreParOrigine : IPolitiqueFiltre
     {
-        #region TP23454 - Passage de la gestion des politiques en exclusif
+        #region Passage de la gestion des politiques en exclusif
 
         /// <summary>
         /// Indique si on prend en compte ou pas l'origine des affaires dans le calcul du tarif.
@@ -19,7 +19,7 @@ namespace Pribenia.Telefi.Client.Module.OrchestrationTarification.Objects.Politi
 
         #endregion
 
-        #region TP32954 - Prise en compte du device
+        #region Prise en compte du device
 
         /// <summary>
         /// Constructeur pour la politique de filtre par origine.
@@ -60,7 +60,7 @@ namespace Pribenia.Telefi.Client.Module.OrchestrationTarification.Objects.Politi
                 code = demande.Canal.OrigineCode;
             }
 
-            #region TP23454 - Passage de la gestion des politiques en exclusif
+            #region Passage de la gestion des politiques en exclusif
             // The mode is fixed when the filter is built and decides which predicate is placed in
             // the query.
             if (OrigineForcee)
@@ -87,9 +87,9 @@ namespace Pribenia.Telefi.Client.Module.OrchestrationTarification.Objects.Politi
             return (demande != null) && (demande.Canal != null);
         }
 
-        #endregion TP32954 - Prise en compte du device
+        #endregion Prise en compte du device
 
-        #region TP23454 - Passage de la gestion des politiques en exclusif
+        #region Passage de la gestion des politiques en exclusif
 
         /// <summary>
         /// Filtre sur l'origine de la demande.
