@@ -86,9 +86,9 @@ namespace Pribenia.Telefi.Client.Module.OrchestrationTarification.Services.Pilot
                 if (prestationPackEtat == null)
                     return;
 
-                List<IPrestationEtat> list = prestasEnCoursDansLePack.Where(p => !p.Metadata.EstUneAssuranceDePersonne).ToList();
+                List<IPrestationEtat> prestasHorsAssurancePersonneDansLePack = prestasEnCoursDansLePack.Where(p => !p.Metadata.EstUneAssuranceDePersonne).ToList();
                 List<IPrestationEtat> assurancePersonneDansLePack = prestasEnCoursDansLePack.Where(p => p.Metadata.EstUneAssuranceDePersonne).ToList();
-                bool prestasSelectionneesParDefaut = list.All(p => p.EstSelectionneeParDefaut);
+                bool prestasSelectionneesParDefaut = prestasHorsAssurancePersonneDansLePack.All(p => p.EstSelectionneeParDefaut);
                 bool assuranceSelectionneeParDefaut = assurancePersonneDansLePack.Any(p => p.EstSelectionneeParDefaut);
                 // Without personal insurance in the pack, all other services must be selected by
                 // default. With it, at least one personal insurance must also be selected by
@@ -124,13 +124,13 @@ namespace Pribenia.Telefi.Client.Module.OrchestrationTarification.Services.Pilot
                 // Only contractant personal-insurance services and all other services count, and
                 // each must be applicable, not excluded and not already claimed by an earlier
                 // pack.
-                List<IPrestationEtat> list = prestasPackage.Where(p =>
+                List<IPrestationEtat> prestasRetenuesDansLePack = prestasPackage.Where(p =>
                     p.Metadata.EstUneAssuranceDePersonne && ReferentielRepository.TypesApplicationPrestation.EstContractant(p.Metadata.TypeApplicationPrestation) || !p.Metadata.EstUneAssuranceDePersonne).ToList().Where(p =>
                     p.EstApplicable && !p.EstExclue && !p.EstUnePrestaDejaDansUnPack).ToList();
                 // The pack is complete only when every commercial service it declares is still
                 // countable here. For example, 3 declared and 2 kept means incomplete.
-                bool packComplet = packPrestationEnCours.PrestasCommercialesPackage.Count() == list.Count;
-                bool packActif = packComplet && list.All(p => p.EstSelectionnee);
+                bool packComplet = packPrestationEnCours.PrestasCommercialesPackage.Count() == prestasRetenuesDansLePack.Count;
+                bool packActif = packComplet && prestasRetenuesDansLePack.All(p => p.EstSelectionnee);
                 packPrestationEnCours.EstComplet = packComplet;
                 prestationPackage.EstUnPackageComplet = packComplet;
                 packPrestationEnCours.EstActif = packActif;

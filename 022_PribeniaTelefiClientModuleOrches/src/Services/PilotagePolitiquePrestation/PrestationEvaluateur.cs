@@ -1021,13 +1021,13 @@ namespace Pribenia.Telefi.Client.Module.OrchestrationTarification.Services.Pilot
             // gives "   1 ('X')".
             Func<bool, string, int, string> getBooleanWithLibelle = (b, s, p) =>
             {
-                var t = b ? "1" : "0";
+                var valeur = b ? "1" : "0";
                 if (!string.IsNullOrEmpty(s))
                 {
-                    return string.Format("{0} ('{1}')", t, s).PadLeft(p);
+                    return string.Format("{0} ('{1}')", valeur, s).PadLeft(p);
                 }
 
-                return t.PadLeft(p);
+                return valeur.PadLeft(p);
             };
 
             if (evaluees.IsNullOrEmpty())

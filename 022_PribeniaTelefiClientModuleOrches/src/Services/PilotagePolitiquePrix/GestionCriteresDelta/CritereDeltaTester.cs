@@ -119,25 +119,25 @@ namespace Pribenia.Telefi.Client.Module.OrchestrationTarification.Services.Pilot
         public List<PolitiquePrixCritereDelta> GetCriteresDeltaApplicables(IDemande demande, INiveauPrix niveauPrix, int? duree)
         {
             // The result is never null. Callers get an empty list when nothing applies.
-            var list = new List<PolitiquePrixCritereDelta>();
+            var criteresApplicables = new List<PolitiquePrixCritereDelta>();
 
             // Without a current price policy there are no criteria to test. PolitiquePrixEnCours
             // is read only after this check.
             if (!demande.MetaDonneesPolitiquePrix.APolitiquePrixEnCours)
-                return list;
+                return criteresApplicables;
             var listCriteres = demande.MetaDonneesPolitiquePrix.PolitiquePrixEnCours.ListPolitiquePrixCritereDelta;
 
             // Null entries and entries without a CritereDelta are skipped silently rather than
             // failing the whole request.
             if (listCriteres == null || listCriteres.Count == 0)
-                return list;
+                return criteresApplicables;
             foreach (var critere in listCriteres)
             {
                 if (critere != null && critere.CritereDelta != null && EstApplicable(critere.CritereDelta, demande, niveauPrix, duree))
-                    list.Add(critere);
+                    criteresApplicables.Add(critere);
             }
 
-            return list;
+            return criteresApplicables;
         }
 
         #endregion
