@@ -414,7 +414,7 @@ namespace Pribenia.Telefi.Client.Module.OrchestrationTarification.Services.Conve
         /// </summary>
         private IDemande GetDemandeParDefaut(IOrchestrateurTarificationDonneesInitialisation donneesInitialisation)
         {
-            IDemande demande = (IDemande)new DemandeLocal(this.ReferentielRepository, this.ApplicationDateTime);
+            IDemande demande = new DemandeLocal(this.ReferentielRepository, this.ApplicationDateTime);
 
             demande.Utilisateur = donneesInitialisation.Utilisateur;
             demande.Personnalisation = donneesInitialisation.Personnalisation;
