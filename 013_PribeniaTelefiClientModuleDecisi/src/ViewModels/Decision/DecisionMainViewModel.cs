@@ -77,29 +77,29 @@ namespace Pribenia.Telefi.Client.Module.Decision.UI.ViewModels.Decision
         {
             try
             {
-                DonneesAnteriorite donneesAnteriorite = null;
-                DonneesAnteriorite donneesAnteriorite2 = null;
-                DonneesAnteriorite donneesAnteriorite3 = null;
+                DonneesAnteriorite anterioriteCaution = null;
+                DonneesAnteriorite anterioriteCoEmprunteur = null;
+                DonneesAnteriorite anterioriteClient = null;
                 if (ModeCreation is ModeCreationEntreprise)
                 {
                     ModeCreationEntreprise modeCreationEntreprise = (ModeCreationEntreprise)ModeCreation;
-                    donneesAnteriorite = modeCreationEntreprise.Tiers.AnterioriteCaution;
-                    donneesAnteriorite2 = modeCreationEntreprise.Tiers.AnterioriteCoEmprunteur;
-                    donneesAnteriorite3 = modeCreationEntreprise.Tiers.AnterioriteClient;
+                    anterioriteCaution = modeCreationEntreprise.Tiers.AnterioriteCaution;
+                    anterioriteCoEmprunteur = modeCreationEntreprise.Tiers.AnterioriteCoEmprunteur;
+                    anterioriteClient = modeCreationEntreprise.Tiers.AnterioriteClient;
                 }
                 else if (ModeCreation is ModeCreationPpns)
                 {
                     ModeCreationPpns modeCreationPpns = (ModeCreationPpns)ModeCreation;
-                    donneesAnteriorite = modeCreationPpns.Tiers.AnterioriteCaution;
-                    donneesAnteriorite2 = modeCreationPpns.Tiers.AnterioriteCoEmprunteur;
-                    donneesAnteriorite3 = modeCreationPpns.Tiers.AnterioriteClient;
+                    anterioriteCaution = modeCreationPpns.Tiers.AnterioriteCaution;
+                    anterioriteCoEmprunteur = modeCreationPpns.Tiers.AnterioriteCoEmprunteur;
+                    anterioriteClient = modeCreationPpns.Tiers.AnterioriteClient;
                 }
                 else if (ModeCreation is ModeCreationParticulier)
                 {
                     ModeCreationParticulier modeCreationParticulier = (ModeCreationParticulier)ModeCreation;
-                    donneesAnteriorite = modeCreationParticulier.Tiers.AnterioriteCaution;
-                    donneesAnteriorite2 = modeCreationParticulier.Tiers.AnterioriteCoEmprunteur;
-                    donneesAnteriorite3 = modeCreationParticulier.Tiers.AnterioriteClient;
+                    anterioriteCaution = modeCreationParticulier.Tiers.AnterioriteCaution;
+                    anterioriteCoEmprunteur = modeCreationParticulier.Tiers.AnterioriteCoEmprunteur;
+                    anterioriteClient = modeCreationParticulier.Tiers.AnterioriteClient;
                 }
                 else if (ModeCreation is ModeCreationEntrepriseDirigeant)
                 {
@@ -108,15 +108,15 @@ namespace Pribenia.Telefi.Client.Module.Decision.UI.ViewModels.Decision
                     // own history and the company's history.
                     if (!isDirigeant)
                     {
-                        donneesAnteriorite = modeCreationEntrepriseDirigeant.Tiers.AnterioriteCaution;
-                        donneesAnteriorite2 = modeCreationEntrepriseDirigeant.Tiers.AnterioriteCoEmprunteur;
-                        donneesAnteriorite3 = modeCreationEntrepriseDirigeant.Tiers.AnterioriteClient;
+                        anterioriteCaution = modeCreationEntrepriseDirigeant.Tiers.AnterioriteCaution;
+                        anterioriteCoEmprunteur = modeCreationEntrepriseDirigeant.Tiers.AnterioriteCoEmprunteur;
+                        anterioriteClient = modeCreationEntrepriseDirigeant.Tiers.AnterioriteClient;
                     }
                     else
                     {
-                        donneesAnteriorite = modeCreationEntrepriseDirigeant.AnterioriteDirigeantCaution;
-                        donneesAnteriorite2 = modeCreationEntrepriseDirigeant.AnterioriteDirigeantCoEmprunteur;
-                        donneesAnteriorite3 = modeCreationEntrepriseDirigeant.AnterioriteDirigeantClient;
+                        anterioriteCaution = modeCreationEntrepriseDirigeant.AnterioriteDirigeantCaution;
+                        anterioriteCoEmprunteur = modeCreationEntrepriseDirigeant.AnterioriteDirigeantCoEmprunteur;
+                        anterioriteClient = modeCreationEntrepriseDirigeant.AnterioriteDirigeantClient;
                     }
                 }
                 else
@@ -124,17 +124,17 @@ namespace Pribenia.Telefi.Client.Module.Decision.UI.ViewModels.Decision
                     // Creation modes not listed above leave the tiers' history untouched.
                     return;
                 }
-                if (donneesAnteriorite != null)
+                if (anterioriteCaution != null)
                 {
-                    Tiers.AnterioriteRoleCaution = BuildAnteriorite(donneesAnteriorite);
+                    Tiers.AnterioriteRoleCaution = BuildAnteriorite(anterioriteCaution);
                 }
-                if (donneesAnteriorite3 != null)
+                if (anterioriteClient != null)
                 {
-                    Tiers.AnterioriteRoleClient = BuildAnteriorite(donneesAnteriorite3);
+                    Tiers.AnterioriteRoleClient = BuildAnteriorite(anterioriteClient);
                 }
-                if (donneesAnteriorite2 != null)
+                if (anterioriteCoEmprunteur != null)
                 {
-                    Tiers.AnterioriteRoleCoEmprunteur = BuildAnteriorite(donneesAnteriorite2);
+                    Tiers.AnterioriteRoleCoEmprunteur = BuildAnteriorite(anterioriteCoEmprunteur);
                 }
             }
             catch (Exception ex)
@@ -473,9 +473,9 @@ namespace Pribenia.Telefi.Client.Module.Decision.UI.ViewModels.Decision
                 Tarif tarif = ServiceDecision.SyntheseDecision.Tarif;
                 if (tarif != null && !tarif.AMandatExploitable())
                 {
-                    IList<string> list = new List<string>();
-                    list.Add("Aucun mandat n'a été imprimé pour cette affaire.");
-                    ShellViewModel.GestionZoneNotificationDefinitErreursEtAvertissementsEtInformations(null, list, null);
+                    IList<string> avertissements = new List<string>();
+                    avertissements.Add("Aucun mandat n'a été imprimé pour cette affaire.");
+                    ShellViewModel.GestionZoneNotificationDefinitErreursEtAvertissementsEtInformations(null, avertissements, null);
                 }
             }
             finally
@@ -493,14 +493,14 @@ namespace Pribenia.Telefi.Client.Module.Decision.UI.ViewModels.Decision
                 ShellViewModel.GestionZoneNotificationVideErreursEtAvertissementsEtInformations();
                 Utilisateur utilisateurEnCours = ch.UtilisateurEnCours;
                 TarifIdentifiant tarifIdentifiant = ServiceDecision.SyntheseDecision.Tarif.GetTarifIdentifiant(utilisateurEnCours);
-                string[] array;
+                string[] messagesErreur;
                 // A non-null array carries error messages. The deposit confirmation is shown only
                 // when there are no errors and dematerialised document handling is active for the
                 // user.
-                ServiceDecision.ImprimerFicheDS(tarifIdentifiant, out array);
-                if (array != null)
+                ServiceDecision.ImprimerFicheDS(tarifIdentifiant, out messagesErreur);
+                if (messagesErreur != null)
                 {
-                    ShellViewModel.GestionZoneNotificationDefinitErreursEtAvertissementsEtInformations(array, null, null);
+                    ShellViewModel.GestionZoneNotificationDefinitErreursEtAvertissementsEtInformations(messagesErreur, null, null);
                 }
                 else if (utilisateurEnCours.IsActif_GestionDocumentsDematerialises)
                 {
@@ -861,7 +861,7 @@ namespace Pribenia.Telefi.Client.Module.Decision.UI.ViewModels.Decision
             PeutAccederAGestionDoc = actionPossible.AccederAGestionDoc;
             PeutAccederATherefore = actionPossible.AccederATherefore;
             PeutGererMandat = actionPossible.GererMandat;
-            ABeneficiairesEffectifsAValider = ReferentielRepository.ParametreContainer.EstFonctionnaliteActive(FonctionnaliteActiveeParDate.ValidationBeneficiairesEffectifs, Synthese.Tarif.DateCreation) && Synthese.Tarif.Contractant.Tiers.EstEligibleBeneficiaireEffectif(out BeneficiaireEffectif beneficiaireEffectif2);
+            ABeneficiairesEffectifsAValider = ReferentielRepository.ParametreContainer.EstFonctionnaliteActive(FonctionnaliteActiveeParDate.ValidationBeneficiairesEffectifs, Synthese.Tarif.DateCreation) && Synthese.Tarif.Contractant.Tiers.EstEligibleBeneficiaireEffectif(out BeneficiaireEffectif beneficiaireEffectif);
             PeutValiderBeneficiairesEffectifs = actionPossible.ValiderBeneficiairesEffectifs;
             List<string> statutsEnCours = new List<string>
             {
@@ -885,10 +885,10 @@ namespace Pribenia.Telefi.Client.Module.Decision.UI.ViewModels.Decision
             }     
 
             DecisionMainModel decisionMainModel = new DecisionMainModel();
-            TiersModel tiersModel = new TiersModel();
-            TiersModel tiersModel2 = new TiersModel();
-            TiersModel tiersModel3 = new TiersModel();
-            TiersModel tiersModel4 = new TiersModel();
+            TiersModel tiersContractant = new TiersModel();
+            TiersModel tiersCoContractant = new TiersModel();
+            TiersModel tiersCaution1 = new TiersModel();
+            TiersModel tiersCaution2 = new TiersModel();
             decisionMainModel.Tiers = new System.Collections.ObjectModel.ObservableCollection<TiersModel>();
             decisionMainModel.TiersAnteriorite = new System.Collections.ObjectModel.ObservableCollection<TiersModel>();
             decisionMainModel.ResultatsControleDonnees = new System.Collections.ObjectModel.ObservableCollection<string>();
@@ -901,28 +901,28 @@ namespace Pribenia.Telefi.Client.Module.Decision.UI.ViewModels.Decision
             if (Synthese.Tarif.EngagementDeReprise != null && Synthese.Tarif.EngagementDeReprise.MontantEngagementHT.HasValue)
             {
                 decisionMainModel.ValeurSaisie = Synthese.Tarif.EngagementDeReprise.MontantEngagement.Value;
-                double value = Synthese.Tarif.EngagementDeReprise.MontantEngagementHT.Value;
+                double montantEngagementHT = Synthese.Tarif.EngagementDeReprise.MontantEngagementHT.Value;
                 ReponseCotation reponsecotation = Synthese.Reponsecotation;
                 if (reponsecotation != null)
                 {
                     double valeurFutureAvecOptionHT = reponsecotation.ValeurFutureAvecOptionHT;
-                    double? num = null;
+                    double? tauxVR = null;
                     // The ratio is only computed when both amounts are positive. It stays null
                     // otherwise, and a null ratio never exceeds the threshold below, so no warning
                     // is raised.
-                    if (value > 0.0 && valeurFutureAvecOptionHT > 0.0)
+                    if (montantEngagementHT > 0.0 && valeurFutureAvecOptionHT > 0.0)
                     {
                         // Residual value as a percentage of the predicted future value. For
                         // example, 6000 / 20000 * 100 gives 30.
-                        num = new double?(value / valeurFutureAvecOptionHT * 100.0);
+                        tauxVR = new double?(montantEngagementHT / valeurFutureAvecOptionHT * 100.0);
                     }
                     if (valeurFutureAvecOptionHT > 0.0)
                     {
                         // The displayed rate is rounded to an integer, while the threshold check
                         // uses the unrounded ratio. Convert.ToInt32 rounds half to even, so 30.5
                         // becomes 30.
-                        int num2 = Convert.ToInt32(value / valeurFutureAvecOptionHT * 100.0);
-                        decisionMainModel.TauxVRSaisiePreco = new double?((double)num2);
+                        int tauxVRArrondi = Convert.ToInt32(montantEngagementHT / valeurFutureAvecOptionHT * 100.0);
+                        decisionMainModel.TauxVRSaisiePreco = new double?((double)tauxVRArrondi);
                     }
                     IList<ISeuilTauxVR> allActive = ReferentielRepository.SeuilTauxVR.GetAllActive((ISeuilTauxVR x) => x.Type == TypeSeuil.PreconisationAccepteDepuisVR.ToString() && x.Tolerance == ToleranceSeuil.MontantHT.ToString() && !x.DateCloture.HasValue);
                     // A threshold for the vehicle's brand code wins; otherwise the generic "AUTRE"
@@ -935,11 +935,11 @@ namespace Pribenia.Telefi.Client.Module.Decision.UI.ViewModels.Decision
                     if (seuilTauxVR != null)
                     {
                         double seuil = seuilTauxVR.Seuil;
-                        // This is a lifted comparison on double?, which is false when num is null.
-                        if (num > seuil)
+                        // This is a lifted comparison on double?, which is false when tauxVR is null.
+                        if (tauxVR > seuil)
                         {
-                            string item = string.Format("Attention, la VR saisie est supérieure à {0}% de la préconisation", Convert.ToInt32(seuil));
-                            decisionMainModel.ResultatsControleDonnees.Add(item);
+                            string avertissementVR = string.Format("Attention, la VR saisie est supérieure à {0}% de la préconisation", Convert.ToInt32(seuil));
+                            decisionMainModel.ResultatsControleDonnees.Add(avertissementVR);
                         }
                     }
                 }
@@ -965,101 +965,101 @@ namespace Pribenia.Telefi.Client.Module.Decision.UI.ViewModels.Decision
             }
             if (Synthese.PrecoComplete.TiersContractant != null)
             {
-                DecisionMainViewModel.BuildDetailCotation(tiersModel, Synthese.PrecoComplete.TiersContractant);
-                tiersModel.Role = "CLIE";
-                tiersModel.RoleLibelle = ReferentielRepository.RolesTiers.Contractant.Libelle;
-                tiersModel.NomEtPrenom = Synthese.Tarif.Contractant.GetDenominationTiers(false, null, true);
-                tiersModel.IndexTiers = 0;
+                DecisionMainViewModel.BuildDetailCotation(tiersContractant, Synthese.PrecoComplete.TiersContractant);
+                tiersContractant.Role = "CLIE";
+                tiersContractant.RoleLibelle = ReferentielRepository.RolesTiers.Contractant.Libelle;
+                tiersContractant.NomEtPrenom = Synthese.Tarif.Contractant.GetDenominationTiers(false, null, true);
+                tiersContractant.IndexTiers = 0;
                 if (Synthese.Contractant.Count != 0)
                 {
-                    DecisionMainViewModel.BuildAnteriorite(tiersModel, Synthese.Contractant[0]);
+                    DecisionMainViewModel.BuildAnteriorite(tiersContractant, Synthese.Contractant[0]);
                 }
-                decisionMainModel.Tiers.Add(tiersModel);
-                decisionMainModel.TiersAnteriorite.Add(tiersModel);
+                decisionMainModel.Tiers.Add(tiersContractant);
+                decisionMainModel.TiersAnteriorite.Add(tiersContractant);
                 // For a company contractant, the personal credit-file checks (FICP, FCC name,
                 // FBEN) are moved from the company row onto a separate executive row and blanked
                 // on the company, so they are not shown twice. The WDC code of the executive comes
                 // from CodeFichageWDC2.
                 if (ReferentielRepository.TypesTiers.EstEntreprise(Synthese.Tarif.Contractant.Tiers.CodeTypeTiers))
                 {
-                    TiersModel tiersModel5 = new TiersModel
+                    TiersModel tiersDirigeant = new TiersModel
                     {
-                        CodeFichageFICP = tiersModel.CodeFichageFICP
+                        CodeFichageFICP = tiersContractant.CodeFichageFICP
                     };
-                    tiersModel.CodeFichageFICP = string.Empty;
-                    if (tiersModel.DetailCotationFICP != null)
+                    tiersContractant.CodeFichageFICP = string.Empty;
+                    if (tiersContractant.DetailCotationFICP != null)
                     {
-                        tiersModel5.DetailCotationFICP = tiersModel.DetailCotationFICP;
-                        tiersModel.DetailCotationFICP = null;
+                        tiersDirigeant.DetailCotationFICP = tiersContractant.DetailCotationFICP;
+                        tiersContractant.DetailCotationFICP = null;
                     }
-                    tiersModel5.CodeFichageFCCN = tiersModel.CodeFichageFCCN;
-                    tiersModel.CodeFichageFCCN = string.Empty;
-                    if (tiersModel.DetailCotationFCCNom != null)
+                    tiersDirigeant.CodeFichageFCCN = tiersContractant.CodeFichageFCCN;
+                    tiersContractant.CodeFichageFCCN = string.Empty;
+                    if (tiersContractant.DetailCotationFCCNom != null)
                     {
-                        tiersModel5.DetailCotationFCCNom = tiersModel.DetailCotationFCCNom;
-                        tiersModel.DetailCotationFCCNom = null;
+                        tiersDirigeant.DetailCotationFCCNom = tiersContractant.DetailCotationFCCNom;
+                        tiersContractant.DetailCotationFCCNom = null;
                     }
-                    tiersModel5.CodeFichageFBEN = tiersModel.CodeFichageFBEN;
-                    tiersModel.CodeFichageFBEN = string.Empty;
-                    tiersModel5.CodeFichageWDC = Synthese.PrecoComplete.TiersContractant.CodeFichageWDC2;
-                    tiersModel5.Role = "DIRI";
-                    tiersModel5.RoleLibelle = ReferentielRepository.TypesRelationTiers.DIRIGEANT.Libelle;
-                    tiersModel5.NomEtPrenom = string.Format("{0} {1}", ((TiersEntreprise)Synthese.Tarif.Contractant.Tiers).Dirigeant.Nom, ((TiersEntreprise)Synthese.Tarif.Contractant.Tiers).Dirigeant.Prenom);
-                    tiersModel5.IndexTiers = 0;
-                    decisionMainModel.Tiers.Add(tiersModel5);
+                    tiersDirigeant.CodeFichageFBEN = tiersContractant.CodeFichageFBEN;
+                    tiersContractant.CodeFichageFBEN = string.Empty;
+                    tiersDirigeant.CodeFichageWDC = Synthese.PrecoComplete.TiersContractant.CodeFichageWDC2;
+                    tiersDirigeant.Role = "DIRI";
+                    tiersDirigeant.RoleLibelle = ReferentielRepository.TypesRelationTiers.DIRIGEANT.Libelle;
+                    tiersDirigeant.NomEtPrenom = string.Format("{0} {1}", ((TiersEntreprise)Synthese.Tarif.Contractant.Tiers).Dirigeant.Nom, ((TiersEntreprise)Synthese.Tarif.Contractant.Tiers).Dirigeant.Prenom);
+                    tiersDirigeant.IndexTiers = 0;
+                    decisionMainModel.Tiers.Add(tiersDirigeant);
                     // The executive row appears in the history list only when contractant history
                     // exists, whereas it is always added to the Tiers list.
                     if (Synthese.Contractant != null && Synthese.Contractant.Count != 0)
                     {
-                        DecisionMainViewModel.BuildAnteriorite(tiersModel5, Synthese.Contractant[0], true);
-                        decisionMainModel.TiersAnteriorite.Add(tiersModel5);
+                        DecisionMainViewModel.BuildAnteriorite(tiersDirigeant, Synthese.Contractant[0], true);
+                        decisionMainModel.TiersAnteriorite.Add(tiersDirigeant);
                     }
                 }
             }
             if (Synthese.PrecoComplete.TiersCoContractant != null)
             {
-                DecisionMainViewModel.BuildDetailCotation(tiersModel2, Synthese.PrecoComplete.TiersCoContractant);
-                tiersModel2.Role = "COEM";
-                tiersModel2.RoleLibelle = ReferentielRepository.RolesTiers.CoContractant.Libelle;
-                tiersModel2.NomEtPrenom = Synthese.Tarif.CoContractant.GetDenominationTiers(false, null, true);
-                tiersModel2.IndexTiers = 0;
+                DecisionMainViewModel.BuildDetailCotation(tiersCoContractant, Synthese.PrecoComplete.TiersCoContractant);
+                tiersCoContractant.Role = "COEM";
+                tiersCoContractant.RoleLibelle = ReferentielRepository.RolesTiers.CoContractant.Libelle;
+                tiersCoContractant.NomEtPrenom = Synthese.Tarif.CoContractant.GetDenominationTiers(false, null, true);
+                tiersCoContractant.IndexTiers = 0;
                 if (Synthese.CoContractant.Count != 0)
                 {
-                    DecisionMainViewModel.BuildAnteriorite(tiersModel2, Synthese.CoContractant[0]);
+                    DecisionMainViewModel.BuildAnteriorite(tiersCoContractant, Synthese.CoContractant[0]);
                 }
-                decisionMainModel.Tiers.Add(tiersModel2);
-                decisionMainModel.TiersAnteriorite.Add(tiersModel2);
+                decisionMainModel.Tiers.Add(tiersCoContractant);
+                decisionMainModel.TiersAnteriorite.Add(tiersCoContractant);
             }
             if (Synthese.PrecoComplete.TiersCaution1 != null)
             {
-                DecisionMainViewModel.BuildDetailCotation(tiersModel3, Synthese.PrecoComplete.TiersCaution1);
-                tiersModel3.Role = "CAUT";
-                tiersModel3.RoleLibelle = ReferentielRepository.RolesTiers.Caution.Libelle;
-                tiersModel3.NomEtPrenom = Synthese.Tarif.Caution.GetDenominationTiers(false, null, true);
-                tiersModel3.IndexTiers = 0;
+                DecisionMainViewModel.BuildDetailCotation(tiersCaution1, Synthese.PrecoComplete.TiersCaution1);
+                tiersCaution1.Role = "CAUT";
+                tiersCaution1.RoleLibelle = ReferentielRepository.RolesTiers.Caution.Libelle;
+                tiersCaution1.NomEtPrenom = Synthese.Tarif.Caution.GetDenominationTiers(false, null, true);
+                tiersCaution1.IndexTiers = 0;
                 if (Synthese.Caution.Count > 0)
                 {
-                    DecisionMainViewModel.BuildAnteriorite(tiersModel3, Synthese.Caution[0]);
+                    DecisionMainViewModel.BuildAnteriorite(tiersCaution1, Synthese.Caution[0]);
                 }
-                decisionMainModel.Tiers.Add(tiersModel3);
-                decisionMainModel.TiersAnteriorite.Add(tiersModel3);
+                decisionMainModel.Tiers.Add(tiersCaution1);
+                decisionMainModel.TiersAnteriorite.Add(tiersCaution1);
             }
             if (Synthese.PrecoComplete.TiersCaution2 != null)
             {
-                DecisionMainViewModel.BuildDetailCotation(tiersModel4, Synthese.PrecoComplete.TiersCaution2);
-                tiersModel4.Role = "CAUT";
-                tiersModel4.RoleLibelle = ReferentielRepository.RolesTiers.Caution.Libelle;
+                DecisionMainViewModel.BuildDetailCotation(tiersCaution2, Synthese.PrecoComplete.TiersCaution2);
+                tiersCaution2.Role = "CAUT";
+                tiersCaution2.RoleLibelle = ReferentielRepository.RolesTiers.Caution.Libelle;
                 // The second guarantor shows the role label in place of a name.
-                tiersModel4.NomEtPrenom = tiersModel4.RoleLibelle;
+                tiersCaution2.NomEtPrenom = tiersCaution2.RoleLibelle;
                 // IndexTiers 1 is what Anteriorite and Cotation use to select Caution2 instead of
                 // Caution1.
-                tiersModel4.IndexTiers = 1;
+                tiersCaution2.IndexTiers = 1;
                 if (Synthese.Caution.Count > 1)
                 {
-                    DecisionMainViewModel.BuildAnteriorite(tiersModel4, Synthese.Caution[1]);
+                    DecisionMainViewModel.BuildAnteriorite(tiersCaution2, Synthese.Caution[1]);
                 }
-                decisionMainModel.Tiers.Add(tiersModel4);
-                decisionMainModel.TiersAnteriorite.Add(tiersModel4);
+                decisionMainModel.Tiers.Add(tiersCaution2);
+                decisionMainModel.TiersAnteriorite.Add(tiersCaution2);
             }
             decisionMainModel.CodeProvenance = Synthese.Tarif.CodeProvenance;
             ShellViewModel.GestionZoneInformationsVideInformations1();
@@ -1071,11 +1071,11 @@ namespace Pribenia.Telefi.Client.Module.Decision.UI.ViewModels.Decision
 
         protected override DecisionMainModel GetInitialModel()
         {
-            ICollection<string> collection = new List<string>();
-            ICollection<string> collection2 = new List<string>();
+            ICollection<string> erreurs = new List<string>();
+            ICollection<string> avertissements = new List<string>();
             // Clears the notification zone with an empty error list before the model is built. The
             // pledge error notifications further down are added to the same collections.
-            ShellViewModel.GestionZoneNotificationDefinitErreursEtAvertissementsEtInformations(collection, null, null);
+            ShellViewModel.GestionZoneNotificationDefinitErreursEtAvertissementsEtInformations(erreurs, null, null);
             DecisionMainModel decisionMainModel = new DecisionMainModel();
             DecisionMainModel result;
             try
@@ -1089,9 +1089,9 @@ namespace Pribenia.Telefi.Client.Module.Decision.UI.ViewModels.Decision
                 IList<BoDecision> listDecision = ServiceDecision.GetListDecision(synthese.Tarif.IdTarification.ToString());
                 if (listDecision != null)
                 {
-                    foreach (BoDecision synthese2 in listDecision)
+                    foreach (BoDecision decision in listDecision)
                     {
-                        decisionMainModel.ListDecision.Add(BuildDecisionModel(synthese2));
+                        decisionMainModel.ListDecision.Add(BuildDecisionModel(decision));
                     }
                 }
                 // Transfer is withdrawn when the affaire is in status T180 and the most recent
@@ -1140,11 +1140,10 @@ namespace Pribenia.Telefi.Client.Module.Decision.UI.ViewModels.Decision
                 }
                 if (ReferentielRepository.ParametreContainer.EstFonctionnaliteActive(FonctionnaliteActiveeParDate.ValidationBeneficiairesEffectifs, ServiceDecision.SyntheseDecision.Tarif.DateCreation))
                 {
-                    bool? flag = ServiceDecision.SyntheseDecision.Tarif.Contractant.Tiers.EstBeneficiaireEffectifValide();
-                    bool value = false;
+                    bool? beneficiairesEffectifsValides = ServiceDecision.SyntheseDecision.Tarif.Contractant.Tiers.EstBeneficiaireEffectifValide();
                     // The warning is raised only for an explicit false. A null result, meaning
                     // unknown, adds nothing.
-                    if (flag.GetValueOrDefault() == value && flag.HasValue)
+                    if (beneficiairesEffectifsValides.GetValueOrDefault() == false && beneficiairesEffectifsValides.HasValue)
                     {
                         decisionMainModel.ResultatsControleDonnees.Add("Les bénéficiaires effectifs ne sont pas validés.");
                     }
@@ -1154,13 +1153,13 @@ namespace Pribenia.Telefi.Client.Module.Decision.UI.ViewModels.Decision
                     EStatutErreurGage statutErreurGageValeur = synthese.Tarif.TarificationAlertesManipulateur.StatutErreurGageValeur;
                     if (statutErreurGageValeur == EStatutErreurGage.BonApresetude)
                     {
-                        collection2.Add(ReferentielRepository.Erreurs.OPV_GA04.Text);
-                        ShellViewModel.GestionZoneNotificationDefinitErreursEtAvertissementsEtInformations(null, collection2, null);
+                        avertissements.Add(ReferentielRepository.Erreurs.OPV_GA04.Text);
+                        ShellViewModel.GestionZoneNotificationDefinitErreursEtAvertissementsEtInformations(null, avertissements, null);
                     }
                     else if (statutErreurGageValeur == EStatutErreurGage.NonResolvableEnLocal)
                     {
-                        collection.Add(ReferentielRepository.Erreurs.OPV_GA03.Text);
-                        ShellViewModel.GestionZoneNotificationDefinitErreursEtAvertissementsEtInformations(collection, null, null);
+                        erreurs.Add(ReferentielRepository.Erreurs.OPV_GA03.Text);
+                        ShellViewModel.GestionZoneNotificationDefinitErreursEtAvertissementsEtInformations(erreurs, null, null);
                     }
                 }
                 // EA042 takes precedence over EA043, so only one of the electronic signature
@@ -1175,12 +1174,12 @@ namespace Pribenia.Telefi.Client.Module.Decision.UI.ViewModels.Decision
                 }
                 result = decisionMainModel;
             }
-            catch (Exception e2)
+            catch (Exception ex)
             {
                 Logger.Fatal((FormatMessageHandler m) => m("Une erreur est survenue lors de l'initialisation de l'écran '{0}'", new object[]
                 {
                     base.Path
-                }), e2);
+                }), ex);
                 // The failure is logged with the screen path, then rethrown with its original
                 // stack.
                 throw;
