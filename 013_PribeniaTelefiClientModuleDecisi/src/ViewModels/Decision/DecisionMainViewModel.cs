@@ -306,7 +306,7 @@ namespace Pribenia.Telefi.Client.Module.Decision.UI.ViewModels.Decision
             get
             {
                 string codeProvenance;
-                if (ch.UtilisateurEnCours.IsActif_ModeProjet && base.Model != null)
+                if (TelefiContext.UtilisateurEnCours.IsActif_ModeProjet && base.Model != null)
                 {
                     codeProvenance = base.Model.CodeProvenance;
                     // Notes can be managed only when project mode is active and the source code is
@@ -358,7 +358,7 @@ namespace Pribenia.Telefi.Client.Module.Decision.UI.ViewModels.Decision
         public void GererNotes()
         {
             // The wait screen is started inside the try and balanced by the stop in finally.
-            TarifIdentifiant tarifIdentifiant = ServiceDecision.SyntheseDecision.Tarif.GetTarifIdentifiant(ch.UtilisateurEnCours);
+            TarifIdentifiant tarifIdentifiant = ServiceDecision.SyntheseDecision.Tarif.GetTarifIdentifiant(TelefiContext.UtilisateurEnCours);
             try
             {
                 ShellViewModel.EcranAttenteDemarrer();
@@ -433,7 +433,7 @@ namespace Pribenia.Telefi.Client.Module.Decision.UI.ViewModels.Decision
             {
                 ShellViewModel.EcranAttenteDemarrer();
                 ShellViewModel.GestionZoneNotificationVideErreursEtAvertissementsEtInformations();
-                Utilisateur utilisateurEnCours = ch.UtilisateurEnCours;
+                Utilisateur utilisateurEnCours = TelefiContext.UtilisateurEnCours;
                 TarifIdentifiant tarifIdentifiant = ServiceDecision.SyntheseDecision.Tarif.GetTarifIdentifiant(utilisateurEnCours);
                 GestionDocContext.DemarreGestionDoc(tarifIdentifiant, GestionDocNavigationItem.ImprimerAccordFinancementSurGestionDocumentaire);
                 GestionAccordContext.Demarrer(tarifIdentifiant);
@@ -458,12 +458,12 @@ namespace Pribenia.Telefi.Client.Module.Decision.UI.ViewModels.Decision
             {
                 ShellViewModel.EcranAttenteDemarrer();
                 ShellViewModel.GestionZoneNotificationVideErreursEtAvertissementsEtInformations();
-                Utilisateur utilisateurEnCours = ch.UtilisateurEnCours;
+                Utilisateur utilisateurEnCours = TelefiContext.UtilisateurEnCours;
                 TarifIdentifiant tarifIdentifiant = ServiceDecision.SyntheseDecision.Tarif.GetTarifIdentifiant(utilisateurEnCours);
                 bool refIsImpressionRectoVerso = false;
-                if (ch.PersonnalisationUtilisateur != null)
+                if (TelefiContext.PersonnalisationUtilisateur != null)
                 {
-                    refIsImpressionRectoVerso = ch.PersonnalisationUtilisateur.IsImpressionRectoVerso;
+                    refIsImpressionRectoVerso = TelefiContext.PersonnalisationUtilisateur.IsImpressionRectoVerso;
                 }
                 ServiceDecision.ImprimerDocumentsContractuels(tarifIdentifiant, refIsImpressionRectoVerso);
                 // The affaire is reloaded and the screen reopened after printing, so the mandate
@@ -491,7 +491,7 @@ namespace Pribenia.Telefi.Client.Module.Decision.UI.ViewModels.Decision
             {
                 ShellViewModel.EcranAttenteDemarrer();
                 ShellViewModel.GestionZoneNotificationVideErreursEtAvertissementsEtInformations();
-                Utilisateur utilisateurEnCours = ch.UtilisateurEnCours;
+                Utilisateur utilisateurEnCours = TelefiContext.UtilisateurEnCours;
                 TarifIdentifiant tarifIdentifiant = ServiceDecision.SyntheseDecision.Tarif.GetTarifIdentifiant(utilisateurEnCours);
                 string[] messagesErreur;
                 // A non-null array carries error messages. The deposit confirmation is shown only
@@ -646,7 +646,7 @@ namespace Pribenia.Telefi.Client.Module.Decision.UI.ViewModels.Decision
             try
             {
                 ShellViewModel.EcranAttenteDemarrer();
-                Utilisateur utilisateurEnCours = ch.UtilisateurEnCours;
+                Utilisateur utilisateurEnCours = TelefiContext.UtilisateurEnCours;
                 TarifIdentifiant tarifIdentifiant = ServiceDecision.SyntheseDecision.Tarif.GetTarifIdentifiant(utilisateurEnCours);
                 ServiceDecision.ModifierAffaire(tarifIdentifiant);
                 ShellViewModel.GestionZoneNotificationVideErreursEtAvertissementsEtInformations();
@@ -672,7 +672,7 @@ namespace Pribenia.Telefi.Client.Module.Decision.UI.ViewModels.Decision
             {
                 ShellViewModel.EcranAttenteDemarrer();
                 
-                var utilisateurEnCours = ch.UtilisateurEnCours;
+                var utilisateurEnCours = TelefiContext.UtilisateurEnCours;
                 ServiceDecision.DemarrerValidationBeneficiairesEffectifs(ServiceDecision.SyntheseDecision.Tarif);
                 ShellViewModel.GestionZoneNotificationVideErreursEtAvertissementsEtInformations();
                 ShellViewModel.OpenScreen("Decision", "Decision", "ValidationBeneficiairesEffectifs");
@@ -695,7 +695,7 @@ namespace Pribenia.Telefi.Client.Module.Decision.UI.ViewModels.Decision
         {
             // The identifier is resolved outside the try block, so a failure here skips both the
             // business error handling and the reset of CanTransfert.
-            Utilisateur utilisateurEnCours = ch.UtilisateurEnCours;
+            Utilisateur utilisateurEnCours = TelefiContext.UtilisateurEnCours;
             TarifIdentifiant tarifIdentifiant = ServiceDecision.SyntheseDecision.Tarif.GetTarifIdentifiant(utilisateurEnCours);
             try
             {
@@ -727,9 +727,9 @@ namespace Pribenia.Telefi.Client.Module.Decision.UI.ViewModels.Decision
             {
                 ShellViewModel.EcranAttenteDemarrer();
                 ShellViewModel.GestionZoneNotificationVideErreursEtAvertissementsEtInformations();
-                Utilisateur utilisateurEnCours = ch.UtilisateurEnCours;
+                Utilisateur utilisateurEnCours = TelefiContext.UtilisateurEnCours;
                 TarifIdentifiant tarifIdentifiant = ServiceDecision.SyntheseDecision.Tarif.GetTarifIdentifiant(utilisateurEnCours);
-                ServiceDecision.EtudierRisque(ch.UtilisateurEnCours, tarifIdentifiant.Id);
+                ServiceDecision.EtudierRisque(TelefiContext.UtilisateurEnCours, tarifIdentifiant.Id);
             }
             finally
             {
@@ -744,7 +744,7 @@ namespace Pribenia.Telefi.Client.Module.Decision.UI.ViewModels.Decision
             {
                 ShellViewModel.EcranAttenteDemarrer();
                 ShellViewModel.GestionZoneNotificationVideErreursEtAvertissementsEtInformations();
-                GestionDocContext.OuvrirOutilTherefore(ServiceDecision.SyntheseDecision.Tarif.GetTarifIdentifiant(ch.UtilisateurEnCours));
+                GestionDocContext.OuvrirOutilTherefore(ServiceDecision.SyntheseDecision.Tarif.GetTarifIdentifiant(TelefiContext.UtilisateurEnCours));
             }
             finally
             {
@@ -758,7 +758,7 @@ namespace Pribenia.Telefi.Client.Module.Decision.UI.ViewModels.Decision
             try
             {
                 ShellViewModel.EcranAttenteDemarrer();
-                GestionDocContext.DemarreGestionDoc(ServiceDecision.SyntheseDecision.Tarif.GetTarifIdentifiant(ch.UtilisateurEnCours));
+                GestionDocContext.DemarreGestionDoc(ServiceDecision.SyntheseDecision.Tarif.GetTarifIdentifiant(TelefiContext.UtilisateurEnCours));
                 ShellViewModel.GestionZoneNotificationVideErreursEtAvertissementsEtInformations();
                 ShellViewModel.OpenScreen("Dematerialisation", "GestionDoc", "GestionDoc");
             }
@@ -774,7 +774,7 @@ namespace Pribenia.Telefi.Client.Module.Decision.UI.ViewModels.Decision
             try
             {
                 ShellViewModel.EcranAttenteDemarrer();
-                PortefeuilleContext.DemarreGestionMandat(ServiceDecision.SyntheseDecision.Tarif.GetTarifIdentifiant(ch.UtilisateurEnCours));
+                PortefeuilleContext.DemarreGestionMandat(ServiceDecision.SyntheseDecision.Tarif.GetTarifIdentifiant(TelefiContext.UtilisateurEnCours));
                 ShellViewModel.GestionZoneNotificationVideErreursEtAvertissementsEtInformations();
                 ShellViewModel.OpenScreen("GestionPortefeuille", "GestionPortefeuille", "GestionMandat");
             }
@@ -1098,7 +1098,7 @@ namespace Pribenia.Telefi.Client.Module.Decision.UI.ViewModels.Decision
                 // listed decision was taken by the current user, so the same person cannot both
                 // decide and transfer. This relies on GetListDecision returning the latest
                 // decision first, since only ListDecision[0] is compared.
-                if (decisionMainModel.ListDecision.Count > 0 && ServiceDecision.CanTransfert && synthese.Tarif.Statut == "T180" && decisionMainModel.ListDecision[0].Decideur == ch.UtilisateurEnCours.Login)
+                if (decisionMainModel.ListDecision.Count > 0 && ServiceDecision.CanTransfert && synthese.Tarif.Statut == "T180" && decisionMainModel.ListDecision[0].Decideur == TelefiContext.UtilisateurEnCours.Login)
                 {
                     ServiceDecision.CanTransfert = false;
                 }

@@ -32,8 +32,6 @@ namespace Pribenia.Telefi.Client.Module.Decision.UI.ViewModels.Decision
         /// </summary>
         protected ITelefiGlobalContext TelefiContext { get { return TelefiGlobalContext; } }
 
-        protected ITelefiGlobalContext ch { get { return TelefiGlobalContext; } }
-
         #endregion Fields
 
         #region Constructors

@@ -70,7 +70,7 @@ namespace Pribenia.Telefi.Client.Module.Decision.UI.ViewModels.Decision
             : base(serviceLocator, telefiGlobalContext, referentielRepository, shellViewModel, serviceDecision, gestionAccordContext, generalProvider, serviceMetierTelefi)
         {
             // The expert flag is copied once at construction and does not follow later changes.
-            EstExpert = ch.EstExpert;
+            EstExpert = TelefiContext.EstExpert;
             _serviceMetierTelefi = ServiceMetierTelefi;
         }
 
@@ -106,7 +106,7 @@ namespace Pribenia.Telefi.Client.Module.Decision.UI.ViewModels.Decision
             detailTarif.AffaireEstVrAsynchrone = tarif.TauxMajorationER != null && tarif.TauxMajorationER != 0.0;
 
             // AC 456 Synthèse de décision Rubrique Tarification
-            detailTarif.EstExpert = ch.EstExpert;
+            detailTarif.EstExpert = TelefiContext.EstExpert;
             detailTarif.EstDematClientEspaceDepotOuvert = tarif.TarificationAlertesManipulateur.DematClientEspaceDepotOuvertEstActive;
 
             IStatut statutTarif;
@@ -191,7 +191,7 @@ namespace Pribenia.Telefi.Client.Module.Decision.UI.ViewModels.Decision
             {
                 // In dealership mode the dealership recommendation text is filled, but
                 // DoitAfficherPreconisation stays false.
-                if (ch.EstEnModeConcession)
+                if (TelefiContext.EstEnModeConcession)
                 {
                     detailTarif.Preconisation = tarif.Preconisation.LibellePrecoConcession;
                 }
@@ -406,8 +406,8 @@ namespace Pribenia.Telefi.Client.Module.Decision.UI.ViewModels.Decision
             }
 
             // Récupération epuration CNIL
-            detailTarif.PeutAfficherEpurationCNIL = ch.AUtilisateurEnCours &&
-                                                    !ch.UtilisateurEnCours.IsExterne;
+            detailTarif.PeutAfficherEpurationCNIL = TelefiContext.AUtilisateurEnCours &&
+                                                    !TelefiContext.UtilisateurEnCours.IsExterne;
 
             detailTarif.EpurationCNIL = new EpurationCNILModel
             {
@@ -444,7 +444,7 @@ namespace Pribenia.Telefi.Client.Module.Decision.UI.ViewModels.Decision
             detailTarif.CodeProvenance = tarif.CodeProvenance;
             // Event history is shown only to a current user with the event-notification flag, and
             // only for these two origin codes. Otherwise EvenementsHisto is left unset.
-            detailTarif.PeutAfficherHistoriqueEvenement = ch.AUtilisateurEnCours && ch.UtilisateurEnCours.IsActif_NotifierEvenement && (detailTarif.CodeProvenance == "OTEA" || detailTarif.CodeProvenance == "OTEV");
+            detailTarif.PeutAfficherHistoriqueEvenement = TelefiContext.AUtilisateurEnCours && TelefiContext.UtilisateurEnCours.IsActif_NotifierEvenement && (detailTarif.CodeProvenance == "OTEA" || detailTarif.CodeProvenance == "OTEV");
             if (detailTarif.PeutAfficherHistoriqueEvenement)
             {
                 var listeEvenmentHisto = ServiceDecision.DecisionGetHistoriqueEvenement(tarif.IdTarification).ToList() ?? new List<EvenementHisto>();

@@ -182,7 +182,7 @@ namespace Pribenia.Telefi.Client.Module.Decision.UI.ViewModels.Decision
                 ServiceDecision.ValiderBeneficiairesEffectifs(beneficiaireEffectifBO);
 
                 // Recharger l'Affaire
-                ServiceDecision.RechargerAffaire(ServiceDecision.SyntheseDecision.Tarif.GetTarifIdentifiant(ch.UtilisateurEnCours));
+                ServiceDecision.RechargerAffaire(ServiceDecision.SyntheseDecision.Tarif.GetTarifIdentifiant(TelefiContext.UtilisateurEnCours));
 
                 // Affichage de la page suivante
                 ShellViewModel.OpenScreen<DecisionMainViewModel>(vm => vm.AfficherConfirmationBeneficiairesEffectifsValides());
