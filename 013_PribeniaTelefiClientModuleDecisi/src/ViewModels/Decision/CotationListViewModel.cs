@@ -70,14 +70,14 @@ namespace Pribenia.Telefi.Client.Module.Decision.UI.ViewModels.Decision
                 model.Zindex = zindex;
 
                 //une fiche de cotation pour chaque type de role tiers
-                var tmp = _referentielRepository.RolesTiers.Get(t.Role);
+                var roleTiers = _referentielRepository.RolesTiers.Get(t.Role);
                 // When the repository has no role, "DIRI" falls back to a fixed label; any other
                 // unknown role keeps a null Role.
-                if (tmp != null)
+                if (roleTiers != null)
                 {
-                    model.Role = tmp.Libelle;
+                    model.Role = roleTiers.Libelle;
                 }
-                else if (tmp == null && t.Role == "DIRI")
+                else if (roleTiers == null && t.Role == "DIRI")
                 {
                     model.Role = "Dirigeant";
                 }

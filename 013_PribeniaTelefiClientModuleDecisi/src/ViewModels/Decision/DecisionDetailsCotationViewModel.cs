@@ -132,7 +132,7 @@ namespace Pribenia.Telefi.Client.Module.Decision.UI.ViewModels.Decision
             _shellViewModel.GestionZoneInformationsVideInformations2();
             _shellViewModel.GestionZoneInformations2(_serviceDecision.GetMessageBasGauche());
 
-            var item = _serviceDecision.SyntheseDecision;
+            var synthese = _serviceDecision.SyntheseDecision;
             var model = new DecisionDetailsCotationModel();
             // All five party models are created up front, even for parties that are absent, so the
             // selection switch below always has a non-null object to assign.
@@ -145,25 +145,25 @@ namespace Pribenia.Telefi.Client.Module.Decision.UI.ViewModels.Decision
             model.Tiers = new ObservableCollection<TiersModel>();
             // Rows are added in a fixed order: holder, then director, then co-holder, guarantor 1,
             // guarantor 2. A party with no rating data gets no row.
-            if (item.PrecoComplete.TiersContractant != null)
+            if (synthese.PrecoComplete.TiersContractant != null)
             {
-                DecisionMainViewModel.BuildDetailCotation(tiersContractantModel, item.PrecoComplete.TiersContractant);
+                DecisionMainViewModel.BuildDetailCotation(tiersContractantModel, synthese.PrecoComplete.TiersContractant);
                 tiersContractantModel.Role = "CLIE";
                 tiersContractantModel.RoleLibelle = _referentielRepository.RolesTiers.Contractant.Libelle;
                 tiersContractantModel.NomEtPrenom = tiersContractantModel.RoleLibelle;
                 tiersContractantModel.IndexTiers = 0;
                 // Past-record data is optional; when the list is empty the row keeps only its
                 // rating details.
-                if (item.Contractant.Count > 0)
+                if (synthese.Contractant.Count > 0)
                 {
-                    DecisionMainViewModel.BuildAnteriorite(tiersContractantModel,item.Contractant[0]);
+                    DecisionMainViewModel.BuildAnteriorite(tiersContractantModel,synthese.Contractant[0]);
                 }
                 model.Tiers.Add(tiersContractantModel);
 
                 // For a company holder, the personal-register codes and details are moved off the
                 // holder row onto the director row, so each appears once, against the director
                 // only.
-                if (_referentielRepository.TypesTiers.EstEntreprise(item.Tarif.Contractant.Tiers.CodeTypeTiers))
+                if (_referentielRepository.TypesTiers.EstEntreprise(synthese.Tarif.Contractant.Tiers.CodeTypeTiers))
                 {
                     dirigeantModel.CodeFichageFICP = tiersContractantModel.CodeFichageFICP;
                     // The code is set to an empty string rather than null, while the detail
@@ -188,57 +188,57 @@ namespace Pribenia.Telefi.Client.Module.Decision.UI.ViewModels.Decision
 
                     // The director's WDC code comes from the holder's second WDC field, not from a
                     // value copied off the holder row.
-                    dirigeantModel.CodeFichageWDC = item.PrecoComplete.TiersContractant.CodeFichageWDC2;
+                    dirigeantModel.CodeFichageWDC = synthese.PrecoComplete.TiersContractant.CodeFichageWDC2;
                     dirigeantModel.Role = "DIRI";
                     dirigeantModel.RoleLibelle = _referentielRepository.TypesRelationTiers.DIRIGEANT.Libelle;
                     // The cast holds because EstEntreprise was checked just above; a company with
                     // no Dirigeant would throw here.
-                    dirigeantModel.NomEtPrenom = string.Format("{0} {1}", ((TiersEntreprise)item.Tarif.Contractant.Tiers).Dirigeant.Nom, ((TiersEntreprise)item.Tarif.Contractant.Tiers).Dirigeant.Prenom);
+                    dirigeantModel.NomEtPrenom = string.Format("{0} {1}", ((TiersEntreprise)synthese.Tarif.Contractant.Tiers).Dirigeant.Nom, ((TiersEntreprise)synthese.Tarif.Contractant.Tiers).Dirigeant.Prenom);
                     dirigeantModel.IndexTiers = 0;
                     model.Tiers.Add(dirigeantModel);
                 }
             }
 
-            if (item.PrecoComplete.TiersCoContractant != null)
+            if (synthese.PrecoComplete.TiersCoContractant != null)
             {
-                DecisionMainViewModel.BuildDetailCotation(tiersCoContractantModel, item.PrecoComplete.TiersCoContractant);
+                DecisionMainViewModel.BuildDetailCotation(tiersCoContractantModel, synthese.PrecoComplete.TiersCoContractant);
                 tiersCoContractantModel.Role = "COEM";
                 tiersCoContractantModel.RoleLibelle = _referentielRepository.RolesTiers.CoContractant.Libelle;
                 tiersCoContractantModel.NomEtPrenom = tiersCoContractantModel.RoleLibelle;
                 tiersCoContractantModel.IndexTiers = 0;
-                if (item.CoContractant.Count > 0)
+                if (synthese.CoContractant.Count > 0)
                 {
-                    DecisionMainViewModel.BuildAnteriorite(tiersCoContractantModel, item.CoContractant[0]);
+                    DecisionMainViewModel.BuildAnteriorite(tiersCoContractantModel, synthese.CoContractant[0]);
                 }
                 model.Tiers.Add(tiersCoContractantModel);
             }
 
-            if (item.PrecoComplete.TiersCaution1 != null)
+            if (synthese.PrecoComplete.TiersCaution1 != null)
             {
-                DecisionMainViewModel.BuildDetailCotation(tiersCaution1Model, item.PrecoComplete.TiersCaution1);
+                DecisionMainViewModel.BuildDetailCotation(tiersCaution1Model, synthese.PrecoComplete.TiersCaution1);
                 tiersCaution1Model.Role = "CAUT";
                 tiersCaution1Model.RoleLibelle = _referentielRepository.RolesTiers.Caution.Libelle;
                 tiersCaution1Model.NomEtPrenom = tiersCaution1Model.RoleLibelle;
                 tiersCaution1Model.IndexTiers = 0;
-                if (item.Caution.Count > 0)
+                if (synthese.Caution.Count > 0)
                 {
-                    DecisionMainViewModel.BuildAnteriorite(tiersCaution1Model, item.Caution[0]);
+                    DecisionMainViewModel.BuildAnteriorite(tiersCaution1Model, synthese.Caution[0]);
                 }
                 model.Tiers.Add(tiersCaution1Model);
             }
 
-            if (item.PrecoComplete.TiersCaution2 != null)
+            if (synthese.PrecoComplete.TiersCaution2 != null)
             {
-                DecisionMainViewModel.BuildDetailCotation(tiersCaution2Model, item.PrecoComplete.TiersCaution2);
+                DecisionMainViewModel.BuildDetailCotation(tiersCaution2Model, synthese.PrecoComplete.TiersCaution2);
                 tiersCaution2Model.Role = "CAUT";
                 tiersCaution2Model.RoleLibelle = _referentielRepository.RolesTiers.Caution.Libelle;
                 tiersCaution2Model.NomEtPrenom = tiersCaution2Model.RoleLibelle;
                 // IndexTiers tells the two guarantors apart: guarantor 1 reads Caution[0] and
                 // guarantor 2 reads Caution[1], and each is guarded by its own count check.
                 tiersCaution2Model.IndexTiers = 1;
-                if (item.Caution.Count > 1)
+                if (synthese.Caution.Count > 1)
                 {
-                    DecisionMainViewModel.BuildAnteriorite(tiersCaution2Model, item.Caution[1]);
+                    DecisionMainViewModel.BuildAnteriorite(tiersCaution2Model, synthese.Caution[1]);
                 }
                 model.Tiers.Add(tiersCaution2Model);
             }

@@ -110,8 +110,8 @@ namespace Pribenia.Telefi.Client.Module.Decision.UI.ViewModels.Decision
 
         public void Delete(DecisionModel Decision)
         {
-            var LeEtablissement = ListeDecisions.First(T => T.Model.Equals(Decision));
-            ListeDecisions.Remove(LeEtablissement);
+            var decisionViewModel = ListeDecisions.First(T => T.Model.Equals(Decision));
+            ListeDecisions.Remove(decisionViewModel);
         }
 
         public void Edit(DecisionModel Decision)

@@ -213,12 +213,12 @@ namespace Pribenia.Telefi.Client.Module.Decision.UI.ViewModels.Decision
                 || ReferentielRepository.TypesFinancement.EstLocationOptionAchatEngagementRepriseSocieteGestionTousLoyersIdentiques(tarif.ProduitFinancement.TypeFinancement.IdTypeFinancement)
                 || ReferentielRepository.TypesFinancement.EstCreditCool(tarif.ProduitFinancement.TypeFinancement.IdTypeFinancement);
 
-            var doirAfficherOptionAchat = ReferentielRepository.TypesFinancement.EstLocationOptionAchatClassique(tarif.ProduitFinancement.TypeFinancement.IdTypeFinancement)
+            var doitAfficherOptionAchat = ReferentielRepository.TypesFinancement.EstLocationOptionAchatClassique(tarif.ProduitFinancement.TypeFinancement.IdTypeFinancement)
                 || ReferentielRepository.TypesFinancement.EstLocationOptionAchatClassiqueTousLoyersIdentiques(tarif.ProduitFinancement.TypeFinancement.IdTypeFinancement);
 
             // Long-term rental and leases with purchase option both show the deposit and the first
             // rent.
-            var doitAfficherTelephone1 = ReferentielRepository.ProduitFinancierContainer.EstLocationLongueDuree(tarif.ProduitFinancement.TypeFinancement.ProduitFinancier)
+            var doitAfficherDepotEtPremierLoyer = ReferentielRepository.ProduitFinancierContainer.EstLocationLongueDuree(tarif.ProduitFinancement.TypeFinancement.ProduitFinancier)
                                               || ReferentielRepository.ProduitFinancierContainer.EstLocationOptionAchat(tarif.ProduitFinancement.TypeFinancement.ProduitFinancier);
 
             detailTarif.MontantApport = tarif.Apport;
@@ -226,13 +226,13 @@ namespace Pribenia.Telefi.Client.Module.Decision.UI.ViewModels.Decision
                                                  ? tarif.ProduitFinancement.TypeFinancement.Libelle
                                                  : string.Empty;
 
-            detailTarif.PossedeDepotGarantie = doitAfficherTelephone1;
-            detailTarif.PossedePremierLoyer = doitAfficherTelephone1;
+            detailTarif.PossedeDepotGarantie = doitAfficherDepotEtPremierLoyer;
+            detailTarif.PossedePremierLoyer = doitAfficherDepotEtPremierLoyer;
             detailTarif.MontantDepotGarantie = tarif.MontantDepotDeGarantie;
             // The first rent is taken from Paliers[0] in stored order, not from the list sorted by
             // NumeroOrdre that the schedule below uses. It is 0 whenever the product is neither
             // long-term rental nor a lease with purchase option.
-            detailTarif.MontantPremierLoyer = doitAfficherTelephone1 == false ? 0 : tarif.EcheancierApparent.Paliers[0].ValeurMensuelAvecPrestation;
+            detailTarif.MontantPremierLoyer = doitAfficherDepotEtPremierLoyer == false ? 0 : tarif.EcheancierApparent.Paliers[0].ValeurMensuelAvecPrestation;
             detailTarif.MontantFinance = tarif.MontantAFinancerTTC;
             // A missing duration is shown as 0.
             detailTarif.DureeFinancement = tarif.Duree.HasValue ? tarif.Duree.Value : 0;
@@ -261,7 +261,7 @@ namespace Pribenia.Telefi.Client.Module.Decision.UI.ViewModels.Decision
                 MontantResprise = tarif.EngagementDeReprise == null ? 0.0 : tarif.EngagementDeReprise.MontantEngagement ?? 0.0,
                 KilometrageReprise = tarif.EngagementDeReprise != null ? tarif.EngagementDeReprise.KilometrageReprise ?? 0 : 0,
                 PossedeUneReprise = hasReprise,
-                DoirAfficherOptionAchat = doirAfficherOptionAchat,
+                DoirAfficherOptionAchat = doitAfficherOptionAchat,
                 MontantOptionAchat = tarif.MontantOptionAchat ?? 0.0,
                 ReferenceVehicule = tarif.Bien.CodeReferenceExterne
             };
@@ -549,11 +549,11 @@ namespace Pribenia.Telefi.Client.Module.Decision.UI.ViewModels.Decision
                 .Select(grp => new Tuple<string, int>(grp.Select(x => x.Prestation.LibelleCommercial).Distinct().FirstOrDefault(),
                     grp.Select(x => x.CodePrestationPrincipale).Count()))
                 .ToList();
-            foreach (var pq in groupPrepoUnique)
+            foreach (var libelleEtNombre in groupPrepoUnique)
             {
                 listePrestationTarif.Add(new PrestationModel()
                 {
-                    LibellePrestation = $"{pq.Item1} ({pq.Item2.ToString()})"
+                    LibellePrestation = $"{libelleEtNombre.Item1} ({libelleEtNombre.Item2.ToString()})"
                 });
             }
 

@@ -894,10 +894,10 @@ namespace Pribenia.Telefi.Client.Module.Decision.UI.ViewModels.Decision
 
          // Printing and study rights are reread after every refresh because a saved decision can
          // change the actions offered; Save raises the change notifications for them afterwards.
-         ActionsPossibles famRef = ServiceDecision.GetActionPossible();
-         PeutImprimerAccordFinancement = famRef.ImprimerAccordFinancement;
-         PeutImprimerDocumentContractuel = famRef.ImprimerDocumentContractuel;
-         PeutEtudierAffaire = famRef.EtudierAffaire;
+         ActionsPossibles actionsPossibles = ServiceDecision.GetActionPossible();
+         PeutImprimerAccordFinancement = actionsPossibles.ImprimerAccordFinancement;
+         PeutImprimerDocumentContractuel = actionsPossibles.ImprimerDocumentContractuel;
+         PeutEtudierAffaire = actionsPossibles.EtudierAffaire;
       }
 
       private DecisionModel CreateDecisionModel()

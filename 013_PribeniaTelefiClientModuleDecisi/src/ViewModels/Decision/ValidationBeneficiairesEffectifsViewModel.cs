@@ -627,11 +627,11 @@ namespace Pribenia.Telefi.Client.Module.Decision.UI.ViewModels.Decision
 
             // Passes when at least one existing owner is accepted (Valide or ConfirmeEllisphere)
             // or at least one new owner has been added on this screen.
-            bool aucunBeneficiaireEffectifValide =
+            bool auMoinsUnBeneficiaireEffectifValide =
                 Model.BeneficiairesEffectifsAValider.Any(b => b.Validation == StatutBeneficiaireEffectif.Valide || b.Validation == StatutBeneficiaireEffectif.ConfirmeEllisphere)
                 || _beneficiaireEffectifListViewModel.Count > 0;
 
-            return aucunBeneficiaireEffectifValide;
+            return auMoinsUnBeneficiaireEffectifValide;
         }
 
         private bool TousLesBeneficiairesEffectifsValidesOuRejetesSiBeConnus()

@@ -251,27 +251,27 @@ namespace Pribenia.Telefi.Client.Module.Decision.Services.Decision
                 // Role labels are cut to a fixed length before display: 4 characters for the
                 // contractor and the guarantor, 7 for the co-contractor. Substring throws if a
                 // label is shorter than its cut length.
-                const int tailleMin = 4;
+                const int longueurLibelleRole = 4;
                 if (SyntheseDecision.Tarif.Contractant != null)
                 {
                     string denomination = SyntheseDecision.Tarif.Contractant.GetDenominationTiers(false, null, true);
                     zoneInfos.Normal(DecisionMainResource.NomTiers,
-                        ReferentielRepository.RolesTiers.Contractant.Libelle.Substring(0, tailleMin), denomination);
+                        ReferentielRepository.RolesTiers.Contractant.Libelle.Substring(0, longueurLibelleRole), denomination);
                 }
 
-                const int tailleMin1 = 7;
+                const int longueurLibelleCoContractant = 7;
                 if (SyntheseDecision.Tarif.CoContractant != null)
                 {
                     string denomination = SyntheseDecision.Tarif.CoContractant.GetDenominationTiers(false, null, true);
                     zoneInfos.Normal(DecisionMainResource.NomTiers,
-                        ReferentielRepository.RolesTiers.CoContractant.Libelle.Substring(0, tailleMin1), denomination);
+                        ReferentielRepository.RolesTiers.CoContractant.Libelle.Substring(0, longueurLibelleCoContractant), denomination);
                 }
 
                 if (SyntheseDecision.Tarif.Caution != null)
                 {
                     string denomination = SyntheseDecision.Tarif.Caution.GetDenominationTiers(false, null, true);
                     zoneInfos.Normal(DecisionMainResource.NomTiers,
-                        ReferentielRepository.RolesTiers.Caution.Libelle.Substring(0, tailleMin), denomination);
+                        ReferentielRepository.RolesTiers.Caution.Libelle.Substring(0, longueurLibelleRole), denomination);
                 }
 
                 var statut = ReferentielRepository.Statuts.Get(SyntheseDecision.Tarif.Statut);
@@ -602,14 +602,14 @@ namespace Pribenia.Telefi.Client.Module.Decision.Services.Decision
         {
             // The dealer's concession is cast to TiersCGA; any other concession type throws
             // InvalidCastException.
-            var codePostal = ((Bo.ReseauCommercial.TiersCGA) tarif.Apporteur.Concession).Coordonnees.CodePostal;
+            var codePostalApporteur = ((Bo.ReseauCommercial.TiersCGA) tarif.Apporteur.Concession).Coordonnees.CodePostal;
             var codePostalContractant = tarif.Contractant.Tiers.AdresseTiers.CodePostal;
 
             // The department is looked up from the dealer's postal code. When no department is
             // found the contractor is reported as out of sector; otherwise the contractor's own
             // postal code is checked against it.
-            var departementUser = ServiceMetierTelefi.FindDepartement(TelefiGlobalContext.UtilisateurEnCours, codePostal);
-            return departementUser == null || departementUser.EstCodePostalNonAutorise(codePostalContractant);
+            var departementApporteur = ServiceMetierTelefi.FindDepartement(TelefiGlobalContext.UtilisateurEnCours, codePostalApporteur);
+            return departementApporteur == null || departementApporteur.EstCodePostalNonAutorise(codePostalContractant);
         }
 
         #endregion
