@@ -63,7 +63,7 @@ namespace Pribenia.Telefi.Client.Module.Decision.UI.ViewModels.Decision
             {
                 // A fresh instance is asked of the locator for each party, so cards never share a
                 // model.
-                CotationViewModel model = (CotationViewModel)_serviceLocator.GetInstance<CotationViewModel>();
+                CotationViewModel model = _serviceLocator.GetInstance<CotationViewModel>();
                 model.Initialize();
                 model.LoadAnterioriteModel(t);
                 model.Index = index;

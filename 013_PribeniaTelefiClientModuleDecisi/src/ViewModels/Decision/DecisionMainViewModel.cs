@@ -1077,7 +1077,6 @@ namespace Pribenia.Telefi.Client.Module.Decision.UI.ViewModels.Decision
             // pledge error notifications further down are added to the same collections.
             ShellViewModel.GestionZoneNotificationDefinitErreursEtAvertissementsEtInformations(erreurs, null, null);
             DecisionMainModel decisionMainModel = new DecisionMainModel();
-            DecisionMainModel result;
             try
             {
                 SyntheseDecision synthese = ServiceDecision.SyntheseDecision;
@@ -1172,7 +1171,7 @@ namespace Pribenia.Telefi.Client.Module.Decision.UI.ViewModels.Decision
                 {
                     decisionMainModel.ResultatsControleDonnees.Add("Attention, la signature électronique a été invalidée manuellement");
                 }
-                result = decisionMainModel;
+                return decisionMainModel;
             }
             catch (Exception ex)
             {
@@ -1184,7 +1183,6 @@ namespace Pribenia.Telefi.Client.Module.Decision.UI.ViewModels.Decision
                 // stack.
                 throw;
             }
-            return result;
         }
 
         private void LoadEnquetes()

@@ -646,8 +646,7 @@ namespace Pribenia.Telefi.Client.Module.Decision.Services.Decision
             {
                 // Both catch blocks log the full exception text and rethrow it unchanged, so
                 // callers still handle the failure.
-                var ret = ServiceMetierTelefi.DecisionGetSyntheseDecision(UtilisateurEnCours, tarifIdentifiant, numeroAffaireEkipCompensee);
-                return ret;
+                return ServiceMetierTelefi.DecisionGetSyntheseDecision(UtilisateurEnCours, tarifIdentifiant, numeroAffaireEkipCompensee);
             }
             catch (BusinessException ex)
             {
