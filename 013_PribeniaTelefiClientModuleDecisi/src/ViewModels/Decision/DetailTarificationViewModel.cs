@@ -105,7 +105,7 @@ namespace Pribenia.Telefi.Client.Module.Decision.UI.ViewModels.Decision
             // non-zero.
             detailTarif.AffaireEstVrAsynchrone = tarif.TauxMajorationER != null && tarif.TauxMajorationER != 0.0;
 
-            // AC 456 Synthèse de décision Rubrique Tarification
+            // Synthèse de décision Rubrique Tarification
             detailTarif.EstExpert = TelefiContext.EstExpert;
             detailTarif.EstDematClientEspaceDepotOuvert = tarif.TarificationAlertesManipulateur.DematClientEspaceDepotOuvertEstActive;
 
@@ -134,7 +134,7 @@ namespace Pribenia.Telefi.Client.Module.Decision.UI.ViewModels.Decision
 
             detailTarif.DoitAfficherInfosGages = tarif.TarificationAlertesManipulateur.GagePrisEstActive;
 
-            // AC 456 Synthèse de décision Rubrique Tarification
+            // Synthèse de décision Rubrique Tarification
             detailTarif.AgenceProduction = string.Empty;
             detailTarif.ServiceCourant = string.Empty;
             detailTarif.ServiceOrigine = string.Empty;
@@ -181,7 +181,7 @@ namespace Pribenia.Telefi.Client.Module.Decision.UI.ViewModels.Decision
                     detailTarif.CodeSecteur = tarif.Apporteur.Concession.CodeSecteur;
                 }
             }
-            // FIN AC 456 Synthèse de décision Rubrique Tarification
+            // FIN Synthèse de décision Rubrique Tarification
 
             // IHM Notifier EKIP
             detailTarif.Preconisation = string.Empty;

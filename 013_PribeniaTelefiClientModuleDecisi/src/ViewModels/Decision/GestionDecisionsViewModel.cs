@@ -207,7 +207,7 @@ namespace Pribenia.Telefi.Client.Module.Decision.UI.ViewModels.Decision
          // Each state change below is followed by notifications because the Preview guards on the
          // actions read these Can properties.
          _currentEditDecision = CreateDecisionModel();
-         _currentEditDecision.FlgIntentionGarantir = _intentionGarantieDerniereDecision;     //AFIN00017791 on rajoute le contrôle sur le case intention de garantir de la dernière decision
+         _currentEditDecision.FlgIntentionGarantir = _intentionGarantieDerniereDecision;     // contrôle sur la case intention de garantir de la dernière decision
          _decisionListViewModel.AddItem(_currentEditDecision, false, true);
 
          NotifyOfPropertyChange(() => CanSave);
@@ -474,7 +474,7 @@ namespace Pribenia.Telefi.Client.Module.Decision.UI.ViewModels.Decision
 
             if (ReferentielRepository.TypesDecision.EstAccepter(decision.CodDecision))
             {
-               //010 -- AFIN00010285 : Gestion des contrôles liés au paramétrage d'un gage pris
+               // Gestion des contrôles liés au paramétrage d'un gage pris
                Tarif tarif = ServiceDecision.SyntheseDecision.Tarif;
                // Both guarantee checks run only for an accepted decision. With the pledge alert
                // active, the decision must carry the intention to guarantee; a null flag does not
@@ -594,7 +594,6 @@ namespace Pribenia.Telefi.Client.Module.Decision.UI.ViewModels.Decision
       }
 
       /// <summary>
-      /// AFIN00017105  - Intégration des fonctionnalités d'EKIP décision
       /// Transfert la decision a ekip avec code action étymologie
       /// </summary>
       [AsyncAction(BlockInteraction = true)]
@@ -692,7 +691,6 @@ namespace Pribenia.Telefi.Client.Module.Decision.UI.ViewModels.Decision
       }
 
       /// <summary>
-      /// AFIN00016789 _ modifs ecran des contrôles en fonction
       /// On regarde la precedence des conditions en favorisant le retour dans la synthèse ekip qu'il s'agisse de l'paramétrage ou du refus
       /// </summary>
       /// <returns></returns>
@@ -788,7 +786,7 @@ namespace Pribenia.Telefi.Client.Module.Decision.UI.ViewModels.Decision
          decision.FlagDossierDemat = Model.IsDossierDemat ? "O" : "N";
          decision.FlagDossierSignatureElectronique = Model.IsDossierSignatureElectronique ? "O" : "N";
 
-         //00021533  - EKI-WEB 2.62 - [OPV]Filtrage des BE invalides
+         // Filtrage des BE invalides
          bool? estBenfEffectifValide = ServiceDecision.SyntheseDecision.Tarif.Contractant.Tiers.EstBeneficiaireEffectifValide();
          // The beneficial-owner flag is sent only when the feature is active for the deal's
          // creation date and the validity is known; otherwise it is null rather than "N".
@@ -802,7 +800,7 @@ namespace Pribenia.Telefi.Client.Module.Decision.UI.ViewModels.Decision
          {
             decision.FlagBeneficiaireEffectifValide = null;
          }
-         // EKI-WEB 2.62 - [OPV]Filtrage des BE invalides = fin
+         // Filtrage des BE invalides = fin
 
          return decision;
       }
@@ -837,7 +835,7 @@ namespace Pribenia.Telefi.Client.Module.Decision.UI.ViewModels.Decision
          Model.MotifRefus = Data.MotifRefus;
          Model.MotifSansSuite = Data.MotifSansSuite;
          Model.DateDecision = Data.DatDecision;
-         // AFIN00017251 - Gestion des comptes
+         // Gestion des comptes
          Model.NumeroAffaireEkipCompensee = Data.NumeroAffaireEkipCompensee;
          Model.IsDossierDemat = !string.IsNullOrEmpty(Data.FlagDossierDemat) && Data.FlagDossierDemat.ToUpper() == "O";
          Model.IsDossierSignatureElectronique = !string.IsNullOrEmpty(Data.FlagDossierSignatureElectronique) && Data.FlagDossierSignatureElectronique.ToUpper() == "O";
@@ -851,11 +849,11 @@ namespace Pribenia.Telefi.Client.Module.Decision.UI.ViewModels.Decision
          string tarifId = ServiceDecision.SyntheseDecision.Tarif.IdTarification.ToString();
          List<BoDecision> decisions = ServiceDecision.GetListDecision(tarifId);
          List<DecisionModel> modelDecisions = new List<DecisionModel>();
-         BoDecision intentionGarantieDecisionDecroissante = new BoDecision();  //AFIN00017791 on rajoute le contrôle sur le case intention de garantir de la dernière decision
+         BoDecision intentionGarantieDecisionDecroissante = new BoDecision();  // contrôle sur la case intention de garantir de la dernière decision
          List<BoDecision> decisionsDecroissante = new List<BoDecision>();
          if (decisions != null && decisions.Count > 0)
          {
-            //AFIN00017791 on rajoute le contrôle sur le case intention de garantir de la dernière decision
+            // contrôle sur la case intention de garantir de la dernière decision
             decisionsDecroissante = decisions.OrderByDescending(d => d.DatDecision).ToList();
             intentionGarantieDecisionDecroissante = decisionsDecroissante.FirstOrDefault();
             // A null or empty flag leaves the previous value of the field untouched, so an earlier
