@@ -23,9 +23,9 @@ namespace Pribenia.Telefi.Client.Module.Decision.UI.Models.Decision
             {
                 return null;
             }
-            var result = ReferentielRepository.Statuts.Get(statutHisto.CodeStatut);
-            var hasStatut = null != result;
-            var resume = string.Format("{0} : {1} ({2}) : {3}", statutHisto.DateCreation, hasStatut ? result.Code : string.Empty, hasStatut ? result.LibelleAgence : string.Empty, statutHisto.NomCreation);
+            var statut = ReferentielRepository.Statuts.Get(statutHisto.CodeStatut);
+            var hasStatut = null != statut;
+            var resume = string.Format("{0} : {1} ({2}) : {3}", statutHisto.DateCreation, hasStatut ? statut.Code : string.Empty, hasStatut ? statut.LibelleAgence : string.Empty, statutHisto.NomCreation);
 
             return new StatutHistoModel
                 {
@@ -46,12 +46,12 @@ namespace Pribenia.Telefi.Client.Module.Decision.UI.Models.Decision
             // When the event type is missing from reference data, the raw code is shown in place
             // of its label.
             var typeEvenement = ReferentielRepository.Evenements.Get(evenementHisto.CodeEvenement);
-            var requiredTypeEvenement = null != typeEvenement ? typeEvenement.Libelle : evenementHisto.CodeEvenement;
+            var libelleTypeEvenement = null != typeEvenement ? typeEvenement.Libelle : evenementHisto.CodeEvenement;
             // The author is the creator name, then the login if the name is empty, otherwise
             // nothing is shown.
             var resume = string.Format("{0} : {1} par {2}",
                 evenementHisto.Date,
-                requiredTypeEvenement,
+                libelleTypeEvenement,
                 !string.IsNullOrEmpty(evenementHisto.NomCreation)
                 ? evenementHisto.NomCreation : !string.IsNullOrEmpty(evenementHisto.LoginCreation) ? evenementHisto.LoginCreation : string.Empty);
 

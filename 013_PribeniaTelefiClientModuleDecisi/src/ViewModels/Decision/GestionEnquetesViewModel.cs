@@ -257,11 +257,11 @@ namespace Pribenia.Telefi.Client.Module.Decision.UI.ViewModels.Decision
                 // throws.
                 _shellViewModel.OpenScreen<GestionDecisionsViewModel>();
             }
-            catch (BusinessException b)
+            catch (BusinessException ex)
             {
                 // Only BusinessException is shown to the user; any other exception leaves this
                 // method after the wait screen is stopped.
-                _shellViewModel.GestionZoneNotificationDefinitErreursEtAvertissementsEtInformations(new[] { b.Message }, new string[0], null);
+                _shellViewModel.GestionZoneNotificationDefinitErreursEtAvertissementsEtInformations(new[] { ex.Message }, new string[0], null);
             }
             finally
             {
@@ -419,9 +419,9 @@ namespace Pribenia.Telefi.Client.Module.Decision.UI.ViewModels.Decision
             // earlier load.
             if (Data.Any())
             {
-                foreach (Enquete E in Data)
+                foreach (Enquete enquete in Data)
                 {
-                    ListeEnquetes.Add(this.BuildEnqueteModel(E));
+                    ListeEnquetes.Add(this.BuildEnqueteModel(enquete));
                 }
                 this.EnqueteListViewModel.RafraichirEnquete(ListeEnquetes);
             }

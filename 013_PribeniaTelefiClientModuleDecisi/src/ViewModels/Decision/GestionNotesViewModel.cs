@@ -310,11 +310,11 @@ namespace Pribenia.Telefi.Client.Module.Decision.UI.ViewModels.Decision
         public void Save()
         {
             // Sauvegarde en base de la note
-            Note N = this.BuildNote(_currentEditNote);
+            Note note = this.BuildNote(_currentEditNote);
             // A null result means the save failed; the note then stays in edit mode and no message
             // is shown.
-            N = this.ServiceDecision.NoteAjouter(N);
-            if (N != null)
+            note = this.ServiceDecision.NoteAjouter(note);
+            if (note != null)
             {
                 _shellViewModel.GestionZoneNotificationVideErreursEtAvertissementsEtInformations();
                 // Réaffichage de la liste des notes (ImportToEntite - saisies em cours)
@@ -355,9 +355,9 @@ namespace Pribenia.Telefi.Client.Module.Decision.UI.ViewModels.Decision
                 // An empty list still goes through RafraichirNotes so stale rows are cleared.
                 if (ListeNote != null && ListeNote.Any())
                 {
-                    foreach (Note N in ListeNote)
+                    foreach (Note note in ListeNote)
                     {
-                        ListeNotes.Add(this.BuildNoteModel(N));
+                        ListeNotes.Add(this.BuildNoteModel(note));
                     }
                     this.NoteListViewModel.RafraichirNotes(ListeNotes);
                 }
