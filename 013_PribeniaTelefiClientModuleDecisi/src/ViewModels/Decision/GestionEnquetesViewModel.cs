@@ -334,9 +334,9 @@ namespace Pribenia.Telefi.Client.Module.Decision.UI.ViewModels.Decision
             string[] ListeMessagesErreur;
 
             // Sauvegarde en base de l'enquête
-            Enquete E = this.BuildEnquete(_currentEditEnquete);
+            Enquete enquete = this.BuildEnquete(_currentEditEnquete);
             // On failure the inquiry stays in edit mode so the user can correct it and save again.
-            if (_serviceDecision.SaveEnquete(E, out ListeMessagesErreur))
+            if (_serviceDecision.SaveEnquete(enquete, out ListeMessagesErreur))
             {
                 _shellViewModel.GestionZoneNotificationVideErreursEtAvertissementsEtInformations();
                 // Réaffichage de la liste des enquêtes (ImportToEntite - saisies em cours)
