@@ -1,13 +1,3 @@
-using System;
-using System.Diagnostics;
-using System.IO;
-using Pribenia.Telefi.Bo.Tarification;
-using Pribenia.Telefi.Client.Infrastructure.InversionOfControl;
-using Pribenia.Telefi.Client.Interfaces.Modules.Core.Services;
-using Pribenia.Telefi.Client.Interfaces.Modules.Impression.Services;
-using Pribenia.Telefi.Client.Interfaces.Modules.ServicesMetier.Services;
-using Common.Logging;
-
 namespace Pribenia.Telefi.Client.Module.Impression.Services.Impression
 {
     using System;
