@@ -92,8 +92,7 @@ namespace Pribenia.Telefi.Client.Module.Core.Services
                     // taking loginT3 passes it untrimmed, and LoginSaisie keeps the raw input in
                     // both.
                     var loginNettoye = login.Trim();
-                    var users = s.AuthentificationGetUtilisateur(loginNettoye, password).ToList();
-                    return users;
+                    return s.AuthentificationGetUtilisateur(loginNettoye, password).ToList();
                 });
 
             if (result.EstLoginCorrect)
