@@ -28,7 +28,7 @@ namespace Pribenia.Telefi.Client.Module.Decision.UI.ViewModels.Decision
         protected readonly IServiceMetierTelefi ServiceMetierTelefi;
 
         /// <summary>
-        /// Le contexte global, sous les noms qu'emploient les écrans du module.
+        /// Le contexte global, sous le nom qu'emploient les écrans du module.
         /// </summary>
         protected ITelefiGlobalContext TelefiContext { get { return TelefiGlobalContext; } }
 
