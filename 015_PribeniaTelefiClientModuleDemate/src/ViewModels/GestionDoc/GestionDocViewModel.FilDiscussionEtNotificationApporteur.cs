@@ -27,43 +27,43 @@ namespace Pribenia.Telefi.Client.Module.Dematerialisation.UI.ViewModels.GestionD
 
         private BindableCollection<FilDiscussionItemModel> FilDiscussionBuildGestionDocItems(List<Note> notes)
         {
-            BindableCollection<FilDiscussionItemModel> iFilDiscussionItems = new BindableCollection<FilDiscussionItemModel>();
+            BindableCollection<FilDiscussionItemModel> filDiscussionItems = new BindableCollection<FilDiscussionItemModel>();
 
             foreach (var note in notes)
             {
-                iFilDiscussionItems.Add(FilDiscussionBuildItem(note));
+                filDiscussionItems.Add(FilDiscussionBuildItem(note));
             }
 
-            return iFilDiscussionItems;
+            return filDiscussionItems;
         }
 
-        private FilDiscussionItemModel FilDiscussionBuildItem(Note data)
+        private FilDiscussionItemModel FilDiscussionBuildItem(Note note)
         {
             var filDiscussionItem = new FilDiscussionItemModel();
 
-            filDiscussionItem.DateNote = data.DateCreation;
+            filDiscussionItem.DateNote = note.DateCreation;
 
             // A null label becomes empty; a one-character label is just upper-cased, longer ones
             // keep only the first letter upper, e.g. "DOC recu" gives "Doc recu".
-            var note = data.LibelleNote ?? String.Empty;
-            if (note.Length > 1)
+            var libelleNote = note.LibelleNote ?? String.Empty;
+            if (libelleNote.Length > 1)
             {
-                filDiscussionItem.NoteText = note.Substring(0, 1).ToUpper() + note.Substring(1).ToLower();
+                filDiscussionItem.NoteText = libelleNote.Substring(0, 1).ToUpper() + libelleNote.Substring(1).ToLower();
             }
             else
             {
-                filDiscussionItem.NoteText = note.ToUpper();
+                filDiscussionItem.NoteText = libelleNote.ToUpper();
             }
 
-            filDiscussionItem.RedacteurLogin = data.LoginCreation;
-            filDiscussionItem.RedacteurNom = data.NomCreation;
+            filDiscussionItem.RedacteurLogin = note.LoginCreation;
+            filDiscussionItem.RedacteurNom = note.NomCreation;
             // A note without a tariff is shown with IdTarif 0.
-            filDiscussionItem.IdTarif = data.Tarification != null ? data.Tarification.IdTarification : 0;
-            filDiscussionItem.IdNote = data.IdNote;
+            filDiscussionItem.IdTarif = note.Tarification != null ? note.Tarification.IdTarification : 0;
+            filDiscussionItem.IdNote = note.IdNote;
             // Header uses the default string form of the date and the writer's stored name, e.g.
             // "<date> par Dupont :".
             filDiscussionItem.Entete = String.Format("{0} par {1} :", filDiscussionItem.DateNote, filDiscussionItem.RedacteurNom);
-            filDiscussionItem.RedacteurType = data.EmetteurType.ToString();
+            filDiscussionItem.RedacteurType = note.EmetteurType.ToString();
 
             return filDiscussionItem;
         }
@@ -162,50 +162,50 @@ namespace Pribenia.Telefi.Client.Module.Dematerialisation.UI.ViewModels.GestionD
         {                     
             // The initial load asks for all five parts of the file; the history refresh asks for
             // only two of them.
-            var model = GestionDocContext.ObtenirDossierDematPourTarificationEnCours(true, true, true, true, true);
+            var dossierDematTelefi = GestionDocContext.ObtenirDossierDematPourTarificationEnCours(true, true, true, true, true);
 
-            TarificationEnCours = model.TarifBOWrapper;
+            TarificationEnCours = dossierDematTelefi.TarifBOWrapper;
 
-            ActionsPossibles = model.ActionsPossibles;
+            ActionsPossibles = dossierDematTelefi.ActionsPossibles;
                        
-            GestionDocModel modelTMP = new GestionDocModel()
+            GestionDocModel gestionDocModel = new GestionDocModel()
             {
-                ArchivageRejetModel = ArchivageRejetGetInitialModel(model),
-                DemandeDocumentsGestionListeModel = DemandeDocumentsGestionListeGetInitialModel(model),
-                DemandeDocumentsLectureListeModel = DemandeDocumentsLectureListeGetInitialModel(model),
-                FilDiscussionModel = FilDiscussionGetInitialModel(model),
-                NotificationApporteurModel = NotificationApporteurGetInitialModel(model),
-                NotificationClientModel = NotificationClientGetInitialModel(model),
-                AccordModel = AccordGetInitialModel(model),
+                ArchivageRejetModel = ArchivageRejetGetInitialModel(dossierDematTelefi),
+                DemandeDocumentsGestionListeModel = DemandeDocumentsGestionListeGetInitialModel(dossierDematTelefi),
+                DemandeDocumentsLectureListeModel = DemandeDocumentsLectureListeGetInitialModel(dossierDematTelefi),
+                FilDiscussionModel = FilDiscussionGetInitialModel(dossierDematTelefi),
+                NotificationApporteurModel = NotificationApporteurGetInitialModel(dossierDematTelefi),
+                NotificationClientModel = NotificationClientGetInitialModel(dossierDematTelefi),
+                AccordModel = AccordGetInitialModel(dossierDematTelefi),
                 DoitRafrichirOngletsLorsDUnChangementDOnglet = false
             };
 
             // Default tab goes to the first visible panel in this priority order: document
             // management list (1), agreement (2), read-only documents (3), discussion thread (4),
             // notification to the business introducer (5); -1 means no panel is visible.
-            if (modelTMP.DemandeDocumentsGestionListeModel.EstVisible)
+            if (gestionDocModel.DemandeDocumentsGestionListeModel.EstVisible)
             { 
-                modelTMP.TabIndexCourant = (int)1; // index index demande documents personnels
+                gestionDocModel.TabIndexCourant = (int)1; // index index demande documents personnels
             }
-            else if (modelTMP.AccordModel.EstVisible)
+            else if (gestionDocModel.AccordModel.EstVisible)
             {
-                modelTMP.TabIndexCourant = (int)2; // index accord
+                gestionDocModel.TabIndexCourant = (int)2; // index accord
             }
-            else if (modelTMP.DemandeDocumentsLectureListeModel.EstVisible)
+            else if (gestionDocModel.DemandeDocumentsLectureListeModel.EstVisible)
             { 
-                modelTMP.TabIndexCourant = (int)3; // index doc saisis telefi
+                gestionDocModel.TabIndexCourant = (int)3; // index doc saisis telefi
             }
-            else if (modelTMP.FilDiscussionModel.EstVisible)
+            else if (gestionDocModel.FilDiscussionModel.EstVisible)
             {
-                modelTMP.TabIndexCourant = (int)4; // index fil de discussion telefi
+                gestionDocModel.TabIndexCourant = (int)4; // index fil de discussion telefi
             }
-            else if (modelTMP.NotificationApporteurModel.EstVisible)
+            else if (gestionDocModel.NotificationApporteurModel.EstVisible)
             {
-                modelTMP.TabIndexCourant = (int)5; // index notification apporteur
+                gestionDocModel.TabIndexCourant = (int)5; // index notification apporteur
             }
             else
             {
-                modelTMP.TabIndexCourant = (int)-1;
+                gestionDocModel.TabIndexCourant = (int)-1;
             }
 
             // A requested start item overrides the default tab even when that tab is not visible.
@@ -216,13 +216,13 @@ namespace Pribenia.Telefi.Client.Module.Dematerialisation.UI.ViewModels.GestionD
                     case GestionDocNavigationItem.ControleContrat:
                         // Contract control opens the agreement tab (2) only when that action is
                         // allowed, otherwise the document management list (1).
-                        modelTMP.TabIndexCourant = (ActionsPossibles.ControleContrat == true ? 2 : 1);
+                        gestionDocModel.TabIndexCourant = (ActionsPossibles.ControleContrat == true ? 2 : 1);
                         break;
 
                     case GestionDocNavigationItem.PiecesASaisir:
                         // Tab 0 is never chosen by the default order; only this start item selects
                         // it.
-                        modelTMP.TabIndexCourant = (int)0; // index des pièces à saisir
+                        gestionDocModel.TabIndexCourant = (int)0; // index des pièces à saisir
                         break;
                 }
             }
@@ -231,9 +231,9 @@ namespace Pribenia.Telefi.Client.Module.Dematerialisation.UI.ViewModels.GestionD
             // after the information zones are refreshed.
             RafraichirZonesInformations(TarificationEnCours);
 
-            AddMessageAvertissementAnterioriteSiNecessaire(model);
+            AddMessageAvertissementAnterioriteSiNecessaire(dossierDematTelefi);
 
-            return modelTMP;
+            return gestionDocModel;
         }
 
         /// <summary>
@@ -463,11 +463,11 @@ namespace Pribenia.Telefi.Client.Module.Dematerialisation.UI.ViewModels.GestionD
 
         private void NotificationApporteurRafraichirHistorique()
         {
-            var model = GestionDocContext.ObtenirDossierDematPourTarificationEnCours(true, false, true, false, false);
+            var dossierDematTelefi = GestionDocContext.ObtenirDossierDematPourTarificationEnCours(true, false, true, false, false);
             var notificationApporteurModel = Model.NotificationApporteurModel;
             // The model is updated in place: recipients, header, subject and footer are reset to
             // defaults, so edits the user typed are lost on a history refresh.
-            NotificationApporteurRafraichisModel(ref notificationApporteurModel, model);
+            NotificationApporteurRafraichisModel(ref notificationApporteurModel, dossierDematTelefi);
         }
 
         private void NotificationApporteurRafraichisModel(ref NotificationApporteurModel model, DossierDematTelefi dossierDematTelefi)

@@ -29,7 +29,7 @@ namespace Pribenia.Telefi.Client.Module.Dematerialisation.UI.ViewModels.GestionD
             // A null category list gives an empty collection instead of throwing. Categories meant
             // only for the agency are left out, and so are pieces that are abandoned or already
             // compliant; only what the introducer still has to supply is kept.
-            var ret = (gestionDocCategories ?? new List<GestionDocCategorie>())
+            var piecesAttendues = (gestionDocCategories ?? new List<GestionDocCategorie>())
                 .SelectMany(
                     cat => cat.PiecesAttendues,
                     (cat, piece) => new { cat, piece })
@@ -39,16 +39,16 @@ namespace Pribenia.Telefi.Client.Module.Dematerialisation.UI.ViewModels.GestionD
             // Each query is evaluated lazily when AddRange runs. The four groups set the display
             // order: contractant, co-contractant, caution, then pieces with no party. Pieces whose
             // party code matches none of these four groups are never listed.
-            var tiersT = ret.Where(p => p.TiersCode == ReferentielRepository.RolesTiers.Contractant.Code);
-            var tiersC = ret.Where(p => p.TiersCode == ReferentielRepository.RolesTiers.CoContractant.Code);
-            var tiersP = ret.Where(p => p.TiersCode == ReferentielRepository.RolesTiers.Caution.Code);
-            var tiersO = ret.Where(p => p.TiersCode.IsNullOrEmpty());
+            var piecesContractant = piecesAttendues.Where(p => p.TiersCode == ReferentielRepository.RolesTiers.Contractant.Code);
+            var piecesCoContractant = piecesAttendues.Where(p => p.TiersCode == ReferentielRepository.RolesTiers.CoContractant.Code);
+            var piecesCaution = piecesAttendues.Where(p => p.TiersCode == ReferentielRepository.RolesTiers.Caution.Code);
+            var piecesSansTiers = piecesAttendues.Where(p => p.TiersCode.IsNullOrEmpty());
 
             var list = new List<NotificationApporteurPieceAttendueModel>();
-            list.AddRange(tiersT);
-            list.AddRange(tiersC);
-            list.AddRange(tiersP);
-            list.AddRange(tiersO);
+            list.AddRange(piecesContractant);
+            list.AddRange(piecesCoContractant);
+            list.AddRange(piecesCaution);
+            list.AddRange(piecesSansTiers);
 
             return list.ToBindableCollection(p => p);
         }
@@ -148,11 +148,11 @@ namespace Pribenia.Telefi.Client.Module.Dematerialisation.UI.ViewModels.GestionD
 
         private void ReactualiseZonesInformations()
         {
-            var m = Model;
+            var gestionDocModel = Model;
 
             // With no model yet there is nothing to refresh, and existing messages are left as
             // they are.
-            if (m == null)
+            if (gestionDocModel == null)
             {
                 return;
             }
@@ -161,40 +161,40 @@ namespace Pribenia.Telefi.Client.Module.Dematerialisation.UI.ViewModels.GestionD
             // checked in a fixed order and only the first active one is refreshed.
             ShellViewModel.GestionZoneNotificationVideErreursEtAvertissementsEtInformations();
 
-            if (m.OngletDemandeDocumentGestionListeActif)
+            if (gestionDocModel.OngletDemandeDocumentGestionListeActif)
             {
-                var dd = m.DemandeDocumentsGestionListeModel;
-                DemandeDocumentsGestionListeReactualiseZonesInformations(ref dd);
+                var demandeDocumentsGestionListeModel = gestionDocModel.DemandeDocumentsGestionListeModel;
+                DemandeDocumentsGestionListeReactualiseZonesInformations(ref demandeDocumentsGestionListeModel);
             }
             else
-            if (m.OngletDemandeDocumentLectureListeActif)
+            if (gestionDocModel.OngletDemandeDocumentLectureListeActif)
             {
-                var ddl = m.DemandeDocumentsLectureListeModel;
-                DemandeDocumentsLectureListeReactualiseZonesInformations(ref ddl);
+                var demandeDocumentsLectureListeModel = gestionDocModel.DemandeDocumentsLectureListeModel;
+                DemandeDocumentsLectureListeReactualiseZonesInformations(ref demandeDocumentsLectureListeModel);
             }
             else
-            if (m.OngletFilDiscussionActif)
+            if (gestionDocModel.OngletFilDiscussionActif)
             {
-                var fd = m.FilDiscussionModel;
-                FilDiscussionReactualiseZonesInformations(ref fd);
+                var filDiscussionModel = gestionDocModel.FilDiscussionModel;
+                FilDiscussionReactualiseZonesInformations(ref filDiscussionModel);
             }
             else
-            if (m.OngletNotificationApporteurActif)
+            if (gestionDocModel.OngletNotificationApporteurActif)
             {
-                var na = m.NotificationApporteurModel;
-                NotificationApporteurReactualiseZonesInformations(ref na);
+                var notificationApporteurModel = gestionDocModel.NotificationApporteurModel;
+                NotificationApporteurReactualiseZonesInformations(ref notificationApporteurModel);
             }
             else
-            if (m.OngletNotificationClientActif)
+            if (gestionDocModel.OngletNotificationClientActif)
             {
-                var nc = m.NotificationClientModel;
-                NotificationClientReactualiseZonesInformations(ref nc);
+                var notificationClientModel = gestionDocModel.NotificationClientModel;
+                NotificationClientReactualiseZonesInformations(ref notificationClientModel);
             }
             else
-            if (m.OngletArchivageRejetActif)
+            if (gestionDocModel.OngletArchivageRejetActif)
             {
-                var ar = m.ArchivageRejetModel;
-                ArchivageRejetReactualiseZonesInformations(ref ar);
+                var archivageRejetModel = gestionDocModel.ArchivageRejetModel;
+                ArchivageRejetReactualiseZonesInformations(ref archivageRejetModel);
             }
         }
 

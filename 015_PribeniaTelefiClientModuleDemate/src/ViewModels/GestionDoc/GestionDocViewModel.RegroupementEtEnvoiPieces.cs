@@ -63,15 +63,14 @@ namespace Pribenia.Telefi.Client.Module.Dematerialisation.UI.ViewModels.GestionD
           var idPieceRecherchee = gestionDocPieceAttendue.Id ?? -999;
           var indexPieceNonAbandonne = groupeModel.NonAbandonnees.IndexOf(p => p.Id.HasValue && p.Id.Value == idPieceRecherchee);
           var indexPieceAbandonne = groupeModel.Abandonnees.IndexOf(p => p.Id.HasValue && p.Id.Value == idPieceRecherchee);
-          // bascule1 means the piece is currently only in the active list, and bascule2 means it
-          // is currently only in the dropped list. When neither holds, it is in neither list or,
-          // unusually, in both.
-          var bascule1 = indexPieceAbandonne == -1 && indexPieceNonAbandonne > -1;
-          var bascule2 = indexPieceNonAbandonne == -1 && indexPieceAbandonne > -1;
+          // The piece is currently only in the active list, or only in the dropped list. When
+          // neither holds, it is in neither list or, unusually, in both.
+          var estSeulementDansNonAbandonnees = indexPieceAbandonne == -1 && indexPieceNonAbandonne > -1;
+          var estSeulementDansAbandonnees = indexPieceNonAbandonne == -1 && indexPieceAbandonne > -1;
           DemandeDocumentPieceJustificativeModel piecejustificative = null;
-          if(bascule1)
+          if(estSeulementDansNonAbandonnees)
             piecejustificative = groupeModel.NonAbandonnees[indexPieceNonAbandonne];
-          else if(bascule2)
+          else if(estSeulementDansAbandonnees)
             piecejustificative = groupeModel.Abandonnees[indexPieceAbandonne];
           // The existing model is passed in when one was found, so an update reuses the same row
           // instead of creating a duplicate.
@@ -80,7 +79,7 @@ namespace Pribenia.Telefi.Client.Module.Dematerialisation.UI.ViewModels.GestionD
           var estNonAbandonnee = !estAbandonnee;
           // An existing row moves between lists only when its dropped state differs from the list
           // it sits in. Otherwise it stays where it is, already updated.
-          if(bascule1 && estAbandonnee)
+          if(estSeulementDansNonAbandonnees && estAbandonnee)
           {
             groupeModel.NonAbandonnees.RemoveAt(indexPieceNonAbandonne);
             groupeModel.Abandonnees.Add(piecejustificative);
@@ -88,13 +87,13 @@ namespace Pribenia.Telefi.Client.Module.Dematerialisation.UI.ViewModels.GestionD
             // though pieces arrive one by one.
             groupeModel.Abandonnees.Sort();
           }
-          else if(bascule2 && estNonAbandonnee)
+          else if(estSeulementDansAbandonnees && estNonAbandonnee)
           {
             groupeModel.Abandonnees.RemoveAt(indexPieceAbandonne);
             groupeModel.NonAbandonnees.Add(piecejustificative);
             groupeModel.NonAbandonnees.Sort();
           }
-          else if(!bascule1 && !bascule2)
+          else if(!estSeulementDansNonAbandonnees && !estSeulementDansAbandonnees)
           {
             if(estNonAbandonnee)
             {
@@ -229,9 +228,9 @@ namespace Pribenia.Telefi.Client.Module.Dematerialisation.UI.ViewModels.GestionD
         // The new-piece button and the per-group "adding" flags are reset, so no group stays in
         // add mode after a save.
         piecesJustificatives.BoutonNouvellePieceAttendue.EstActif = piecesJustificatives.PeutModifierListePieces;
-        var pieceJustificatives = piecesJustificatives.GroupesDePieces;
-        if(pieceJustificatives != null)
-          pieceJustificatives.ForEach(g =>
+        var groupesDePieces = piecesJustificatives.GroupesDePieces;
+        if(groupesDePieces != null)
+          groupesDePieces.ForEach(g =>
           {
             g.EstGroupeEnCoursDAjout = false;
           });
