@@ -410,7 +410,7 @@ namespace Pribenia.Telefi.Client.Module.Dematerialisation.UI.ViewModels.GestionD
                 .ToList();
 
             //// Opposé
-            IStatutPiece statutPieceApres = groupeModel.ToggleStatut.RequisEtat == DemandeDocumentPieceRequisEtat.OK ? (IStatutPiece)ReferentielRepository.StatutsPiece.EnAttente : ReferentielRepository.StatutsPiece.Conforme;
+            IStatutPiece statutPieceApres = groupeModel.ToggleStatut.RequisEtat == DemandeDocumentPieceRequisEtat.OK ? ReferentielRepository.StatutsPiece.EnAttente : ReferentielRepository.StatutsPiece.Conforme;
             foreach (GestionDocPieceAttendue pieceAttendue in piecesAttendues)
             {
                 // Null entries from the group are skipped when setting the status but stay in the

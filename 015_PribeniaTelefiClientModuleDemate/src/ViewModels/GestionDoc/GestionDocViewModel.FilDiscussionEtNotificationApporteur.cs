@@ -185,27 +185,27 @@ namespace Pribenia.Telefi.Client.Module.Dematerialisation.UI.ViewModels.GestionD
             // notification to the business introducer (5); -1 means no panel is visible.
             if (gestionDocModel.DemandeDocumentsGestionListeModel.EstVisible)
             { 
-                gestionDocModel.TabIndexCourant = (int)1; // index index demande documents personnels
+                gestionDocModel.TabIndexCourant = 1; // index index demande documents personnels
             }
             else if (gestionDocModel.AccordModel.EstVisible)
             {
-                gestionDocModel.TabIndexCourant = (int)2; // index accord
+                gestionDocModel.TabIndexCourant = 2; // index accord
             }
             else if (gestionDocModel.DemandeDocumentsLectureListeModel.EstVisible)
             { 
-                gestionDocModel.TabIndexCourant = (int)3; // index doc saisis telefi
+                gestionDocModel.TabIndexCourant = 3; // index doc saisis telefi
             }
             else if (gestionDocModel.FilDiscussionModel.EstVisible)
             {
-                gestionDocModel.TabIndexCourant = (int)4; // index fil de discussion telefi
+                gestionDocModel.TabIndexCourant = 4; // index fil de discussion telefi
             }
             else if (gestionDocModel.NotificationApporteurModel.EstVisible)
             {
-                gestionDocModel.TabIndexCourant = (int)5; // index notification apporteur
+                gestionDocModel.TabIndexCourant = 5; // index notification apporteur
             }
             else
             {
-                gestionDocModel.TabIndexCourant = (int)-1;
+                gestionDocModel.TabIndexCourant = -1;
             }
 
             // A requested start item overrides the default tab even when that tab is not visible.
@@ -222,7 +222,7 @@ namespace Pribenia.Telefi.Client.Module.Dematerialisation.UI.ViewModels.GestionD
                     case GestionDocNavigationItem.PiecesASaisir:
                         // Tab 0 is never chosen by the default order; only this start item selects
                         // it.
-                        gestionDocModel.TabIndexCourant = (int)0; // index des pièces à saisir
+                        gestionDocModel.TabIndexCourant = 0; // index des pièces à saisir
                         break;
                 }
             }

@@ -427,7 +427,7 @@ namespace Pribenia.Telefi.Client.Module.Dematerialisation.UI.ViewModels.GestionD
         {
             // Maps one edited piece to the object sent for saving; the piece's tiers code becomes
             // the tiers role code and the previous status is carried along.
-            var pieceJustificative = new GestionDocPieceAttendue
+            return new GestionDocPieceAttendue
             {
                 Id = pieceJustificativeModel.Id,
                 Code = pieceJustificativeModel.PieceCode,
@@ -440,7 +440,6 @@ namespace Pribenia.Telefi.Client.Module.Dematerialisation.UI.ViewModels.GestionD
                 StatutPrecedent = pieceJustificativeModel.StatutPrecedentCode,
                 Commentaire = pieceJustificativeModel.Commentaire
             };
-            return pieceJustificative;
         }
 
         /// <summary>
