@@ -124,12 +124,12 @@ namespace Pribenia.Telefi.Client.Module.Dematerialisation.UI.ViewModels.GestionD
             , EmailBase emailBase
             )
         {
-            var v = emailBase.GetInt32ValueOrDefault("NB_PIECES_ATTENDUES");
+            var nombrePiecesAttendues = emailBase.GetInt32ValueOrDefault("NB_PIECES_ATTENDUES");
             // A missing expected-piece count shows as an empty string rather than zero.
-            emailModel.NombrePiecesAttendues = v.HasValue ? v.Value.ToString() : string.Empty;
+            emailModel.NombrePiecesAttendues = nombrePiecesAttendues.HasValue ? nombrePiecesAttendues.Value.ToString() : string.Empty;
 
-            var r = emailBase.GetTextValueOrDefault("REDACTEUR_NOM", emailBase.GenerationLogin);
-            emailModel.RedacteurNom = r ?? emailBase.GenerationLogin;
+            var redacteurNom = emailBase.GetTextValueOrDefault("REDACTEUR_NOM", emailBase.GenerationLogin);
+            emailModel.RedacteurNom = redacteurNom ?? emailBase.GenerationLogin;
 
             // Falls back to the generation date when the e-mail was not sent, formatted in the
             // current culture's short date and time, e.g. "05/03/2024 14:30" in fr-FR.
