@@ -368,10 +368,10 @@ namespace Pribenia.Telefi.Client.Module.GestionPorteFeuille.UI.ViewModels.Comman
             var zoneInformations = new ZoneInformationContenu();
 
             // Contact commercial + numéro de téléphone
-            var   iv  = tarif.GetTiersIntermediaireVente();
-            if (iv != null)
+            var intermediaireVente = tarif.GetTiersIntermediaireVente();
+            if (intermediaireVente != null)
             {
-                zoneInformations.Normal("{0} - {1}", (iv.Nom ?? string.Empty), (iv.Telephone ?? string.Empty));
+                zoneInformations.Normal("{0} - {1}", (intermediaireVente.Nom ?? string.Empty), (intermediaireVente.Telephone ?? string.Empty));
             }
 
             // L'identifiant du panache

@@ -882,18 +882,18 @@ namespace Pribenia.Telefi.Client.Module.GestionPorteFeuille.UI.ViewModels.PorteF
                         // inside it throws.
                         if (tiersPayeur is TiersParticulier)
                         {
-                            var tp = (TiersParticulier)tiersPayeur;
-                            initialmodel.NomPrenomTiersPayeur = tp.Nom + " " + tp.Prenom;
+                            var tiersParticulier = (TiersParticulier)tiersPayeur;
+                            initialmodel.NomPrenomTiersPayeur = tiersParticulier.Nom + " " + tiersParticulier.Prenom;
                         }
                         else if (tiersPayeur is TiersEntreprise)
                         {
-                            var tp = (TiersEntreprise)tiersPayeur;
-                            initialmodel.NomPrenomTiersPayeur = tp.RaisonSociale;
+                            var tiersEntreprise = (TiersEntreprise)tiersPayeur;
+                            initialmodel.NomPrenomTiersPayeur = tiersEntreprise.RaisonSociale;
                         }
                         else if (tiersPayeur is TiersPPNS)
                         {
-                            var tp = (TiersPPNS)tiersPayeur;
-                            initialmodel.NomPrenomTiersPayeur = ((TiersParticulier)tp).Nom + " " + ((TiersParticulier)tp).Prenom;
+                            var tiersPPNS = (TiersPPNS)tiersPayeur;
+                            initialmodel.NomPrenomTiersPayeur = ((TiersParticulier)tiersPPNS).Nom + " " + ((TiersParticulier)tiersPPNS).Prenom;
                         }
                     }
                 }
@@ -1019,14 +1019,14 @@ namespace Pribenia.Telefi.Client.Module.GestionPorteFeuille.UI.ViewModels.PorteF
                     DateTime dateCreationDernierMandat = triListeMandat.First().DateCreation.HasValue ? triListeMandat.First().DateCreation.Value : this._tarifBoWrapper.TarifBO.DateCreation;
                     foreach (Mandat mandat in triListeMandat)
                     {
-                        var mm = false;
+                        var estMandatCourant = false;
                         if (mandat.IdMandat == idMandatCourant)
                         {
-                            mm = true;
+                            estMandatCourant = true;
                         }
 
                         lstMandatModel.Add(this.BuildMandatModel(mandat, dateCreationDernierMandat));
-                        if (mm)
+                        if (estMandatCourant)
                         {
                             // The current mandate is built a second time on purpose, so editing
                             // its signature date does not change the row shown in the list.

@@ -728,9 +728,9 @@ namespace Pribenia.Telefi.Client.Module.GestionPorteFeuille.UI.ViewModels.PorteF
             // again at 10:06. The search actions pass no flag, so a search started by the user
             // always goes to the service. The cache is read only by OnLoad, through
             // RelanceDerniereRechercheAffaires(true).
-            if (getFromCacheIfAvailable && _cacheAffaires.TryGetValue(critereRechercheAffaires, out var kp) && kp.Key > DateTime.Now.AddMinutes(-5))
+            if (getFromCacheIfAvailable && _cacheAffaires.TryGetValue(critereRechercheAffaires, out var entreeCache) && entreeCache.Key > DateTime.Now.AddMinutes(-5))
             {
-                tarifs = kp.Value;
+                tarifs = entreeCache.Value;
             }
             else
             {
