@@ -90,7 +90,7 @@ namespace Pribenia.Telefi.Client.Module.Dematerialisation.UI.Models.GestionDoc
         /// </summary>
         public FilDiscussionItemModel ToItem()
         {
-            var item = new FilDiscussionItemModel
+            return new FilDiscussionItemModel
             {
                 NoteText = this.NoteText,
                 DateNote = this.DateNote,
@@ -100,7 +100,6 @@ namespace Pribenia.Telefi.Client.Module.Dematerialisation.UI.Models.GestionDoc
                 IdTarif = this.IdTarif,
                 Entete = this.Entete
             };
-            return item;
         }
     }
 }

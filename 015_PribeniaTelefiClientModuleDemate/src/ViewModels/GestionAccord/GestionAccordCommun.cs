@@ -80,7 +80,7 @@ namespace Pribenia.Telefi.Client.Module.Dematerialisation.UI.ViewModels.GestionA
             var conseillerSGMiseAJourTarif = tarif.IntermediaireVente;
 
             // Format puts Prenom before Nom, the reverse of ConstruitALAttentionDe.
-            var res = new DestinataireAccordModel
+            return new DestinataireAccordModel
                           {
                               Destinataire = string.Format("{0} {1}", conseillerSGMiseAJourTarif.Prenom, conseillerSGMiseAJourTarif.Nom),
                               EMail = conseillerSGMiseAJourTarif.Email,
@@ -90,8 +90,6 @@ namespace Pribenia.Telefi.Client.Module.Dematerialisation.UI.ViewModels.GestionA
                               BoutonAjouterVisible = false,
                               BoutonSupprimerVisible = false
                           };
-
-            return res;
         }
 
         /// <summary>

@@ -86,7 +86,7 @@ namespace Pribenia.Telefi.Client.Module.Dematerialisation.UI.ViewModels.GestionD
             {
                 return null;
             }
-            var emailAdresseModel = new EmailAdresseModel()
+            return new EmailAdresseModel()
             {
                 Id = emailAdresse.Id
                 , Adresse = emailAdresse.Adresse
@@ -94,7 +94,6 @@ namespace Pribenia.Telefi.Client.Module.Dematerialisation.UI.ViewModels.GestionD
                 , NomAffiche = emailAdresse.NomAffiche
                 , Ordre = emailAdresse.Ordre
             };
-            return emailAdresseModel;
         }
     }
 
