@@ -433,7 +433,7 @@ namespace Pribenia.Telefi.Client.Module.GestionPorteFeuille.UI.ViewModels.PorteF
             // This is the reverse of ToActionsPossiblesModel, but it loses detail. AfficherDevis
             // and EnvoyerDevis both take the parent GestionDevis flag, Reactiver comes from
             // EstVisible, and ControleContrat is true if it is either active or visible.
-            ActionsPossibles actionsPossibles = new ActionsPossibles
+            return new ActionsPossibles
                                                     {
                                                         AccederATherefore = actionsPossiblesModel.OuvrirOutilTherefore.EstActive,
                                                         AccederAGestionDoc = actionsPossiblesModel.GestionDoc.EstActive,
@@ -461,8 +461,6 @@ namespace Pribenia.Telefi.Client.Module.GestionPorteFeuille.UI.ViewModels.PorteF
                                                         TransfertToAgence = actionsPossiblesModel.TransfertToEkip.EstActive,
                                                         InvaliderSE = actionsPossiblesModel.InvaliderSE.EstActive
                                                     };
-
-            return actionsPossibles;
         }
 
         /// <summary>
@@ -1457,7 +1455,7 @@ namespace Pribenia.Telefi.Client.Module.GestionPorteFeuille.UI.ViewModels.PorteF
                     ? getGestionnairesPossibles.Invoke().ToBindableCollection(ToUtilisateurModel)
                     : new BindableCollection<UtilisateurModel>();
 
-            PorteFeuilleAgence porteFeuilleAgence = new PorteFeuilleAgence(critereRechercheAffaires.DateDebutPeriode, critereRechercheAffaires.DateFinPeriode)
+            return new PorteFeuilleAgence(critereRechercheAffaires.DateDebutPeriode, critereRechercheAffaires.DateFinPeriode)
             {
                 PhaseCode = critereRechercheAffaires.TypePhase == null ? 0 : critereRechercheAffaires.TypePhase.Code,
                 ConcessionCode = critereRechercheAffaires.ConcessionCode,
@@ -1467,8 +1465,6 @@ namespace Pribenia.Telefi.Client.Module.GestionPorteFeuille.UI.ViewModels.PorteF
                 GestionnaireCode = aUtilisateurRenseigne ? utilisateur.Login : string.Empty,
                 GestionnairesPossibles = listGestionnairesPossibles
             };
-
-            return porteFeuilleAgence;
         }
 
         /// <summary>
@@ -1525,7 +1521,7 @@ namespace Pribenia.Telefi.Client.Module.GestionPorteFeuille.UI.ViewModels.PorteF
 
             BindableCollection<UtilisateurModel> listGestionnairesPossibles = new BindableCollection<UtilisateurModel>();
 
-            PorteFeuilleApporteurMultiSite porteFeuilleApporteurMultiSite = new PorteFeuilleApporteurMultiSite(critereRechercheAffaires.DateDebutPeriode, critereRechercheAffaires.DateFinPeriode)
+            return new PorteFeuilleApporteurMultiSite(critereRechercheAffaires.DateDebutPeriode, critereRechercheAffaires.DateFinPeriode)
             {
                 PhaseCode = critereRechercheAffaires.TypePhase == null ? 0 : critereRechercheAffaires.TypePhase.Code,
                 ConcessionCode = critereRechercheAffaires.ConcessionCode,
@@ -1539,8 +1535,6 @@ namespace Pribenia.Telefi.Client.Module.GestionPorteFeuille.UI.ViewModels.PorteF
                 GestionnairesPossibles = listGestionnairesPossibles,
                 AffairesWeb = affairesWeb
             };
-
-            return porteFeuilleApporteurMultiSite;
         }
 
         /// <summary>
@@ -1554,7 +1548,7 @@ namespace Pribenia.Telefi.Client.Module.GestionPorteFeuille.UI.ViewModels.PorteF
                 ReferentielRepository.TypePhases.EnEtude,
                 ReferentielRepository.TypePhases.TransfereeEkip}) { };
 
-            PorteFeuilleRechercheAffaire porteFeuilleRechercheAffaire = new PorteFeuilleRechercheAffaire(critereRechercheAffaires.DateDebutPeriode, critereRechercheAffaires.DateFinPeriode)
+            return new PorteFeuilleRechercheAffaire(critereRechercheAffaires.DateDebutPeriode, critereRechercheAffaires.DateFinPeriode)
             {
                 PhaseCode = critereRechercheAffaires.TypePhase == null ? 0 : critereRechercheAffaires.TypePhase.Code,
                 NomClient = critereRechercheAffaires.Contractant,
@@ -1563,8 +1557,6 @@ namespace Pribenia.Telefi.Client.Module.GestionPorteFeuille.UI.ViewModels.PorteF
                 ListTypePhases = typePhases,
                 NumeroProjet = critereRechercheAffaires.NumeroProjet
             };
-
-            return porteFeuilleRechercheAffaire;
         }
 
         /// <summary>
@@ -1621,15 +1613,13 @@ namespace Pribenia.Telefi.Client.Module.GestionPorteFeuille.UI.ViewModels.PorteF
                 ReferentielRepository.TypePhases.EnEtude
             });
 
-            PorteFeuilleRechercheAffaire porteFeuilleRechercheAffaire = new PorteFeuilleRechercheAffaire(critereRechercheAffaires.DateDebutPeriode, critereRechercheAffaires.DateFinPeriode)
+            return new PorteFeuilleRechercheAffaire(critereRechercheAffaires.DateDebutPeriode, critereRechercheAffaires.DateFinPeriode)
             {
                 PhaseCode = critereRechercheAffaires.TypePhase == null ? 0 : critereRechercheAffaires.TypePhase.Code,
                 NomClient = critereRechercheAffaires.Contractant,
                 NumeroAffaire = critereRechercheAffaires.NumeroAffaire,
                 ListTypePhases = typePhases
             };
-
-            return porteFeuilleRechercheAffaire;
         }
 
         /// <summary>
@@ -2169,7 +2159,7 @@ namespace Pribenia.Telefi.Client.Module.GestionPorteFeuille.UI.ViewModels.PorteF
             // Ajoute les instances de AlerteModel à la liste des alertes
             bool aTypeRenseigne = tarificationAlerte.Type != null;
 
-            var alerteModel = new AlerteModel
+            return new AlerteModel
             {
                 Valeur = !string.IsNullOrEmpty(tarificationAlerte.TextValue) ? tarificationAlerte.TextValue.ToLower() : tarificationAlerte.Active ? "oui" : "non",
                 Libelle = aTypeRenseigne ? tarificationAlerte.Type.Libelle ?? string.Empty : string.Empty,
@@ -2178,8 +2168,6 @@ namespace Pribenia.Telefi.Client.Module.GestionPorteFeuille.UI.ViewModels.PorteF
                 Texte = aTypeRenseigne ? tarificationAlerte.Type.Texte ?? string.Empty : string.Empty,
                 Code = aTypeRenseigne ? tarificationAlerte.Type.Code ?? string.Empty : string.Empty,
             };
-
-            return alerteModel;
         }
 
         private static string ToAlerteTypeLibelle(EAlerteType alerteType)
