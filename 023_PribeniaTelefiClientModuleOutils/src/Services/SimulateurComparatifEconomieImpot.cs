@@ -143,7 +143,7 @@ namespace Pribenia.Telefi.Client.Module.OutilsAideVente.Services
 
         protected BindableCollection<ComparatifEconomieImpotItemModel> EconomieImpotItemsParDefaut()
         {
-            var items = new BindableCollection<ComparatifEconomieImpotItemModel>
+            return new BindableCollection<ComparatifEconomieImpotItemModel>
             {
                  new()
                     {
@@ -175,8 +175,6 @@ namespace Pribenia.Telefi.Client.Module.OutilsAideVente.Services
                         EstDernierLigne = true
                     }
             };
-
-            return items;
         }
 
         protected ComparatifEconomieImpotItemModel GetAmortissement()
