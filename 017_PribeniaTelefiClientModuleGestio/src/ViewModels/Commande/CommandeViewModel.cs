@@ -208,18 +208,18 @@ namespace Pribenia.Telefi.Client.Module.GestionPorteFeuille.UI.ViewModels.Comman
 
             if (!String.IsNullOrEmpty(Model.Commentaire))
             {
-                var chaine = Model.Commentaire;
-                var taillechaine = chaine.Length;
+                var commentaire = Model.Commentaire;
+                var tailleCommentaire = commentaire.Length;
 
                 // Length after removing every CRLF pair, so the difference is twice the number of
                 // line breaks.
-                var taillechainecommentatire = chaine.Replace("\r\n", string.Empty).Length;
+                var tailleSansSautsDeLigne = commentaire.Replace("\r\n", string.Empty).Length;
 
 
                 // A difference of 6 means three CRLF pairs, which is four lines, so three lines is
                 // the most allowed. Example: "a\r\nb\r\nc" gives 7 - 5 = 2 characters for two
                 // breaks and is accepted. Breaks made of a lone \n are not counted.
-                if (taillechaine - taillechainecommentatire >= 6)
+                if (tailleCommentaire - tailleSansSautsDeLigne >= 6)
                 {
                     messageErreur.Add("Le commentaire est limité à trois lignes.");
                 }

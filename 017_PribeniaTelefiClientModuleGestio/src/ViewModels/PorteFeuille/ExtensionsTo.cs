@@ -1351,13 +1351,13 @@ namespace Pribenia.Telefi.Client.Module.GestionPorteFeuille.UI.ViewModels.PorteF
             }
 
             // Infos EPURATION CNIL
-            var detailsTransfErkip = string.IsNullOrEmpty(tarif.CodeResultatTransfert) ? tarif.DetailTransfertEkip : tarif.CodeResultatTransfert + " " + tarif.DetailTransfertEkip;
+            var detailsTransfertEkip = string.IsNullOrEmpty(tarif.CodeResultatTransfert) ? tarif.DetailTransfertEkip : tarif.CodeResultatTransfert + " " + tarif.DetailTransfertEkip;
 
-            if (!string.IsNullOrEmpty(detailsTransfErkip))
+            if (!string.IsNullOrEmpty(detailsTransfertEkip))
             {
                 // The transfer details are wrapped at 45 characters, with '-' marking words that
                 // had to be cut.
-                detailsTransfErkip = SplitAfter(detailsTransfErkip, 45, '-', true);
+                detailsTransfertEkip = SplitAfter(detailsTransfertEkip, 45, '-', true);
             }
 
             resultat.EpurationCNIL = new EpurationCNILModel
@@ -1368,7 +1368,7 @@ namespace Pribenia.Telefi.Client.Module.GestionPorteFeuille.UI.ViewModels.PorteF
                     DateInformation = tarif.DatePrevueInfoAgence,
                     DateTransfert = tarif.DateTransfertEkip,
                     DateTransfertAutomatique = tarif.DatePrevueTransfertEkip,
-                    DetailTransfertEkip = detailsTransfErkip
+                    DetailTransfertEkip = detailsTransfertEkip
                 };
 
             resultat.TarifIdentifiants = tarifBOWrapper.TarifIdentifiant.ToString();

@@ -78,7 +78,7 @@ namespace Pribenia.Telefi.Client.Module.GestionPorteFeuille.UI.ViewModels.PorteF
         /// <summary>
         /// Le contexte global applicatif (utilisateur, personnalisation et mode en cours).
         /// </summary>
-        private ITelefiGlobalContext dq => this.TelefiGlobalContext;
+        private ITelefiGlobalContext ContexteGlobal => this.TelefiGlobalContext;
         /// <summary>
         /// Shared by every instance of this screen because the field is static. It maps a search
         /// criterion to the moment its results were fetched and the results themselves. Entries are
@@ -177,7 +177,7 @@ namespace Pribenia.Telefi.Client.Module.GestionPorteFeuille.UI.ViewModels.PorteF
         {
             return new ActionPossibleModelConvertContext
                        {
-                           Utilisateur = dq.UtilisateurEnCours,
+                           Utilisateur = ContexteGlobal.UtilisateurEnCours,
                            EstEnModeConcession = this.EstEnModeConcession,
                            EstEnModeConcessionMultiSite = this.EstEnModeConcessionMultiSite,
                            EstEnModeAgence = this.EstEnModeAgence,
@@ -189,7 +189,7 @@ namespace Pribenia.Telefi.Client.Module.GestionPorteFeuille.UI.ViewModels.PorteF
         protected override PorteFeuille01Model GetInitialModel()
         {
             //affichage du click droit
-            var utilisateurEnCours = dq.UtilisateurEnCours;
+            var utilisateurEnCours = ContexteGlobal.UtilisateurEnCours;
             var actionPossibleModelConvertContext = this.ConstruitActionPossibleModelConvertContext();
             PorteFeuille01Model porteFeuille01Model = new PorteFeuille01Model
             {
@@ -537,26 +537,26 @@ namespace Pribenia.Telefi.Client.Module.GestionPorteFeuille.UI.ViewModels.PorteF
         {
             // Requires the user right and at least one selected deal. An empty or null list gives
             // false.
-            var res = dq.UtilisateurEnCours.IsActif_EnvoyerDevis && !affairesSelectionnees.IsNullOrEmpty();
+            var peutDevis = ContexteGlobal.UtilisateurEnCours.IsActif_EnvoyerDevis && !affairesSelectionnees.IsNullOrEmpty();
 
-            if (res)
+            if (peutDevis)
             {
                 // on vérifie que les dossiers appartiennent au même projet, avec la même action
-                res = !affairesSelectionnees.Any(a => !a.TarifIdentifiant.AProjetId ||
+                peutDevis = !affairesSelectionnees.Any(a => !a.TarifIdentifiant.AProjetId ||
                                                       !peutDevisAction.Invoke(a));
             }
 
-            if (res)
+            if (peutDevis)
             {
                 // All selected deals must belong to one project. For example, projects 12 and 12
                 // pass, while projects 12 and 15 fail.
-                res = affairesSelectionnees
+                peutDevis = affairesSelectionnees
                     .Where(a => a.TarifIdentifiant.AProjetId)
                     .Select(a => a.TarifIdentifiant.ProjetId.GetValueOrDefault()).Distinct().ToList().Count == 1;
             }
 
 
-            return res;
+            return peutDevis;
         }
 
         private bool PeutEnvoyerDevis(List<AffaireModel> affairesSelectionnees)
@@ -868,12 +868,12 @@ namespace Pribenia.Telefi.Client.Module.GestionPorteFeuille.UI.ViewModels.PorteF
 
         public bool EstEnModeAgencePFP
         {
-            get { return this.PortefeuilleContext.EstEnModeAgence && dq.UtilisateurEnCours.IsActif_PortefeuillePFP; }
+            get { return this.PortefeuilleContext.EstEnModeAgence && ContexteGlobal.UtilisateurEnCours.IsActif_PortefeuillePFP; }
         }
 
         public bool EstEnModeAgenceReseau
         {
-            get { return this.PortefeuilleContext.EstEnModeAgence && !dq.UtilisateurEnCours.IsActif_PortefeuillePFP; }
+            get { return this.PortefeuilleContext.EstEnModeAgence && !ContexteGlobal.UtilisateurEnCours.IsActif_PortefeuillePFP; }
         }
 
         public bool EstEnModeConcession
@@ -915,7 +915,7 @@ namespace Pribenia.Telefi.Client.Module.GestionPorteFeuille.UI.ViewModels.PorteF
             {
                 // Projects only, and never for the Ekip transferred phase code. This is false when
                 // the mode has no per-agency portfolio.
-                return this.EstTypePhaseEnCours && dq.UtilisateurEnCours.IsActif_ModeProjet && this.TryGetPortefeuilleParAgence(out IPortefeuilleParAgence portefeuilleParAgence) && (portefeuilleParAgence.PhaseCode != TYPE_PHASE_TRANSFEREE_EKIP_CODE);
+                return this.EstTypePhaseEnCours && ContexteGlobal.UtilisateurEnCours.IsActif_ModeProjet && this.TryGetPortefeuilleParAgence(out IPortefeuilleParAgence portefeuilleParAgence) && (portefeuilleParAgence.PhaseCode != TYPE_PHASE_TRANSFEREE_EKIP_CODE);
             }
         }
 
@@ -956,16 +956,16 @@ namespace Pribenia.Telefi.Client.Module.GestionPorteFeuille.UI.ViewModels.PorteF
         public bool EstVisibleGrillePortefeuilleRecent => this.EstVisiblePortefeuilleRecentAgence && TabIndexCourant == TAB_INDEX_PORTEFEUILLE_RECENT;
 
         public bool EstVisiblePortefeuilleRecentAgence => this.PortefeuilleContext.PeutAccederPortefeuilleRecentAgence;
-        public bool PeutAfficherChampsPFP => dq.UtilisateurEnCours.IsActif_ModeProjet || dq.UtilisateurEnCours.IsActif_PortefeuilleRisque;
+        public bool PeutAfficherChampsPFP => ContexteGlobal.UtilisateurEnCours.IsActif_ModeProjet || ContexteGlobal.UtilisateurEnCours.IsActif_PortefeuilleRisque;
 
         public bool PeutAfficherChampsPFPEtAffairesTransfereesAutomatiquement
         {
             get { return this.PeutFiltrerAffairesTransfereesAutomatiquement && this.Model.PorteFeuilleAgence.TransfertAutomatiquePrevu && this.Model.PorteFeuilleAgence.PhaseCode != TYPE_PHASE_TRANSFEREE_EKIP_CODE; }
         }
 
-        public bool PeutAfficherColonneArchivageStatut => dq.AUtilisateurEnCours;
+        public bool PeutAfficherColonneArchivageStatut => ContexteGlobal.AUtilisateurEnCours;
 
-        public bool PeutAfficherColonneEtats => dq.AUtilisateurEnCours && !this.EstTypePhaseEnCours;
+        public bool PeutAfficherColonneEtats => ContexteGlobal.AUtilisateurEnCours && !this.EstTypePhaseEnCours;
 
         public bool PeutAfficherListService
         {
@@ -995,16 +995,16 @@ namespace Pribenia.Telefi.Client.Module.GestionPorteFeuille.UI.ViewModels.PorteF
 
         public bool PeutAfficherPreco => false;
 
-        public bool PeutDesactiverRechercheAcceptationDRIS => this.Model != null && this.Model.PorteFeuilleAgence != null && !dq.UtilisateurEnCours.IsActif_PortefeuilleRisque;
+        public bool PeutDesactiverRechercheAcceptationDRIS => this.Model != null && this.Model.PorteFeuilleAgence != null && !ContexteGlobal.UtilisateurEnCours.IsActif_PortefeuilleRisque;
 
-        public bool PeutDesactiverTransfertAutomatiquePrevu => this.Model != null && this.Model.PorteFeuilleAgence != null && !dq.UtilisateurEnCours.IsActif_PortefeuilleRisque;
+        public bool PeutDesactiverTransfertAutomatiquePrevu => this.Model != null && this.Model.PorteFeuilleAgence != null && !ContexteGlobal.UtilisateurEnCours.IsActif_PortefeuilleRisque;
 
         public bool PeutFiltrerAffairesTransfereesAutomatiquement
         {
             // Automatic transfer filtering is driven by the CIBLAGE_EPUR parameter. Its value must
             // equal "OUI" exactly, with ordinal, case-sensitive comparison. External users, the
             // in-progress phase and the Ekip transferred phase never get this filter.
-            get { return string.Equals(this.ReferentielRepository.ParametreContainer.Get("CIBLAGE_EPUR").Value, "OUI") && !dq.UtilisateurEnCours.IsExterne && !this._estTypePhaseEnCours && this.Model.PorteFeuilleAgence.PhaseCode != TYPE_PHASE_TRANSFEREE_EKIP_CODE; }
+            get { return string.Equals(this.ReferentielRepository.ParametreContainer.Get("CIBLAGE_EPUR").Value, "OUI") && !ContexteGlobal.UtilisateurEnCours.IsExterne && !this._estTypePhaseEnCours && this.Model.PorteFeuilleAgence.PhaseCode != TYPE_PHASE_TRANSFEREE_EKIP_CODE; }
         }
 
         public bool PeutFiltrerAffairesWeb
@@ -1021,21 +1021,21 @@ namespace Pribenia.Telefi.Client.Module.GestionPorteFeuille.UI.ViewModels.PorteF
                 {
                     // In multi-site mode, the web filter applies to the in-progress phase (code
                     // 0).
-                    return this._estTypePhaseEnCours && !this._estTypePhaseTransfereeEkip && this.Model.PorteFeuilleApporteurMultiSite.PhaseCode == TYPE_PHASE_EN_COURS_CODE && dq.UtilisateurEnCours.IsActif_AccesPortefeuilleWeb;
+                    return this._estTypePhaseEnCours && !this._estTypePhaseTransfereeEkip && this.Model.PorteFeuilleApporteurMultiSite.PhaseCode == TYPE_PHASE_EN_COURS_CODE && ContexteGlobal.UtilisateurEnCours.IsActif_AccesPortefeuilleWeb;
                 }
 
                 // BloquageAccesPortefeuilleWeb
-                return this.Model.EstEnModeAgence && (!this._estTypePhaseEnCours && !this._estTypePhaseTransfereeEkip && this.Model.PorteFeuilleAgence.PhaseCode == TYPE_PHASE_EN_ETUDE_CODE && dq.UtilisateurEnCours.IsActif_AccesPortefeuilleWeb);
+                return this.Model.EstEnModeAgence && (!this._estTypePhaseEnCours && !this._estTypePhaseTransfereeEkip && this.Model.PorteFeuilleAgence.PhaseCode == TYPE_PHASE_EN_ETUDE_CODE && ContexteGlobal.UtilisateurEnCours.IsActif_AccesPortefeuilleWeb);
             }
         }
 
-        public bool PeutFiltrerRechercheAcceptationDRIS => !dq.UtilisateurEnCours.IsExterne && !this._estTypePhaseEnCours && this.Model.PorteFeuilleAgence.PhaseCode != TYPE_PHASE_TRANSFEREE_EKIP_CODE && dq.UtilisateurEnCours.IsActif_PortefeuilleRisque;
+        public bool PeutFiltrerRechercheAcceptationDRIS => !ContexteGlobal.UtilisateurEnCours.IsExterne && !this._estTypePhaseEnCours && this.Model.PorteFeuilleAgence.PhaseCode != TYPE_PHASE_TRANSFEREE_EKIP_CODE && ContexteGlobal.UtilisateurEnCours.IsActif_PortefeuilleRisque;
 
         public bool PeutGererPiecesJustificatives
         {
             get
             {
-                if (dq.AUtilisateurEnCours && dq.UtilisateurEnCours.IsActif_GestionDocumentsDematerialises)
+                if (ContexteGlobal.AUtilisateurEnCours && ContexteGlobal.UtilisateurEnCours.IsActif_GestionDocumentsDematerialises)
                 {
                     return true;
                 }
@@ -1159,7 +1159,7 @@ namespace Pribenia.Telefi.Client.Module.GestionPorteFeuille.UI.ViewModels.PorteF
             // Free entry of a concession code is offered only when the user has no list of
             // authorised concessions. PeutSelectionnerConcession covers the opposite case, so the
             // two are exclusive outside the in-progress phase.
-            get { return this.Model != null && !this.EstEnModeConcession && !this.EstTypePhaseEnCours && (dq.UtilisateurEnCours.ListConcessionAutorisePourLeCompeDe == null || (dq.UtilisateurEnCours.ListConcessionAutorisePourLeCompeDe != null && !dq.UtilisateurEnCours.ListConcessionAutorisePourLeCompeDe.Any())); }
+            get { return this.Model != null && !this.EstEnModeConcession && !this.EstTypePhaseEnCours && (ContexteGlobal.UtilisateurEnCours.ListConcessionAutorisePourLeCompeDe == null || (ContexteGlobal.UtilisateurEnCours.ListConcessionAutorisePourLeCompeDe != null && !ContexteGlobal.UtilisateurEnCours.ListConcessionAutorisePourLeCompeDe.Any())); }
         }
 
         public bool PeutSaisirNomClient
@@ -1207,7 +1207,7 @@ namespace Pribenia.Telefi.Client.Module.GestionPorteFeuille.UI.ViewModels.PorteF
         }
         public bool PeutSelectionnerConcession
         {
-            get { return !this.EstTypePhaseEnCours && (dq.UtilisateurEnCours.ListConcessionAutorisePourLeCompeDe != null && dq.UtilisateurEnCours.ListConcessionAutorisePourLeCompeDe.Any()); }
+            get { return !this.EstTypePhaseEnCours && (ContexteGlobal.UtilisateurEnCours.ListConcessionAutorisePourLeCompeDe != null && ContexteGlobal.UtilisateurEnCours.ListConcessionAutorisePourLeCompeDe.Any()); }
         }
 
         public bool PeutSelectionnerGestionnaire
@@ -1237,7 +1237,7 @@ namespace Pribenia.Telefi.Client.Module.GestionPorteFeuille.UI.ViewModels.PorteF
         /// The e-signature state column is shown only for dealers. Paper-only users, users blocked
         /// from e-signature and DAU users never see it.
         /// </summary>
-        public bool AfficherColonneEtatSE => (this.EstEnModeConcession || this.EstEnModeConcessionMultiSite) && (!dq.UtilisateurEnCours.IsActif_OffrePapierUniquement && !dq.UtilisateurEnCours.IsActif_BloquageSignatureElectroniqueTelefi3 && !dq.UtilisateurEnCours.IsUserDau);
+        public bool AfficherColonneEtatSE => (this.EstEnModeConcession || this.EstEnModeConcessionMultiSite) && (!ContexteGlobal.UtilisateurEnCours.IsActif_OffrePapierUniquement && !ContexteGlobal.UtilisateurEnCours.IsActif_BloquageSignatureElectroniqueTelefi3 && !ContexteGlobal.UtilisateurEnCours.IsUserDau);
 
         public BindableCollection<Pair<string, string>> RestrictionCodeConcession
         {
@@ -1245,9 +1245,9 @@ namespace Pribenia.Telefi.Client.Module.GestionPorteFeuille.UI.ViewModels.PorteF
             {
                 BindableCollection<Pair<string, string>> list = new BindableCollection<Pair<string, string>>();
 
-                if (dq.UtilisateurEnCours.ListConcessionAutorisePourLeCompeDe != null)
+                if (ContexteGlobal.UtilisateurEnCours.ListConcessionAutorisePourLeCompeDe != null)
                 {
-                    foreach (ConcessionLibelle concessionLibelle in dq.UtilisateurEnCours.ListConcessionAutorisePourLeCompeDe)
+                    foreach (ConcessionLibelle concessionLibelle in ContexteGlobal.UtilisateurEnCours.ListConcessionAutorisePourLeCompeDe)
                     {
                         list.Add(new Pair<string, string>(concessionLibelle.CodeConcession, concessionLibelle.RaisonSociale1));
                     }
@@ -1687,7 +1687,7 @@ namespace Pribenia.Telefi.Client.Module.GestionPorteFeuille.UI.ViewModels.PorteF
                 this.ShellViewModel.OpenScreen("Dematerialisation", "GestionDoc", "GestionDoc");
 
                 /// FI_12105 Transmettre une demande contractuelle dans TeleFi, depuis Atlas. Phase 1.
-                if (!dq.UtilisateurEnCours.IsActif_InterdictionQrLot2 && !dq.UtilisateurEnCours.IsExterne)
+                if (!ContexteGlobal.UtilisateurEnCours.IsActif_InterdictionQrLot2 && !ContexteGlobal.UtilisateurEnCours.IsExterne)
                 {
                     // The document control runs after the screen is opened, and only for internal
                     // users who are not barred from it.
@@ -1761,9 +1761,9 @@ namespace Pribenia.Telefi.Client.Module.GestionPorteFeuille.UI.ViewModels.PorteF
                 this.PortefeuilleContext.DemarreImprimerDocumentsContractuels(affaireModel.TarifIdentifiant);
 
                 var isImpressionRectoVerso = false;
-                if (dq.PersonnalisationUtilisateur != null)
+                if (ContexteGlobal.PersonnalisationUtilisateur != null)
                 {
-                    isImpressionRectoVerso = dq.PersonnalisationUtilisateur.IsImpressionRectoVerso;
+                    isImpressionRectoVerso = ContexteGlobal.PersonnalisationUtilisateur.IsImpressionRectoVerso;
                 }
 
                 this.PortefeuilleContext.ImprimerDocumentsContractuels(affaireModel.TarifIdentifiant, isImpressionRectoVerso);
@@ -1804,9 +1804,9 @@ namespace Pribenia.Telefi.Client.Module.GestionPorteFeuille.UI.ViewModels.PorteF
                 this.PortefeuilleContext.DemarreImprimerDocumentsContractuels(affaireModel.TarifIdentifiant);
 
                 var isImpressionRectoVerso = false;
-                if (dq.PersonnalisationUtilisateur != null)
+                if (ContexteGlobal.PersonnalisationUtilisateur != null)
                 {
-                    isImpressionRectoVerso = dq.PersonnalisationUtilisateur.IsImpressionRectoVerso;
+                    isImpressionRectoVerso = ContexteGlobal.PersonnalisationUtilisateur.IsImpressionRectoVerso;
                 }
 
                 this.PortefeuilleContext.ImprimerLiasseLivraison(affaireModel.TarifIdentifiant, isImpressionRectoVerso);
@@ -1851,8 +1851,8 @@ namespace Pribenia.Telefi.Client.Module.GestionPorteFeuille.UI.ViewModels.PorteF
                 // recorded as the deal being modified.
                 this.PortefeuilleContext.ModifierAffaire(affaireModel.TarifIdentifiant);
                 // F008881.CR05 : pose du verrou avant montée de la vue
-                this.PortefeuilleContext.TarificationEnCoursDeModif(dq.UtilisateurEnCours, affaireModel.TarifIdentifiant.Id, true);
-                dq.IdTarifEnCoursModif = affaireModel.TarifIdentifiant.Id;
+                this.PortefeuilleContext.TarificationEnCoursDeModif(ContexteGlobal.UtilisateurEnCours, affaireModel.TarifIdentifiant.Id, true);
+                ContexteGlobal.IdTarifEnCoursModif = affaireModel.TarifIdentifiant.Id;
 
                 this.ShellViewModel.OpenScreen("MontageDossier");
             }
@@ -1996,7 +1996,7 @@ namespace Pribenia.Telefi.Client.Module.GestionPorteFeuille.UI.ViewModels.PorteF
                     this.Model.UrlDau = this.GestionDocContext.ObtenirUrlDau(-1);
                 }
 
-                if (!dq.UtilisateurEnCours.IsUserDau)
+                if (!ContexteGlobal.UtilisateurEnCours.IsUserDau)
                 {
                     this.Model.MessageToDisplayInPopupDau =
                         "Veuillez vous logger avec vos identifiants individuels pour avoir accès à la Téléfi 4. Si vous n'en avez pas, contactez votre RS.";
@@ -2270,7 +2270,7 @@ namespace Pribenia.Telefi.Client.Module.GestionPorteFeuille.UI.ViewModels.PorteF
             {
                 // Passing false releases the editing lock taken by ModifierAffaire. The message is
                 // shown only when the release reports success. Any exception is ignored.
-                if (PortefeuilleContext.TarificationEnCoursDeModif(dq.UtilisateurEnCours, tarifIdentifiant.Id, false))
+                if (PortefeuilleContext.TarificationEnCoursDeModif(ContexteGlobal.UtilisateurEnCours, tarifIdentifiant.Id, false))
                 {
                     ShellViewModel.GestionZoneNotificationDefinitErreursEtAvertissementsEtInformations(null, null, new List<string>(new[]
                         { "Le dossier est débloqué, veuillez à présent actualiser le portefeuille" }));
@@ -2347,7 +2347,7 @@ namespace Pribenia.Telefi.Client.Module.GestionPorteFeuille.UI.ViewModels.PorteF
             if (this.EstEnModeConcession)
             {
                 // DAU users in dealer mode get the DAU popup instead of the advanced search.
-                if (dq.UtilisateurEnCours.IsUserDau)
+                if (ContexteGlobal.UtilisateurEnCours.IsUserDau)
                 {
                     this.ObtenirUrlDau();
                     this.AfficherPopupDau("PopupDau");
@@ -2524,7 +2524,7 @@ namespace Pribenia.Telefi.Client.Module.GestionPorteFeuille.UI.ViewModels.PorteF
             {
                 // FI_11505 (V19.0.0.0) : SE bien gérée dans V3
 
-                if (dq.UtilisateurEnCours.IsUserDau || dq.UtilisateurEnCours.IsActif_BloquageSignatureElectroniqueTelefi3)
+                if (ContexteGlobal.UtilisateurEnCours.IsUserDau || ContexteGlobal.UtilisateurEnCours.IsActif_BloquageSignatureElectroniqueTelefi3)
                 {
                     this.AfficherPopupDau("PopupDau");
                     return;
@@ -2589,7 +2589,7 @@ namespace Pribenia.Telefi.Client.Module.GestionPorteFeuille.UI.ViewModels.PorteF
                     return;
                 }
 
-                SignatureElectroniqueContext.InvaliderSE(dq.UtilisateurEnCours, tarifIdentifiant.Id);
+                SignatureElectroniqueContext.InvaliderSE(ContexteGlobal.UtilisateurEnCours, tarifIdentifiant.Id);
             }
             catch (Exception e)
             {

@@ -328,7 +328,7 @@ namespace Pribenia.Telefi.Client.Module.GestionPorteFeuille.Services
                 {
                     // A missing project id is read as 0 after GetValueOrDefault, but this branch
                     // only runs when AProjetId is true.
-                    string _projetId = MontageDossierContext.DerniereTarificationEnCoursUtilisee.ProjetId.GetValueOrDefault().ToString();
+                    string projetId = MontageDossierContext.DerniereTarificationEnCoursUtilisee.ProjetId.GetValueOrDefault().ToString();
                     // Only the project number differs from the default advanced agency criteria.
                     // The phase is "en étude" and the dates cover the last 7 days.
                     var filtre = GetCritereRechercheAffaireAgenceAvanceeParDefaut();
@@ -340,7 +340,7 @@ namespace Pribenia.Telefi.Client.Module.GestionPorteFeuille.Services
                             filtre.ConcessionCode,
                             filtre.Contractant,
                             filtre.NumeroSiren,
-                            _projetId);
+                            projetId);
                     // The result list is left empty on purpose. Returning true tells the caller to
                     // run the search, and the stored criteria now target the project.
                     DernierResultatRechercheAffaires = new ResultatRechercheAffaires(filtre, new List<TarifList>());
@@ -758,31 +758,31 @@ namespace Pribenia.Telefi.Client.Module.GestionPorteFeuille.Services
                 // On affiche le nom du demandeur (selon les rôles)
                 if (tarif.TarifBO.Contractant != null)
                 {
-                    string _denominationContractant = tarif.TarifBO.Contractant.GetDenominationTiers(false, null, true);
+                    string denominationContractant = tarif.TarifBO.Contractant.GetDenominationTiers(false, null, true);
                     // The role label is cut to its first four characters. A label shorter than
                     // four characters throws ArgumentOutOfRangeException.
-                    zoneInformationContenu.Normal("{0} : {1}", ReferentielRepository.RolesTiers.Contractant.Libelle.Substring(0, 4), _denominationContractant);
+                    zoneInformationContenu.Normal("{0} : {1}", ReferentielRepository.RolesTiers.Contractant.Libelle.Substring(0, 4), denominationContractant);
                 }
 
                 if (tarif.TarifBO.CoContractant != null)
                 {
-                    string _denominationCoContractant = tarif.TarifBO.CoContractant.GetDenominationTiers(false, null, true);
-                    zoneInformationContenu.Normal("{0} : {1}", ReferentielRepository.RolesTiers.CoContractant.Libelle.Substring(0, 4), _denominationCoContractant);
+                    string denominationCoContractant = tarif.TarifBO.CoContractant.GetDenominationTiers(false, null, true);
+                    zoneInformationContenu.Normal("{0} : {1}", ReferentielRepository.RolesTiers.CoContractant.Libelle.Substring(0, 4), denominationCoContractant);
                 }
 
                 if (tarif.TarifBO.Caution != null)
                 {
-                    string _denominationCaution = tarif.TarifBO.Caution.GetDenominationTiers(false, null, true);
-                    zoneInformationContenu.Normal("{0} : {1}", ReferentielRepository.RolesTiers.Caution.Libelle.Substring(0, 4), _denominationCaution);
+                    string denominationCaution = tarif.TarifBO.Caution.GetDenominationTiers(false, null, true);
+                    zoneInformationContenu.Normal("{0} : {1}", ReferentielRepository.RolesTiers.Caution.Libelle.Substring(0, 4), denominationCaution);
                 }
 
-                var iStatut = ReferentielRepository.Statuts.Get(tarif.TarifBO.Statut);
+                var statut = ReferentielRepository.Statuts.Get(tarif.TarifBO.Statut);
 
-                if (iStatut != null)
+                if (statut != null)
                 {
                     // Concession users see the concession wording of the status and other users
                     // see the agency wording. An unknown status code is shown as it is.
-                    var libelle = UtilisateurEnCours.EstConcession() ? iStatut.LibelleConcession : iStatut.LibelleAgence;
+                    var libelle = UtilisateurEnCours.EstConcession() ? statut.LibelleConcession : statut.LibelleAgence;
                     zoneInformationContenu.Normal("Statut : {0}", libelle);
                 }
                 else if (!string.IsNullOrEmpty(tarif.TarifBO.Statut))
@@ -1193,11 +1193,11 @@ namespace Pribenia.Telefi.Client.Module.GestionPorteFeuille.Services
             }
 
             var provenance = TelefiGlobalContext.UtilisateurEnCours.IsExterne ? "OTEV" : "OTEA";
-            var ret = ServiceMetierTelefi.MontageDossierDemandeControleDonneesBancaires(UtilisateurEnCours, ListCodebicIban, provenance);
+            var resultatControle = ServiceMetierTelefi.MontageDossierDemandeControleDonneesBancaires(UtilisateurEnCours, ListCodebicIban, provenance);
 
             // The check counts as failed only when the first error message is non-null. In that
             // case no bank is returned.
-            if (ret.MessageErreurs != null && ret.MessageErreurs.Count > 0 && ret.MessageErreurs.First() != null)
+            if (resultatControle.MessageErreurs != null && resultatControle.MessageErreurs.Count > 0 && resultatControle.MessageErreurs.First() != null)
             {
                 // erreur dans client Telefi
                 return null;
@@ -1205,9 +1205,9 @@ namespace Pribenia.Telefi.Client.Module.GestionPorteFeuille.Services
 
             // The bank is resolved from the first item's bank code and then narrowed by its branch
             // code.
-            var banque = ReferentielRepository.CodesBanque.Get(ret.Items.First().CodeBanque);
+            var banque = ReferentielRepository.CodesBanque.Get(resultatControle.Items.First().CodeBanque);
 
-            return ReferentielRepository.Banques.GetBanque(banque, ret.Items.First().CodeGuichet);
+            return ReferentielRepository.Banques.GetBanque(banque, resultatControle.Items.First().CodeGuichet);
         }
 
         /// <summary>
@@ -1936,13 +1936,13 @@ namespace Pribenia.Telefi.Client.Module.GestionPorteFeuille.Services
                 OrderProperty = "Nom",
                 UtilisateurActifOuClotureRecente = true
             };
-            var res = ServiceMetierTelefi.PorteFeuilleRechercherUtilisateur(UtilisateurEnCours, filtre);
+            var resultat = ServiceMetierTelefi.PorteFeuilleRechercherUtilisateur(UtilisateurEnCours, filtre);
             // A missing answer or item list becomes an empty list, so callers never receive null.
-            if (res == null || res.Items == null)
+            if (resultat == null || resultat.Items == null)
             {
                 return new List<Utilisateur>();
             }
-            return res.Items;
+            return resultat.Items;
         }
 
         #endregion
