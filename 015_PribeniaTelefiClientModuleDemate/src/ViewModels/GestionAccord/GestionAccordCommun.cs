@@ -35,13 +35,13 @@ namespace Pribenia.Telefi.Client.Module.Dematerialisation.UI.ViewModels.GestionA
                 return string.Empty;
             }
 
-            var res= vendeurEkip.Nom;
+            var alAttentionDe = vendeurEkip.Nom;
             if (!string.IsNullOrEmpty(vendeurEkip.Prenom))
             {
-                res += " " + vendeurEkip.Prenom;
+                alAttentionDe += " " + vendeurEkip.Prenom;
             }
 
-            return res;
+            return alAttentionDe;
         }
 
         /// <summary>

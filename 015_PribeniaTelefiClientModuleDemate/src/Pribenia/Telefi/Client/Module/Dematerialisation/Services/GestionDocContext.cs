@@ -417,8 +417,8 @@ namespace Pribenia.Telefi.Client.Module.Dematerialisation.Services
             zoneInformationContenu.Normal(GlobalResources.CoContractant, coClient);
 
             TiersTarification caution = tarif.TarifBO.Caution;
-            string philloutClient = caution != null ? caution.GetDenominationTiers(true, null, true) : string.Empty;
-            zoneInformationContenu.Normal(GlobalResources.Caution, philloutClient);
+            string clientCaution = caution != null ? caution.GetDenominationTiers(true, null, true) : string.Empty;
+            zoneInformationContenu.Normal(GlobalResources.Caution, clientCaution);
 
             List<EPicto> pictosAAfficher = new List<EPicto>();
 
@@ -729,9 +729,9 @@ namespace Pribenia.Telefi.Client.Module.Dematerialisation.Services
 
             // The configured command is a format string, and the number is inserted as argument
             // {0}.
-            string commandeTherefore1 = string.Format(DematConfigurationSection.Instance.CommandeTherefore, numeroCouv);
+            string commandeTherefore = string.Format(DematConfigurationSection.Instance.CommandeTherefore, numeroCouv);
 
-            Process.Start(this.ThereforeExecutable.FullName, commandeTherefore1);
+            Process.Start(this.ThereforeExecutable.FullName, commandeTherefore);
         }
 
         /// <summary>
