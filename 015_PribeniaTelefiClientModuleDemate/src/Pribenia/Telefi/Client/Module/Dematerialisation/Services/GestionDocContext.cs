@@ -930,9 +930,9 @@ namespace Pribenia.Telefi.Client.Module.Dematerialisation.Services
                 // The default of string.Empty means a missing value comes back as an empty string
                 // rather than null. The path then reduces to the executable name, and the Exists
                 // check in ObtientThereforeStatut decides whether the tool is treated as present.
-                object data = Registry.GetValue(DematConfigurationSection.Instance.CheminRegistreThereforeInstallation, DematConfigurationSection.Instance.CleRegistreTherefore, string.Empty);
+                object cheminInstallation = Registry.GetValue(DematConfigurationSection.Instance.CheminRegistreThereforeInstallation, DematConfigurationSection.Instance.CleRegistreTherefore, string.Empty);
 
-                if (data == null || !(data is string))
+                if (cheminInstallation == null || !(cheminInstallation is string))
                 {
                     Logger.Warn(m => m("Impossible de retrouver le chemin pour l'outil Therefore."));
                     return null;
@@ -941,7 +941,7 @@ namespace Pribenia.Telefi.Client.Module.Dematerialisation.Services
                 // The installation directory from the registry is combined with the configured
                 // executable name. Whether the file exists is checked later, each time the status
                 // is read.
-                return new FileInfo(Path.Combine((string)data, DematConfigurationSection.Instance.ExeTherefore));
+                return new FileInfo(Path.Combine((string)cheminInstallation, DematConfigurationSection.Instance.ExeTherefore));
             }
             catch (Exception e)
             {
