@@ -276,8 +276,8 @@ namespace Pribenia.Telefi.Client.Module.OutilsAideVente.Services
             // No insurance is included, so the instalment holds only principal and interest.
             const double montantAssuranceParMois = 0.0d;
 
-            var tma = 0d;
-            MontantMensualite = PrimitivesFinancieres.O_PRIBENIACreditMensualite(MontantFinancement, TauxCredit, DureeFinancement, montantAssuranceParMois, out tma);
+            var coutCredit = 0d;
+            MontantMensualite = PrimitivesFinancieres.O_PRIBENIACreditMensualite(MontantFinancement, TauxCredit, DureeFinancement, montantAssuranceParMois, out coutCredit);
         }
 
         private void GetPlafondAmortissement()

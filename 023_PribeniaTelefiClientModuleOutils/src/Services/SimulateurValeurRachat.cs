@@ -251,10 +251,10 @@ namespace Pribenia.Telefi.Client.Module.OutilsAideVente.Services
         private TL3Echeancier CreateEcheancier()
         {
             var tarificationN3 = (TL3Tarification)this.MoteurFinancierContextProvider.GetTarificationDeNiveau3();
-            IList<DepreciationMarche> dm = this.GetDepreciationMarche(this.MoteurFinancierContextProvider.Demande.Marche);
+            IList<DepreciationMarche> depreciationsMarche = this.GetDepreciationMarche(this.MoteurFinancierContextProvider.Demande.Marche);
             var demande = this.MoteurFinancierContextProvider.Demande;
 
-            return new TL3Echeancier(tarificationN3, dm);
+            return new TL3Echeancier(tarificationN3, depreciationsMarche);
         }
 
         /// <summary>
