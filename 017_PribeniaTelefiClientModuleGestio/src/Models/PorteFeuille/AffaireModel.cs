@@ -119,7 +119,7 @@ namespace Pribenia.Telefi.Client.Module.GestionPorteFeuille.UI.Models.PorteFeuil
         /// Still read by OffreElectronique below. Removing or moving this flag changes every label
         /// that getter produces.
         /// </summary>
-        [Obsolete("[REFACTO-DEMAT-LOT4] Ce flag indique que l'offre peut être signée électroniquement: sera déplacé dans un avenir proche au niveau des alertes!")]
+        [Obsolete("Ce flag indique que l'offre peut être signée électroniquement: sera déplacé dans un avenir proche au niveau des alertes!")]
         public bool EstOffreElectronique { get { return GetValue<bool>(EstOffreElectroniqueProperty); } set { SetValue(EstOffreElectroniqueProperty, value); } }
 
         public bool EstOffreElectroniqueSignee { get { return GetValue<bool>(EstOffreElectroniqueSigneeProperty); } set { SetValue(EstOffreElectroniqueSigneeProperty, value); } }
@@ -130,7 +130,7 @@ namespace Pribenia.Telefi.Client.Module.GestionPorteFeuille.UI.Models.PorteFeuil
         /// OffreElectronique checks this flag before the invalidation flag. Dropping it turns every
         /// completed signature into "Possible" or "Invalidée".
         /// </summary>
-        [Obsolete("[REFACTO-DEMAT-LOT4] Ce flag indique que l'offre a été au bout du processus de signaure électronique: sera supprimé car n'est pas alimenté depuis la table tarif et remplacé par le flag de la table tarif (IsOffreElectroniqueSignee)!")]
+        [Obsolete("Ce flag indique que l'offre a été au bout du processus de signaure électronique: sera supprimé car n'est pas alimenté depuis la table tarif et remplacé par le flag de la table tarif (IsOffreElectroniqueSignee)!")]
         public bool EstSignatureElectroniqueTerminee { get { return GetValue<bool>(EstSignatureElectroniqueTermineeProperty); } set { SetValue(EstSignatureElectroniqueTermineeProperty, value); } }
 
         public bool EstSignatureElectroniqueInvalidee { get { return GetValue<bool>(EstSignatureElectroniqueInvalideeProperty); } set { SetValue(EstSignatureElectroniqueInvalideeProperty, value); } }

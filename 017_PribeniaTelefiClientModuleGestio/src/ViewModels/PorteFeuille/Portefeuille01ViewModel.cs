@@ -1686,7 +1686,7 @@ namespace Pribenia.Telefi.Client.Module.GestionPorteFeuille.UI.ViewModels.PorteF
 
                 this.ShellViewModel.OpenScreen("Dematerialisation", "GestionDoc", "GestionDoc");
 
-                /// FI_12105 Transmettre une demande contractuelle dans TeleFi, depuis Atlas. Phase 1.
+                /// Transmettre une demande contractuelle dans TeleFi, depuis Atlas.
                 if (!ContexteGlobal.UtilisateurEnCours.IsActif_InterdictionQrLot2 && !ContexteGlobal.UtilisateurEnCours.IsExterne)
                 {
                     // The document control runs after the screen is opened, and only for internal
@@ -2039,7 +2039,7 @@ namespace Pribenia.Telefi.Client.Module.GestionPorteFeuille.UI.ViewModels.PorteF
         [AsyncAction(BlockInteraction = true)]
         public void OnLoad()
         {
-            /// FI_12804 Relancer la dernière recherche affaire lors du le retour sur le portefeuille
+            /// Relancer la dernière recherche affaire lors du le retour sur le portefeuille
             var viewModelPath = this.ShellViewModel.ViewModelPathPrecedent;
             // A return from the file building or sales aid screens counts as coming back from a
             // study. The context decides from this whether the last search is relaunched.
@@ -2162,7 +2162,7 @@ namespace Pribenia.Telefi.Client.Module.GestionPorteFeuille.UI.ViewModels.PorteF
 
                 if (this.TryGetAffaireSelectionne(out AffaireModel affaireModel))
                 {
-                    /// FI_12597 utilisé pour la navigation retour
+                    /// Utilisé pour la navigation retour
                     this.PortefeuilleContext.SignatureTerminee = affaireModel.EstSignatureElectroniqueTerminee;
                     // Every action that opens a deal first adds it to the recent portfolio.
                     this.PortefeuilleContext.PortefeuilleRecentAddToCache(affaireModel.tarifList);
@@ -2199,7 +2199,6 @@ namespace Pribenia.Telefi.Client.Module.GestionPorteFeuille.UI.ViewModels.PorteF
             {
                 this.ShellViewModel.EcranAttenteDemarrer();
 
-                // STIAVTEL-5674
                 PortefeuilleContext.PasserSansSuite(tarifIdentifiant);
 
                 //Affichage message
@@ -2241,7 +2240,6 @@ namespace Pribenia.Telefi.Client.Module.GestionPorteFeuille.UI.ViewModels.PorteF
             {
                 this.ShellViewModel.EcranAttenteDemarrer();
 
-                // STIAVTEL-5674
                 this.PortefeuilleContext.PortefeuilleRecentAddToCache(affaireModel.tarifList);
                 this.PortefeuilleContext.Reactiver(tarifIdentifiant);
 
@@ -2522,7 +2520,7 @@ namespace Pribenia.Telefi.Client.Module.GestionPorteFeuille.UI.ViewModels.PorteF
             // popup instead.
             if (this.ReferentielRepository.ParametreContainer.GetParametreValueAsBoolean(this.ReferentielRepository.ParametreContainer.ActiverVivacontactT4, false))
             {
-                // FI_11505 (V19.0.0.0) : SE bien gérée dans V3
+                // SE bien gérée dans V3
 
                 if (ContexteGlobal.UtilisateurEnCours.IsUserDau || ContexteGlobal.UtilisateurEnCours.IsActif_BloquageSignatureElectroniqueTelefi3)
                 {
@@ -2541,7 +2539,7 @@ namespace Pribenia.Telefi.Client.Module.GestionPorteFeuille.UI.ViewModels.PorteF
             var tarifBOWrapper = this.PortefeuilleContext.GetSignatureElectroniqueTarification();
             if (this.TryGetAffaireSelectionne(out AffaireModel affaireModel))
             {
-                /// FI_12597 utilisé pour la navigation retour
+                /// Utilisé pour la navigation retour
                 this.PortefeuilleContext.SignatureTerminee = affaireModel.EstSignatureElectroniqueTerminee;
             }
 
