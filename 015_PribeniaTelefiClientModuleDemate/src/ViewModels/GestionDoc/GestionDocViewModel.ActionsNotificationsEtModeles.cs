@@ -371,7 +371,7 @@ namespace Pribenia.Telefi.Client.Module.Dematerialisation.UI.ViewModels.GestionD
 					{
 						// At most three default recipients are kept. If the builder returns five,
 						// the last two are dropped.
-						if (model.DestinatairesAccord.Count < 3)
+						if (model.DestinatairesAccord.Count < GestionAccordCommun.NB_DESTINATAIRES_MAXIMUM)
 						{
 							model.DestinatairesAccord.Add(destinataire);
 						}
