@@ -228,7 +228,7 @@ namespace Pribenia.Telefi.Client.Module.OutilsAideVente.Services
         {
           // The rate is looked up at whole years expressed in months (12, 24, ...). For example, a
           // price of 20000 with a rate of 0.6 gives a value of 12000 and a gap of 8000.
-          var taux = SimulateurCommun.GetTauxDecote(MoteurFinancierContextProvider.Demande.Marche, index * 12);
+          var taux = SimulateurCommun.GetTauxDecote(MoteurFinancierContextProvider.Demande.Marche, index * DateTimeConstantes.MoisParAnne);
           var valeurDecote = taux * MontantPrixAchat;
           var valeurEcart = MontantPrixAchat - valeurDecote;
 

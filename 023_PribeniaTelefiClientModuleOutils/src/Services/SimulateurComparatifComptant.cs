@@ -152,10 +152,10 @@ namespace Pribenia.Telefi.Client.Module.OutilsAideVente.Services
             }
 
             // Une ligne par année entamée : 30 mois donnent les mois 1-12, 13-24 et 25-30.
-            for (int annee = 1; (annee - 1) * 12 < this.DureeEnMois; annee++)
+            for (int annee = 1; (annee - 1) * DateTimeConstantes.MoisParAnne < this.DureeEnMois; annee++)
             {
-                int premierMois = ((annee - 1) * 12) + 1;
-                int dernierMois = Math.Min(annee * 12, this.DureeEnMois);
+                int premierMois = ((annee - 1) * DateTimeConstantes.MoisParAnne) + 1;
+                int dernierMois = Math.Min(annee * DateTimeConstantes.MoisParAnne, this.DureeEnMois);
 
                 double agios = PrimitivesFinancieres.O_PRIBENIAInteretCredit(this.TauxCredit, this.MontantEmprunte, premierMois, dernierMois, this.DureeEnMois);
                 double interets = PrimitivesFinancieres.O_PRIBENIAInteretPlacement(this.TauxPlacement, this.MontantEmprunte, premierMois, dernierMois);

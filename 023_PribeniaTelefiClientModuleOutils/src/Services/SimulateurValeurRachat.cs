@@ -208,10 +208,10 @@ namespace Pribenia.Telefi.Client.Module.OutilsAideVente.Services
             // months starting in March cover two years, and the first and last columns are partly
             // empty.
             var nbAnnees = simulationValeurRachatData.ValeursRachat.Select(v => v.Date.Year).Distinct().Count();
-            result = new List<ValeurRachat[]>(12);
+            result = new List<ValeurRachat[]>(DateTimeConstantes.MoisParAnne);
             int index, currentYear;
 
-            for (int i = 0; i < 12; i++)
+            for (int i = 0; i < DateTimeConstantes.MoisParAnne; i++)
             {
                 result.Add(new ValeurRachat[nbAnnees]);
             }

@@ -597,7 +597,7 @@ namespace Pribenia.Telefi.Client.Module.OutilsAideVente.UI.ViewModels.ValeurRach
           }
           else if (this.ReferentielRepository.Periodicites.EstAnnuel(simulationValeurRachatData.Periodicite))
           {
-            dateEcheance = this.ApplicationDateTime.Now.AddMonths(nbMois + 12);
+            dateEcheance = this.ApplicationDateTime.Now.AddMonths(nbMois + DateTimeConstantes.MoisParAnne);
           }
         }
 
