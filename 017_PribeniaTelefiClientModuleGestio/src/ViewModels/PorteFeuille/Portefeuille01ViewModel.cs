@@ -65,7 +65,7 @@ namespace Pribenia.Telefi.Client.Module.GestionPorteFeuille.UI.ViewModels.PorteF
         private const int TYPE_PHASE_TRANSFEREE_EKIP_CODE = 2;
 
         /// <summary>
-        /// F011005 - M04141 Acces au porteuille récent agence
+        /// Acces au porteuille récent agence
         /// On change le onglet dans le code pour gérer l'affichage du bouton Actualiser qui indique la date de mise à cache 
         /// </summary>
         private const int TAB_INDEX_PORTEFEUILLE_RECENT = 5;
@@ -599,7 +599,7 @@ namespace Pribenia.Telefi.Client.Module.GestionPorteFeuille.UI.ViewModels.PorteF
 
         private void RafraichisAffaires(List<AffaireModel> affaireModels)
         {
-            // F011005 - M04141 Acces au porteuille récent agence
+            // Acces au porteuille récent agence
             // Cette méthode peut être appelée de façon asynchrone par une action asynchrone "ActualiserPortefeuilleRecentAgence" et devient donc dépendante du UIThread
 
             Execute.OnUIThread(() =>
@@ -749,7 +749,7 @@ namespace Pribenia.Telefi.Client.Module.GestionPorteFeuille.UI.ViewModels.PorteF
 
         private void RafraichisPortefeuilleRecentAgence()
         {
-            // F011005 - M04141 Acces au porteuille récent agence
+            // Acces au porteuille récent agence
 
             if (!this.PeutActualiserPortefeuilleRecent)
             {
@@ -1850,7 +1850,7 @@ namespace Pribenia.Telefi.Client.Module.GestionPorteFeuille.UI.ViewModels.PorteF
                 // The deal is locked for this user before the editing view opens. Its id is
                 // recorded as the deal being modified.
                 this.PortefeuilleContext.ModifierAffaire(affaireModel.TarifIdentifiant);
-                // F008881.CR05 : pose du verrou avant montée de la vue
+                // Pose du verrou avant montée de la vue
                 this.PortefeuilleContext.TarificationEnCoursDeModif(ContexteGlobal.UtilisateurEnCours, affaireModel.TarifIdentifiant.Id, true);
                 ContexteGlobal.IdTarifEnCoursModif = affaireModel.TarifIdentifiant.Id;
 
