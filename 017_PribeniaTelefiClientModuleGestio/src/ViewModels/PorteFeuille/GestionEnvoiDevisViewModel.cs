@@ -38,7 +38,7 @@ namespace Pribenia.Telefi.Client.Module.GestionPorteFeuille.UI.ViewModels.PorteF
 		/// <summary>
 		/// Le contexte global applicatif (utilisateur et mode en cours).
 		/// </summary>
-		private ITelefiGlobalContext dq => this.TelefiGlobalContext;
+		private ITelefiGlobalContext ContexteGlobal => this.TelefiGlobalContext;
 
 		private const string REGEXP_EMAIL = @"^([\w-\.]+)@((\[[0-9]{1,3}\.[0-9]{1,3}\.[0-9]{1,3}\.)|(([\w-]+\.)+))([a-zA-Z]{2,6}|[0-9]{1,3})(\]?)$";
 
@@ -371,7 +371,7 @@ namespace Pribenia.Telefi.Client.Module.GestionPorteFeuille.UI.ViewModels.PorteF
 			string texteCorpsDeMail = "Bonjour,\n\nje vous prie de trouver ci joint notre proposition commerciale établie selon vos indications.\n\nCordialement,";
 			// The signature is built from the current user's first name, last name and e-mail,
 			// each separated by blank lines.
-			model.LibelleCorpsMail = texteCorpsDeMail + "\n\n" + dq.UtilisateurEnCours.Prenom + " " + dq.UtilisateurEnCours.Nom + "\n\n" + dq.UtilisateurEnCours.Mail;
+			model.LibelleCorpsMail = texteCorpsDeMail + "\n\n" + ContexteGlobal.UtilisateurEnCours.Prenom + " " + ContexteGlobal.UtilisateurEnCours.Nom + "\n\n" + ContexteGlobal.UtilisateurEnCours.Mail;
 
 			ShellViewModel.GestionZoneInformations1(PortefeuilleContext.GetMessageHautGauche(tarif));
 
@@ -427,10 +427,10 @@ namespace Pribenia.Telefi.Client.Module.GestionPorteFeuille.UI.ViewModels.PorteF
 		/// <param name="model">modèle</param>
 		protected void RafraichirAffaires(ref GestionEnvoiDevisModel model)
 		{
-			var utilisateur = dq.UtilisateurEnCours;
-			var estEnModeConcession = dq.EstEnModeConcession;
-			var estEnModeConcessionMultiSite = dq.EstEnModeConcessionMultiSite;
-			var estEnModeAgence = dq.EstEnModeAgence;
+			var utilisateur = ContexteGlobal.UtilisateurEnCours;
+			var estEnModeConcession = ContexteGlobal.EstEnModeConcession;
+			var estEnModeConcessionMultiSite = ContexteGlobal.EstEnModeConcessionMultiSite;
+			var estEnModeAgence = ContexteGlobal.EstEnModeAgence;
 			var estTypePhaseEnCours = true;
 
 			var convertContext = new ActionPossibleModelConvertContext
