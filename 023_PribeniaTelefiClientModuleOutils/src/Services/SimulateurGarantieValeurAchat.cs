@@ -180,11 +180,11 @@ namespace Pribenia.Telefi.Client.Module.OutilsAideVente.Services
 
         public Range<int> PlageDureePolitiquePrix { get; private set; }
 
-        private BindableCollection<LegendAndGroupStackBar> _senario;
+        private BindableCollection<LegendAndGroupStackBar> _scenarios;
         public BindableCollection<LegendAndGroupStackBar> Scenarios
         {
-            get { return _senario; }
-            private set { _senario = value; }
+            get { return _scenarios; }
+            private set { _scenarios = value; }
         }
 
         private BindableCollection<LegendAndGroupStackBar> _simulationFinalGarantieValeurAchat;
@@ -553,7 +553,7 @@ namespace Pribenia.Telefi.Client.Module.OutilsAideVente.Services
         {
             if (Etape < SimulateurGarantieValeurAchatEtape.Etape2)
             {
-                SimulateurCommun.AjoutLegendAndGroupStackBarParDefaut(ref _senario, 2);
+                SimulateurCommun.AjoutLegendAndGroupStackBarParDefaut(ref _scenarios, 2);
             }
 
             Scenarios.Add(
@@ -583,12 +583,12 @@ namespace Pribenia.Telefi.Client.Module.OutilsAideVente.Services
             // instalments bar.
             if (Etape < SimulateurGarantieValeurAchatEtape.Etape7)
             {
-                SimulateurCommun.AjoutLegendAndGroupStackBarParDefaut(ref _senario, 1);
+                SimulateurCommun.AjoutLegendAndGroupStackBarParDefaut(ref _scenarios, 1);
             }
 
             if (Etape > SimulateurGarantieValeurAchatEtape.Etape1 && Etape < SimulateurGarantieValeurAchatEtape.Etape6)
             {
-                SimulateurCommun.AjoutLegendAndGroupStackBarParDefaut(ref _senario, 1);
+                SimulateurCommun.AjoutLegendAndGroupStackBarParDefaut(ref _scenarios, 1);
 
                 Scenarios.Add(
                 new LegendAndGroupStackBar
