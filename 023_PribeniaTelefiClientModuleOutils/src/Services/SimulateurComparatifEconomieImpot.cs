@@ -288,11 +288,11 @@ namespace Pribenia.Telefi.Client.Module.OutilsAideVente.Services
             // second. If the parameter cannot be read as a double, the cap stays 0.
             if (Co2 > 200)
             {
-                ((IRefObject<string, string, IParametre>)ReferentielRepository.ParametreContainer.EconomiePremierPlafondAmortissementSimulation).Value.TryCast<double>(out montantPlafond);
+                ReferentielRepository.ParametreContainer.EconomiePremierPlafondAmortissementSimulation.Value.TryCast<double>(out montantPlafond);
             }
             else
             {
-                ((IRefObject<string, string, IParametre>)ReferentielRepository.ParametreContainer.EconomieSecondPlafondAmortissementSimulation).Value.TryCast<double>(out montantPlafond);
+                ReferentielRepository.ParametreContainer.EconomieSecondPlafondAmortissementSimulation.Value.TryCast<double>(out montantPlafond);
             }
 
             MontantPlafondAmortissement = montantPlafond;
