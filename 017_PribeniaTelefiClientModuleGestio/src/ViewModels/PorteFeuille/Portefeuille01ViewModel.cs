@@ -743,7 +743,7 @@ namespace Pribenia.Telefi.Client.Module.GestionPorteFeuille.UI.ViewModels.PorteF
 
             var convertContext = ConstruitActionPossibleModelConvertContext();
 
-            var affaireModels = (IEnumerable<AffaireModel>) tarifs.ToEnumerableOfAffaireModel(convertContext);
+            var affaireModels = tarifs.ToEnumerableOfAffaireModel(convertContext);
             this.RafraichisAffaires(affaireModels.ToList());
         }
 
