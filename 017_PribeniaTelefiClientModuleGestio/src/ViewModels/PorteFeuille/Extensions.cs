@@ -4,7 +4,7 @@ using Pribenia.Telefi.Client.Interfaces.Modules.Core.Services;
 namespace Pribenia.Telefi.Client.Module.GestionPorteFeuille.UI.ViewModels.PorteFeuille
 {
     /// <summary>
-    /// Accès statique aux vues globales de l'application : <c>Extensions.Of.VuesGlobales.UtilisateurCourant</c>
+    /// Accès statique aux vues globales de l'application : <c>Extensions.Of.VuesGlobales.ContexteGlobal</c>
     /// est le contexte global (utilisateur en cours, personnalisation, tarif en cours de modification),
     /// résolu auprès du ServiceLocator à chaque lecture.
     /// </summary>
@@ -14,7 +14,7 @@ namespace Pribenia.Telefi.Client.Module.GestionPorteFeuille.UI.ViewModels.PorteF
         {
             public static class VuesGlobales
             {
-                public static ITelefiGlobalContext UtilisateurCourant => ServiceLocator.Current.GetInstance<ITelefiGlobalContext>();
+                public static ITelefiGlobalContext ContexteGlobal => ServiceLocator.Current.GetInstance<ITelefiGlobalContext>();
             }
         }
     }

@@ -190,9 +190,9 @@ namespace Pribenia.Telefi.Client.Module.GestionPorteFeuille.UI.ViewModels.PorteF
 
                 // ON IMPRIME LE MANDAT ET LE RECAP DE TARIFICATION
                 bool isImpressionRectoVerso = false;
-                if (Extensions.Of.VuesGlobales.UtilisateurCourant.PersonnalisationUtilisateur != null)
+                if (Extensions.Of.VuesGlobales.ContexteGlobal.PersonnalisationUtilisateur != null)
                 {
-                    isImpressionRectoVerso = Extensions.Of.VuesGlobales.UtilisateurCourant.PersonnalisationUtilisateur.IsImpressionRectoVerso;
+                    isImpressionRectoVerso = Extensions.Of.VuesGlobales.ContexteGlobal.PersonnalisationUtilisateur.IsImpressionRectoVerso;
                 }
 
                 this.PortefeuilleContext.ImprimerDocumentsContractuelsEnSyntheseTarification(isImpressionRectoVerso);
@@ -241,9 +241,9 @@ namespace Pribenia.Telefi.Client.Module.GestionPorteFeuille.UI.ViewModels.PorteF
                 // takes no deal identifier and relies on the context.
                 this.PortefeuilleContext.DemarreSyntheseTarification(theTarifBOWrapper.TarifIdentifiant);
 
-                if (Extensions.Of.VuesGlobales.UtilisateurCourant.PersonnalisationUtilisateur != null)
+                if (Extensions.Of.VuesGlobales.ContexteGlobal.PersonnalisationUtilisateur != null)
                 {
-                    isImpressionRectoVerso = Extensions.Of.VuesGlobales.UtilisateurCourant.PersonnalisationUtilisateur.IsImpressionRectoVerso;
+                    isImpressionRectoVerso = Extensions.Of.VuesGlobales.ContexteGlobal.PersonnalisationUtilisateur.IsImpressionRectoVerso;
                 }
 
                 this.PortefeuilleContext.ImprimerLiasseLivraison(isImpressionRectoVerso);
@@ -277,7 +277,7 @@ namespace Pribenia.Telefi.Client.Module.GestionPorteFeuille.UI.ViewModels.PorteF
                 if (this.TarifBOWrapper != null && this.TarifBOWrapper.TarifBO != null && !this.TarifBOWrapper.TarifBO.IsAffaireEnCoursDeModif)
                 {
                     this.PortefeuilleContext.TarificationEnCoursDeModif(
-                        Extensions.Of.VuesGlobales.UtilisateurCourant.UtilisateurEnCours,
+                        Extensions.Of.VuesGlobales.ContexteGlobal.UtilisateurEnCours,
                         this.TarifBOWrapper.TarifIdentifiant.Id, true);
                 }
 
@@ -285,7 +285,7 @@ namespace Pribenia.Telefi.Client.Module.GestionPorteFeuille.UI.ViewModels.PorteF
                 // opened next.
                 if (this.TarifBOWrapper.TarifBO != null)
                 {
-                    Extensions.Of.VuesGlobales.UtilisateurCourant.IdTarifEnCoursModif = this.TarifBOWrapper.TarifBO.IdTarification;
+                    Extensions.Of.VuesGlobales.ContexteGlobal.IdTarifEnCoursModif = this.TarifBOWrapper.TarifBO.IdTarification;
                 }
 
                 this.ShellViewModel.OpenScreen("MontageDossier");
@@ -369,7 +369,7 @@ namespace Pribenia.Telefi.Client.Module.GestionPorteFeuille.UI.ViewModels.PorteF
 
             return new ActionPossibleModelConvertContext
             {
-                Utilisateur = Extensions.Of.VuesGlobales.UtilisateurCourant.UtilisateurEnCours,
+                Utilisateur = Extensions.Of.VuesGlobales.ContexteGlobal.UtilisateurEnCours,
                 EstEnModeConcession = this.EstEnModeConcession,
                 EstEnModeConcessionMultiSite = this.EstEnModeConcessionMultiSite,
                 EstEnModeAgence = this.EstEnModeAgence,
@@ -418,7 +418,7 @@ namespace Pribenia.Telefi.Client.Module.GestionPorteFeuille.UI.ViewModels.PorteF
                     }
                 }
 
-                declaredModel.PeutAfficherHistoriqueEvenement = this.EstEnModeAgence && Extensions.Of.VuesGlobales.UtilisateurCourant.AUtilisateurEnCours && Extensions.Of.VuesGlobales.UtilisateurCourant.UtilisateurEnCours.IsActif_NotifierEvenement;
+                declaredModel.PeutAfficherHistoriqueEvenement = this.EstEnModeAgence && Extensions.Of.VuesGlobales.ContexteGlobal.AUtilisateurEnCours && Extensions.Of.VuesGlobales.ContexteGlobal.UtilisateurEnCours.IsActif_NotifierEvenement;
                 if (declaredModel.PeutAfficherHistoriqueEvenement)
                 {
                     // The reference time is read once so that every history row is aged against
@@ -432,8 +432,8 @@ namespace Pribenia.Telefi.Client.Module.GestionPorteFeuille.UI.ViewModels.PorteF
                     declaredModel.EvenementsHisto = histos.OrderByDescending(e => e.Date).ToBindableCollection(e => e.ToEvenementHistoModel(maintenant));
                 }
                 
-                declaredModel.PeutAfficherEpurationCNIL = this.EstEnModeAgence && Extensions.Of.VuesGlobales.UtilisateurCourant.AUtilisateurEnCours && !Extensions.Of.VuesGlobales.UtilisateurCourant.UtilisateurEnCours.IsExterne;
-                declaredModel.PeutAfficherProjet = Extensions.Of.VuesGlobales.UtilisateurCourant.AUtilisateurEnCours && Extensions.Of.VuesGlobales.UtilisateurCourant.UtilisateurEnCours.IsActif_ModeProjet;
+                declaredModel.PeutAfficherEpurationCNIL = this.EstEnModeAgence && Extensions.Of.VuesGlobales.ContexteGlobal.AUtilisateurEnCours && !Extensions.Of.VuesGlobales.ContexteGlobal.UtilisateurEnCours.IsExterne;
+                declaredModel.PeutAfficherProjet = Extensions.Of.VuesGlobales.ContexteGlobal.AUtilisateurEnCours && Extensions.Of.VuesGlobales.ContexteGlobal.UtilisateurEnCours.IsActif_ModeProjet;
                 declaredModel.PeutAfficherHistoriqueStatut = this.EstEnModeAgence;
                 if (declaredModel.PeutAfficherHistoriqueStatut)
                 {
@@ -444,7 +444,7 @@ namespace Pribenia.Telefi.Client.Module.GestionPorteFeuille.UI.ViewModels.PorteF
                     declaredModel.StatutsHisto = histos.OrderByDescending(e => e.DateCreation).ToBindableCollection(s => s.ToStatutHistoModel());
                 }
 
-                declaredModel.PeutAfficherAlertes = Extensions.Of.VuesGlobales.UtilisateurCourant.AUtilisateurEnCours && Extensions.Of.VuesGlobales.UtilisateurCourant.UtilisateurEnCours.IsActif_AlerteConsulation;
+                declaredModel.PeutAfficherAlertes = Extensions.Of.VuesGlobales.ContexteGlobal.AUtilisateurEnCours && Extensions.Of.VuesGlobales.ContexteGlobal.UtilisateurEnCours.IsActif_AlerteConsulation;
                 // The top-left information zone is filled from the same wrapper loaded above, so
                 // it always matches the model shown.
                 zoneInformationContenu = this.PortefeuilleContext.GetMessageHautGauche(this.TarifBOWrapper);
