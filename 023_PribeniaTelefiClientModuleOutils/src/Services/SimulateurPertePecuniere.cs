@@ -285,23 +285,23 @@ namespace Pribenia.Telefi.Client.Module.OutilsAideVente.Services
                 return;
             }
 
-            double tauxTemp = 0.0;
+            double tauxRemboursement = 0.0;
             // The claim refund rate depends on the event month: up to 12, 13 to 60, and above 60.
             // Because the branches cover every int, each month gets one rate.
             if (evenementApresXMois <= 12)
             {
-                ReferentielRepository.ParametreContainer.TauxRemboursementPertePecunierePremiereTrancheSimulation.Value.TryCast(out tauxTemp);
+                ReferentielRepository.ParametreContainer.TauxRemboursementPertePecunierePremiereTrancheSimulation.Value.TryCast(out tauxRemboursement);
             }
             else if (evenementApresXMois >= 13 && evenementApresXMois <= 60)
             {
-                ReferentielRepository.ParametreContainer.TauxRemboursementPertePecuniereSecondeTrancheSimulation.Value.TryCast(out tauxTemp);
+                ReferentielRepository.ParametreContainer.TauxRemboursementPertePecuniereSecondeTrancheSimulation.Value.TryCast(out tauxRemboursement);
             }
             else if (evenementApresXMois > 60)
             {
-                ReferentielRepository.ParametreContainer.TauxRemboursementPertePecuniereTroisiemeTrancheSimulation.Value.TryCast(out tauxTemp);
+                ReferentielRepository.ParametreContainer.TauxRemboursementPertePecuniereTroisiemeTrancheSimulation.Value.TryCast(out tauxRemboursement);
             }
 
-            TauxRemboursementSinistre = tauxTemp;
+            TauxRemboursementSinistre = tauxRemboursement;
         }
 
         /// <summary>
@@ -361,13 +361,13 @@ namespace Pribenia.Telefi.Client.Module.OutilsAideVente.Services
             // not pay.
             MontantNouveauCredit = MontantPrixAchat - MontantNouvelApport;
 
-            var ratioTemp = 0.0;
-            // When the parameter does not parse, ratioTemp stays 0 and the down payment counted in
+            var ratioPlafond = 0.0;
+            // When the parameter does not parse, ratioPlafond stays 0 and the down payment counted in
             // the loss is capped at 0.
-            ConverterServices.TryParse(ReferentielRepository.ParametreContainer.PlafondMaxPrixAchatSimulationPP.Value, out ratioTemp);
+            ConverterServices.TryParse(ReferentielRepository.ParametreContainer.PlafondMaxPrixAchatSimulationPP.Value, out ratioPlafond);
 
-            var apport = MontantApport > ratioTemp * MontantPrixAchat ? ratioTemp * MontantPrixAchat : MontantApport;
-            // The loss is the down payment, capped at ratioTemp times the price, plus any
+            var apport = MontantApport > ratioPlafond * MontantPrixAchat ? ratioPlafond * MontantPrixAchat : MontantApport;
+            // The loss is the down payment, capped at ratioPlafond times the price, plus any
             // shortfall of the insured value against the loan balance. Example: cap 0.3, price
             // 20000, down payment 8000, balance 14000, insured value 11500 gives 6000 + 2500 =
             // 8500.

@@ -119,8 +119,8 @@ namespace Pribenia.Telefi.Client.Module.OutilsAideVente.UI.ViewModels.CalculSold
 
                 // A date that does not convert leaves the value null, which makes PeutCalculer
                 // false instead of throwing.
-                this.TryConvertValue(this.Model.DateDebutContrat, out DateTime? dateDebutContratAD);
-                return dateDebutContratAD;
+                this.TryConvertValue(this.Model.DateDebutContrat, out DateTime? dateDebutContrat);
+                return dateDebutContrat;
             }
         }
 
