@@ -63,7 +63,7 @@ namespace Pribenia.Telefi.Client.Module.MontageDossier.Services
         bool GestionBienPeutSelectionnerGamme();
         bool GestionBienPeutSelectionnerModele();
         /// <summary>
-        /// (AGREEMENT-306) Retourne si les critères de filtre peuvent être utilisés.
+        /// Retourne si les critères de filtre peuvent être utilisés.
         /// </summary>
         /// <returns>Un booléen permet de savoir si les critères de filtres apparaissent dans l'écran.</returns>
         bool GestionBienPeutUtiliserFiltres();

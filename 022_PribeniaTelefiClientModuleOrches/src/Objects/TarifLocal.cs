@@ -87,12 +87,12 @@ namespace Pribenia.Telefi.Client.Module.OrchestrationTarification.Objects
         /// Gets or sets a value indicating whether this instance is asynchrone.
         /// </summary>
         /// <value><c>true</c> if this instance is asynchrone; otherwise, <c>false</c>.</value>
-        /// <version>B.2 - T.P - V5 - 30621</version>
+        /// <version>B.2 - V5</version>
         public bool EstAffaireVrAsynchrone { get; set; }
 
         #endregion B2T 8.2 - La gestion dématerialisée des Microcrédits Telefi
 
-        #region Tp 36700 - TELEFI 5.3 - Restitution VR sur 53 - Asynchrone
+        #region TELEFI 5.3 - Restitution VR sur 53 - Asynchrone
         /// <summary>
         /// Gets or sets a value indicating whether [est affaire telefi4].
         /// </summary>
@@ -101,7 +101,7 @@ namespace Pribenia.Telefi.Client.Module.OrchestrationTarification.Objects
         /// </value>
         /// <version>5.3</version>
         public bool EstAffaireTelefi4 { get; set; }
-        #endregion Tp 36700 - TELEFI 5.3 - Restitution VR sur 53 - Asynchrone
+        #endregion TELEFI 5.3 - Restitution VR sur 53 - Asynchrone
 
 
         public bool IsDematClientEspaceDepotOuvert { get; set; }

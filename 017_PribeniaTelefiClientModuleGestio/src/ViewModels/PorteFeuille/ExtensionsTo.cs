@@ -324,7 +324,7 @@ namespace Pribenia.Telefi.Client.Module.GestionPorteFeuille.UI.ViewModels.PorteF
 
             affaireModel.TarifIdentifiantConcession = affaireModel.TarifIdentifiant.ToString();
 
-            // [#23442][#43254] Ajout de '@' à la saisie en autonomie du wholesaler
+            // Ajout de '@' à la saisie en autonomie du wholesaler
             if (string.Equals(tarifList.CodeProvenance, "OTEW"))
             {
                 affaireModel.TarifIdentifiantEtProjet = "@" + affaireModel.TarifIdentifiantEtProjet;

@@ -573,7 +573,7 @@ namespace Pribenia.Telefi.Client.Module.GestionPorteFeuille.UI.ViewModels.PorteF
 								PeutDemanderEnvoiMail = true
 							};
 
-			// REDMINE 1889 - affichage du message Haut-Gauche tarif en cours
+			// affichage du message Haut-Gauche tarif en cours
 			this.ShellViewModel.GestionZoneInformations1(this.PortefeuilleContext.GetMessageHautGauche(this.PortefeuilleContext.GetNotificationEvenementTarification()));
 
 			return model;

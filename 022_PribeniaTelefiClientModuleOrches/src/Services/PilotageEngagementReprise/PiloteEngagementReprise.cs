@@ -509,7 +509,6 @@ namespace Pribenia.Telefi.Client.Module.OrchestrationTarification.Services.Pilot
                 }
                 else
                 {
-                    // TPDEV-371
                     // règles de saisie default :
                     // on applique les tolérances VR.
                     // ces tolérances sont :

@@ -175,7 +175,7 @@ namespace Pribenia.Telefi.Client.Module.OrchestrationTarification.Services.Pilot
             ITypeUsage typeUsage = demande.Bien.TypeUsage;
 
             // On recupere l'ensemble des MRC qui correspondent aux critéres
-            // Selon l'ATH-329815 - Gestion des sociétés de gestion
+            // Gestion des sociétés de gestion
             //  les régles ne peuvent désormais tenir compte que des couples ('marche/type tiers') ou ('sciété de gestion/type usage')
             IList<IMarqueCommercialeRegle> reglesCorrespondantes = this.ReferentielRepository.MarquesCommercialesRegles.GetAllActive(marche, societeGestion, reseau, typeTiers, typeUsage);
             IMarqueCommercialeRegle regleCorrespondante = null;
@@ -191,7 +191,7 @@ namespace Pribenia.Telefi.Client.Module.OrchestrationTarification.Services.Pilot
                 else
                 {
                     // Gestion des cas mutliples de (un cas particulier puis un par défaut sans réseau)):
-                    // On priorise les règles portant sur un réseau (fusionnés ou non à d'autres attributs) -> AIS de la CR000705
+                    // On priorise les règles portant sur un réseau (fusionnés ou non à d'autres attributs)
                     // Remarque: il y avait aussi "Puis on priorise les résultats en fonction de leur pertinence." dans les specs qui semble être exclusive à la micro page
                     regleCorrespondante = reglesCorrespondantes.
                         OrderBy(mcr => string.IsNullOrEmpty(mcr.ReseauCode)).
@@ -213,7 +213,7 @@ namespace Pribenia.Telefi.Client.Module.OrchestrationTarification.Services.Pilot
                 // is reported only together with the brand it resolved.
                 IMarqueCommerciale marqueCommerciale = this.ReferentielRepository.MarquesCommerciales.Get(regleCorrespondante.MarqueCommercialeCode);
 
-                // CR237904 030-VT_NumIncident2208-APRES-2207283638 : Mise en place d'une gestion correcte des logs
+                // Mise en place d'une gestion correcte des logs
                 if (marqueCommerciale == null)
                 {
                     Logger.Trace(m => m("Impossible de déterminer la marque commerciale à utiliser: le code de marque commerciale de la régle [Code='{0}'-MarqueCommercialeCode='{1}'] qui correspond aux critères [Marche='{2}'/SocieteGestion='{3}'/Reseau='{4}'/TypeTiers='{5}'/TypeUsage='{6}'] est introuvable",
@@ -224,7 +224,6 @@ namespace Pribenia.Telefi.Client.Module.OrchestrationTarification.Services.Pilot
                         reseau.ToSafeString(r => r.Code, "<null>"),
                         typeTiers.ToSafeString(tt => tt.Code, "<null>"),
                         typeUsage.ToSafeString(tu => tu.Code, "<null>")));
-                    // Fin ajout CR237904
 
                     // La marque commerciale par défaut du référentiel est retournée si les critères de recherche n'ont retourné aucun résulat
                     return this.ReferentielRepository.MarquesCommerciales.MarqueCommercialeParDefaut;
@@ -236,14 +235,13 @@ namespace Pribenia.Telefi.Client.Module.OrchestrationTarification.Services.Pilot
                 return marqueCommerciale;
             }
 
-            // CR237904 030-VT_NumIncident2208-APRES-2207283638 : Mise en place d'une gestion correcte des logs
+            // Mise en place d'une gestion correcte des logs
             Logger.Trace(m => m("Impossible de déterminer la marque commerciale à utiliser: aucune régle ne correspond aux critères [Marche='{0}'/SocieteGestion='{1}'/Reseau='{2}'/TypeTiers='{3}'/TypeUsage='{4}']",
                 marche.ToSafeString(ma => ma.Code, "<null>"),
                 societeGestion.ToSafeString(s => s.Code, "<null>"),
                 reseau.ToSafeString(r => r.Code, "<null>"),
                 typeTiers.ToSafeString(tt => tt.Code, "<null>"),
                 typeUsage.ToSafeString(tu => tu.Code, "<null>")));
-            // Fin ajout CR237904
 
             // La marque commerciale par défaut du référentiel est retournée si les critères de recherche n'ont retourné aucun résulat
             return this.ReferentielRepository.MarquesCommerciales.MarqueCommercialeParDefaut;

@@ -957,7 +957,7 @@ public static class ExtensionsSynchronise
             tl3FraisDossier.DureeMaxi = polPrixFraisDossier.DureeMaxi.Value;
         }
 
-        // Suppression arrondi MOCOPORE-4848
+        // Suppression arrondi
         tl3FraisDossier.Taux = polPrixFraisDossier.FraisDossier.TauxFrais;
         tl3FraisDossier.MtForfaitaire = polPrixFraisDossier.FraisDossier.MontantForfaitaire;
         tl3FraisDossier.MtMini = polPrixFraisDossier.FraisDossier.MontantMiniFrais.GetValueOrDefault(0);

@@ -96,7 +96,7 @@ namespace Pribenia.Telefi.Client.Module.MontageDossier.UI.ViewModels.Commun
 					if ((!demande.DoitChargerModeleSiv && !demande.DoitChargerModeleArgusComplet)
 							|| !this.ReferentielRepository.ParametreContainer.GetParametreValueAsBoolean(this.ReferentielRepository.ParametreContainer.StopBaseCYSATIX, false))
 					{
-						//MSE-3062 init a vide pour recherche modele et gammes
+						//init a vide pour recherche modele et gammes
 						if (viewModel.ListGammes != null)
 						{
 							viewModel.ListGammes.Clear();
@@ -124,7 +124,7 @@ namespace Pribenia.Telefi.Client.Module.MontageDossier.UI.ViewModels.Commun
 							viewModel.ListGammes = gammes.ToBindableCollection(t => new Pair<string, string>(t.Code, t.Libelle));
 						}
 
-						//MSE-3062 init a vide pour recherche modele et gammes
+						//init a vide pour recherche modele et gammes
 						if (viewModel.ListModeles != null)
 						{
 							viewModel.ListModeles.Clear();

@@ -1150,7 +1150,7 @@ namespace Pribenia.Telefi.Client.Module.MontageDossier.UI.ViewModels.GestionTari
             ListNatureVehicule = referentielDemande.NaturesBien.ToBindableCollection(
                 n => new Pair<string, string>(n.Code, n.Libelle));
 
-            //MINA-1111 ain de corriger l'affichage de "nature sur la page du montage dossier 
+            //ain de corriger l'affichage de "nature sur la page du montage dossier 
             if (ListNatureVehicule != null && ListNatureVehicule.Count == 1) {
                 // When the referential offers a single nature, the vehicle is forced to it, so the
                 // request always carries that nature even if none was picked. This overwrites any
