@@ -51,7 +51,7 @@ namespace Pribenia.Telefi.Client.Module.MontageDossier.Services
         bool EstTarificationEnCoursTransfereeOuPlus();
 
         void GestionBienConfigurationDemarrer();
-        void GestionBienDefinirInitialisationBien(Interfaces.Modules.ServicesMetier.Objects.Referentiel.MontageDossier.IIdentificationBien idenficiationBien);
+        void GestionBienDefinirInitialisationBien(Interfaces.Modules.ServicesMetier.Objects.Referentiel.MontageDossier.IIdentificationBien identificationBien);
         void GestionBienInitialiserModeleComplet();
         void GestionBienModeleAjouterAccessoire(Bo.Biens.Accessoire accessoire);
         void GestionBienModeleAjouterOption(Bo.Biens.OptionChoisie option);
