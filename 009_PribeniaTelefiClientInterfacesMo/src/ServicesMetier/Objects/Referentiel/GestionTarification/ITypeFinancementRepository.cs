@@ -114,7 +114,7 @@ namespace Pribenia.Telefi.Client.Interfaces.Modules.ServicesMetier.Objects.Refer
         /// <summary>
         /// Applies the product, buy-back commitment and financial structure filters together.
         /// </summary>
-        IList<ITypeFinancement> GetAllActive(IProduitFinancier produitFinancier, ITypeEngagementReprise typeEngamentReprise, IStructureFinanciere structureFinanciere);
+        IList<ITypeFinancement> GetAllActive(IProduitFinancier produitFinancier, ITypeEngagementReprise typeEngagementReprise, IStructureFinanciere structureFinanciere);
 
         #endregion
     }
