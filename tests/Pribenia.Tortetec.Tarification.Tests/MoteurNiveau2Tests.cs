@@ -30,6 +30,14 @@ namespace Pribenia.Tortetec.Tarification.Tests
         }
 
         [Fact]
+        public void Financial_PPmt_rend_la_part_de_capital_de_la_periode()
+        {
+            // 10 000 over 12 periods at 1 %: a payment of 888.49, of which 100 is the first period's interest.
+            Assert.Equal(-788.49, Financial.PPmt(0.01, 1, 12, 10000, 0, DueDate.EndOfPeriod), 2);
+            Assert.Equal(-879.69, Financial.PPmt(0.01, 12, 12, 10000, 0, DueDate.EndOfPeriod), 2);
+        }
+
+        [Fact]
         public void MathExt_ArronditLesMilieuxSelonLeMode()
         {
             Assert.Equal(3, MathExt.Round(2.5, MidpointRounding.AwayFromZero));

@@ -371,11 +371,11 @@ namespace Pribenia.Tortetec.Financier
         }
 
         /// <summary>
-        /// Periods is not used; this returns the whole periodic payment, the same value as VPM.
+        /// The principal part of the payment of period Periods, the same value as CapitalPayment.
         /// </summary>
         public static double PPmt(double rate, double Periods, double numberPeriods, double presentValue, double futureValue, DueDate due)
         {
-            return PaymentInternal(rate, numberPeriods, presentValue, futureValue, due);
+            return CapitalPayment(rate, Periods, numberPeriods, presentValue, futureValue, due);
         }
 
         public static double VPM(double rate, double numberPeriods, double presentValue, double futureValue, DueDate due)
