@@ -38,6 +38,12 @@ namespace Pribenia.Tortetec.Tarification.Tests
         }
 
         [Fact]
+        public void TL2Palier_GetTauxPeriodique_garde_le_taux_annuel_de_6_25_pourcent()
+        {
+            Assert.Equal(0.0625, new TL2Palier { TauxPeriode = 0.0625 / 12, Periodicite = 12 }.GetTauxPeriodique(), 6);
+        }
+
+        [Fact]
         public void MathExt_ArronditLesMilieuxSelonLeMode()
         {
             Assert.Equal(3, MathExt.Round(2.5, MidpointRounding.AwayFromZero));

@@ -233,8 +233,8 @@ namespace Pribenia.Tortetec.Financier
         public double GetTauxPeriodique()
         {
             // The periodic rate times the periodicity gives a nominal annual rate, for example
-            // 0.005 × 12 = 0.06, kept to 2 decimals.
-            return Math.Round(this.TauxPeriode * this.Periodicite, 2);
+            // 0.005 × 12 = 0.06, kept to 4 decimals (2 decimals of a percentage).
+            return Math.Round(this.TauxPeriode * this.Periodicite, 4);
         }
 
         /// <summary>
