@@ -44,6 +44,17 @@ namespace Pribenia.Tortetec.Tarification.Tests
         }
 
         [Fact]
+        public void TL2Echeancier_RetrouveUnTauxSousUnPourcentEnPassantParUnTauxNul()
+        {
+            // 24 payments at 0.5 %: the search from 3 % steps down through 0 %.
+            double i = 0.5 / 1200;
+            var paliers = new List<TL2Palier> { new TL2Palier { Montant = 420, NbPeriode = 24 } };
+            double kpa = 420 * (1 - Math.Pow(1 + i, -24)) / i;
+
+            Assert.Equal(0.5, new TL2Echeancier(paliers, 12, EProduitFinancier.CREDIT).CalculerTaux(3, kpa, 0), 4);
+        }
+
+        [Fact]
         public void MathExt_ArronditLesMilieuxSelonLeMode()
         {
             Assert.Equal(3, MathExt.Round(2.5, MidpointRounding.AwayFromZero));

@@ -221,8 +221,12 @@ namespace Pribenia.Tortetec.Financier
         /// <returns></returns>
         public double CalculerSLPA(double tauxperiode)
         {
-            // Present value of NbPeriode payments made at the end of each period. A zero rate
-            // divides by zero and gives NaN.
+            // Present value of NbPeriode payments made at the end of each period. At a zero rate
+            // it is the plain sum of the payments (the formula would divide by zero).
+            if (tauxperiode == 0)
+            {
+                return this.Montant * this.NbPeriode;
+            }
             return this.Montant * ((1 - Math.Pow(1 + tauxperiode, -this.NbPeriode)) / tauxperiode);
         }
 
