@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Threading;
 using Pribenia.Tortetec.Technique.Configuration;
 using Pribenia.Tortetec.Technique.Log;
 using Pribenia.Tortetec.Technique.Log.ActivityLogProviders;
@@ -120,6 +121,32 @@ namespace Pribenia.Tortetec.Technique.Tests
 
             var racine = Assert.Single(PerformanceMonitor.Read(Debut, Fin), i => i.Message.Contains(marque));
             Assert.Equal(message, racine.Message);
+        }
+
+        [Fact]
+        public void PerformanceMonitor_garde_l_arbre_de_chaque_thread_quand_plusieurs_mesurent_ensemble()
+        {
+            const int n = 32;
+            int erreurs = 0;
+            var barriere = new Barrier(n);
+            var threads = Enumerable.Range(0, n).Select(k => new Thread(() =>
+            {
+                for (int r = 0; r < 10; r++)
+                {
+                    // A thread left behind (stuck or failed) shows as a barrier timeout.
+                    if (!barriere.SignalAndWait(20000)) { Interlocked.Increment(ref erreurs); return; }
+                    IDisposable racine = PerformanceMonitor.Monitor("Lot " + r);
+                    if (!barriere.SignalAndWait(20000)) { Interlocked.Increment(ref erreurs); return; }
+                    PerformanceLogItem etape = PerformanceMonitor.Monitor("Etape " + r);
+                    if (etape.parent != racine) Interlocked.Increment(ref erreurs);
+                    ((IDisposable)etape).Dispose();
+                    racine.Dispose();
+                }
+            })).ToList();
+            threads.ForEach(t => t.Start());
+            threads.ForEach(t => t.Join());
+
+            Assert.Equal(0, erreurs);
         }
 
         [Fact]

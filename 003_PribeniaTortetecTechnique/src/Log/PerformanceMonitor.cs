@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Threading;
 using Pribenia.Tortetec.Technique.Log.PerformanceMonitorProviders;
@@ -114,9 +115,9 @@ namespace Pribenia.Tortetec.Technique.Log
 
         /// <summary>
         /// Keyed by managed thread id, one current item per thread. This static dictionary is used
-        /// without a lock from any thread.
+        /// from any thread, so it is a concurrent one.
         /// </summary>
-        private static Dictionary<int, PerformanceLogItem> _ListItems=new Dictionary<int,PerformanceLogItem>();
+        private static ConcurrentDictionary<int, PerformanceLogItem> _ListItems=new ConcurrentDictionary<int,PerformanceLogItem>();
         #endregion
 
         #region Méthodes publiques de classe
@@ -138,7 +139,7 @@ namespace Pribenia.Tortetec.Technique.Log
                     // First item on this thread: a "___ROOT" marker is used as parent. The marker
                     // is not stored, so the real top item is the one saved.
                     currentItem = new PerformanceLogItem("___ROOT",id); 
-                    _ListItems.Add(id, item); 
+                    _ListItems.TryAdd(id, item); 
                     
                 }
                 // le nouvlle item préalablement crée devient current.
@@ -184,7 +185,7 @@ namespace Pribenia.Tortetec.Technique.Log
                                 // The thread entry is removed only after saving, even if a
                                 // provider failed. The next Monitor call on this thread then
                                 // starts a new root.
-                                _ListItems.Remove(id);
+                                _ListItems.TryRemove(id, out _);
                             }
                             else
                             {
