@@ -82,6 +82,22 @@ namespace Pribenia.Telefi.Client.Infrastructure.Tests
             Assert.Equal(moteurAttendu, Moteur());
         }
 
+        // A store altered outside the program may name any type: one that the program never saves is not created again.
+        [Theory]
+        [InlineData(false)]
+        [InlineData(true)]
+        public void UnTypeQueLeProgrammeNEnregistreJamaisNEstPasRecreeALaRelecture(bool migrationFileDb)
+        {
+            AutoriseMigrationFileDb(migrationFileDb);
+            using (var persister = Ouvre())
+            {
+                persister.PersistLocally("cle", new FileInfo(_fichier));
+                object relu = null;
+                Record.Exception(() => persister.TryRetrieveLocally("cle", out relu));
+                Assert.Null(relu);
+            }
+        }
+
         [Fact]
         public void LeReglageDeMigrationFaitPasserUnFichierXmlAuFormatFileDbSansPerdreSesDonnees()
         {

@@ -21,7 +21,7 @@ namespace Pribenia.Telefi.Client.Infrastructure.DataAccess.LocalPersisters.WithC
 
             using (var ms = new MemoryStream(Convert.FromBase64String(serializedDatas)))
             {
-                var bf = new BinaryFormatter();
+                var bf = new BinaryFormatter { Binder = LocalPersisterSerializationBinder.Instance };
                 return (T)bf.Deserialize(ms);
             }
         }

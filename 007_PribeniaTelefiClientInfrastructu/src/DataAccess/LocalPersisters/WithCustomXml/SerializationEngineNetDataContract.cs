@@ -38,7 +38,7 @@ namespace Pribenia.Telefi.Client.Infrastructure.DataAccess.LocalPersisters.WithC
                 quotas.MaxDepth = 256;
                 using (var reader = System.Xml.XmlDictionaryReader.CreateTextReader(stream, quotas))
                 {
-                    data = (T)new System.Runtime.Serialization.NetDataContractSerializer().ReadObject(reader, true);
+                    data = (T)new System.Runtime.Serialization.NetDataContractSerializer { Binder = LocalPersisterSerializationBinder.Instance }.ReadObject(reader, true);
                 }
             }
 

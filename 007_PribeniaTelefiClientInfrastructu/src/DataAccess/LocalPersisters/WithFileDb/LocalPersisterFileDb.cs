@@ -92,7 +92,7 @@ namespace Pribenia.Telefi.Client.Infrastructure.DataAccess.LocalPersisters.WithF
 
 				using (var reader = XmlDictionaryReader.CreateTextReader(cs, quotas))
 				{
-					var serializer = new NetDataContractSerializer();
+					var serializer = new NetDataContractSerializer { Binder = LocalPersisterSerializationBinder.Instance };
 
 					data = serializer.ReadObject(reader, verifyObjectName: true);
 				}
