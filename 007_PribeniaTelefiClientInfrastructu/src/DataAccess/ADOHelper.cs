@@ -28,8 +28,8 @@ namespace Pribenia.Telefi.Client.Infrastructure.DataAccess
 		public DbTransaction BeginTransaction()
 		{
 			// Opens a new connection just for this transaction; the only handle left to it is the
-			// transaction's Connection property, which the caller has to dispose after commit or
-			// rollback.
+			// transaction's Connection property, which is null once the transaction is committed or
+			// rolled back: the caller takes it before Commit or Rollback and disposes it after.
 			return this.GetConnection().BeginTransaction();
 		}
 
