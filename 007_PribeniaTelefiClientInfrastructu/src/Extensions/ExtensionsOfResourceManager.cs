@@ -5,8 +5,7 @@ namespace Pribenia.Telefi.Client.Infrastructure.Extensions
     public static class ExtensionsOfResourceManager
     {
         /// <summary>
-        /// A null name is looked up as empty. A missing key yields GetString's null, and only a
-        /// thrown exception returns name.
+        /// A null name is looked up as empty. A missing key, or a thrown exception, returns name.
         /// </summary>
         public static string GetStringOrDefaultToName(this ResourceManager resourceManager, string name)
         {
@@ -17,7 +16,7 @@ namespace Pribenia.Telefi.Client.Infrastructure.Extensions
 
             try
             {
-                return resourceManager.GetString(result);
+                return resourceManager.GetString(result) ?? result;
             }
             catch
             {
