@@ -40,8 +40,7 @@ namespace Pribenia.Telefi.Bo.PolPresta
             }
             else
             {
-                // Each non-null rule overwrites isMatching, so only the last non-null rule decides
-                // the result.
+                // Every non-null rule must pass: the first one that fails decides the result.
                 foreach (RegleArbitrage regleArbitrage in ListeRegleArbitrage)
                 {
                     // Null entries are skipped and leave the previous result unchanged.
@@ -49,6 +48,10 @@ namespace Pribenia.Telefi.Bo.PolPresta
                     {
                         // The service's own test runs again for each rule.
                         isMatching = this.Prestation.Tester(context) && regleArbitrage.Tester(context);
+                        if (!isMatching)
+                        {
+                            break;
+                        }
                     }
                 }
             }
