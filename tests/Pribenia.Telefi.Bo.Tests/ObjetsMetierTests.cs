@@ -26,6 +26,16 @@ namespace Pribenia.Telefi.Bo.Tests
         }
 
         [Fact]
+        public void UnResultatDeRechercheDeTarifsGardeSesTarifs()
+        {
+            var resultat = new TarifRechercheResultat { Total = 1, Tarifs = new List<TarifList> { new TarifList { IdTarification = 4711 } } };
+
+            var relu = RoundTrip(resultat);
+
+            Assert.Equal(4711, Assert.Single(relu.Tarifs).IdTarification);
+        }
+
+        [Fact]
         public void UneRegleArbitrageRefuseeRefuseLaPrestationMemeSiLaDerniereAccepte()
         {
             var context = new DefaultConditionPrestationContext(new Tarif { Duree = 48 }, null, 0, 0);

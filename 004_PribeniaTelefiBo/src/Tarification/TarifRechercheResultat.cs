@@ -10,8 +10,9 @@ namespace Pribenia.Telefi.Bo.Tarification
     public class TarifRechercheResultat : RechercheResultatBase
     {
         /// <summary>
-        /// This has no DataMember, so DataContractSerializer leaves the list out of the message.
+        /// Retourne ou stocke la liste des tarifs.
         /// </summary>
+        [DataMember]
         public List<TarifList> Tarifs
         {
             get;
