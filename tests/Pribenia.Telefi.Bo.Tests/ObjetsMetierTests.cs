@@ -36,6 +36,17 @@ namespace Pribenia.Telefi.Bo.Tests
         }
 
         [Fact]
+        public void UnConseillerVoyageCommeIntervenant()
+        {
+            TiersIntervenant conseiller = new TiersConseiller { Id = 7, Nom = "Durand" };
+
+            var relu = Assert.IsType<TiersConseiller>(RoundTrip(conseiller));
+
+            Assert.Equal("Durand", relu.Nom);
+            Assert.Equal(TiersConseiller.CODE_ROLE, relu.CodeRole);
+        }
+
+        [Fact]
         public void UneRegleArbitrageRefuseeRefuseLaPrestationMemeSiLaDerniereAccepte()
         {
             var context = new DefaultConditionPrestationContext(new Tarif { Duree = 48 }, null, 0, 0);

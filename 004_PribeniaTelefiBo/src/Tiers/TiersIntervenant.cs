@@ -3,8 +3,8 @@ using System.Runtime.Serialization;
 namespace Pribenia.Telefi.Bo.Tiers
 {
     /// <summary>
-    /// Every role subtype must be listed here to be sent where a TiersIntervenant is declared; the
-    /// duplicate entries are harmless. CodeRole is set by each subtype's constructor.
+    /// Every role subtype must be listed here to be sent where a TiersIntervenant is declared.
+    /// CodeRole is set by each subtype's constructor.
     /// </summary>
     [DataContractAttribute(IsReference = true, Namespace = "")]
     [KnownTypeAttribute(typeof(TiersVendeurEKIPFM))]
@@ -17,8 +17,8 @@ namespace Pribenia.Telefi.Bo.Tiers
     [KnownTypeAttribute(typeof(TiersVendeurEKIP))]
     [KnownTypeAttribute(typeof(TiersGestionnaire))]
     [KnownTypeAttribute(typeof(TiersIntermediaireVente))]
-    [KnownTypeAttribute(typeof(TiersFournisseur))]
-    [KnownTypeAttribute(typeof(TiersRepreneur))]
+    [KnownTypeAttribute(typeof(TiersConseiller))]
+    [KnownTypeAttribute(typeof(TiersAgenceSG))]
     public class TiersIntervenant
     {
         [DataMember]
