@@ -328,10 +328,10 @@ namespace Pribenia.Telefi.Client.Module.Dematerialisation.UI.ViewModels.GestionD
                     model.LogoEtatDocument = _imageEtatWarn;
                     break;
                 case StatutPiece.Incorrect:
-                    model.LogoEtatDocument = _imageEtatOk;
+                    model.LogoEtatDocument = _imageEtatko;
                     break;
                 default:
-                    model.LogoEtatDocument = _imageEtatko;
+                    model.LogoEtatDocument = _imageEtatOk;
                     break;
             }
 
