@@ -277,5 +277,45 @@ namespace Pribenia.Telefi.Client.Module.MontageDossier.Tests
             programme.AttendEcran<AccueilHostViewModel>();
             Assert.False(montage.AGestionnaireAffaireEnCours);
         }
+
+        [Fact]
+        public void UneSauvegardeQuiEchoueEnQuittantLeMontageGardeLeDossier()
+        {
+            var programme = Connexion.Connecte(Serveur, "jdupont");
+            var montage = (MontageDossierContext)programme.Get<IMontageDossierContext>();
+            var affaire = Montage.NouvelleAffaire(programme, null, 12000d, 2000d, 36);
+            programme.Shell.OpenScreen<Tarification02ViewModel>();
+            programme.AttendEcran<Tarification02ViewModel>();
+
+            // Leaving for the home screen, the seller answers Oui (save) while the server no longer knows his account.
+            programme.Shell.OpenScreen("Core", "Accueil", "Accueil");
+            var question = programme.Shell.QuestionDialog;
+            Utilisateur compte;
+            int rang;
+            lock (Serveur.Entrepot.Verrou)
+            {
+                compte = Serveur.Entrepot.Utilisateurs.Single(u => string.Equals(u.Login, "jdupont", StringComparison.OrdinalIgnoreCase));
+                rang = Serveur.Entrepot.Utilisateurs.IndexOf(compte);
+                Serveur.Entrepot.Utilisateurs.RemoveAt(rang);
+            }
+            try
+            {
+                question.SelectAnswer(question.Buttons.Single(b => (string)b.Content == "Oui").Answer);
+            }
+            finally
+            {
+                lock (Serveur.Entrepot.Verrou)
+                {
+                    Serveur.Entrepot.Utilisateurs.Insert(rang, compte);
+                }
+            }
+
+            // The failure is shown and the unsaved file stays in progress, priced as it was.
+            Assert.True(question.HasAnswerResultMessageToShow);
+            question.ValiderLectureMessage();
+            Assert.Same(affaire, montage.GestionnaireAffaireEnCours);
+            Assert.False(affaire.EstTarificationEnCoursSauvegardee());
+            Assert.True(affaire.Demande.Tarif.Paliers[0].Montant > 0);
+        }
     }
 }

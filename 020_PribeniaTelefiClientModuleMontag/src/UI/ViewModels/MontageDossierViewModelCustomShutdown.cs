@@ -204,6 +204,7 @@ namespace Pribenia.Telefi.Client.Module.MontageDossier.UI.ViewModels
                             // The reference is read after the save, so it reflects the identifiers
                             // the save produced.
                             string referenceTarification = Context.GestionnaireAffaireEnCours.Demande.Tarif.Identifiants.ToString();
+                            Context.AbandonneAffaireEnCours();
                             return
                                 new AnswerResult(
                                     string.Format(
@@ -213,15 +214,15 @@ namespace Pribenia.Telefi.Client.Module.MontageDossier.UI.ViewModels
                         catch (Exception exception)
                         {
                             // A save failure is logged and turned into an error message rather
-                            // than rethrown, so navigation still proceeds.
+                            // than rethrown, so navigation still proceeds; the unsaved case is kept
+                            // in progress.
                             Logger.Warn(m => m("Une erreur s'est produite lors de la sauvegarde de la tarification."), exception);
                             return new AnswerResult(GlobalResources.Sauvegarde_Tarif_Erreur);
                         }
                         finally
                         {
-                            // The case is abandoned and the shell reset whether the save succeeded
-                            // or failed. The user is therefore never left on a half-saved case.
-                            Context.AbandonneAffaireEnCours();
+                            // The shell is reset whether the save succeeded or failed; the case is
+                            // abandoned only once saved, so a failed save loses no pricing.
                             RestaureEtatParDefautShellViewModel();
                             ShellViewModel.EcranAttenteArreter();
                         }
