@@ -1,9 +1,13 @@
 using System;
 using System.Collections.Generic;
+using System.Threading;
 using Pribenia.Telefi.Bo.Habilitation;
+using Pribenia.Telefi.Bo.Tarification;
+using Pribenia.Telefi.Client.Infrastructure.DataAccess;
 using Pribenia.Telefi.Client.Infrastructure.Exceptions;
 using Pribenia.Telefi.Client.Interfaces.Modules.Core.Services;
 using Pribenia.Telefi.Client.Interfaces.Modules.ServicesMetier.Services;
+using Pribenia.Telefi.Client.Module.ServicesMetier.Objects;
 using Pribenia.Telefi.Client.Module.ServicesMetier.Services;
 using Xunit;
 
@@ -106,6 +110,31 @@ namespace Pribenia.Telefi.Client.Module.ServicesMetier.Tests
                 Assert.Single(service.AccueilFindAgentSG(interne, "Dur", null));
                 choixCompte.Actif = false;
                 Assert.Equal("CA", Assert.Throws<BusinessException>(() => service.AccueilFindAgentSG(interne, "Dur", null)).Code);
+            }
+        }
+
+        [Fact]
+        public void UnTarifLocalQueLaReconnexionNePeutEnvoyerResteEnLocal()
+        {
+            using (var poste = new Poste(FichierLocal))
+            {
+                var contexte = poste.Get<ITelefiGlobalContext>();
+                var service = (ServiceMetierTelefi)poste.Get<IServiceMetierTelefi>();
+                var persister = poste.Get<LocalPersister>();
+                var utilisateur = new Utilisateur { Login = "jdupont", MotDePasse = "Secret123", IsExterne = true };
+                var cle = service.GetStoreKey<TarificationRepositoryLocal>(null, "Login:'" + utilisateur.Login + "'");
+
+                // Disconnected: the quote is kept in the user's local store.
+                contexte.PasseEnModeDeconnecte();
+                Assert.Null(service.MontageDossierSauvegardeTarification(utilisateur, new TarifBOWrapper(new Tarif(), utilisateur)));
+                Assert.True(persister.TryRetrieveLocallyWithExpiration(cle, out TarificationRepositoryLocalNew depot, out DateTime ecrit));
+
+                // Connected again, server unreachable: the login's replay can't send it, and it stays in the store.
+                contexte.PasseEnModeConnecte();
+                contexte.DefinitUtilisateurConnecte(utilisateur);
+                var reecrit = ecrit;
+                Assert.True(SpinWait.SpinUntil(() => persister.TryRetrieveLocallyWithExpiration(cle, out depot, out reecrit) && reecrit > ecrit, TimeSpan.FromSeconds(60)));
+                Assert.Single(depot.GetTarifs());
             }
         }
     }

@@ -170,9 +170,15 @@ namespace Pribenia.Telefi.Client.Module.ServicesMetier.Services
                         {
                             // Tenter une sauvegarde sur le serveur
                             TarifBOWrapper tarifBOWrapperResultat = MontageDossierSauvegardeTarificationSurServeur(utilisateur, tarificationRepositoryLocalItem.TarifBOWrapper, false);
+                            // The input wrapper comes back unchanged when the server could not be
+                            // reached: the item is kept for a later retry.
+                            if (ReferenceEquals(tarifBOWrapperResultat, tarificationRepositoryLocalItem.TarifBOWrapper))
+                            {
+                                tarificationsNonSauvegardees.Add(tarificationRepositoryLocalItem);
+                            }
                             // A successful save that returns no quote or no identifier only skips
                             // the log; the item is still treated as saved and removed.
-                            if (tarifBOWrapperResultat.ATarifBO && tarifBOWrapperResultat.TarifIdentifiant.AId)
+                            else if (tarifBOWrapperResultat.ATarifBO && tarifBOWrapperResultat.TarifIdentifiant.AId)
                             {
                                 Logger.Debug(m => m("La tarification locale vient d'être sauvegardée sur le serveur avec pour identifiant {0}", tarifBOWrapperResultat.TarifIdentifiant));
                             }
