@@ -31,6 +31,7 @@ namespace Pribenia.Telefi.Client.Module.ServicesMetier.Tests
             Assert.NotNull(referentiel.TypesEngagementRepriseRepository.RepriseConcessionnaire);
             Assert.True(referentiel.TypesEngagementRepriseRepository.EstAvecReprise("REPS"));
             Assert.Equal("Agence Nord", referentiel.Agences.Get("A01").Libelle);
+            Assert.Equal("Taux promotionnel", referentiel.DescriptifsCampagne.Get("DC1").Libelle);
         }
 
         [Fact]

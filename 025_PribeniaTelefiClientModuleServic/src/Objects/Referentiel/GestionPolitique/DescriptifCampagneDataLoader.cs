@@ -22,7 +22,7 @@ namespace Pribenia.Telefi.Client.Module.ServicesMetier.Objects.Referentiel.Gesti
 
 		public DescriptifCampagneDataLoader(IServiceMetierTelefi serviceMetierTelefi)
 			:
-			base(c => c.Code)
+			base(c => c.Libelle)
 		{
 			if (serviceMetierTelefi == null)
 			{
@@ -38,8 +38,8 @@ namespace Pribenia.Telefi.Client.Module.ServicesMetier.Objects.Referentiel.Gesti
 
 		protected override IDescriptifCampagne CreateRefObject(DescriptifCampagne dataToAdapt, int indexOfDataToAdapt)
 		{
-			// Code, value and string code are all the description code, so Libelle shows the code
-			// rather than a label. Order is the position in the service's list.
+			// Code, value and string code are all the description code; Libelle shows the label
+			// that the base constructor's text takes. Order is the position in the service's list.
 			return new DescriptifCampagneLocal(
 				code: dataToAdapt.Code,
 				value: dataToAdapt.Code,

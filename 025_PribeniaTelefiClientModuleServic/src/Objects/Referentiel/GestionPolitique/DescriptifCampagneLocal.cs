@@ -22,7 +22,7 @@ namespace Pribenia.Telefi.Client.Module.ServicesMetier.Objects.Referentiel.Gesti
 		}
 
 		/// <summary>
-		/// Holds the description code, because the loader passes the code as the value.
+		/// Holds the description label, the text that the loader takes from the service.
 		/// </summary>
 		public string Libelle
 		{
