@@ -88,6 +88,18 @@ namespace Pribenia.Telefi.Client.Module.MontageDossier.Tests
             Assert.Equal("AB-123-CD", montage.GestionnaireAffaireEnCours.Demande.Bien.Immatriculation);
         }
 
+        [Fact]
+        public void UneOccasionDeHuitAnsALAgeEnMois()
+        {
+            var (programme, ecran, montage) = NouvelleAffaireSurBien01Auto();
+            var bien = montage.GestionnaireAffaireEnCours.Demande.Bien;
+
+            // A used car first registered eight years ago: its age is counted in months, as the rules that read it do.
+            ecran.Model.EtatCode = "O";
+            ecran.Model.DateMiseEnCirculation = DateTime.Today.AddYears(-8);
+            Assert.Equal(96, bien.AgeBien);
+        }
+
         /// <summary>A new file started by the seller, on its vehicle screen Bien01Auto.</summary>
         private (Programme, Bien01AutoViewModel, MontageDossierContext) NouvelleAffaireSurBien01Auto(string login = "jdupont")
         {

@@ -406,8 +406,8 @@ namespace Pribenia.Telefi.Client.Module.OrchestrationTarification.Services.Conve
                 DateTime dateComparaison = ApplicationDateTime.Today;
                 DateTime dateDebut = dateComparaison.AddDays(-1);
                 // A vehicle that is not new and has no registration date is given yesterday as its
-                // date, which makes its age one day. CastOrDefault falls back to 1.
-                Demande.Bien.AgeBien = Demande.Bien.DateMiseEnCirculation.GetValueOrDefault(dateDebut).DifferenceFrom(dateComparaison, Pribenia.Telefi.Client.Infrastructure.DateTimeTools.DateInterval.Day).CastOrDefault(1);
+                // date; the age is counted in months, as CalculAgeBien does. CastOrDefault falls back to 1.
+                Demande.Bien.AgeBien = Demande.Bien.DateMiseEnCirculation.GetValueOrDefault(dateDebut).DifferenceFrom(dateComparaison, Pribenia.Telefi.Client.Infrastructure.DateTimeTools.DateInterval.Month).CastOrDefault(1);
             }
 
             if(ReferentielRepository.BaseModeleContainer.EstArgus(bienBO.CodeBaseExterne))

@@ -209,7 +209,7 @@ namespace Pribenia.Telefi.Client.Module.OrchestrationTarification.Services.Pilot
                 // without a date gets an age from a one-day span; if the difference cannot be cast
                 // to int, the age falls back to 1.
                 int age = demande.Bien.DateMiseEnCirculation.GetValueOrDefault(yesterday).DifferenceFrom(today,
-                                                                                                         DateInterval.Year).
+                                                                                                         DateInterval.Month).
                     CastOrDefault<int>(1);
                 result.ChangePropertyWithNotificationIfNecessary(d => d.Bien.AgeBien, demande, age);
             }
