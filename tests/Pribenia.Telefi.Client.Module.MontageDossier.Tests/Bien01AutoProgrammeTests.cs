@@ -89,7 +89,7 @@ namespace Pribenia.Telefi.Client.Module.MontageDossier.Tests
         }
 
         [Fact]
-        public void UneOccasionDeHuitAnsALAgeEnMois()
+        public void UneOccasionDeHuitAnsALAgeEnMoisEtSonModeleSaisiOteLaTva()
         {
             var (programme, ecran, montage) = NouvelleAffaireSurBien01Auto();
             var bien = montage.GestionnaireAffaireEnCours.Demande.Bien;
@@ -98,6 +98,11 @@ namespace Pribenia.Telefi.Client.Module.MontageDossier.Tests
             ecran.Model.EtatCode = "O";
             ecran.Model.DateMiseEnCirculation = DateTime.Today.AddYears(-8);
             Assert.Equal(96, bien.AgeBien);
+
+            // VAT, on by default for a used car, is off once its model is typed: it is too old for VAT.
+            Assert.True(bien.TvaApplicable);
+            ecran.Model.ModeleSaisie = "Clio III";
+            Assert.False(bien.TvaApplicable);
         }
 
         /// <summary>A new file started by the seller, on its vehicle screen Bien01Auto.</summary>

@@ -80,11 +80,14 @@ namespace Pribenia.Telefi.Client.Module.OrchestrationTarification.Services.Pilot
                     result.ChangePropertyWithNotificationIfNecessary(d => d.Bien.Gamme, demande, null);
                 }
 
-                // Unlike the catalogue model rule, an age above 60 leaves the current VAT flag
-                // unchanged instead of setting it false.
+                // As with the catalogue model rule, VAT applies up to an age of 60 and not above it.
                 if (demande.Bien.AgeBien <= 60)
                 {
                     result.ChangePropertyWithNotificationIfNecessary(d => d.Bien.TvaApplicable, demande, true);
+                }
+                else
+                {
+                    result.ChangePropertyWithNotificationIfNecessary(d => d.Bien.TvaApplicable, demande, false);
                 }
             }
 
