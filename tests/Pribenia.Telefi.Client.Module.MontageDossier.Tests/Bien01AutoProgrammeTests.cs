@@ -94,14 +94,20 @@ namespace Pribenia.Telefi.Client.Module.MontageDossier.Tests
             var (programme, ecran, montage) = NouvelleAffaireSurBien01Auto();
             var bien = montage.GestionnaireAffaireEnCours.Demande.Bien;
 
-            // A used car first registered eight years ago: its age is counted in months, as the rules that read it do.
-            ecran.Model.EtatCode = "O";
+            // A car first registered eight years ago, then marked used: its age is counted in months, as the rules that read it do.
             ecran.Model.DateMiseEnCirculation = DateTime.Today.AddYears(-8);
+            ecran.Model.EtatCode = "O";
             Assert.Equal(96, bien.AgeBien);
 
             // VAT, on by default for a used car, is off once its model is typed: it is too old for VAT.
             Assert.True(bien.TvaApplicable);
             ecran.Model.ModeleSaisie = "Clio III";
+            Assert.False(bien.TvaApplicable);
+
+            // The same rule holds when the date is entered again: on at two years, off at eight.
+            ecran.Model.DateMiseEnCirculation = DateTime.Today.AddYears(-2);
+            Assert.True(bien.TvaApplicable);
+            ecran.Model.DateMiseEnCirculation = DateTime.Today.AddYears(-8);
             Assert.False(bien.TvaApplicable);
         }
 

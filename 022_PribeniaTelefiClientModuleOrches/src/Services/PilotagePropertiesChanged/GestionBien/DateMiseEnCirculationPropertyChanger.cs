@@ -46,11 +46,14 @@ namespace Pribenia.Telefi.Client.Module.OrchestrationTarification.Services.Pilot
             result.ChangePropertyWithNotificationIfNecessary(d => d.Bien.MontantEcotaxe, demande, null);
             result.ChangePropertyWithNotificationIfNecessary(d => d.Bien.MontantSuperMalus, demande, null);
             result.ChangePropertyWithNotificationIfNecessary(d => d.MetaDonneesConfigurationBien.DoitCalculerEcotaxe, demande, true);
-            // For an age of 60 or less VAT is forced on; older vehicles keep whatever
-            // TvaApplicable already held.
+            // VAT applies up to an age of 60 and not above it, as with the model rules.
             if (demande.Bien.AgeBien <= 60)
             {
                 result.ChangePropertyWithNotificationIfNecessary(d => d.Bien.TvaApplicable, demande, true);
+            }
+            else
+            {
+                result.ChangePropertyWithNotificationIfNecessary(d => d.Bien.TvaApplicable, demande, false);
             }
         }
 
