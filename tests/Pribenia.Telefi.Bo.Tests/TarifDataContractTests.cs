@@ -16,14 +16,14 @@ namespace Pribenia.Telefi.Bo.Tests
     /// </summary>
     public class TarifDataContractTests
     {
-        private static Tarif RoundTrip(Tarif tarif)
+        private static T RoundTrip<T>(T objet)
         {
-            var serializer = new DataContractSerializer(typeof(Tarif));
+            var serializer = new DataContractSerializer(typeof(T));
             using (var stream = new MemoryStream())
             {
-                serializer.WriteObject(stream, tarif);
+                serializer.WriteObject(stream, objet);
                 stream.Position = 0;
-                return (Tarif)serializer.ReadObject(stream);
+                return (T)serializer.ReadObject(stream);
             }
         }
 
@@ -97,6 +97,27 @@ namespace Pribenia.Telefi.Bo.Tests
 
             var sansAlerte = new TarificationAlertesManipulateur(4711, new List<TarificationAlerte>());
             Assert.Equal(EStatutErreurGage.Aucun, sansAlerte.StatutErreurGageValeur);
+        }
+
+        [Fact]
+        public void UnResultatDeRechercheDeTarifsGardeSesTarifs()
+        {
+            var resultat = new TarifRechercheResultat { Total = 1, Tarifs = new List<TarifList> { new TarifList { IdTarification = 4711 } } };
+
+            var relu = RoundTrip(resultat);
+
+            Assert.Equal(4711, Assert.Single(relu.Tarifs).IdTarification);
+        }
+
+        [Fact]
+        public void UnConseillerVoyageCommeIntervenant()
+        {
+            TiersIntervenant conseiller = new TiersConseiller { Id = 7, Nom = "Durand" };
+
+            var relu = Assert.IsType<TiersConseiller>(RoundTrip(conseiller));
+
+            Assert.Equal("Durand", relu.Nom);
+            Assert.Equal(TiersConseiller.CODE_ROLE, relu.CodeRole);
         }
     }
 }
