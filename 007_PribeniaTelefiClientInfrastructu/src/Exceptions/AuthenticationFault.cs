@@ -1,8 +1,12 @@
+using System.Runtime.Serialization;
+
 namespace Pribenia.Telefi.Client.Infrastructure.Exceptions
 {
+    [DataContract()]
     public class AuthenticationFault : FaultBase
     {
         private readonly string _message;
+        [DataMember(Name = "InnerExceptionClassName")]
         private readonly string _innerMessage;
 
         public AuthenticationFault(string message, string innerMessage)
