@@ -82,12 +82,11 @@ namespace Pribenia.Telefi.Client.Module.Dematerialisation.UI.Models.GestionDoc
         }
 
         /// <summary>
-        /// Compares TabIndexCourant with the literal 6, the same value
-        /// OngletNotificationClientActif compares with.
+        /// Computed from TabIndexCourant == 7, the tab after the client notification (6).
         /// </summary>
         public bool OngletArchivageRejetActif
         {
-            get { return TabIndexCourant == 6; }
+            get { return TabIndexCourant == 7; }
         }
 
         /// <summary>
@@ -124,8 +123,7 @@ namespace Pribenia.Telefi.Client.Module.Dematerialisation.UI.Models.GestionDoc
         }
 
         /// <summary>
-        /// Compares TabIndexCourant with the literal 6, the same value OngletArchivageRejetActif
-        /// compares with.
+        /// Computed from TabIndexCourant == 6.
         /// </summary>
         public bool OngletNotificationClientActif
         {
