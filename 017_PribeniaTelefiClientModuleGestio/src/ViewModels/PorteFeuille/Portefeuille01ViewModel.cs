@@ -2534,17 +2534,17 @@ namespace Pribenia.Telefi.Client.Module.GestionPorteFeuille.UI.ViewModels.PorteF
                 return;
             }
 
-            this.ShellViewModel.EcranAttenteDemarrer();
-            this.PortefeuilleContext.DemarreSignatureElectronique(tarifIdentifiant);
-            var tarifBOWrapper = this.PortefeuilleContext.GetSignatureElectroniqueTarification();
-            if (this.TryGetAffaireSelectionne(out AffaireModel affaireModel))
-            {
-                /// Utilisé pour la navigation retour
-                this.PortefeuilleContext.SignatureTerminee = affaireModel.EstSignatureElectroniqueTerminee;
-            }
-
             try
             {
+                this.ShellViewModel.EcranAttenteDemarrer();
+                this.PortefeuilleContext.DemarreSignatureElectronique(tarifIdentifiant);
+                var tarifBOWrapper = this.PortefeuilleContext.GetSignatureElectroniqueTarification();
+                if (this.TryGetAffaireSelectionne(out AffaireModel affaireModel))
+                {
+                    /// Utilisé pour la navigation retour
+                    this.PortefeuilleContext.SignatureTerminee = affaireModel.EstSignatureElectroniqueTerminee;
+                }
+
                 Pair<string, string> ecranSignature = this.SignatureElectroniqueContext.InitSignatureElectroniqueContext(tarifBOWrapper.TarifIdentifiant);
                 // The screen is opened with only its first part when the second one is empty.
                 if (!string.IsNullOrEmpty(ecranSignature.Second))
