@@ -16,6 +16,7 @@ using Pribenia.Telefi.Client.Module.OrchestrationTarification.Objects;
 using Pribenia.Telefi.Client.Module.OrchestrationTarification.Services;
 using Pribenia.Telefi.Client.Module.OrchestrationTarification.Services.Calculs;
 using Pribenia.Telefi.Client.Module.OrchestrationTarification.Services.PilotageMoteurFinancier;
+using Pribenia.Tortetec.Tarification;
 using Xunit;
 
 namespace Pribenia.Telefi.Client.Module.OrchestrationTarification.Tests
@@ -62,6 +63,31 @@ namespace Pribenia.Telefi.Client.Module.OrchestrationTarification.Tests
 
             Assert.Equal(48, demande.Tarif.Duree);
             Assert.Equal(Math.Round(Annuite(10000, 0.06 / 12, 48), 2), demande.Tarif.Paliers[0].Montant, 2);
+        }
+
+        [Fact]
+        public void LesFraisDeDossierDeLaPolitiqueRemplissentLeTableauDeLAppelantMemeVide()
+        {
+            var referentiel = Referentiel.Creer(new Dictionary<string, object>
+            {
+                { "ITypeApprocheFinancementContainer.EstUneApprocheDuree", true },
+                { "IProduitFinancierContainer.EstCredit", true }
+            });
+            Pilote(referentiel);
+            var demande = Credit(referentiel, prixTTC: 12000, apportTTC: 2000, duree: 36, taux: 6.0);
+            demande.MetaDonneesPolitiquePrix.PolitiquePrixEnCours = new PolitiquePrix
+            {
+                ListPolitiquePrixFraisDossier = new List<PolitiquePrixFraisDossier>
+                {
+                    new PolitiquePrixFraisDossier { FraisDossier = new FraisDossier { TauxFrais = 1, MontantForfaitaire = 150 } }
+                }
+            };
+
+            // The policy's one fee reaches the caller's array, though it held no slot for it.
+            var frais = new TL3FraisDossier[0];
+            ExtensionsSynchronise.Synchronise(ref frais, demande);
+
+            Assert.Equal(150, Assert.Single(frais).MtForfaitaire);
         }
 
         [Fact]

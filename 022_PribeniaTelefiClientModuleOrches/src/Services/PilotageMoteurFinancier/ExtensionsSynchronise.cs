@@ -207,7 +207,7 @@ public static class ExtensionsSynchronise
         }
     }
 
-    public static void Synchronise(this TL3FraisDossier[] tl3FraisDossier, IDemande demande)
+    public static void Synchronise(ref TL3FraisDossier[] tl3FraisDossier, IDemande demande)
     {
         if (tl3FraisDossier == null || demande == null)
         {
@@ -261,7 +261,7 @@ public static class ExtensionsSynchronise
             }
 
             // Grows the array one slot at a time so that index i always exists before it is
-            // written.
+            // written; the array comes by ref, so the caller gets the grown one.
             if (tl3FraisDossier.Length < i + 1)
             {
                 Array.Resize(ref tl3FraisDossier, tl3FraisDossier.Length + 1);
