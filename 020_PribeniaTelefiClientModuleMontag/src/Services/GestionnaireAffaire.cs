@@ -1974,9 +1974,7 @@ namespace Pribenia.Telefi.Client.Module.MontageDossier.Services
 
             donneesInitialisation.Fournisseur = fournisseur;
 
-            // The buyer-back is looked up from the supplier already chosen just above, so the
-            // supplier must be resolved first.
-            if(!TryExtraireRepreneurDepuisTarifBO(donneesInitialisation.TarifBOWrapper, donneesInitialisation.Fournisseur, out repreneur))
+            if(!TryExtraireRepreneurDepuisTarifBO(donneesInitialisation.TarifBOWrapper, donneesInitialisation.Repreneur, out repreneur))
             {
                 repreneur = donneesInitialisation.Repreneur;
             }
@@ -2088,7 +2086,7 @@ namespace Pribenia.Telefi.Client.Module.MontageDossier.Services
 
             donneesInitialisation.Fournisseur = fournisseur;
 
-            if(!TryExtraireRepreneurDepuisTarifBO(donneesInitialisation.TarifBOWrapper, donneesInitialisation.Fournisseur, out repreneur))
+            if(!TryExtraireRepreneurDepuisTarifBO(donneesInitialisation.TarifBOWrapper, donneesInitialisation.Repreneur, out repreneur))
             {
                 repreneur = donneesInitialisation.Repreneur;
             }
@@ -2302,7 +2300,7 @@ namespace Pribenia.Telefi.Client.Module.MontageDossier.Services
                 return false;
             }
 
-            var repreneur = tarifBOWrapper.GetFournisseur();
+            var repreneur = tarifBOWrapper.GetRepreneur();
             if(repreneur == null)
             {
                 return false;
