@@ -138,5 +138,35 @@ namespace Pribenia.Telefi.Client.Module.ServicesMetier.Tests
                 Assert.Single(depot.GetTarifs());
             }
         }
+
+        [Fact]
+        public void UnTarifSauveEnLocalPendantLaRepriseResteEnLocal()
+        {
+            using (var poste = new Poste(FichierLocal))
+            {
+                var contexte = poste.Get<ITelefiGlobalContext>();
+                var service = (ServiceMetierTelefi)poste.Get<IServiceMetierTelefi>();
+                var persister = poste.Get<LocalPersister>();
+                var utilisateur = new Utilisateur { Login = "jdupont", MotDePasse = "Secret123", IsExterne = true };
+                var cle = service.GetStoreKey<TarificationRepositoryLocal>(null, "Login:'" + utilisateur.Login + "'");
+                contexte.PasseEnModeDeconnecte();
+                service.MontageDossierSauvegardeTarification(utilisateur, new TarifBOWrapper(new Tarif(), utilisateur));
+
+                // Connected again, server unreachable: the login's replay fails to send the quote (the application
+                // goes disconnected) and, before it ends, the user saves another quote locally.
+                contexte.PasseEnModeConnecte();
+                var ajoute = DateTime.MaxValue;
+                contexte.ConnectionModeChanged += (s, e) =>
+                {
+                    service.MontageDossierSauvegardeTarification(utilisateur, new TarifBOWrapper(new Tarif(), utilisateur));
+                    persister.TryRetrieveLocallyWithExpiration(cle, out TarificationRepositoryLocalNew _, out ajoute);
+                };
+                contexte.DefinitUtilisateurConnecte(utilisateur);
+                TarificationRepositoryLocalNew depot = null;
+                var reecrit = DateTime.MinValue;
+                Assert.True(SpinWait.SpinUntil(() => persister.TryRetrieveLocallyWithExpiration(cle, out depot, out reecrit) && reecrit > ajoute, TimeSpan.FromSeconds(60)));
+                Assert.Equal(2, depot.Count);
+            }
+        }
     }
 }

@@ -93,8 +93,8 @@ namespace Pribenia.Telefi.Client.Module.ServicesMetier.Services
         
         /// <summary>
         /// Adds the quote to the user's local store with the current time as creation date, then
-        /// writes the whole store back; the read-modify-write is not locked against a concurrent
-        /// replay of the same store.
+        /// writes the whole store back; the read-modify-write is locked against the end of a
+        /// concurrent replay of the same store.
         /// </summary>
         private void MontageDossierSauvegardeTarificationEnLocal(Utilisateur utilisateur, TarifBOWrapper tarifBOWrapper)
         {
@@ -111,14 +111,17 @@ namespace Pribenia.Telefi.Client.Module.ServicesMetier.Services
             // Récupération de l'heure système
             DateTime dateCreation = ApplicationDateTime.Now;
 
-            // Récupération de la version locale
-            TarificationRepositoryLocalNew tarificationRepositoryLocal = TarificationRepositoryLocalGet(utilisateur);
+            lock (LockObject)
+            {
+                // Récupération de la version locale
+                TarificationRepositoryLocalNew tarificationRepositoryLocal = TarificationRepositoryLocalGet(utilisateur);
 
-            // Ajout d'un tarif dans le dépot local
-            tarificationRepositoryLocal.AjouteTarif(tarifBOWrapper, dateCreation);
+                // Ajout d'un tarif dans le dépot local
+                tarificationRepositoryLocal.AjouteTarif(tarifBOWrapper, dateCreation);
 
-            // Sauvegarde
-            TarificationRepositoryLocalSet(utilisateur, tarificationRepositoryLocal);
+                // Sauvegarde
+                TarificationRepositoryLocalSet(utilisateur, tarificationRepositoryLocal);
+            }
         }
         
         /// <summary>
@@ -211,6 +214,7 @@ namespace Pribenia.Telefi.Client.Module.ServicesMetier.Services
 
             // Clear then re-add, so saved and abandoned quotes are removed and only those still to
             // retry are persisted.
+            int nombreDeTarificationsLues = tarificationRepositoryLocal.Count;
             tarificationRepositoryLocal.Clear();
             if (tarificationsNonSauvegardees.Count > 0)
             {
@@ -222,7 +226,13 @@ namespace Pribenia.Telefi.Client.Module.ServicesMetier.Services
                 Logger.Debug(m => m("La récupération des tarifications sauvegardées en local est terminée et il ne reste plus aucune tarification locale"));
             }
 
-            TarificationRepositoryLocalSet(utilisateur, tarificationRepositoryLocal);
+            // Quotes saved locally while the replay ran were appended after those it read: the store
+            // is read again and they are kept, under the lock the local save takes.
+            lock (LockObject)
+            {
+                tarificationRepositoryLocal.AjouteItems(TarificationRepositoryLocalGet(utilisateur).GetTarifs().Skip(nombreDeTarificationsLues));
+                TarificationRepositoryLocalSet(utilisateur, tarificationRepositoryLocal);
+            }
             ServiceLocator.Current.Release(exceptionFormatter);
         }
         
